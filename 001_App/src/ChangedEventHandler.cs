@@ -1,0 +1,4 @@
+/// <summary>
+/// Its data is ObservableStateBase, not an EventArgs type.
+/// </summary>
+public delegate void ChangedEventHandler(object sender, ObservableStateBase e);

@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace EventData
+{
+	internal class SelectionEventArgs : EventArgs
+	{
+		/// <summary>
+		/// Readonly and never assigned here, so it always stays false.
+		/// </summary>
+		public readonly bool IsHandled;
+
+		public string Message;
+
+		public bool IsCancelled;
+
+		/// <summary>
+		/// Constant result; it takes no input.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsAffirmative()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsNegative()
+		{
+			return false;
+		}
+	}
+}

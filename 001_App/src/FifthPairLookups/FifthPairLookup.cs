@@ -1,0 +1,34 @@
+using System.Runtime.CompilerServices;
+
+namespace FifthPairLookups
+{
+  internal partial class FifthPairLookup : Converters.PairedEnumConverter
+  {
+    /// <summary>
+    /// Supplies this converter's own array of enum pairs; the base class does the mapping.
+    /// </summary>
+    protected override Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[] Pairs
+    {
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      get
+      {
+        return FifthPairLookup.CmjRW7mYC5o;
+      }
+    }
+
+    /// <summary>
+    /// Constant helpers; their results never depend on input or state.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool ReturnTrue()
+    {
+      return true;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool ReturnFalse()
+    {
+      return false;
+    }
+  }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace FourthPairLookups
+{
+  internal partial class FourthPairLookup : Converters.PairedEnumConverter
+  {
+    /// <summary>
+    /// Supplies this converter's own array of enum pairs; the base class does the mapping.
+    /// </summary>
+    protected override Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[] Pairs
+    {
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      get
+      {
+        return FourthPairLookup.wV9RWDGxBZj;
+      }
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void InitializeRuntime()
+    {
+      Bootstrapper.UddkQcJzKm468();
+    }
+
+    /// <summary>
+    /// Maps an integer token to a runtime type handle; pair with GetTypeFromHandle below to obtain
+    /// the Type.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static RuntimeTypeHandle ResolveTypeHandle(int token)
+    {
+      return ModuleHandles.geSkQcGnwyhen(token);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static Type GetTypeFromHandle(RuntimeTypeHandle a)
+    {
+      // Thin wrapper over Type.GetTypeFromHandle, returning its result unchanged.
+      return Type.GetTypeFromHandle(a);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool ReturnTrue()
+    {
+      return true;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool ReturnFalse()
+    {
+      return false;
+    }
+  }
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Same signature as NotifyEventHandler, with ProgressEventArgs as its data.
+/// </summary>
+public delegate void LifecycleEventHandler(object sender, ProgressEventArgs e);

@@ -1,0 +1,7 @@
+namespace MPlayer.com.norrinia.activation
+{
+    using System.CodeDom.Compiler;
+
+    [GeneratedCode("System.Web.Services", "4.0.30319.18408")]
+    public delegate void ULogin2CompletedEventHandler(object sender, ULogin2CompletedEventArgs e);
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Shares ProgressEventArgs with LifecycleEventHandler, so one handler method can serve both.
+/// </summary>
+public delegate void NotifyEventHandler(object sender, ProgressEventArgs e);

@@ -1,0 +1,21 @@
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using RectTwoColorMatching;
+
+namespace RectThreeColorMatching
+{
+	public partial class RectThreeColorMatcher : RectTwoColorMatcher
+	{
+		public Color ThirdColor;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool MatchesRectAndThreeColors(Rectangle bounds, Color first, Color second, Color third)
+		{
+			// The base call always runs first, so the rectangle and first two colours are stored
+			// even when the result is false.
+			bool result = MatchesRectAndTwoColors(bounds, first, second) && ThirdColor.Equals(third);
+			ThirdColor = third;
+			return result;
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Drawing;
+using System.Drawing.Design;
+using System.Windows.Forms;
+using CbFlt3Net;
+using CoreFLIM6Common;
+using CoreCommonData2;
+using CoreFLIMProc6;
+using Microsoft.VisualBasic;
+using System.Management;
+using CoreViewCom3;
+using LibCore;
+namespace RibbonColors
+{
+	/// <summary>
+	/// Every getter takes the render context, so a derived item can return different colours for
+	/// each context it is painted in.
+	/// </summary>
+	public abstract class RibbonColorProvider : Sp0j5faPBX0At5Fjtiv.DropDownItemBase, Ribbon.Styling.RibbonColorScheme, RibbonStyles.PaintBounds
+	{
+		protected RibbonColorProvider() {
+		}
+		/// <summary>
+		/// Derived classes must implement all seven getters, since none has a default here.
+		/// </summary>
+		public abstract ajmWtbx1y7lsoYOLcMD.BackColorStyle GetRibbonBackColorStyle(Styling4.RenderContext context);
+		public abstract Color GetRibbonBackColor1(Styling4.RenderContext context);
+		public abstract Color GetRibbonBackColor2(Styling4.RenderContext context);
+		public abstract Color GetRibbonBackColor3(Styling4.RenderContext context);
+		public abstract Color GetRibbonBackColor4(Styling4.RenderContext context);
+		public abstract Color GetRibbonBackColor5(Styling4.RenderContext context);
+		public abstract Color GetRibbonTextColor(Styling4.RenderContext context);
+	}
+}

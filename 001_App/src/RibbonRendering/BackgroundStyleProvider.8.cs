@@ -1,0 +1,370 @@
+namespace RibbonRendering
+{
+    using System;
+    using System.Drawing;
+    using ContentModel2;
+    using Rendering4;
+    using Resources2;
+    using Styling4;
+    using Utilities;
+
+    /// <summary>
+    /// 提供内容的字体和图像颜色
+    /// </summary>
+    public partial class BackgroundStyleProvider : ColorTableBase
+    {
+        /// <summary>
+        /// 获取内容图像的透明颜色
+        /// </summary>
+        /// <param name="element">内容类型</param>
+        /// <param name="elementState">状态</param>
+        /// <returns>颜色</returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override Color GetContentImageColorTransparent(ContentKind element, RenderContext elementState)
+        {
+            // When this check on the state passes, the result is Color.Empty for every element.
+            // The switch below is skipped, so even a content kind that is not listed returns
+            // Color.Empty here instead of throwing.
+            if (ContextChecks.fFRIPu7DcVj(elementState))
+                return Color.Empty;
+            switch (element)
+            {
+                case ContentKind.LabelNormal:
+                case ContentKind.LabelBold:
+                case ContentKind.LabelItalic:
+                case ContentKind.LabelTitle:
+                case ContentKind.LabelNormalPanel:
+                case ContentKind.LabelNote:
+                case ContentKind.LabelBoldPanel:
+                case ContentKind.LabelItalicPanel:
+                case ContentKind.LabelTitlePanel:
+                case ContentKind.LabelGroupBoxCaption:
+                case ContentKind.LabelToolTip:
+                case ContentKind.LabelSuperTip:
+                case ContentKind.LabelKeyTip:
+                case ContentKind.LabelCustom1:
+                case ContentKind.LabelCustom2:
+                case ContentKind.LabelButton:
+                case ContentKind.LabelCustom3:
+                case ContentKind.LabelAlternate:
+                case ContentKind.LabelCommand:
+                case ContentKind.GridHeaderColumn:
+                case ContentKind.GridHeaderRow:
+                case ContentKind.GridDataCell:
+                case ContentKind.GridHeaderCustom:
+                case ContentKind.GridDataCustom:
+                case ContentKind.HeaderPrimary:
+                case ContentKind.HeaderSecondary:
+                case ContentKind.HeaderDockActive:
+                case ContentKind.HeaderDockInactive:
+                case ContentKind.HeaderForm:
+                case ContentKind.HeaderCalendar:
+                case ContentKind.HeaderCustom1:
+                case ContentKind.HeaderCustom2:
+                case ContentKind.HeaderCustom3:
+                case ContentKind.ButtonStandalone:
+                case ContentKind.ButtonGallery:
+                case ContentKind.ButtonAlternate:
+                case ContentKind.ButtonLowProfile:
+                case ContentKind.HeaderCaption:
+                case ContentKind.HeaderSmall:
+                case ContentKind.ButtonCluster:
+                case ContentKind.ButtonNavigator:
+                case ContentKind.ButtonListItem:
+                case ContentKind.ButtonCommand:
+                case ContentKind.ButtonSpec:
+                case ContentKind.ButtonForm:
+                case ContentKind.ButtonCalendarDay:
+                case ContentKind.ButtonBreadCrumb:
+                case ContentKind.GridHeaderSheet:
+                case ContentKind.ButtonCustom1:
+                case ContentKind.ButtonCustom2:
+                case ContentKind.ButtonCustom3:
+                case ContentKind.ButtonInputControl:
+                case ContentKind.TabHighProfile:
+                case ContentKind.TabStandardProfile:
+                case ContentKind.TabLowProfile:
+                case ContentKind.TabOneNote:
+                case ContentKind.TabDock:
+                case ContentKind.TabDockAutoHidden:
+                case ContentKind.TabCustom1:
+                case ContentKind.TabCustom2:
+                case ContentKind.TabCustom3:
+                case ContentKind.InputControlStandalone:
+                case ContentKind.InputControlRibbon:
+                case ContentKind.InputControlCustom1:
+                    {
+                        // Every listed kind gets Color.Empty, so this theme sets no transparent
+                        // image colour. The case list exists only so that unknown kinds are
+                        // rejected.
+                        return Color.Empty;
+                    }
+            }
+            // Any ContentKind not listed above throws, including an integer cast to ContentKind
+            // that matches no member. A new content kind must be added to this list, to the one in
+            // GetContentImageColorTo and to a case in GetContentShortTextFont, or it will throw in
+            // all three.
+            throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252798));
+        }
+
+        /// <summary>
+        /// 获取内容图像的目标颜色
+        /// </summary>
+        /// <param name="element">内容类型</param>
+        /// <param name="elementState">状态</param>
+        /// <returns>颜色</returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override Color GetContentImageColorTo(ContentKind element, RenderContext elementState)
+        {
+            // A passing state check returns Color.Empty before the switch, so unknown kinds do not
+            // throw for those states.
+            if (ContextChecks.fFRIPu7DcVj(elementState))
+                return Color.Empty;
+            switch (element)
+            {
+                case ContentKind.LabelNormal:
+                case ContentKind.LabelBold:
+                case ContentKind.LabelItalic:
+                case ContentKind.LabelTitle:
+                case ContentKind.LabelNormalPanel:
+                case ContentKind.LabelNote:
+                case ContentKind.LabelBoldPanel:
+                case ContentKind.LabelItalicPanel:
+                case ContentKind.LabelTitlePanel:
+                case ContentKind.LabelGroupBoxCaption:
+                case ContentKind.LabelToolTip:
+                case ContentKind.LabelSuperTip:
+                case ContentKind.LabelKeyTip:
+                case ContentKind.LabelCustom1:
+                case ContentKind.LabelCustom2:
+                case ContentKind.LabelButton:
+                case ContentKind.LabelCustom3:
+                case ContentKind.LabelAlternate:
+                case ContentKind.LabelCommand:
+                case ContentKind.GridHeaderColumn:
+                case ContentKind.GridHeaderRow:
+                case ContentKind.GridDataCell:
+                case ContentKind.GridHeaderCustom:
+                case ContentKind.GridDataCustom:
+                case ContentKind.HeaderPrimary:
+                case ContentKind.HeaderSecondary:
+                case ContentKind.HeaderDockActive:
+                case ContentKind.HeaderDockInactive:
+                case ContentKind.HeaderForm:
+                case ContentKind.HeaderCalendar:
+                case ContentKind.HeaderCustom1:
+                case ContentKind.HeaderCustom2:
+                case ContentKind.HeaderCustom3:
+                case ContentKind.ButtonStandalone:
+                case ContentKind.ButtonGallery:
+                case ContentKind.ButtonAlternate:
+                case ContentKind.ButtonLowProfile:
+                case ContentKind.HeaderCaption:
+                case ContentKind.HeaderSmall:
+                case ContentKind.ButtonCluster:
+                case ContentKind.ButtonNavigator:
+                case ContentKind.ButtonListItem:
+                case ContentKind.ButtonCommand:
+                case ContentKind.ButtonSpec:
+                case ContentKind.ButtonForm:
+                case ContentKind.ButtonCalendarDay:
+                case ContentKind.ButtonBreadCrumb:
+                case ContentKind.GridHeaderSheet:
+                case ContentKind.ButtonCustom1:
+                case ContentKind.ButtonCustom2:
+                case ContentKind.ButtonCustom3:
+                case ContentKind.ButtonInputControl:
+                case ContentKind.TabHighProfile:
+                case ContentKind.TabStandardProfile:
+                case ContentKind.TabLowProfile:
+                case ContentKind.TabOneNote:
+                case ContentKind.TabDock:
+                case ContentKind.TabDockAutoHidden:
+                case ContentKind.TabCustom1:
+                case ContentKind.TabCustom2:
+                case ContentKind.TabCustom3:
+                case ContentKind.InputControlStandalone:
+                case ContentKind.InputControlRibbon:
+                case ContentKind.InputControlCustom1:
+                    {
+                        // Every listed kind gets Color.Empty, so this theme sets no target image
+                        // colour.
+                        return Color.Empty;
+                    }
+            }
+            // As in GetContentImageColorTransparent, an unlisted kind throws. Keep both case lists
+            // in step.
+            throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252798));
+        }
+
+        /// <summary>
+        /// 获取内容短文本的字体
+        /// </summary>
+        /// <param name="element">内容类型</param>
+        /// <param name="elementState">状态</param>
+        /// <returns>字体</returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override Font GetContentShortTextFont(ContentKind element, RenderContext elementState)
+        {
+            // The state check runs before the switch. In that branch unknown content kinds return
+            // null or SpecialFont rather than reaching the ArgumentOutOfRangeException in the
+            // default case.
+            if (ContextChecks.fFRIPu7DcVj(elementState))
+            {
+                // This is the only case where the state check still yields a font:
+                // LinkVisitedOverride combined with LabelNote gets SpecialFont. Any other element,
+                // in any state that passes the check, gets null, so callers must handle a null
+                // font.
+                if (elementState == RenderContext.LinkVisitedOverride && element == ContentKind.LabelNote)
+                    return SpecialFont;
+                return null;
+            }
+            switch (element)
+            {
+                case ContentKind.HeaderPrimary:
+                case ContentKind.HeaderSecondary:
+                case ContentKind.HeaderDockActive:
+                case ContentKind.HeaderDockInactive:
+                case ContentKind.HeaderForm:
+                case ContentKind.HeaderCalendar:
+                case ContentKind.HeaderCustom1:
+                case ContentKind.HeaderCustom2:
+                case ContentKind.HeaderCustom3:
+                case ContentKind.HeaderSmall:
+                    {
+                        return HeaderFont;
+                    }
+                // HeaderCaption is the only header kind that gets CaptionFont. HeaderSmall stays
+                // with the other headers on HeaderFont.
+                case ContentKind.HeaderCaption:
+                    {
+                        return CaptionFont;
+                    }
+                // LabelButton is grouped with the buttons, so it gets ButtonFont rather than
+                // LabelFont.
+                case ContentKind.LabelButton:
+                case ContentKind.ButtonStandalone:
+                case ContentKind.ButtonCluster:
+                case ContentKind.ButtonNavigator:
+                case ContentKind.ButtonCommand:
+                case ContentKind.ButtonForm:
+                    {
+                        return ButtonFont;
+                    }
+                case ContentKind.GridHeaderColumn:
+                case ContentKind.GridHeaderRow:
+                case ContentKind.GridHeaderSheet:
+                    {
+                        return fZSImebVec6;
+                    }
+                // Grid data cells, the remaining button kinds and all input controls share
+                // BodyFont.
+                case ContentKind.GridDataCell:
+                case ContentKind.GridDataCustom:
+                case ContentKind.ButtonGallery:
+                case ContentKind.ButtonAlternate:
+                case ContentKind.ButtonLowProfile:
+                case ContentKind.ButtonListItem:
+                case ContentKind.ButtonSpec:
+                case ContentKind.ButtonCalendarDay:
+                case ContentKind.ButtonBreadCrumb:
+                case ContentKind.ButtonCustom1:
+                case ContentKind.ButtonCustom2:
+                case ContentKind.ButtonCustom3:
+                case ContentKind.ButtonInputControl:
+                case ContentKind.InputControlStandalone:
+                case ContentKind.InputControlRibbon:
+                case ContentKind.InputControlCustom1:
+                    {
+                        return BodyFont;
+                    }
+                // GridHeaderCustom has its own case but returns the same font as the column, row
+                // and sheet grid headers.
+                case ContentKind.GridHeaderCustom:
+                    {
+                        return fZSImebVec6;
+                    }
+                // These tab kinds always get SmallFont, whatever the state, unlike the other tab
+                // kinds below.
+                case ContentKind.TabLowProfile:
+                case ContentKind.TabDock:
+                case ContentKind.TabDockAutoHidden:
+                    {
+                        return SmallFont;
+                    }
+                case ContentKind.TabHighProfile:
+                case ContentKind.TabStandardProfile:
+                case ContentKind.TabOneNote:
+                case ContentKind.TabCustom1:
+                case ContentKind.TabCustom2:
+                case ContentKind.TabCustom3:
+                    {
+                        // Only the three checked states (normal, pressed, highlight) give
+                        // ItalicFont for these tab kinds. Every other state, including unchecked
+                        // pressed or highlight, falls back to SmallFont.
+                        switch (elementState)
+                        {
+                            case RenderContext.CheckedNormal:
+                            case RenderContext.CheckedPressed:
+                            case RenderContext.CheckedHighlight:
+                                return ItalicFont;
+                            default:
+                                return SmallFont;
+                        }
+                    }
+                case ContentKind.LabelNormal:
+                case ContentKind.LabelBold:
+                case ContentKind.LabelItalic:
+                case ContentKind.LabelTitle:
+                case ContentKind.LabelNormalPanel:
+                case ContentKind.LabelBoldPanel:
+                case ContentKind.LabelItalicPanel:
+                case ContentKind.LabelTitlePanel:
+                case ContentKind.LabelGroupBoxCaption:
+                case ContentKind.LabelSuperTip:
+                case ContentKind.LabelKeyTip:
+                case ContentKind.LabelCustom1:
+                case ContentKind.LabelCustom2:
+                case ContentKind.LabelCustom3:
+                case ContentKind.LabelAlternate:
+                case ContentKind.LabelCommand:
+                    {
+                        return LabelFont;
+                    }
+                // LabelToolTip is kept apart from the other labels and gets TooltipFont instead of
+                // LabelFont.
+                case ContentKind.LabelToolTip:
+                    {
+                        return TooltipFont;
+                    }
+                // LabelNote gets NoteFont in ordinary states. SpecialFont is returned for it only
+                // through the early state check above.
+                case ContentKind.LabelNote:
+                    {
+                        return NoteFont;
+                    }
+                default:
+                    // Any ContentKind not listed above throws, so each new kind needs a case here.
+                    throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252798));
+            }
+        }
+
+        /// <summary>
+        /// 重新生成字体后获取内容短文本的字体
+        /// </summary>
+        /// <param name="element">内容类型</param>
+        /// <param name="elementState">状态</param>
+        /// <returns>字体</returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override Font GetContentShortTextNewFont(ContentKind element, RenderContext elementState)
+        {
+            // DefineFonts runs before the lookup, so the font returned is read after the fonts are
+            // regenerated. Calling GetContentShortTextFont first would return the font as it was
+            // before regeneration.
+            DefineFonts();
+            // The state check and the switch rules of GetContentShortTextFont apply here
+            // unchanged, including the null result and the exception for unknown kinds.
+            return GetContentShortTextFont(element, elementState);
+        }
+    }
+}

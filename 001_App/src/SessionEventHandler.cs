@@ -1,0 +1,6 @@
+using CancelModels;
+
+/// <summary>
+/// Receives CancelRequestArgs from the CancelModels namespace.
+/// </summary>
+public delegate void SessionEventHandler(object sender, CancelRequestArgs e);

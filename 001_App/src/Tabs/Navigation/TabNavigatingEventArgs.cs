@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.CompilerServices;
+using o4pKAlX9PNWvKAI01Pa;
+
+namespace Tabs.Navigation
+{
+	public class TabNavigatingEventArgs : System.ComponentModel.CancelEventArgs
+	{
+		private Uri target;
+
+		private NavigationKind navigationKind;
+
+		public Uri Target {
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get {
+				return target;
+			}
+		}
+
+		public NavigationKind NavigationKind {
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get {
+				return navigationKind;
+			}
+		}
+	}
+}
