@@ -238,6 +238,11 @@ namespace WindowModel
     {
         private IntPtr handle;
 
+        public WindowHandle(IntPtr handle)
+        {
+            this.handle = handle;
+        }
+
         private class NativeWindowMethods
         {
             [System.Runtime.InteropServices.DllImport("user32", EntryPoint = "IsWindowVisible")]
