@@ -1,0 +1,11 @@
+using System;
+
+namespace Resources2
+{
+    public enum BoolMetricKind
+    {
+        RoundCorners = 0,
+        ShadowText = 1,
+        SystemTheme = 2,
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Ribbon.Events
+{
+    public enum ButtonLocation
+    {
+        PrimaryHeader = 0,
+    }
+}
