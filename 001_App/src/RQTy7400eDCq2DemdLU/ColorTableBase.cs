@@ -1,0 +1,35 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace RQTy7400eDCq2DemdLU
+{
+    /// <summary>
+    /// The ToolStrip colour table a palette hands out through its ColorTable property (menus, tool and
+    /// status strips drawn by a ToolStripProfessionalRenderer).
+    /// </summary>
+    public class ColorTableBase : ProfessionalColorTable
+    {
+        private readonly Rendering4.ColorTableBase palette;
+
+        public ColorTableBase()
+        {
+        }
+
+        public ColorTableBase(Rendering4.ColorTableBase palette)
+        {
+            this.palette = palette;
+        }
+
+        /// <summary>The palette this table belongs to.</summary>
+        public Rendering4.ColorTableBase Palette
+        {
+            get { return palette; }
+        }
+
+        /// <summary>Whether menus and strips draw rounded edges.</summary>
+        public virtual Chrome.BackDrawMode UseRoundedEdges
+        {
+            get { return Chrome.BackDrawMode.True; }
+        }
+    }
+}

@@ -1,0 +1,513 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace Rendering4
+{
+    /// <summary>
+    /// The base of the palettes: for each element kind and state, the colours, fonts, metrics and
+    /// drawing options the renderer asks for. A palette overrides what it defines; the rest gives the
+    /// "inherit" value (Color.Empty, null, -1, default).
+    /// </summary>
+    public abstract class ColorTableBase
+    {
+        protected ColorTableBase()
+        {
+            SystemEvents.UserPreferenceChanged += OnUserPreferenceChanged;
+        }
+
+        /// <summary>Mixes two colours by the given weights.</summary>
+        public static Color BlendColors(Color a, float wa, Color b, float wb)
+        {
+            return Utilities.ContextChecks.BlendColors(a, wa, b, wb);
+        }
+
+        /// <summary>The colour a little darker (used for pressed/selected shades of an accent).</summary>
+        public static Color ShiftColor(Color color)
+        {
+            return BlendColors(color, 0.85f, Color.Black, 0.15f);
+        }
+
+        public static Color AdjustColor(Color color)
+        {
+            return ShiftColor(color);
+        }
+
+        public static Color kiMryfTrj5N(Color color)
+        {
+            return ShiftColor(color);
+        }
+
+        /// <summary>The grey of the same brightness, for disabled elements.</summary>
+        public static Color ToDisabled(Color color)
+        {
+            int grey = (int)(color.R * 0.3 + color.G * 0.59 + color.B * 0.11);
+            return Color.FromArgb(color.A, grey, grey, grey);
+        }
+
+        public virtual Layout2.ShortTextResult GetContentImageH(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Layout2.ShortTextResult);
+        }
+
+        public virtual Layout2.ShortTextResult GetContentImageV(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Layout2.ShortTextResult);
+        }
+
+        public virtual oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind);
+        }
+
+        public virtual Layout2.ShortTextResult GetContentLongTextV(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Layout2.ShortTextResult);
+        }
+
+        public virtual Layout2.ShortTextResult GetContentLongTextMultiLineH(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Layout2.ShortTextResult);
+        }
+
+        public virtual Color GetContentLongTextColor1(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual float GetContentLongTextColorAngle(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return -1f;
+        }
+
+        public virtual Image GetContentLongTextImage(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return null;
+        }
+
+        public virtual ImageStyles.ImageStyle2 GetContentLongTextImageStyle(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(ImageStyles.ImageStyle2);
+        }
+
+        public virtual Font GetContentLongTextFont(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return null;
+        }
+
+        public virtual Font GetContentLongTextNewFont(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return null;
+        }
+
+        public virtual TextLayout.TextHintKind GetContentLongTextHint(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(TextLayout.TextHintKind);
+        }
+
+        public virtual Chrome.BackDrawMode GetContentLongTextMultiLine(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Chrome.BackDrawMode);
+        }
+
+        public virtual Color GetRibbonBackColor3(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetRibbonBackColor4(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetRibbonBackColor5(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetRibbonTextColor(D2BKp9xfRNxHfoKm4jr.RibbonPart a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(S1jk765Cy1huHkPhmvy.TrimResult);
+        }
+
+        public virtual TextPrefixes.PrefixResult GetContentLongTextPrefix(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(TextPrefixes.PrefixResult);
+        }
+
+        public virtual Layout2.ShortTextResult GetContentLongTextH(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Layout2.ShortTextResult);
+        }
+
+        public virtual Color GetBorderColor2(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetBackColor2(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetContentImageColorMap(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetContentImageColorTo(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetContentImageColorTransparent(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Styles3.BackColorStyle GetContentShortTextColorStyle(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Styles3.BackColorStyle);
+        }
+
+        public virtual Alignment.BorderImageAlign GetContentShortTextColorAlign(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Alignment.BorderImageAlign);
+        }
+
+        public virtual float GetContentShortTextColorAngle(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return -1f;
+        }
+
+        public virtual Color GetContentShortTextColor1(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetContentShortTextColor2(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetBackColor1(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Font GetContentShortTextFont(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return null;
+        }
+
+        public virtual TextLayout.TextHintKind GetContentShortTextHint(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(TextLayout.TextHintKind);
+        }
+
+        public virtual TextPrefixes.PrefixResult GetContentShortTextPrefix(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(TextPrefixes.PrefixResult);
+        }
+
+        public virtual float GetBorderColorAngle(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return -1f;
+        }
+
+        public virtual int GetBorderWidth(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return -1;
+        }
+
+        public virtual int GetBorderRounding(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return -1;
+        }
+
+        public virtual BorderStyles.CornerStyle GetBorderDrawBorders(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return default(BorderStyles.CornerStyle);
+        }
+
+        public virtual Hit.GraphicsHint GetBorderGraphicsHint(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return default(Hit.GraphicsHint);
+        }
+
+        public virtual Color GetElementColor1(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetElementColor2(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetElementColor3(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetElementColor4(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetElementColor5(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
+        {
+            get { return null; }
+        }
+
+        protected virtual void OnUserPreferenceChanged(object sender, UserPreferenceChangedEventArgs e)
+        {
+            DefineFonts();
+        }
+
+        protected virtual void DefineFonts()
+        {
+        }
+
+        public virtual Styles3.BackColorStyle GetBorderColorStyle(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return default(Styles3.BackColorStyle);
+        }
+
+        public virtual Alignment.BorderImageAlign GetBorderColorAlign(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return default(Alignment.BorderImageAlign);
+        }
+
+        public virtual ImageStyles.ImageStyle2 GetBackImageStyle(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return default(ImageStyles.ImageStyle2);
+        }
+
+        public virtual Alignment.BorderImageAlign GetBackImageAlign(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return default(Alignment.BorderImageAlign);
+        }
+
+        public virtual Chrome.BackDrawMode GetBorderDraw(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return default(Chrome.BackDrawMode);
+        }
+
+        public virtual Color GetRibbonBackColor1(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetRibbonBackColor2(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetContentLongTextColor2(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Styles3.BackColorStyle GetContentLongTextColorStyle(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Styles3.BackColorStyle);
+        }
+
+        public virtual Alignment.BorderImageAlign GetContentLongTextColorAlign(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Alignment.BorderImageAlign);
+        }
+
+        public virtual Chrome.BackDrawMode GetContentShortTextMultiLine(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Chrome.BackDrawMode);
+        }
+
+        public virtual S1jk765Cy1huHkPhmvy.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(S1jk765Cy1huHkPhmvy.TrimResult);
+        }
+
+        public virtual Layout2.ShortTextResult GetContentShortTextH(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Layout2.ShortTextResult);
+        }
+
+        public virtual Image GetBorderImage(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return null;
+        }
+
+        public virtual ImageStyles.ImageStyle2 GetBorderImageStyle(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return default(ImageStyles.ImageStyle2);
+        }
+
+        public virtual Alignment.BorderImageAlign GetBorderImageAlign(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return default(Alignment.BorderImageAlign);
+        }
+
+        public virtual Chrome.BackDrawMode GetContentDraw(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Chrome.BackDrawMode);
+        }
+
+        public virtual Chrome.BackDrawMode GetContentDrawFocus(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Chrome.BackDrawMode);
+        }
+
+        public virtual Chrome.BackDrawMode GetAllowFormChrome()
+        {
+            return default(Chrome.BackDrawMode);
+        }
+
+        public virtual Drawing2.GlyphRenderer GetRenderer()
+        {
+            return null;
+        }
+
+        public virtual Chrome.BackDrawMode GetBackDraw(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return default(Chrome.BackDrawMode);
+        }
+
+        public virtual Hit.GraphicsHint GetBackGraphicsHint(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return default(Hit.GraphicsHint);
+        }
+
+        public virtual Alignment.BorderImageAlign GetContentLongTextImageAlign(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Alignment.BorderImageAlign);
+        }
+
+        public virtual Padding GetContentPadding(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return Padding.Empty;
+        }
+
+        public virtual int GetContentAdjacentGap(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return -1;
+        }
+
+        public virtual int GetMetricInt(Styling4.RenderContext a, Core3.BarSizeMode b)
+        {
+            return -1;
+        }
+
+        public virtual Chrome.BackDrawMode GetMetricBool(Styling4.RenderContext a, Resources2.BoolMetricKind b)
+        {
+            return default(Chrome.BackDrawMode);
+        }
+
+        public virtual Alignment.BorderImageAlign GetBackColorAlign(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return default(Alignment.BorderImageAlign);
+        }
+
+        public virtual float GetBackColorAngle(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return -1f;
+        }
+
+        public virtual Image GetBackImage(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return null;
+        }
+
+        public virtual Layout2.ShortTextResult GetContentShortTextV(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Layout2.ShortTextResult);
+        }
+
+        public virtual Layout2.ShortTextResult GetContentShortTextMultiLineH(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Layout2.ShortTextResult);
+        }
+
+        public virtual Image GetContentShortTextImage(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return null;
+        }
+
+        public virtual ImageStyles.ImageStyle2 GetContentShortTextImageStyle(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(ImageStyles.ImageStyle2);
+        }
+
+        public virtual Alignment.BorderImageAlign GetContentShortTextImageAlign(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return default(Alignment.BorderImageAlign);
+        }
+
+        public virtual Color GetBorderColor1(ControlModel.BorderPart a, Styling4.RenderContext b)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Styles3.BackColorStyle GetBackColorStyle(ElementKinds.BackStyle a, Styling4.RenderContext b)
+        {
+            return default(Styles3.BackColorStyle);
+        }
+
+        public virtual Font GetContentShortTextNewFont(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        {
+            return null;
+        }
+
+        public virtual Styles3.BackColorStyle GetRibbonBackColorStyle(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        {
+            return default(Styles3.BackColorStyle);
+        }
+
+        public virtual Color GetRibbonMinimizeBarLight(Styling4.RenderContext a)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetRibbonTabSeparatorColor(Styling4.RenderContext a)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetRibbonTabSeparatorContextColor(Styling4.RenderContext a)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Font GetRibbonTextFont(Styling4.RenderContext a)
+        {
+            return null;
+        }
+
+        public virtual TextLayout.TextHintKind GetRibbonTextHint(Styling4.RenderContext a)
+        {
+            return default(TextLayout.TextHintKind);
+        }
+
+        public virtual Color GetRibbonQATButtonDark(Styling4.RenderContext a)
+        {
+            return Color.Empty;
+        }
+
+        public virtual Color GetRibbonQATButtonLight(Styling4.RenderContext a)
+        {
+            return Color.Empty;
+        }
+    }
+}
