@@ -10,7 +10,7 @@ public interface SeparatorInfo {
 
     Chrome.BackDrawMode GetBorderDraw(Styling4.RenderContext p0);
 
-    w2hk3m5co3gdDvY4c4I.CornerStyle GetBorderDrawBorders(Styling4.RenderContext p0);
+    BorderStyles.CornerStyle GetBorderDrawBorders(Styling4.RenderContext p0);
 
     Hit.GraphicsHint GetBorderGraphicsHint(Styling4.RenderContext p0);
 

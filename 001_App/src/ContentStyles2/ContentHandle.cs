@@ -32,9 +32,9 @@ public interface ContentHandle {
 
     Font GetContentShortTextNewFont(Styling4.RenderContext p0);
 
-    NEq0pk5eKAmlyaRFkd1.TextHintKind GetContentShortTextHint(Styling4.RenderContext p0);
+    TextLayout.TextHintKind GetContentShortTextHint(Styling4.RenderContext p0);
 
-    m99gMM54dVqTk8as4Ub.PrefixResult GetContentShortTextPrefix(Styling4.RenderContext p0);
+    TextPrefixes.PrefixResult GetContentShortTextPrefix(Styling4.RenderContext p0);
 
     Chrome.BackDrawMode GetContentShortTextMultiLine(Styling4.RenderContext p0);
 
@@ -73,13 +73,13 @@ public interface ContentHandle {
 
     Font GetContentLongTextNewFont(Styling4.RenderContext p0);
 
-    NEq0pk5eKAmlyaRFkd1.TextHintKind GetContentLongTextHint(Styling4.RenderContext p0);
+    TextLayout.TextHintKind GetContentLongTextHint(Styling4.RenderContext p0);
 
     Chrome.BackDrawMode GetContentLongTextMultiLine(Styling4.RenderContext p0);
 
     S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(Styling4.RenderContext p0);
 
-    m99gMM54dVqTk8as4Ub.PrefixResult GetContentLongTextPrefix(Styling4.RenderContext p0);
+    TextPrefixes.PrefixResult GetContentLongTextPrefix(Styling4.RenderContext p0);
 
     Layout2.ShortTextResult GetContentLongTextH(Styling4.RenderContext p0);
 

@@ -23,7 +23,7 @@ namespace RibbonColors
 		/// <summary>
 		/// Derived classes must implement all seven getters, since none has a default here.
 		/// </summary>
-		public abstract ajmWtbx1y7lsoYOLcMD.BackColorStyle GetRibbonBackColorStyle(Styling4.RenderContext context);
+		public abstract Styles3.BackColorStyle GetRibbonBackColorStyle(Styling4.RenderContext context);
 		public abstract Color GetRibbonBackColor1(Styling4.RenderContext context);
 		public abstract Color GetRibbonBackColor2(Styling4.RenderContext context);
 		public abstract Color GetRibbonBackColor3(Styling4.RenderContext context);

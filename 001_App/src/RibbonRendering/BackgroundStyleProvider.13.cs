@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ContentKind = ContentModel2.ContentKind;
 using RenderContext = Styling4.RenderContext;
 using BorderImageAlign = Alignment.BorderImageAlign;
-using TextHintKind = NEq0pk5eKAmlyaRFkd1.TextHintKind;
+using TextHintKind = TextLayout.TextHintKind;
 
 namespace RibbonRendering
 {

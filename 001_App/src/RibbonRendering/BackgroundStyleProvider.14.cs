@@ -105,13 +105,13 @@ namespace RibbonRendering
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override TextTrimming.TrimResult GetContentLongTextTrim(ContentKind kind, Styling4.RenderContext context)
+        public override S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(ContentKind kind, Styling4.RenderContext context)
         {
             ContentKind current = kind;
             // As in the other two methods, a disabled context short-circuits the switch, so no
             // kind is rejected here; callers get -1 rather than any of the values the switch can
             // return.
-            if (Utilities.ContextChecks.IsDisabled(context)) return (TextTrimming.TrimResult)(-1);
+            if (Utilities.ContextChecks.IsDisabled(context)) return (S1jk765Cy1huHkPhmvy.TrimResult)(-1);
             switch (current)
             {
                 // Every handled kind maps to the same trim result, so the switch acts only as a
@@ -181,7 +181,7 @@ namespace RibbonRendering
                 case (ContentKind)61:
                 case (ContentKind)62:
                 case (ContentKind)63:
-                    return (TextTrimming.TrimResult)3;
+                    return (S1jk765Cy1huHkPhmvy.TrimResult)3;
 
             }
             // Reached only for kinds outside 0..63, since every kind in that range returns trim
@@ -190,12 +190,12 @@ namespace RibbonRendering
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override TextPrefixing.PrefixResult GetContentLongTextPrefix(ContentKind kind, Styling4.RenderContext context)
+        public override TextPrefixes.PrefixResult GetContentLongTextPrefix(ContentKind kind, Styling4.RenderContext context)
         {
             ContentKind current = kind;
             // A disabled context yields -1 before the kind is checked, so an out-of-range kind
             // does not throw while the context check holds.
-            if (Utilities.ContextChecks.IsDisabled(context)) return (TextPrefixing.PrefixResult)(-1);
+            if (Utilities.ContextChecks.IsDisabled(context)) return (TextPrefixes.PrefixResult)(-1);
             switch (current)
             {
                 // Prefix result 0 covers kinds 19 through 51 and 61 through 63. The gap 52..60
@@ -236,7 +236,7 @@ namespace RibbonRendering
                 case (ContentKind)61:
                 case (ContentKind)62:
                 case (ContentKind)63:
-                    return (TextPrefixing.PrefixResult)0;
+                    return (TextPrefixes.PrefixResult)0;
                 case (ContentKind)0:
                 case (ContentKind)1:
                 case (ContentKind)2:
@@ -265,7 +265,7 @@ namespace RibbonRendering
                 case (ContentKind)58:
                 case (ContentKind)59:
                 case (ContentKind)60:
-                    return (TextPrefixing.PrefixResult)1;
+                    return (TextPrefixes.PrefixResult)1;
 
             }
             // Kinds outside 0..63 reach this throw. The two case groups above together cover 0..63

@@ -142,7 +142,7 @@ namespace RibbonRendering
 			}
 		}
 
-		public override ColorTables.ColorTableBase ColorTable
+		public override RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
@@ -171,7 +171,7 @@ namespace RibbonRendering
 		{
 			// UseSystemColors is set before the palette colors are read, so both entries come from
 			// system colors.
-			ColorTables.ColorTableBase table = new ColorTables.ColorTableBase(this);
+			RQTy7400eDCq2DemdLU.ColorTableBase table = new RQTy7400eDCq2DemdLU.ColorTableBase(this);
 			table.UseSystemColors = true;
 			Color[] colors = new Color[2];
 			colors[0] = GetPaletteColor(table);

@@ -8,17 +8,17 @@ public partial class RibbonColorTable : Rendering4.ColorTableBase
 	/// kind yields a fixed value, anything else throws.
 	/// </summary>
 	[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	public override Typography.TextHintKind GetContentLongTextHint(ContentModel2.ContentKind kind, Styling4.RenderContext context)
+	public override TextLayout.TextHintKind GetContentLongTextHint(ContentModel2.ContentKind kind, Styling4.RenderContext context)
 	{
 		// The override check runs before validating the kind, so in an override state even an
 		// out-of-range kind returns Inherit and never throws.
 		if (Utilities.ContextChecks.IsOverrideState(context))
 		{
-			return Typography.TextHintKind.Inherit;
+			return TextLayout.TextHintKind.Inherit;
 		}
 		if (IsKnownContentKind(kind))
 		{
-			return Typography.TextHintKind.AntiAliasGridFit;
+			return TextLayout.TextHintKind.AntiAliasGridFit;
 		}
 		throw new System.ArgumentOutOfRangeException(Resources2.ResourceStrings.GetString2(252798));
 	}
@@ -38,15 +38,15 @@ public partial class RibbonColorTable : Rendering4.ColorTableBase
 	}
 
 	[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	public override TextLayout.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind kind, Styling4.RenderContext context)
+	public override S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind kind, Styling4.RenderContext context)
 	{
 		if (Utilities.ContextChecks.IsOverrideState(context))
 		{
-			return TextLayout.TrimResult.Inherit;
+			return S1jk765Cy1huHkPhmvy.TrimResult.Inherit;
 		}
 		if (IsKnownContentKind(kind))
 		{
-			return TextLayout.TrimResult.EllipsisCharacter;
+			return S1jk765Cy1huHkPhmvy.TrimResult.EllipsisCharacter;
 		}
 		throw new System.ArgumentOutOfRangeException(Resources2.ResourceStrings.GetString2(252798));
 	}

@@ -104,14 +104,14 @@ namespace App.Rendering2
 						// A sort marker is drawn only when the owner has a sort order and this
 						// header is flagged as selected; otherwise the caption keeps the full
 						// padded width.
-						if (GetSortOrder(GetOwner()) != uAIr05fPGRBvuGJY6nri.ItemCheckState.NONE && (flags & xjZ9A6fPnLkoiTesrGNI.DrawFlags.SELECTED) != 0)
+						if (GetSortOrder(GetOwner()) != App.Rendering2.ItemCheckState.NONE && (flags & xjZ9A6fPnLkoiTesrGNI.DrawFlags.SELECTED) != 0)
 							{
 								System.Drawing.Image sortImage = null;
-								if (GetSortOrder(GetOwner()) == uAIr05fPGRBvuGJY6nri.ItemCheckState.ASCENDING)
+								if (GetSortOrder(GetOwner()) == App.Rendering2.ItemCheckState.ASCENDING)
 									{
 										sortImage = App.Resources.LocalizedResources.GetIconBitmap();
 									}
-								else if (GetOwner().SortOrder == uAIr05fPGRBvuGJY6nri.ItemCheckState.DESCENDING)
+								else if (GetOwner().SortOrder == App.Rendering2.ItemCheckState.DESCENDING)
 									{
 										sortImage = App.Resources.LocalizedResources.GetLogoBitmap();
 									}

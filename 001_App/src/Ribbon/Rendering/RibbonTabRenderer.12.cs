@@ -11,7 +11,7 @@ namespace Ribbon.Rendering
         /// Measures the short text and reserves room for it in the grid. MirrorY is cleared first
         /// and only set at the end, so any early return leaves the short text marked as not shown.
         /// </summary>
-        private static void LayoutShortText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, lab06bjtM8oFEsgCTPT.ContentHandle content, inCTNaak26Gns6M5aY5.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
+        private static void LayoutShortText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, inCTNaak26Gns6M5aY5.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
         {
             layout.MirrorY = false;
             string text = element.GetShortText();
@@ -69,7 +69,7 @@ namespace Ribbon.Rendering
         /// Same steps as LayoutShortText but for the long text, using SwapAxes as the shown flag
         /// and TargetBounds for the size.
         /// </summary>
-        private static void LayoutLongText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, lab06bjtM8oFEsgCTPT.ContentHandle content, inCTNaak26Gns6M5aY5.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
+        private static void LayoutLongText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, inCTNaak26Gns6M5aY5.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
         {
             layout.SwapAxes = false;
             string text = (string)GetLongText(element);
@@ -299,7 +299,7 @@ namespace Ribbon.Rendering
             widths[2] += extra - half;
         }
 
-        private static void LayoutGridCells(ContentLayout layout, lab06bjtM8oFEsgCTPT.ContentHandle content, Styling4.RenderContext renderContext, RightToLeft rightToLeft, Layout2.ShortTextResult horizontal, Layout2.ShortTextResult vertical, int x, int y, int width, int height, int spacing)
+        private static void LayoutGridCells(ContentLayout layout, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext, RightToLeft rightToLeft, Layout2.ShortTextResult horizontal, Layout2.ShortTextResult vertical, int x, int y, int width, int height, int spacing)
         {
             Rectangle cell = new Rectangle(x, y, width, height);
             Layout2.ShortTextResult imageH = GetImageH(content, renderContext);

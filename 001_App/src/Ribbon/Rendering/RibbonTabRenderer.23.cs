@@ -7,7 +7,7 @@ namespace Ribbon.Rendering
 		/// and brush cached in the returned memento.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected virtual System.IDisposable DrawRibbonTabContext(doDbufffcqQ5ZwcELZ5s.PaintContext context, /* ByVal */  System.Drawing.Rectangle rect, kOMq20p16UsejgJsOsA.RibbonColorTable colorTable, aGjc4tjpovoKS0kF8sa.RibbonColorScheme colorScheme, System.IDisposable memento)
+		protected virtual System.IDisposable DrawRibbonTabContext(doDbufffcqQ5ZwcELZ5s.PaintContext context, /* ByVal */  System.Drawing.Rectangle rect, n6OfA86J18KlpdU22bs.RibbonColorTable colorTable, aGjc4tjpovoKS0kF8sa.RibbonColorScheme colorScheme, System.IDisposable memento)
 		{
 			// Zero or negative size draws nothing and returns the memento as given.
 			if ((rect.Width > 0) && (rect.Height > 0))

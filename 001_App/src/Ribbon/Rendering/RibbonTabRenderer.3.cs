@@ -4,14 +4,14 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using BarOrientation = gQqbOUWhRxOlrU4nNxr.BarOrientation;
-using BarPadding = WRy3ZYWLIp9Qg6T0P3V.BarPadding;
+using BarPadding = Chrome.BarPadding;
 using BorderPaintScope = BKkdTwxVA8IUGpNCn1C.BorderPaintScope;
 using GraphicsHint = Hit.GraphicsHint;
 using LayoutContext = VRl2p4ffrhAjLTnvvphO.LayoutContext;
 using PaintContext = doDbufffcqQ5ZwcELZ5s.PaintContext;
 using RenderContext = Styling4.RenderContext;
 using RendererBase = QrvZsovGEs6bvkP12AZ.RendererBase;
-using SeparatorInfo = lmfQ1MjPBWJFOOjac78.SeparatorInfo;
+using SeparatorInfo = BorderStyles.SeparatorInfo;
 
 namespace Ribbon.Rendering
 {

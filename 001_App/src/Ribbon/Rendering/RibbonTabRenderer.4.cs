@@ -24,7 +24,7 @@ namespace Ribbon.Rendering
 			}
 		}
 
-		public override void DrawInputControlNumericUpGlyph(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, lab06bjtM8oFEsgCTPT.ContentHandle content, Styling4.RenderContext renderContext)
+		public override void DrawInputControlNumericUpGlyph(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{
@@ -61,7 +61,7 @@ namespace Ribbon.Rendering
 			}
 		}
 
-		public override void DrawInputControlNumericDownGlyph(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, lab06bjtM8oFEsgCTPT.ContentHandle content, Styling4.RenderContext renderContext)
+		public override void DrawInputControlNumericDownGlyph(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{
@@ -91,7 +91,7 @@ namespace Ribbon.Rendering
 			}
 		}
 
-		public override void DrawInputControlDropDownGlyph(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, lab06bjtM8oFEsgCTPT.ContentHandle content, Styling4.RenderContext renderContext)
+		public override void DrawInputControlDropDownGlyph(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{
@@ -121,7 +121,7 @@ namespace Ribbon.Rendering
 			}
 		}
 
-		public override void DrawRibbonDialogBoxLauncher(jwLxBwxhlwIiepfCK3Z.ControlState state, doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, kOMq20p16UsejgJsOsA.RibbonColorTable colorTable, Styling4.RenderContext renderContext)
+		public override void DrawRibbonDialogBoxLauncher(jwLxBwxhlwIiepfCK3Z.ControlState state, doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, n6OfA86J18KlpdU22bs.RibbonColorTable colorTable, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{
@@ -180,7 +180,7 @@ namespace Ribbon.Rendering
 			}
 		}
 
-		public override void DrawRibbonDropArrow(jwLxBwxhlwIiepfCK3Z.ControlState state, doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, kOMq20p16UsejgJsOsA.RibbonColorTable colorTable, Styling4.RenderContext renderContext)
+		public override void DrawRibbonDropArrow(jwLxBwxhlwIiepfCK3Z.ControlState state, doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, n6OfA86J18KlpdU22bs.RibbonColorTable colorTable, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{

@@ -4,17 +4,17 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using ContentHandle = lab06bjtM8oFEsgCTPT.ContentHandle;
+using ContentHandle = ContentStyles2.ContentHandle;
 using ContextChecks = Utilities.ContextChecks;
 using ControlState = jwLxBwxhlwIiepfCK3Z.ControlState;
-using DockPosition = FoSbcExlosxC3ZfvJlM.DockPosition;
+using DockPosition = Drawing2.DockPosition;
 using GridRowGlyphKind = uyjxIWWbyL0NdHqSIth.GridRowGlyphKind;
 using IDragDropPalette = DragDrop.IDragDropPalette;
 using PaintContext = doDbufffcqQ5ZwcELZ5s.PaintContext;
 using RegionFlags = Ui.Regions.RegionFlags;
 using RenderContext = Styling4.RenderContext;
 using RendererBase = QrvZsovGEs6bvkP12AZ.RendererBase;
-using RibbonColorTable = kOMq20p16UsejgJsOsA.RibbonColorTable;
+using RibbonColorTable = n6OfA86J18KlpdU22bs.RibbonColorTable;
 
 namespace Ribbon.Rendering
 {
