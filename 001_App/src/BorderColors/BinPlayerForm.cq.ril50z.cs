@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+    public partial class BorderColorProvider : Rendering4.ColorTableBase
     {
         /// <summary>
         /// Gives the horizontal alignment of a content kind's image. Bow/stern gets Shorter, the

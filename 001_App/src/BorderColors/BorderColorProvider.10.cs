@@ -10,7 +10,7 @@ using Utilities;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override BackColorStyle GetBorderColorStyle(BorderPart part, RenderContext context)

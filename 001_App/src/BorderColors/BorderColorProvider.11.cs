@@ -8,7 +8,7 @@ using Utilities;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         /// <summary>
         /// Returns the gradient angle, in degrees, for a part's border colour. Every listed part

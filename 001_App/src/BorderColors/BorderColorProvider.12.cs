@@ -13,7 +13,7 @@ using ControlModel;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         /// <summary>
         /// Get the Border Image of the current data source.

@@ -7,7 +7,7 @@ using Utilities;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         /// <summary>
         /// Every method here returns Color.Empty for every outcome except an undefined kind, so

@@ -12,7 +12,7 @@ using m99gMM54dVqTk8as4Ub;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Font GetContentShortTextFont(ContentKind kind, RenderContext context)

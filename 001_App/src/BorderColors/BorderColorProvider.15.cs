@@ -17,7 +17,7 @@ namespace BorderColors
         /// first returns an "unset" value for default contexts, then maps Kind0 through Kind63 and
         /// rejects any other value.
         /// </summary>
-        public abstract class BorderColorProvider : ColorTableBase
+        public partial class BorderColorProvider : ColorTableBase
         {
             /// <summary>
             /// Allows short text to wrap for every known kind. The kind only matters for rejecting

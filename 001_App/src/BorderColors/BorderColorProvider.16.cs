@@ -9,7 +9,7 @@ using Utilities;
 
 namespace BorderColors
 {
-	public abstract partial class BorderColorProvider : ColorTableBase
+	public partial class BorderColorProvider : ColorTableBase
 	{
 		/// <summary>
 		/// Valid content kinds are 0 through 63. Any value cast outside that range is rejected

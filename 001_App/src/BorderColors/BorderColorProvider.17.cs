@@ -8,7 +8,7 @@ using Styling4;
 using Utilities;
 
 namespace BorderColors {
-    public abstract partial class BorderColorProvider : ColorTableBase {
+    public partial class BorderColorProvider : ColorTableBase {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Color GetContentShortTextColor1(ContentKind type, RenderContext context) {
             // When this check on the context passes, only the play, pause and three play-state

@@ -10,7 +10,7 @@ using Utilities;
 
 namespace BorderColors
 {
-	public abstract partial class BorderColorProvider : ColorTableBase
+	public partial class BorderColorProvider : ColorTableBase
 	{
 		/// <summary>
 		/// NoInlining keeps this override as its own call frame. The alignment and angle overrides

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+    public partial class BorderColorProvider : Rendering4.ColorTableBase
     {
         /// <summary>
         /// Returns the image drawn with short-text content of the given kind. It returns null when

@@ -1,6 +1,6 @@
 namespace BorderColors;
 
-public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+public partial class BorderColorProvider : Rendering4.ColorTableBase
 {
 	/// <summary>
 	/// Picks the first back colour for a style in a given render state. Unknown styles throw, and

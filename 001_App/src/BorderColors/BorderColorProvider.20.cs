@@ -11,7 +11,7 @@ using Resources2;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Font GetContentLongTextFont(ContentKind a, RenderContext b)

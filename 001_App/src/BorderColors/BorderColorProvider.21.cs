@@ -11,7 +11,7 @@ using Utilities;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         private const int LastContentKind = 63;
 

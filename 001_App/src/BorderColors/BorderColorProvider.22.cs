@@ -12,7 +12,7 @@ using Utilities;
 #nullable disable
 namespace BorderColors
 {
-	public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+	public partial class BorderColorProvider : Rendering4.ColorTableBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Color GetContentLongTextColor2(

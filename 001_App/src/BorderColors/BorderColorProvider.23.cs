@@ -10,7 +10,7 @@ using ImageStyles;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         /// <summary>
         /// Returns the colour angle for long text of kind a in context b: 90 for each listed kind,

@@ -17,7 +17,7 @@ using Chrome;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         /// <summary>
         /// Gives how long text lines up next to an image for each element kind. The order matters.

@@ -5,7 +5,7 @@ using RenderContext = Styling4.RenderContext;
 
 namespace BorderColors
 {
-	public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+	public partial class BorderColorProvider : Rendering4.ColorTableBase
 	{
 		/// <summary>
 		/// Returns the first (start) gradient colour for an element in a state; GetRibbonBackColor2

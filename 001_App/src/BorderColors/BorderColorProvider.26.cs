@@ -4,7 +4,7 @@ using RenderContext = Styling4.RenderContext;
 
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+    public partial class BorderColorProvider : Rendering4.ColorTableBase
     {
         /// <summary>
         /// Third colour stop of a ribbon background for an element and state. The element switch is

@@ -12,7 +12,7 @@ using Chrome;
 using Ui.Layout.Extras;
 namespace BorderColors
 {
-	public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+	public partial class BorderColorProvider : Rendering4.ColorTableBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Color GetElementColor1(ColorElement a, RenderContext b)

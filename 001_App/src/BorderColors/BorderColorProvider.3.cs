@@ -7,7 +7,7 @@ using Resources2;
 using Styling4;
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : ColorTableBase
+    public partial class BorderColorProvider : ColorTableBase
     {
         /// <summary>
         /// Returns the second background colour for a style in a given state. Styles not listed in

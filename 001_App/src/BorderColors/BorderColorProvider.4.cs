@@ -1,6 +1,6 @@
 namespace BorderColors
 {
-    public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+    public partial class BorderColorProvider : Rendering4.ColorTableBase
     {
     }
 }

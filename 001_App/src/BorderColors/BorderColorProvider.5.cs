@@ -10,7 +10,7 @@ using Utilities;
 
 namespace BorderColors
 {
-        public abstract partial class BorderColorProvider : ColorTableBase
+        public partial class BorderColorProvider : ColorTableBase
         {
             /// <summary>
             /// NoInlining keeps this method in its own stack frame, so it is never folded into a

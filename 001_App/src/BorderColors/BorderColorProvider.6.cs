@@ -12,7 +12,7 @@ using Utilities;
 
 namespace BorderColors
 {
-	public abstract partial class BorderColorProvider : ColorTableBase
+	public partial class BorderColorProvider : ColorTableBase
 	{
 		/// <summary>
 		/// In override contexts the result depends only on UseAlternateStyle; otherwise every style

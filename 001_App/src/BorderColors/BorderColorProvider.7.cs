@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 
 namespace BorderColors {
-	public abstract partial class BorderColorProvider : Rendering4.ColorTableBase {
+	public partial class BorderColorProvider : Rendering4.ColorTableBase {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override BorderStyles.CornerStyle GetBorderDrawBorders(ControlModel.BorderPart a, Styling4.RenderContext b) {
 			// The override-context check runs before the per-part switch, so in that context every

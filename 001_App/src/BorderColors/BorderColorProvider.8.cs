@@ -8,7 +8,7 @@ using Utilities;
 
 namespace BorderColors
 {
-  public abstract partial class BorderColorProvider : ColorTableBase
+  public partial class BorderColorProvider : ColorTableBase
   {
     /// <summary>
     /// Maps a border part and render state to a colour. Color.Empty means no border, and unlisted

@@ -10,7 +10,7 @@ using Resources2;
 
 namespace BorderColors
 {
-	public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+	public partial class BorderColorProvider : Rendering4.ColorTableBase
 	{
 		/// <summary>
 		/// Resolves the border color for one element kind and visual state. Unknown parts and

@@ -1,6 +1,6 @@
 namespace BorderColors {
     using System;
-    public abstract partial class BorderColorProvider : Rendering4.ColorTableBase {
+    public partial class BorderColorProvider : Rendering4.ColorTableBase {
 
         /// <summary>
         /// Maps each content kind to its text-line setting for the V variant. A hidden render

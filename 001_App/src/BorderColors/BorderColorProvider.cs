@@ -6,7 +6,7 @@ namespace BorderColors
     using BackStyle = ElementKinds.BackStyle;
     using RenderContext = Styling4.RenderContext;
 
-    public abstract partial class BorderColorProvider : Rendering4.ColorTableBase
+    public partial class BorderColorProvider : Rendering4.ColorTableBase
     {
         /// <summary>
         /// These static readonly values are set once per type and shared by every instance and

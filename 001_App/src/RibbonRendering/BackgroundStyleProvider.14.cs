@@ -10,7 +10,7 @@ namespace RibbonRendering
     /// Each method returns a fixed value when the context check reports disabled, and otherwise
     /// maps kinds 0..63 and throws ArgumentOutOfRangeException for any other kind.
     /// </summary>
-    public class BackgroundStyleProvider : Rendering4.ColorTableBase
+    public partial class BackgroundStyleProvider : Rendering4.ColorTableBase
     {
         /// <summary>
         /// NoInlining keeps this method as its own frame, so the throw site stays in this method.

@@ -11,7 +11,7 @@ namespace RibbonRendering
     /// Supplies border width, corner rounding and border image per BorderPart; every query answers
     /// "not specified" for a default context before validating the part.
     /// </summary>
-    public class BackgroundStyleProvider : ColorTableBase
+    public partial class BackgroundStyleProvider : ColorTableBase
     {
         public override int GetBorderWidth(BorderPart area, RenderContext context)
         {

@@ -1,3 +1,4 @@
+using Rendering4;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
@@ -8,7 +9,7 @@ namespace RibbonRendering
   /// same set of kinds, and any kind outside that set throws, so a new kind must be added to every
   /// switch or rendering it will fail.
   /// </summary>
-  public class BackgroundStyleProvider : ColorTableBase
+  public partial class BackgroundStyleProvider : ColorTableBase
   {
     /// <summary>
     /// Inlining is disabled on each override, so these methods stay as separate calls.

@@ -16,7 +16,7 @@ namespace App.Borders
     /// same content kinds, and all three throw for any other kind. A content kind added to the enum
     /// has to be added to every switch, or that kind will throw in non-override states.
     /// </summary>
-    public class RibbonColorTable : ColorTableBase
+    public partial class RibbonColorTable : ColorTableBase
     {
         /// <summary>
         /// Vertical image alignment for a content kind. Every listed kind is centered, and the

@@ -16,7 +16,7 @@ namespace App.Borders;
 /// so a kind added to ContentKind has to be added to all three switches or that lookup will throw
 /// for it.
 /// </summary>
-public class RibbonColorTable : ColorTableBase
+public partial class RibbonColorTable : ColorTableBase
 {
     /// <summary>
     /// Returns item's description text alignment.

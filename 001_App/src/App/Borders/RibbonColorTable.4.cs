@@ -14,7 +14,7 @@ namespace App.Borders
 	/// Maps each element kind (BackStyle) and render state (RenderContext) to the theme's
 	/// background colour scheme and background image alignment.
 	/// </summary>
-	public class RibbonColorTable : ColorTableBase
+	public partial class RibbonColorTable : ColorTableBase
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		public override BackColorStyle GetBackColorStyle(BackStyle a, RenderContext b)

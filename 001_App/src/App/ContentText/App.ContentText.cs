@@ -9,7 +9,7 @@ using Styling4;
 using Utilities;
 namespace App.ContentText
 {
-	public abstract partial class ShortTextProvider : ColorTableBase
+	public partial class ShortTextProvider : ColorTableBase
 	{
 		private const int LastContentKindValue = 63;
 

@@ -9,7 +9,7 @@ using Utilities;
 #nullable disable
 namespace App.ContentText;
 
-public abstract partial class ShortTextProvider : ColorTableBase
+public partial class ShortTextProvider : ColorTableBase
 {
   /// <summary>
   /// Highest accepted BorderPart value; the three methods reject anything outside 0 to 68 with

@@ -1,6 +1,6 @@
 namespace App.ContentText
 {
-    public abstract partial class ShortTextProvider : Rendering4.ColorTableBase
+    public partial class ShortTextProvider : Rendering4.ColorTableBase
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override ImageStyles.ImageStyle2 GetBorderImageStyle(ControlModel.BorderPart part, Styling4.RenderContext context)

@@ -5,7 +5,7 @@ namespace App.ContentText
     /// <summary>
     /// コンテンツ画像の種類と効果を提供する抽象クラスです。
     /// </summary>
-    public abstract partial class ShortTextProvider : Rendering4.ColorTableBase
+    public partial class ShortTextProvider : Rendering4.ColorTableBase
     {
         /// <summary>
         /// コンテンツ画像の種類を取得します。

@@ -9,7 +9,7 @@ using Utilities;
 
 namespace App.ContentText
 {
-  public abstract partial class ShortTextProvider : ColorTableBase
+  public partial class ShortTextProvider : ColorTableBase
   {
     /// <summary>
     /// NoInlining keeps this method as a separate call frame, so it is never folded into its

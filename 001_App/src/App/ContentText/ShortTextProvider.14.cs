@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace App.ContentText
 {
-    public abstract partial class ShortTextProvider : Rendering4.ColorTableBase
+    public partial class ShortTextProvider : Rendering4.ColorTableBase
     {
         /// <summary>
         /// This gives the short-text hint for a content kind. In a reduced context it answers

@@ -9,7 +9,7 @@ using Styling4;
 using Utilities;
 namespace App.ContentText
 {
-public abstract partial class ShortTextProvider : ColorTableBase
+public partial class ShortTextProvider : ColorTableBase
 {
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public override TrimResult GetContentShortTextTrim(ContentKind kind, RenderContext context)

@@ -10,7 +10,7 @@ using Resources2;
 
 namespace App.ContentText
 {
-    public abstract partial class ShortTextProvider : ColorTableBase
+    public partial class ShortTextProvider : ColorTableBase
     {
         /// <summary>
         /// Returns whether short text for field kind a may wrap in context b; every known kind gets

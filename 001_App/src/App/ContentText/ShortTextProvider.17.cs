@@ -10,7 +10,7 @@ using Utilities;
 
 namespace App.ContentText
 {
-    public abstract partial class ShortTextProvider : ColorTableBase
+    public partial class ShortTextProvider : ColorTableBase
     {
         /// <summary>
         /// Picks where the image sits relative to short content text. Every listed content kind

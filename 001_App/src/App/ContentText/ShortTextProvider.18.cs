@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 
 namespace App.ContentText;
 
-public abstract partial class ShortTextProvider : ColorTableBase
+public partial class ShortTextProvider : ColorTableBase
 {
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override Color GetContentLongTextColor2(ContentKind a, RenderContext b)

@@ -16,7 +16,7 @@ namespace App.ContentText {
     /// rejects undefined content kinds, so a context that passes the check returns early even for
     /// an out-of-range kind.
     /// </summary>
-    public abstract class ShortTextProvider : ColorTableBase {
+    public partial class ShortTextProvider : ColorTableBase {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override BorderImageAlign GetContentLongTextColorAlign(ContentKind useContentAlign,
             RenderContext pairRank) {

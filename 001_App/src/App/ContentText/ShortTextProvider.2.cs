@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace App.ContentText
 {
-    public abstract partial class ShortTextProvider : Rendering4.ColorTableBase
+    public partial class ShortTextProvider : Rendering4.ColorTableBase
     {
 
         #region Methods

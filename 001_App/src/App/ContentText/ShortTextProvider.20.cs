@@ -19,7 +19,7 @@ namespace App.ContentText {
 
     using Resources2;
 
-    public abstract partial class ShortTextProvider : ColorTableBase {
+    public partial class ShortTextProvider : ColorTableBase {
         /// <summary>
         /// Returns how images inside long text are styled for the given content kind. It gives
         /// Inherit when the context check on logStyle holds, CenterMiddle for every known kind, and

@@ -7,7 +7,7 @@ namespace App.ContentText {
 	/// <summary>
 	/// This class supplies background styles and colors for ribbon elements.
 	/// </summary>
-	public abstract partial class ShortTextProvider : ColorTableBase {
+	public partial class ShortTextProvider : ColorTableBase {
 		/// <summary>
 		/// This method retrieves the back color style of an element.
 		/// </summary>

@@ -6,7 +6,7 @@ using Ui.Layout.Extras;
 
 namespace App.ContentText
 {
-    public abstract partial class ShortTextProvider : Rendering4.ColorTableBase
+    public partial class ShortTextProvider : Rendering4.ColorTableBase
     {
         /// <summary>
         /// Button colours here are the Light variants of the ones GetElementColor4 returns for the

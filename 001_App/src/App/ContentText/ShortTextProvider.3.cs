@@ -21,7 +21,7 @@ namespace App.ContentText
 	/// Both lookups return None for an empty context before looking at the style, and throw
 	/// ArgumentOutOfRangeException for a style they do not list.
 	/// </summary>
-	public abstract class ShortTextProvider : ColorTableBase
+	public partial class ShortTextProvider : ColorTableBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override BackColorStyle GetBackColorStyle(BackStyle a, RenderContext b)

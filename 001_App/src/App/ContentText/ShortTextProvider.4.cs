@@ -1,5 +1,5 @@
 namespace App.ContentText {
-  public abstract partial class ShortTextProvider : Rendering4.ColorTableBase {
+  public partial class ShortTextProvider : Rendering4.ColorTableBase {
     /// <summary>
     /// Back styles are numbered 0 to 75, so a value of 76 or more, or a negative one, counts as
     /// unknown.

@@ -11,7 +11,7 @@ using ContextChecks = Utilities.ContextChecks;
 using ColorTableBase = Rendering4.ColorTableBase;
 namespace App.ContentText
 {
-	public abstract partial class ShortTextProvider : ColorTableBase
+	public partial class ShortTextProvider : ColorTableBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override BorderImageAlign GetBackImageAlign(BackStyle style, RenderContext context)

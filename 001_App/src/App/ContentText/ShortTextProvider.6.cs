@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace App.ContentText
 {
-    public abstract partial class ShortTextProvider : Rendering4.ColorTableBase
+    public partial class ShortTextProvider : Rendering4.ColorTableBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Hit.GraphicsHint GetBorderGraphicsHint(ControlModel.BorderPart part, Styling4.RenderContext context)

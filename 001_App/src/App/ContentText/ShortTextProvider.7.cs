@@ -9,7 +9,7 @@ using Styling4;
 
 namespace App.ContentText
 {
-	public abstract partial class ShortTextProvider : ColorTableBase
+	public partial class ShortTextProvider : ColorTableBase
 	{
 		/// <summary>
 		/// NoInlining keeps this override from being inlined by the JIT, so it always runs as its

@@ -7,7 +7,7 @@ using Resources2;
 using Styling4;
 namespace App.ContentText
 {
-	public abstract partial class ShortTextProvider : ColorTableBase
+	public partial class ShortTextProvider : ColorTableBase
 	{
 		/// <summary>
 		/// Returns the border color for a part drawn in a context, or Color.Empty when the part

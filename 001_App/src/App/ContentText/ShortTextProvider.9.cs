@@ -10,7 +10,7 @@ using Utilities;
 
 namespace App.ContentText
 {
-	public abstract partial class ShortTextProvider : ColorTableBase
+	public partial class ShortTextProvider : ColorTableBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override BackColorStyle GetBorderColorStyle(BorderPart part, RenderContext context)

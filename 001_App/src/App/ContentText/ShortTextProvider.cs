@@ -9,8 +9,11 @@ using Resources2;
 
 namespace App.ContentText
 {
-    public abstract partial class ShortTextProvider : ColorTableBase
+    public partial class ShortTextProvider : ColorTableBase
     {
+        /// <summary>The palette's colours, indexed by the scheme slot each getter reads.</summary>
+        private System.Drawing.Color[] colorTable;
+
         /// <summary>
         /// NoInlining keeps this method a separate call frame, so it is not merged into its
         /// callers.

@@ -1,3 +1,4 @@
+using QrvZsovGEs6bvkP12AZ;
 using System.Runtime.CompilerServices;
 using BackgroundProperties;
 using Palettes;

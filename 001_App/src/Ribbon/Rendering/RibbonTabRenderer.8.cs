@@ -1,3 +1,4 @@
+using QrvZsovGEs6bvkP12AZ;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;

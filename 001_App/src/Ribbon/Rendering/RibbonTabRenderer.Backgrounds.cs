@@ -1,6 +1,7 @@
 namespace Ribbon.Rendering
 {
     using System;
+    using QrvZsovGEs6bvkP12AZ;
     using System.Drawing;
     using System.Drawing.Design;
     using System.Drawing.Drawing2D;
