@@ -377,7 +377,7 @@ namespace Rendering4
 
         public virtual Drawing2.GlyphRenderer GetRenderer()
         {
-            return null;
+            return Factories2.RendererFactory.CreateRenderer();
         }
 
         public virtual Chrome.BackDrawMode GetBackDraw(ElementKinds.BackStyle a, Styling4.RenderContext b)

@@ -1,0 +1,56 @@
+using System;
+using System.ComponentModel;
+
+namespace Factories2
+{
+    /// <summary>
+    /// The palette manager the main window puts on itself: it holds the palette in force (the custom
+    /// palette component when RendererKind is Custom) and creates the one renderer the palettes hand out.
+    /// </summary>
+    public class RendererFactory : Component
+    {
+        private static Drawing2.GlyphRenderer renderer;
+
+        private RendererKind rendererKind;
+
+        private cfXpWF6ucnioe6drffP.BaseRenderer palette;
+
+        public RendererFactory()
+        {
+        }
+
+        public RendererFactory(IContainer container)
+            : this()
+        {
+            if (container != null)
+                container.Add(this);
+        }
+
+        /// <summary>Which palette is in force.</summary>
+        public RendererKind RendererKind
+        {
+            get { return rendererKind; }
+            set { rendererKind = value; }
+        }
+
+        /// <summary>The custom palette (used when RendererKind is Custom).</summary>
+        public cfXpWF6ucnioe6drffP.BaseRenderer ooiIjoKJhgK
+        {
+            get { return palette; }
+            set { palette = value; }
+        }
+
+        /// <summary>The renderer every palette draws with; made once and shared.</summary>
+        public static Drawing2.GlyphRenderer CreateRenderer()
+        {
+            if (renderer == null)
+                renderer = new Ribbon.Rendering.RibbonTabRenderer();
+            return renderer;
+        }
+
+        public static Drawing2.GlyphRenderer N4XIviOsphX()
+        {
+            return CreateRenderer();
+        }
+    }
+}
