@@ -1,0 +1,2 @@
+/// <summary>Reports a new status text.</summary>
+public delegate void ScanResult(string status);

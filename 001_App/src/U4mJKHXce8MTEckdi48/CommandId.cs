@@ -1,0 +1,21 @@
+namespace U4mJKHXce8MTEckdi48
+{
+	/// <summary>What the tray icon asks the main window to do, or tells it.</summary>
+	public enum CommandId
+	{
+		ShutdownChanged,
+		StopAll,
+		StartAll,
+		DownloadFinished,
+		Action,
+		OpenSettings,
+		AutoPlayChanged,
+		Disposing,
+		FlashingStarted,
+		FlashingStopped,
+		PlayWithStatus,
+		TitleItemSelected,
+		TrayIconHiding,
+		TrayIconShowing
+	}
+}
