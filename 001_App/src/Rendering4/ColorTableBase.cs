@@ -10,11 +10,46 @@ namespace Rendering4
     /// drawing options the renderer asks for. A palette overrides what it defines; the rest gives the
     /// "inherit" value (Color.Empty, null, -1, default).
     /// </summary>
-    public abstract class ColorTableBase
+    public abstract class ColorTableBase : cfXpWF6ucnioe6drffP.BaseRenderer
     {
         protected ColorTableBase()
         {
             SystemEvents.UserPreferenceChanged += OnUserPreferenceChanged;
+        }
+
+        public event EventHandler BasePaletteChanged;
+
+        public event EventHandler BaseRendererChanged;
+
+        /// <summary>Raises BasePaletteChanged (a palette setting changed, so controls repaint).</summary>
+        protected virtual void OnBasePaletteChanged(EventArgs e)
+        {
+            EventHandler handler = BasePaletteChanged;
+            if (handler != null)
+                handler(this, e);
+        }
+
+        /// <summary>Raises BaseRendererChanged.</summary>
+        protected virtual void OnBaseRendererChanged(EventArgs e)
+        {
+            EventHandler handler = BaseRendererChanged;
+            if (handler != null)
+                handler(this, e);
+        }
+
+        public virtual Image GetDropDownButtonImage(Styling4.RenderContext state)
+        {
+            return null;
+        }
+
+        public virtual Image GetCheckBoxImage(bool enabled, CheckState checkState, bool tracking, bool pressed)
+        {
+            return null;
+        }
+
+        public virtual Image GetRadioButtonImage(bool enabled, bool isChecked, bool tracking, bool pressed)
+        {
+            return null;
         }
 
         /// <summary>Mixes two colours by the given weights.</summary>
