@@ -12,6 +12,21 @@ namespace Ui.Layout
 	private bool _active;
 	private Rectangle _bounds;
 
+	public BoundsEventArgs()
+	{
+	}
+
+	public BoundsEventArgs(bool active)
+	    : this(active, Rectangle.Empty)
+	{
+	}
+
+	public BoundsEventArgs(bool active, Rectangle bounds)
+	{
+	    _active = active;
+	    _bounds = bounds;
+	}
+
 	public bool GetActive()
 	{
 	    return _active;
