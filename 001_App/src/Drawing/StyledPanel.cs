@@ -1,5 +1,11 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using ContentStyles2;
+using ONBrEVjNldkN9sDUVLI;
+using BorderStyles;
+using Rendering.Borders;
+using FgXe8SpdqkpMHDMEFAm;
+using Site;
 
 using BackgroundProperties;
 using ContentModel2;
@@ -21,6 +27,36 @@ namespace Drawing
     private BackStyleHolder backStyleHolder;
     private ContentStyleHolder contentStyleHolder;
     private DetailStyle detailStyle;
+
+    IBackgroundStyle ComponentBase.BackgroundInfo
+    {
+        get { return BackAlias; }
+    }
+
+    SeparatorInfo ComponentBase.BorderInfo
+    {
+        get { return BorderStyleAlias; }
+    }
+
+    ContentHandle ComponentBase.ContentInfo
+    {
+        get { return ContentAlias; }
+    }
+
+    /// <summary>
+    /// Each of the three parts asks the palette (through the redirect) for its own element kind, and
+    /// a value set on a part overrides what the palette gives.
+    /// </summary>
+    public StyledPanel(RenderArgs args, BackStyle backStyle, BorderPart borderPart, ContentKind contentKind, StyleOwner owner)
+        : base(owner)
+    {
+        backStyleHolder = new BackStyleHolder(args, backStyle);
+        contentStyleHolder = new ContentStyleHolder(args, borderPart);
+        detailStyle = new DetailStyle(args, contentKind);
+        background = new BackgroundStyle(backStyleHolder, owner);
+        border = new BorderStyle2(contentStyleHolder, owner);
+        content = new ContentStyle(detailStyle, owner);
+    }
 
     /// <summary>
     /// Passing null render arguments here is the only difference from the overload that accepts

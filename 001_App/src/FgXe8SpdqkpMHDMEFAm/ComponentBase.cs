@@ -1,12 +1,14 @@
-using ContentModel2;
-using ControlModel;
-using ElementKinds;
+using BackgroundProperties;
+using BorderStyles;
+using ContentStyles2;
 
 namespace FgXe8SpdqkpMHDMEFAm
 {
-    /// <summary>An appearance that takes its three style keys (background, border, content) at once.</summary>
+    /// <summary>An element's three style parts: its background, border and content.</summary>
     public interface ComponentBase
     {
-        void SetStyles(BackStyle backStyle, BorderPart borderPart, ContentKind contentKind);
+        IBackgroundStyle BackgroundInfo { get; }
+        SeparatorInfo BorderInfo { get; }
+        ContentHandle ContentInfo { get; }
     }
 }

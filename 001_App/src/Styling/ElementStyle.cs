@@ -1,5 +1,11 @@
 namespace Styling
 {
+    using Rendering.Borders;
+    using FgXe8SpdqkpMHDMEFAm;
+    using Widgets2;
+    using ContentStyles2;
+    using ONBrEVjNldkN9sDUVLI;
+    using BorderStyles;
     using System.ComponentModel;
 
     /// <summary>
@@ -237,7 +243,7 @@ namespace Styling
         /// <summary>
         /// Sets the three keys through their properties so each holder receives its own value.
         /// </summary>
-        void SetStyles(ElementKinds.BackStyle backStyle, ControlModel.BorderPart fill, ContentModel2.ContentKind detailKind)
+        public void SetStyles(ElementKinds.BackStyle backStyle, ControlModel.BorderPart fill, ContentModel2.ContentKind detailKind)
         {
             this.PresenterStyle = backStyle;
             this.Fill = fill;

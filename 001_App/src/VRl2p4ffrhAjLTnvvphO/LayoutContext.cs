@@ -30,10 +30,10 @@ namespace VRl2p4ffrhAjLTnvvphO
             this.renderer = renderer;
         }
 
-        /// <summary>The style panel the element takes its style keys from.</summary>
-        public FgXe8SpdqkpMHDMEFAm.ComponentBase Panel { get; set; }
+        /// <summary>The style panel the element takes its style keys from (SetStyles).</summary>
+        public Drawing.StyledPanel Panel { get; set; }
 
-        public FgXe8SpdqkpMHDMEFAm.ComponentBase Y4uIXJfxV3J
+        public Drawing.StyledPanel Y4uIXJfxV3J
         {
             get { return Panel; }
             set { Panel = value; }

@@ -48,5 +48,10 @@ namespace Widgets2
             if (handler != null)
                 handler(this, new Ui.Layout.BoundsEventArgs(needLayout));
         }
+
+        protected void MIWrqDEVcyq(bool needLayout)
+        {
+            OnInitialized(needLayout);
+        }
     }
 }

@@ -73,6 +73,29 @@ namespace Rendering.Borders
 		public ImageStyle2 GetBorderImageStyle(RenderContext g) { return ImageStyle != ImageStyle2.Inherit ? ImageStyle : borderProvider.GetBorderImageStyle(g); }
 		public BorderImageAlign GetBorderImageAlign(RenderContext g) { return ImageAlign != BorderImageAlign.Inherit ? ImageAlign : borderProvider.GetBorderImageAlign(g); }
 
+		/// <summary>Takes every value the inherited border gives for the state (so this style no longer inherits).</summary>
+		public new void Apply(RenderContext g)
+		{
+			Draw = GetBorderDraw(g);
+			DrawBorders = GetBorderDrawBorders(g);
+			GraphicsHint = GetBorderGraphicsHint(g);
+			Color1 = GetBorderColor1(g);
+			Color2 = GetBorderColor2(g);
+			ColorStyle = GetBorderColorStyle(g);
+			ColorAlign = GetBorderColorAlign(g);
+			ColorAngle = GetBorderColorAngle(g);
+			Width = GetBorderWidth(g);
+			Rounding = GetBorderRounding(g);
+			Image = GetBorderImage(g);
+			ImageStyle = GetBorderImageStyle(g);
+			ImageAlign = GetBorderImageAlign(g);
+		}
+
+		public void wZrrVeNegkc(RenderContext g)
+		{
+			Apply(g);
+		}
+
 		/// <summary>Copies the values another border gives for the normal state.</summary>
 		public void CopyFrom(SeparatorInfo source)
 		{

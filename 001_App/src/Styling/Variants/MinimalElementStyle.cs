@@ -1,5 +1,10 @@
 namespace Styling.Variants
 {
+    using Rendering.Borders;
+    using FgXe8SpdqkpMHDMEFAm;
+    using ContentStyles2;
+    using ONBrEVjNldkN9sDUVLI;
+    using BorderStyles;
     using System.ComponentModel;
 
     /// <summary>
