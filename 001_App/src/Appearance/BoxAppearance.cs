@@ -19,6 +19,10 @@ using zDTItAC59NRkeGfXwbp;
 using lmfQ1MjPBWJFOOjac78;
 using lab06bjtM8oFEsgCTPT;
 using CnwVVY4fdLusJ824xm6;
+using Rendering.Borders;
+using ContentStyles2;
+using BorderStyles;
+using Site;
 
 namespace Appearance
 {

@@ -8,6 +8,7 @@ using Styling4;
 using Utilities;
 using Rendering4;
 using Resources2;
+using TextLayout;
 
 namespace BorderColors
 {

@@ -8,6 +8,7 @@ using Resources2;
 using S1jk765Cy1huHkPhmvy;
 using Styling4;
 using Utilities;
+using TextPrefixes;
 
 namespace BorderColors
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel.Design;
 using Resources2;
 using System.Drawing.Design;
+using Core3;
 
 using Utilities;
 using System.Reflection.Emit;

@@ -3,6 +3,7 @@ using Borders;
 using ControlModel;
 using Eventing;
 using Styling4;
+using BorderStyles;
 
 namespace BorderDrawing
 {

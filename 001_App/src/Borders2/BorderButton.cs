@@ -1,4 +1,7 @@
 using System.Drawing;
+using Rendering.Borders;
+using VRl2p4ffrhAjLTnvvphO;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace Borders2
 {

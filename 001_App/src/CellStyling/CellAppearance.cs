@@ -1,5 +1,11 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using Rendering.Borders;
+using FgXe8SpdqkpMHDMEFAm;
+using ContentStyles2;
+using ONBrEVjNldkN9sDUVLI;
+using BackgroundProperties;
+using BorderStyles;
 
 namespace CellStyling
 {

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Core3;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace ClipRegionEffects
 {

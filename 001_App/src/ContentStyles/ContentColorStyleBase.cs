@@ -7,6 +7,7 @@ using lab06bjtM8oFEsgCTPT;
 using ContentModel2;
 using Styling4;
 using xyOdG8aq3Fq43G4o0Br;
+using ContentStyles2;
 
 namespace ContentStyles
 {

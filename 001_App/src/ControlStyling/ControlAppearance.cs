@@ -10,6 +10,10 @@ using System.Security.Cryptography;
 using System.Xml.Serialization;
 using CbFlt3Net;
 using ControlStyling;
+using Widgets2;
+using ElementKinds;
+using Rendering.Borders;
+using ONBrEVjNldkN9sDUVLI;
 
 
 namespace ControlStyling

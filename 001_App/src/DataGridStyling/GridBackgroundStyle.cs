@@ -1,5 +1,7 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using Widgets2;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace DataGridStyling
 {

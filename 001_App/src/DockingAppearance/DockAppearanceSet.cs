@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Widgets2;
 using yS1XAfw0EkedbkkigpD;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace DockingAppearance
 {

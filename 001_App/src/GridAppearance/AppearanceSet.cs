@@ -9,6 +9,7 @@ using Styling4;
 using System.ComponentModel;
 using Widgets2;
 using wxdmNAWVoyB6SC8GFkd;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace GridAppearance
 {

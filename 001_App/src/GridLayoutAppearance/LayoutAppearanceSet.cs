@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Widgets2;
 using wxdmNAWVoyB6SC8GFkd;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace GridLayoutAppearance
 {

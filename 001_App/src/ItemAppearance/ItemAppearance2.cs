@@ -16,6 +16,7 @@ using rp1vhWFqoP3ub2LEBaP;
 using Shell.Framing;
 using Styling4;
 using Widgets2;
+using doDbufffcqQ5ZwcELZ5s;
 namespace ItemAppearance
 {
     public class ItemAppearance2 : AppearanceBase

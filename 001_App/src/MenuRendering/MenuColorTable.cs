@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using xaZndGCTxGCC40xHjJQ;
+using Site;
 
 namespace MenuRendering
 {

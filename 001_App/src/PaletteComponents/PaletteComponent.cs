@@ -27,6 +27,7 @@ using GridAppearance;
 using cSZ6NkFkMdyHDuKivLa;
 using vvaxK9029Fj3Qb8RdUx;
 using cfXpWF6ucnioe6drffP;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace PaletteComponents
 {

@@ -11,6 +11,7 @@ using n7PnOMAwyeUtNpRpMHM;
 using rp1vhWFqoP3ub2LEBaP;
 using Styling4;
 using Widgets2;
+using doDbufffcqQ5ZwcELZ5s;
 namespace PartialAppearanceStyles
 {
     public class PartialItemAppearance : AppearanceBase

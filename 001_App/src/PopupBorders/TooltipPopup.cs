@@ -1,6 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using gQqbOUWhRxOlrU4nNxr;
+using ImageProviders;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace PopupBorders
 {

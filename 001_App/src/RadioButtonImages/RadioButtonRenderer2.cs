@@ -4,6 +4,7 @@ using Diagnostics2;
 using Eventing;
 using Imaging;
 using Rendering;
+using cfXpWF6ucnioe6drffP;
 
 namespace RadioButtonImages
 {

@@ -5,6 +5,8 @@ using ebjEy45zYR0ji9h6B2R;
 using Eventing;
 using Ribbon.Styling;
 using Styling4;
+using Styles3;
+using aGjc4tjpovoKS0kF8sa;
 
 namespace RibbonColorProxy
 {

@@ -5,6 +5,8 @@ using Rendering4;
 using Styling4;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using Styles3;
+using TextLayout;
 
 namespace RibbonRendering
 {

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Utilities;
+using slH0NtxR8fj5TVUdxlH;
 
 namespace RibbonRendering
 {

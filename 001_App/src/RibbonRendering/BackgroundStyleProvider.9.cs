@@ -1,6 +1,11 @@
 using Rendering4;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
+using ContentModel2;
+using Styling4;
+using Resources2;
+using Layout2;
+using S1jk765Cy1huHkPhmvy;
 
 namespace RibbonRendering
 {

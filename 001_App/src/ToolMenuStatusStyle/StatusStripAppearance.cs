@@ -2,6 +2,8 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.Appearance;
+using Rendering4;
+using Site;
 
 namespace ToolMenuStatusStyle
 {

@@ -6,6 +6,7 @@ using App.Appearance;
 using CnwVVY4fdLusJ824xm6;
 using Fe6hhyFbARpaP4O9EDE;
 using xaZndGCTxGCC40xHjJQ;
+using Site;
 
 namespace ToolStripColors
 {

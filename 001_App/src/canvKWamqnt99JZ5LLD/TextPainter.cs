@@ -5,6 +5,9 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Microsoft.VisualBasic.CompilerServices;
+using SharedUtilities;
+using hBniteVXBrMAWHmw3Dk;
+using TextPrefixes;
 
 using gQqbOUWhRxOlrU4nNxr;
 using HE8S0gbHhAT9wQi0Hen;

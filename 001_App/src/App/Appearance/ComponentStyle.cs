@@ -1,5 +1,6 @@
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
+using Site;
 namespace App.Appearance;
 using System.Runtime.CompilerServices;
 /// <summary>

@@ -6,6 +6,7 @@ using BorderPart = ControlModel.BorderPart;
 using ContextChecks = Utilities.ContextChecks;
 using RenderContext = Styling4.RenderContext;
 using ResourceStrings = Resources2.ResourceStrings;
+using BorderStyles;
 
 namespace App.Borders
 {

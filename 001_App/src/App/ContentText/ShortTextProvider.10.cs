@@ -5,6 +5,7 @@ using ControlModel;
 using Rendering4;
 using Styling4;
 using Utilities;
+using Resources2;
 
 #nullable disable
 namespace App.ContentText;

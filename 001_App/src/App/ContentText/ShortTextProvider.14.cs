@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
+using TextPrefixes;
+using TextLayout;
 
 namespace App.ContentText
 {

@@ -1,4 +1,6 @@
 namespace App.ContentText {
+    using Styles3;
+    using ebjEy45zYR0ji9h6B2R;
 	using System.Drawing;
 	using System.Runtime.CompilerServices;
 	using Rendering4;

@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
+using VRl2p4ffrhAjLTnvvphO;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace App.Rendering
 {

@@ -17,6 +17,8 @@ using Ui.Layout;
 using UdKex7M5MWftXv7xEnU;
 using xsKsLWO1EBClR5WJaFS;
 using yDA4Zb6yv2Opk2m0mUs;
+using Navigator;
+using Site;
 
 namespace App.Rendering3
 {

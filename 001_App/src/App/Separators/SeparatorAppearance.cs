@@ -1,5 +1,6 @@
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
+using Core3;
 namespace App.Separators;
 using System.Runtime.CompilerServices;
 /// <summary>

@@ -1,5 +1,13 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using Widgets2;
+using Rendering.Borders;
+using FgXe8SpdqkpMHDMEFAm;
+using ContentStyles2;
+using ONBrEVjNldkN9sDUVLI;
+using Eventing;
+using BorderStyles;
+using Site;
 
 namespace App.Styling;
 

@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using App.Layout;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace App.Styling2
 {

@@ -6,6 +6,8 @@ using xyOdG8aq3Fq43G4o0Br;
 using ContentStyles;
 using TZ9oyczj6bVw1ujSEEL;
 using Hosting2;
+using ContentStyles2;
+using Navigator;
 
 namespace ContentStyles.Default
 {

@@ -4,6 +4,7 @@ using lab06bjtM8oFEsgCTPT;
 using Styling4;
 using xyOdG8aq3Fq43G4o0Br;
 using ContentStyles;
+using ContentStyles2;
 
 namespace ContentStyles.Static
 {

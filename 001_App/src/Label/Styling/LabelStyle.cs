@@ -5,6 +5,7 @@ using Fe6hhyFbARpaP4O9EDE;
 using LuCsKKQEyxtlaac4gaW;
 using NEq0pk5eKAmlyaRFkd1;
 using Widgets2;
+using TextLayout;
 
 namespace Label.Styling {
     public class LabelStyle : AppearanceBase {

@@ -6,6 +6,8 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
+using cfXpWF6ucnioe6drffP;
+using Ribbon.Events;
 
 
 namespace Ribbon.Events 

@@ -1,5 +1,7 @@
 namespace Ribbon.Painting
 {
+    using n6OfA86J18KlpdU22bs;
+    using BorderStyles;
     using System;
     using System.Drawing;
     using System.Drawing.Drawing2D;

@@ -3,6 +3,11 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using gQqbOUWhRxOlrU4nNxr;
+using cfXpWF6ucnioe6drffP;
+using Rendering4;
+using BorderStyles;
+using doDbufffcqQ5ZwcELZ5s;
 
 using Chrome;
 using Hit;

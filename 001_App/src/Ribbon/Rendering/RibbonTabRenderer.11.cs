@@ -12,6 +12,8 @@ using Styles3;
 using Styling4;
 using VRl2p4ffrhAjLTnvvphO;
 using XdeJkdMs8NRg2R7EJmW;
+using ContentStyles2;
+using ImageProviders;
 
 namespace Ribbon.Rendering
 {

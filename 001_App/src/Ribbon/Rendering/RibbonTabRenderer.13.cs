@@ -10,6 +10,10 @@ using Renderers;
 using Shapes;
 using Toolbars;
 using Ui.Regions;
+using gQqbOUWhRxOlrU4nNxr;
+using BorderStyles;
+using eMmu93btrrjddVWF9h2;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace Ribbon.Rendering
 {

@@ -12,6 +12,11 @@ using Rendering.Headers;
 using Styling4;
 using Tabs;
 using Utilities;
+using gQqbOUWhRxOlrU4nNxr;
+using eMmu93btrrjddVWF9h2;
+using doDbufffcqQ5ZwcELZ5s;
+using aGjc4tjpovoKS0kF8sa;
+using mK9McgBR4cLeddXypHa;
 
 namespace Ribbon.Rendering
 {

@@ -17,6 +17,9 @@ using Styles3;
 using Styling4;
 using VRl2p4ffrhAjLTnvvphO;
 using WRy3ZYWLIp9Qg6T0P3V;
+using ContentStyles2;
+using ImageProviders;
+using hBniteVXBrMAWHmw3Dk;
 
 namespace Ribbon.Rendering
 {

@@ -5,6 +5,10 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Rendering.Scrollbars;
+using gQqbOUWhRxOlrU4nNxr;
+using jwLxBwxhlwIiepfCK3Z;
+using doDbufffcqQ5ZwcELZ5s;
+using aGjc4tjpovoKS0kF8sa;
 
 namespace Ribbon.Rendering
 {

@@ -2,6 +2,9 @@ using QrvZsovGEs6bvkP12AZ;
 using System.Runtime.CompilerServices;
 using BackgroundProperties;
 using Palettes;
+using eMmu93btrrjddVWF9h2;
+using doDbufffcqQ5ZwcELZ5s;
+using BorderStyles;
 
 namespace Ribbon.Rendering
 {

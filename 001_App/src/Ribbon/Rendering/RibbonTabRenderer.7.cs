@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Utilities;
 using w2hk3m5co3gdDvY4c4I;
+using BorderStyles;
 namespace Ribbon.Rendering
 {
 public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase

@@ -2,6 +2,10 @@ using QrvZsovGEs6bvkP12AZ;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
+using gQqbOUWhRxOlrU4nNxr;
+using Chrome;
+using BorderStyles;
+using Styling4;
 
 namespace Ribbon.Rendering
 {

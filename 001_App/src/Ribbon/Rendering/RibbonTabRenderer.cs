@@ -4,6 +4,13 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
+using gQqbOUWhRxOlrU4nNxr;
+using A924Iwbm2qHgghshKBD;
+using ContentStyles2;
+using BorderStyles;
+using ImageProviders;
+using VRl2p4ffrhAjLTnvvphO;
+using doDbufffcqQ5ZwcELZ5s;
 namespace Ribbon.Rendering {
 	public partial class RibbonTabRenderer : RendererBase {
 		/// <summary>

@@ -11,6 +11,7 @@ using sONFk89NmDLYxOF0Ihl;
 using Styling4;
 using U9t8c5jrdVSheGmxBIR;
 using Widgets2;
+using Site;
 
 #endregion
 

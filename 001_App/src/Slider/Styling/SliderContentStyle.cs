@@ -9,6 +9,8 @@ using ONBrEVjNldkN9sDUVLI;
 using Painting2;
 using QNFrmm0B4u6GsPRhKjm;
 using Widgets2;
+using ContentStyles2;
+using Site;
 
 namespace Slider.Styling {
 	public partial class SliderContentStyle : BackNode {

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Events;
 using Widgets2;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace Styles.Grid
 {
