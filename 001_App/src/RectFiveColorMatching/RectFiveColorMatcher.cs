@@ -6,6 +6,17 @@ namespace RectFiveColorMatching
 {
 	public partial class RectFiveColorMatcher : RectFourColorMatcher
 	{
+		public RectFiveColorMatcher()
+		{
+		}
+
+		/// <summary>Remembers the rectangle and colours the cached drawing objects were made for.</summary>
+		public RectFiveColorMatcher(Rectangle bounds, Color first, Color second, Color third, Color fourth, Color fifth)
+			: base(bounds, first, second, third, fourth)
+		{
+			FifthColor = fifth;
+		}
+
 		public Color FifthColor;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,6 +6,17 @@ namespace RectFourColorMatching
 {
 	public partial class RectFourColorMatcher : RectThreeColorMatcher
 	{
+		public RectFourColorMatcher()
+		{
+		}
+
+		/// <summary>Remembers the rectangle and colours the cached drawing objects were made for.</summary>
+		public RectFourColorMatcher(Rectangle bounds, Color first, Color second, Color third, Color fourth)
+			: base(bounds, first, second, third)
+		{
+			FourthColor = fourth;
+		}
+
 		public Color FourthColor;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

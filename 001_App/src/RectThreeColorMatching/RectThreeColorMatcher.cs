@@ -6,6 +6,17 @@ namespace RectThreeColorMatching
 {
 	public partial class RectThreeColorMatcher : RectTwoColorMatcher
 	{
+		public RectThreeColorMatcher()
+		{
+		}
+
+		/// <summary>Remembers the rectangle and colours the cached drawing objects were made for.</summary>
+		public RectThreeColorMatcher(Rectangle bounds, Color first, Color second, Color third)
+			: base(bounds, first, second)
+		{
+			ThirdColor = third;
+		}
+
 		public Color ThirdColor;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,6 +6,18 @@ namespace RectTwoColorMatching
 {
 	public partial class RectTwoColorMatcher : DisposableBase
 	{
+		public RectTwoColorMatcher()
+		{
+		}
+
+		/// <summary>Remembers the rectangle and colours the cached drawing objects were made for.</summary>
+		public RectTwoColorMatcher(Rectangle bounds, Color first, Color second)
+		{
+			LastRectangle = bounds;
+			FirstColor = first;
+			SecondColor = second;
+		}
+
 		public Rectangle LastRectangle;
 
 		public Color FirstColor;

@@ -52,6 +52,151 @@ namespace Rendering4
             return null;
         }
 
+        // The palettes' guard: each piece asks it under its own name. True for an override state, for
+        // which a palette gives its "inherit" value.
+        protected static bool IsExtendedContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsOverrideContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsContextEmpty(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsBowSternContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsOverride(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsDefaultContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsContextDisabled(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool kDEWwxJ6nc33dNIK8QyJ(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsNoBorderContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsContextBlocked(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsExcludedContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool hMWdK0IirtYICX4dhCZi(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool Lp6YiPINmq9QTfrJJ8s7(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsHiddenContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsStateSuppressed(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsReducedContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsEmptyContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsFlatContext(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsContextMissing(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool IsContextRestricted(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool NVY7aCIa10GfTk2dpimK(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        protected static bool UsesPlainImageStyle(Styling4.RenderContext state)
+        {
+            return Utilities.ContextChecks.IsOverrideState(state);
+        }
+
+        /// <summary>True when every flag is set in the state.</summary>
+        protected static bool HasRenderFlag(Styling4.RenderContext state, Styling4.RenderContext flags)
+        {
+            return Utilities.ContextChecks.HasFlags(state, flags);
+        }
+
+        protected static bool MatchesState(Styling4.RenderContext state, Styling4.RenderContext flags)
+        {
+            return Utilities.ContextChecks.HasFlags(state, flags);
+        }
+
+        // Kind guards: no element kind is treated apart from the others.
+        protected bool IsExtendedContext(ContentModel2.ContentKind kind)
+        {
+            return false;
+        }
+
+        protected static bool IsColorMapInactive(ElementKinds.BackStyle style)
+        {
+            return false;
+        }
+
+        protected static bool IsBorderImageSkipped(ControlModel.BorderPart part)
+        {
+            return false;
+        }
+
+        /// <summary>A dimmed shade of the colour (for inactive elements).</summary>
+        protected static Color GetDimmedColor(Color color)
+        {
+            return BlendColors(color, 0.6f, SystemColors.Control, 0.4f);
+        }
+
         /// <summary>Mixes two colours by the given weights.</summary>
         public static Color BlendColors(Color a, float wa, Color b, float wb)
         {

@@ -41,6 +41,7 @@ namespace Utilities
         // Every palette guard below asks the same question under another name: is this an override state?
         public static bool fFRIPu7DcVj(RenderContext state) { return IsOverride(state); }
         public static bool IsOverrideState(RenderContext state) { return IsOverride(state); }
+        public static bool IsOverrideState(RenderContext state, RenderContext flags) { return HasFlags(state, flags); }
         public static bool IsOverrideContext(RenderContext state) { return IsOverride(state); }
         public static bool IsDisabled(RenderContext state) { return IsOverride(state); }
         public static bool IsEmpty(RenderContext state) { return IsOverride(state); }
