@@ -175,20 +175,20 @@ namespace Rendering4
             return Utilities.ContextChecks.HasFlags(state, flags);
         }
 
-        // Kind guards: no element kind is treated apart from the others.
+        // Kind guard: no content kind is treated apart from the others.
         protected bool IsExtendedContext(ContentModel2.ContentKind kind)
         {
             return false;
         }
 
-        protected static bool IsColorMapInactive(ElementKinds.BackStyle style)
+        protected static bool IsColorMapInactive(Styling4.RenderContext state)
         {
-            return false;
+            return Utilities.ContextChecks.IsOverrideState(state);
         }
 
-        protected static bool IsBorderImageSkipped(ControlModel.BorderPart part)
+        protected static bool IsBorderImageSkipped(Styling4.RenderContext state)
         {
-            return false;
+            return Utilities.ContextChecks.IsOverrideState(state);
         }
 
         /// <summary>A dimmed shade of the colour (for inactive elements).</summary>

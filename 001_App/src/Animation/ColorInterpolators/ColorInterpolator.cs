@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
-using J8YDoAXOl5VjmmINLK2;
 using Metadata.Resolution;
 using PropertyAccess;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
-using J8YDoAXOl5VjmmINLK2;
 using Metadata.Resolution;
 using PropertyAccess;
 
