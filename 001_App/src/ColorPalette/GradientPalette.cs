@@ -11,6 +11,16 @@ namespace ColorPalette
 	{
 		private Color[] _colors;
 
+		private bool _useSystemColors;
+
+		public GradientPalette(Color[] colors, bool useSystemColors, Rendering4.ColorTableBase owner)
+			: base(owner)
+		{
+			_colors = colors;
+			_useSystemColors = useSystemColors;
+			UseSystemColors = useSystemColors;
+		}
+
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Color StartColor()

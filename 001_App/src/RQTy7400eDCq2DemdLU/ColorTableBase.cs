@@ -31,5 +31,42 @@ namespace RQTy7400eDCq2DemdLU
         {
             get { return Chrome.BackDrawMode.True; }
         }
+
+        /// <summary>The text colour of menu items.</summary>
+        public virtual Color MenuItemText
+        {
+            get { return SystemColors.MenuText; }
+        }
+
+        public virtual Color MenuStripText
+        {
+            get { return SystemColors.MenuText; }
+        }
+
+        public virtual Color ToolStripText
+        {
+            get { return SystemColors.ControlText; }
+        }
+
+        public virtual Color StatusStripText
+        {
+            get { return SystemColors.ControlText; }
+        }
+
+        /// <summary>The font of menus.</summary>
+        public virtual Font MenuStripFont
+        {
+            get { return SystemFonts.MenuFont; }
+        }
+
+        public virtual Font ToolStripFont
+        {
+            get { return SystemFonts.MenuFont; }
+        }
+
+        public virtual Font StatusStripFont
+        {
+            get { return SystemFonts.StatusFont; }
+        }
     }
 }

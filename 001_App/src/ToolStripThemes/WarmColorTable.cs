@@ -47,6 +47,13 @@ public class WarmColorTable : ColorTableBase
 	/// Returns the live array rather than a copy, so a caller that writes to it changes what this
 	/// table reports.
 	/// </summary>
+	public WarmColorTable(Color[] colors, Chrome.BackDrawMode roundedEdges, Rendering4.ColorTableBase owner)
+		: base(owner)
+	{
+		this.colors = colors;
+		this.roundedEdges = roundedEdges;
+	}
+
 	public Color[] GetColorTable()
 	{
 		return colors;

@@ -9,6 +9,7 @@ using Styling4;
 using Utilities;
 using G5rxkXAkAjJDAcNVyMR;
 using Ui.Layout.Extras;
+using ztK6Laf15AJJrcIDFWRP;
 
 namespace App.Borders
 {
