@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using Borders;
 using ControlModel;
 using Eventing;
 using Styling4;

@@ -1738,5 +1738,6 @@ namespace ContentModel2
         ElementSelectedHot = 1731,
         ElementChecked = 1732,
         ElementCheckedHot = 1733,
+        @in = 999999,
     }
 }

@@ -54,7 +54,7 @@ namespace Rendering4
 
         // The palettes' guard: each piece asks it under its own name. True for an override state, for
         // which a palette gives its "inherit" value.
-        protected static bool IsExtendedContext(Styling4.RenderContext state)
+        protected bool IsExtendedContext(Styling4.RenderContext state)
         {
             return Utilities.ContextChecks.IsOverrideState(state);
         }
@@ -195,6 +195,12 @@ namespace Rendering4
         protected static Color GetDimmedColor(Color color)
         {
             return BlendColors(color, 0.6f, SystemColors.Control, 0.4f);
+        }
+
+        /// <summary>True when Windows runs in high-contrast mode (palettes then keep to the system colours).</summary>
+        public static bool LyrtOPINsjdE22yuxAOA()
+        {
+            return SystemInformation.HighContrast;
         }
 
         /// <summary>Mixes two colours by the given weights.</summary>

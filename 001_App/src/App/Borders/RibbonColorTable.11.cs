@@ -1,5 +1,4 @@
 using ContentModel2;
-using Imaging;
 using Layout2;
 using Rendering4;
 using Resources2;
