@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using jui54Q8w2heOQuw3I6o;
 
 namespace
 AttributeStoreInterop

@@ -5,6 +5,9 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security;
 using System.Security.Permissions;
+using ComDataObjects;
+using FileOperationInterop;
+using aQguL8qTjFVBh9cPOkB;
 
 /// <summary>
 /// The vtable order of these members is fixed by the COM contract; keep the sequence intact.

@@ -1,6 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using ContentViewers;
+using HandleSourceInterop;
+using qPOY3VRcEIa0Yn7LnwJ;
 
 /// <summary>
 /// Method order in this interface is its native vtable layout, so members must never be reordered,

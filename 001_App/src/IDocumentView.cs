@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using BEOOZc8FVL8tgvASKTV;
 
 // Token: 0x0200035C RID: 860
 [ComImport]

@@ -5,6 +5,8 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security;
 using System.Security.Permissions;
+using BEOOZc8FVL8tgvASKTV;
+using DomRanges;
 
 [ComImport]
 [Guid("2f977d56-5485-11d4-87e2-0010a4e75ef2")]

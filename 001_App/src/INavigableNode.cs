@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using BEOOZc8FVL8tgvASKTV;
+using DomRanges;
 
 /// <summary>
 /// As a COM interface, its member order fixes the vtable slots, so it must match the native

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security;
 using System.Security.Permissions;
+using Interop.Node;
 
 /// <summary>
 /// The single member occupies the first slot after IUnknown.

@@ -1,11 +1,13 @@
 using System;
 using System.Runtime.InteropServices;
+using BEOOZc8FVL8tgvASKTV;
+using qPOY3VRcEIa0Yn7LnwJ;
 
 // Token: 0x0200034F RID: 847
 [ComImport]
 [Guid("ff751edc-8b02-aae7-0010-8301838a3123")]
 [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-public interface IWindowFrame : IFrameBase, Interop.Element.IElementState
+public interface IWindowFrameBase : IFrameBase, Interop.Element.IElementState
 {
 	// Token: 0x06003558 RID: 13656
 	void Apply(DisplayRect p0);

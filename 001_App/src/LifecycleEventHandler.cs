@@ -1,4 +1,4 @@
 /// <summary>
 /// Same signature as NotifyEventHandler, with ProgressEventArgs as its data.
 /// </summary>
-public delegate void LifecycleEventHandler(object sender, ProgressEventArgs e);
+public delegate void LifecycleEventHandler(object sender, ICSharpCode.SharpZipLib.Core.ScanEventArgs e);

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using BEOOZc8FVL8tgvASKTV;
 
 // Token: 0x02000178 RID: 376
 [ComImport]

@@ -72,7 +72,7 @@ internal struct VariantUnion
 	public ResourceHandle Resource;
 
 	[FieldOffset(16)]
-	public App.Native.Handles.HandleRecord NativeRecord;
+	public HandleRecord NativeRecord;
 
 	[FieldOffset(16)]
 	public BufferValue Buffer;

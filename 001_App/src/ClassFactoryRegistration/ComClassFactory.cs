@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using jaqki1qEdkl1GoF7i8S;
 using aQguL8qTjFVBh9cPOkB;
-using Rj8KjfDD6oUFn6GIVM0;
 using Resources2;
 using ComCallbacks;
 using Diagnostics2;
@@ -12,7 +10,7 @@ using Metadata.Resolution;
 namespace ClassFactoryRegistration
 {
 	[Guid("77F9F2C2-50D0-48cb-B369-548E4EBFC98D")]
-	internal class ComClassFactory : IClassFactory
+	internal class ComClassFactory : ComActivation.IClassFactory
 	{
 		private static bool registered;
 
@@ -33,7 +31,7 @@ namespace ClassFactoryRegistration
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		void IClassFactory.CreateInstance(BindContext context, ref Guid interfaceId, out IntPtr instance)
+		void ComActivation.IClassFactory.CreateInstance(BindContext context, ref Guid interfaceId, out IntPtr instance)
 		{
 			// Each request gets a new handler object.
 			IntPtr unknown = Marshal.GetIUnknownForObject(new ComCallbackHandler());
@@ -46,7 +44,7 @@ namespace ClassFactoryRegistration
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		void IClassFactory.lWJW8fUpr0d(bool value)
+		void ComActivation.IClassFactory.LockServer(bool value)
 		{
 		}
 

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
-using LrGSGuRDrjCKsVrclXL;
-using mJovvmqR6M4Y8KnRlXd;
 using Diagnostics2;
+using Notifications4;
 
 namespace ComCallbacks
 {
@@ -21,6 +20,14 @@ namespace ComCallbacks
 			// Runs before the next call on this instance.
 			Startup2.Log();
 			w94uZbMt7CcBOT8ZW6M(this);
+		}
+
+		/// <summary>
+		/// The obfuscator's per-instance start-up hook, like Startup2.Log(): it has nothing to do.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void w94uZbMt7CcBOT8ZW6M(object instance)
+		{
 		}
 	}
 }

@@ -35,7 +35,7 @@ public interface DocumentHandle : DomRanges.ConnectionPoint {
 
     new DomRanges.ConnectionPoint DeleteContents();
 
-    new BA1xWURadFIaDkMBW3Z.SecurityContext GetRangeDocument();
+    new SecurityContext GetRangeDocument();
 
     /// <summary>
     /// Unlike the other range results, this returns the derived type.

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using DuUMT4t9oKLCTO1tSEp;
-using otZe0tlVPHumRH301b9;
 using Interop.Node;
 
 namespace ComDocumentAccess;

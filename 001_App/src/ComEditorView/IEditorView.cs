@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using BEOOZc8FVL8tgvASKTV;
+using ShellViewInterop;
 
 namespace ComEditorView
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using BEOOZc8FVL8tgvASKTV;
 
 namespace ComLocking
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using LrGSGuRDrjCKsVrclXL;
 using BEOOZc8FVL8tgvASKTV;
 using jui54Q8w2heOQuw3I6o;
 

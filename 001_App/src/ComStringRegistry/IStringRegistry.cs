@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using aQguL8qTjFVBh9cPOkB;
 
 namespace ComStringRegistry
 {

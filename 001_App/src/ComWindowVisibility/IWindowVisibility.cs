@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using zMfVKCtFZXPYlg9RHTc;
 
 namespace ComWindowVisibility
 {

@@ -2,10 +2,8 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using Com.Unknown;
+using aQguL8qTjFVBh9cPOkB;
 using IX1a4MSCFNS2BDed99Q;
-using lZeDVAqDReLeRwPWd4Y;
-using Interop.Tree;
 
 namespace ComWindowing;
 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using BA1xWURadFIaDkMBW3Z;
 using SdNsXuRIydWTe928spZ;
 using ComDataObjects;
 

@@ -13,6 +13,6 @@ namespace HandleSourceInterop
 	{
 		bool IsReady();
 
-		Com.Unknown.BindContext GetPlaybackItem();
+		aQguL8qTjFVBh9cPOkB.BindContext GetPlaybackItem();
 	}
 }

@@ -10,5 +10,5 @@ using System.Runtime.InteropServices;
 [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 internal interface ICallbackHandler {
 
-    void Notify(LrGSGuRDrjCKsVrclXL.IDocumentRange p0, LrGSGuRDrjCKsVrclXL.IDocumentRange p1, long p2);
+    void Notify(IDocumentRange p0, IDocumentRange p1, long p2);
 }

@@ -12,14 +12,14 @@ namespace RegistryStores
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IRegistryStore
     {
-        bool DemandAccess(LrGSGuRDrjCKsVrclXL.IDocumentRange range);
+        bool DemandAccess(IDocumentRange range);
 
         /// <summary>
         /// The filename is marshalled as an ANSI string, so characters outside the current code
         /// page do not survive the call.
         /// </summary>
         bool GetFileByBuffer([MarshalAs(UnmanagedType.LPStr)] string filename, bool bWriteable,
-            DfYXF2toTOtAbHVK8oR.IChannel channel, out IntPtr buffer);
+            IChannel channel, out IntPtr buffer);
 
         bool GetFileName([MarshalAs(UnmanagedType.LPStr)] string filename,
             [MarshalAs(UnmanagedType.LPStr)] out string lpFilename);

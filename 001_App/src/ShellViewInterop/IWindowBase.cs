@@ -1,3 +1,6 @@
+using BEOOZc8FVL8tgvASKTV;
+using RuRxlSRbdZ5hWbNsOvT;
+
 namespace ShellViewInterop {
 	/// <summary>
 	/// Members map to vtable slots in declaration order after IUnknown, so inserting, removing or

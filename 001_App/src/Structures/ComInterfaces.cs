@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using BEOOZc8FVL8tgvASKTV;
-using LrGSGuRDrjCKsVrclXL;
 
 namespace Structures
 {
@@ -121,7 +120,7 @@ namespace ComProperties
 
         IDocumentRange GetParentRange();
 
-        IX1a4MSCFNS2BDed99Q.IByteStream GetStream();
+        IByteStream GetStream();
     }
 }
 
@@ -136,11 +135,11 @@ namespace ComCollections
     [Guid("b2c7ed59-8634-4352-9e37-5484c8b6e4e1")]
     public interface IItemCollection
     {
-        kU5d68RQFYlm5UBOki3.ConnectionPoint GetFirst();
+        DomRanges.ConnectionPoint GetFirst();
 
         int GetCount();
 
-        kU5d68RQFYlm5UBOki3.ConnectionPoint GetLast();
+        DomRanges.ConnectionPoint GetLast();
 
         int GetCapacity();
 
@@ -150,9 +149,9 @@ namespace ComCollections
 
         mi0XhQRYKDTeshN3ym7.LTJHG1RJToVa7qsVLcQ GetItem(int index);
 
-        void Insert(kU5d68RQFYlm5UBOki3.ConnectionPoint item, int index);
+        void Insert(DomRanges.ConnectionPoint item, int index);
 
-        void Move(kU5d68RQFYlm5UBOki3.ConnectionPoint item, int index);
+        void Move(DomRanges.ConnectionPoint item, int index);
 
         /// <summary>
         /// BeginUpdate and EndUpdate are declared as a pair to bracket batches of changes.
@@ -165,9 +164,9 @@ namespace ComCollections
         /// When release is true the item is also released, so the caller must not use it
         /// afterwards.
         /// </summary>
-        bool Remove(kU5d68RQFYlm5UBOki3.ConnectionPoint item, bool release);
+        bool Remove(DomRanges.ConnectionPoint item, bool release);
 
-        void Add(kU5d68RQFYlm5UBOki3.ConnectionPoint item);
+        void Add(DomRanges.ConnectionPoint item);
 
         void AddRange(mi0XhQRYKDTeshN3ym7.LTJHG1RJToVa7qsVLcQ items);
 

@@ -11,5 +11,5 @@ using System.Runtime.InteropServices;
 [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 public interface IWeakReferenceProvider {
 
-    Pa3T93LgdfU3xXnZ7Hc.IWeakReference GetWeakReference();
+    IWeakReference GetWeakReference();
 }

@@ -1,0 +1,9 @@
+namespace App.Native.Timestamps
+{
+    /// <summary>
+    /// One payload of VariantUnion (offset 16); a struct, so the explicit layout loads.
+    /// </summary>
+    internal struct TimestampHolder
+    {
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A COM parameter type of the browser engine; the engine is a stand-in, so no member is called.
+/// </summary>
+public interface IPolicyCore
+{
+}

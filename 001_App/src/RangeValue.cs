@@ -1,0 +1,6 @@
+/// <summary>
+/// One payload of VariantUnion (offset 16); a struct, so the explicit layout loads.
+/// </summary>
+internal struct RangeValue
+{
+}
