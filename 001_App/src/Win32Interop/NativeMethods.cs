@@ -237,11 +237,25 @@ namespace Win32Interop
         [DllImport("user32.dll", EntryPoint = "GetClientRect")]
         public static extern bool GetClientRect(IntPtr hWnd, ref Rect rect);
         [DllImport("user32.dll", EntryPoint = "PostMessageA")]
-        public static extern int PostMessageA(IntPtr hWnd, uint message, uint wParam, int lParam);
+        private static extern int PostMessageANative(IntPtr hWnd, uint message, uint wParam, int lParam);
+        /// <summary>
+        /// Off Windows there is no user32 (Mono): the message goes nowhere and 0 is returned.
+        /// </summary>
+        public static int PostMessageA(IntPtr hWnd, uint message, uint wParam, int lParam)
+        {
+            return IsWindows() ? PostMessageANative(hWnd, message, wParam, lParam) : 0;
+        }
         [DllImport("SHELL32", EntryPoint = "ShellExecuteEx", CharSet = CharSet.Auto)]
         public static extern bool ShellExecuteEx(ref ShellExecuteInfo info);
         [DllImport("user32.dll", EntryPoint = "FindWindow", SetLastError = true)]
-        public static extern IntPtr FindWindow(string className, string windowName);
+        private static extern IntPtr FindWindowNative(string className, string windowName);
+        /// <summary>
+        /// Off Windows there is no user32 (Mono): no window is found.
+        /// </summary>
+        public static IntPtr FindWindow(string className, string windowName)
+        {
+            return IsWindows() ? FindWindowNative(className, windowName) : IntPtr.Zero;
+        }
         [DllImport("user32.dll", EntryPoint = "SetLayeredWindowAttributes")]
         public static extern bool SetLayeredWindowAttributes(IntPtr hWnd, int colorKey, byte alpha, int flags);
         [DllImport("user32.dll", EntryPoint = "GetDesktopWindow")]
@@ -295,7 +309,18 @@ namespace Win32Interop
         [DllImport("user32.dll", EntryPoint = "ShowCursor")]
         public static extern int ShowCursor(bool show);
         [DllImport("user32.dll", EntryPoint = "SendMessageA")]
-        public static extern int SendMessageA(IntPtr hWnd, int message, uint wParam, int lParam);
+        private static extern int SendMessageANative(IntPtr hWnd, int message, uint wParam, int lParam);
+        /// <summary>
+        /// Off Windows there is no user32 (Mono): the message goes nowhere and 0 is returned.
+        /// </summary>
+        public static int SendMessageA(IntPtr hWnd, int message, uint wParam, int lParam)
+        {
+            return IsWindows() ? SendMessageANative(hWnd, message, wParam, lParam) : 0;
+        }
+        private static bool IsWindows()
+        {
+            return Environment.OSVersion.Platform == PlatformID.Win32NT;
+        }
         [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto)]
         public static extern IntPtr SendMessage(HandleRef hWnd, uint message, IntPtr wParam, IntPtr lParam);
         [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto)]

@@ -29,6 +29,11 @@ namespace Interop.Animation
             catch (SecurityException)
             {
             }
+            catch (Exception exception) when (exception is DllNotFoundException || exception is EntryPointNotFoundException)
+            {
+                // No user32 (Mono off Windows): show or hide the control without the animation.
+                control.Visible = (flags & WindowAnimation.AnimateFlags.Hide) == 0;
+            }
         }
         internal struct AnimationLayout
         {
