@@ -1,4 +1,5 @@
 using BEOOZc8FVL8tgvASKTV;
+using SdNsXuRIydWTe928spZ;
 using RuRxlSRbdZ5hWbNsOvT;
 
 namespace ShellViewInterop {
