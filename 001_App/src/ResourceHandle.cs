@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// As a struct it is copied by value, so changes to a copy never reach the original.
 /// </summary>
-internal struct ResourceHandle
+public struct ResourceHandle
 {
     public nint Handle;
 

@@ -5,7 +5,7 @@ using Input.Mouse;
 
 namespace DragBehaviors
 {
-	public class DragBehavior : Sp0j5faPBX0At5Fjtiv.DropDownItemBase, yFH6nHawXNoCvYX6edk.IDragSource, JVP0Xua9y080Zf6gppa.IKeyboardHandler, dRkvfHax6KgRSoA2kLj.IFocusable
+	public class DragBehavior : Sp0j5faPBX0At5Fjtiv.DropDownItemBase, yFH6nHawXNoCvYX6edk.IDragSource, IKeyboardHandler, dRkvfHax6KgRSoA2kLj.IFocusable
 	{
 		private bool isMouseOver;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 using Sp0j5faPBX0At5Fjtiv;
-using JVP0Xua9y080Zf6gppa;
 using lvrDMlfgqnF18ecyZ1Gf;
 using yFH6nHawXNoCvYX6edk;
 using CnwVVY4fdLusJ824xm6;

@@ -15,7 +15,7 @@ namespace ResourceModels
             get { return this.sourceUri; }
         }
 
-        public kCcZFjt7xklwJZwLLa5.ResourceHandle Handle
+        public ResourceHandle Handle
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.handle; }
@@ -23,6 +23,6 @@ namespace ResourceModels
 
         private Uri sourceUri;
 
-        private kCcZFjt7xklwJZwLLa5.ResourceHandle handle;
+        private ResourceHandle handle;
     }
 }

@@ -10,7 +10,7 @@ using Rj8KjfDD6oUFn6GIVM0;
 
 namespace ImagePreview.Controls
 {
-    public partial class ImagePreviewBox : Control, Lxt1Tkt0EZKDaSofPYn.IBrowserWindow, GHIyCjtweNm67lHM81c.L1lvDTtAIAy5wetnG90, DuUMT4t9oKLCTO1tSEp.OLhPGctvC3c87EOF855, zMfVKCtFZXPYlg9RHTc.InputEvent, dLMaYAtBTkJjLCs3OK7.WP5tUvt4mmhEycxH9hv, R1sKXHtW5GZLhwqs2Z7.IWindowFrame, llPD8ftxx3xRiSqiJF4.WcDUC2t5TAdBpX8K6lg, Pa3T93LgdfU3xXnZ7Hc.IWeakReference, dKnxUrLycQA8SP7KlFM.X7ym2RLfn9UHoQe8gWk, BrowserHistory.IBrowserHistory, qSd8TnLmiF3j1QEvyWG.QRpkUWLEops46Mtu58j, ComDownloadSink.IDownloadSink
+    public partial class ImagePreviewBox : Control, IBrowserWindow, GHIyCjtweNm67lHM81c.L1lvDTtAIAy5wetnG90, DuUMT4t9oKLCTO1tSEp.OLhPGctvC3c87EOF855, zMfVKCtFZXPYlg9RHTc.InputEvent, dLMaYAtBTkJjLCs3OK7.WP5tUvt4mmhEycxH9hv, IWindowFrame, llPD8ftxx3xRiSqiJF4.WcDUC2t5TAdBpX8K6lg, IWeakReference, dKnxUrLycQA8SP7KlFM.X7ym2RLfn9UHoQe8gWk, BrowserHistory.IBrowserHistory, qSd8TnLmiF3j1QEvyWG.QRpkUWLEops46Mtu58j, ComDownloadSink.IDownloadSink
     {
         private const int WM_MOUSEACTIVATE = 0x21;
         private const int WM_GETDLGCODE = 0x87;

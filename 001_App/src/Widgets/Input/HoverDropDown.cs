@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CnwVVY4fdLusJ824xm6;
 using dRkvfHax6KgRSoA2kLj;
 using g66GgIfg8cnfrdOAq0WM;
-using JVP0Xua9y080Zf6gppa;
 using kpqwAcaOytUmasHZUrb;
 using Sp0j5faPBX0At5Fjtiv;
 using StackedFocus;

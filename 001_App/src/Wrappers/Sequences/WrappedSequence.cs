@@ -54,7 +54,7 @@ namespace Wrappers.Sequences
 			int count = Count;
 			for (int i = 0; i < count; i++)
 			{
-				mXYqyshbxMBaA5HJ697.MenuTarget item = mXYqyshbxMBaA5HJ697.MenuTarget.sE6QvVmdNX((kU5d68RQFYlm5UBOki3.ConnectionPoint)(object)items.JquWVH3uv3e(i));
+				mXYqyshbxMBaA5HJ697.MenuTarget item = mXYqyshbxMBaA5HJ697.MenuTarget.sE6QvVmdNX((DomRanges.ConnectionPoint)(object)items.JquWVH3uv3e(i));
 				yield return item;
 			}
 		}
