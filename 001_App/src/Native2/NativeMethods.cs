@@ -10,7 +10,7 @@ namespace Native2
     /// the window calls return 0 without calling native code. Nothing calls the engine entries at
     /// run time (the engine wrapper that named them is not used).
     /// </summary>
-    internal static class NativeMethods
+    internal static partial class NativeMethods
     {
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         private static extern int SendMessageNative(IntPtr hWnd, int message, int wParam, int lParam);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using App.Native.Callbacks;
 using App.Native.Unions;
 using fNsbXu76Ke5VGgIyjKX;
 using L9kUbIsXtKZO3jscLmr;
@@ -20,6 +19,11 @@ namespace Playback.Time
         internal TimeAccessor(VariantUnion value, nint instance) : base(value, instance)
         {
             Diagnostics2.Startup2.Log();
+        }
+
+        /// <summary>A play-time tick raised by the engine wrapper (microseconds).</summary>
+        internal TimeAccessor(long ticks) : base(ticks)
+        {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,6 +106,12 @@ namespace Playback.Children
         /// partial part sets it.
         /// </summary>
         private MediaChildList children;
+
+        /// <summary>A state change raised by the engine wrapper.</summary>
+        internal ChildrenHolder(MediaChildList state)
+        {
+            children = state;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]

@@ -1,0 +1,12 @@
+namespace Q2tBw87msoUpUGg01Aa
+{
+    /// <summary>
+    /// Where an engine object search looks, relative to the object it starts from.
+    /// </summary>
+    internal enum ObjectFindFlags
+    {
+        Parent = 1,
+        Child = 2,
+        Anywhere = 4
+    }
+}
