@@ -19,7 +19,7 @@ namespace App.Grid.Controls {
       // The row can hold fewer cells than the grid has columns, so the cell stays null when the
       // column index is past the end of that row. The event is still raised with a null cell. For
       // example, a row with 3 cells and a column of 5 gives a null cell.
-      if (address.Column < ((ComCollections.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.Count)
+      if (address.Column < ((vrpqGo2LBe0qsNDpfnW.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.Count)
         cell = aUWPlNVcVs2[address.p09su2yfYAO(), address.Column];
       // Row and column are passed separately here, not as the address. The last argument is
       // computed from the same row and column.
@@ -118,7 +118,7 @@ namespace App.Grid.Controls {
       if (O0kPpvCHba0.In7sYUVq3Pm(address.Column) == null)
         return;
       Cells2.GridCell cell = null;
-      if (address.Column < ((ComCollections.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.Count)
+      if (address.Column < ((vrpqGo2LBe0qsNDpfnW.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.Count)
         cell = (Cells2.GridCell)vgZNGEc56lACVBvL6Xue(((DAb3Dn2hcm5MCTRVQd5.ListItem)d0hjmIzPiTxfcSuNggI(aUWPlNVcVs2.vXvsjxpPZ0y, address.p09su2yfYAO())).kGIsS8lCMoG, address.Column);
       CellMouseEvents.CellMouseEventArgs e = new CellMouseEvents.CellMouseEventArgs(cell, this, address.p09su2yfYAO(), address.Column, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column));
       JLaQAxc5bV05eGeyOXbD(this, e);
@@ -143,7 +143,7 @@ namespace App.Grid.Controls {
       if (O0kPpvCHba0.In7sYUVq3Pm(address.Column) == null)
         return;
       Cells2.GridCell cell = null;
-      if (address.Column < ((System.Collections.CollectionBase)a0vlcAKHrqJKh2oK6hf(((ComCollections.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()))).Count)
+      if (address.Column < ((System.Collections.CollectionBase)a0vlcAKHrqJKh2oK6hf(((vrpqGo2LBe0qsNDpfnW.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()))).Count)
         cell = (Cells2.GridCell)vgZNGEc56lACVBvL6Xue(a0vlcAKHrqJKh2oK6hf(d0hjmIzPiTxfcSuNggI(aUWPlNVcVs2.vXvsjxpPZ0y, address.p09su2yfYAO())), address.Column);
       CellMouseEvents.CellMouseEventArgs e = new CellMouseEvents.CellMouseEventArgs(cell, this, address.p09su2yfYAO(), address.Column, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column));
       OnCellMouseLeave(e);
@@ -200,7 +200,7 @@ namespace App.Grid.Controls {
       if (d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, address.Column) == null)
         return;
       Cells2.GridCell cell = null;
-      if (address.Column < ((System.Collections.CollectionBase)a0vlcAKHrqJKh2oK6hf(((ComCollections.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()))).Count)
+      if (address.Column < ((System.Collections.CollectionBase)a0vlcAKHrqJKh2oK6hf(((vrpqGo2LBe0qsNDpfnW.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()))).Count)
         cell = aUWPlNVcVs2.vXvsjxpPZ0y.VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.SmDsu7QW1rp(address.Column);
       CellMouseEvents.CellMouseEventArgs e = new CellMouseEvents.CellMouseEventArgs(cell, this, address.p09su2yfYAO(), address.Column, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column), mouseArgs);
       S5QMDQc5aGmI2iq8I0f7(this, e);

@@ -24,7 +24,7 @@ namespace App.Grid.Controls
 			// null cell rather than indexing past the row's cell list.
 			if (address.Column < ((DAb3Dn2hcm5MCTRVQd5.ListItem)this.tableModel.Rows[address.GetRow()]).Cells.Count)
 			{
-				cell = ((ComCollections.IItemCollection)this.tableModel.Rows).GetRow(address.GetRow()).Cells.GetCell(address.Column);
+				cell = ((vrpqGo2LBe0qsNDpfnW.IItemCollection)this.tableModel.Rows).GetRow(address.GetRow()).Cells.GetCell(address.Column);
 			}
 			args = new CellMouseEvents.CellMouseEventArgs(cell, this, address.GetRow(), address.Column, this.GetCellBounds(address.GetRow(), address.Column), e);
 			this.OnCellMouseDown(args);
