@@ -15,6 +15,14 @@ public class CellControlEventArgs : CellPositionEventArgs
   private Rectangle cellBounds;
 
   [MethodImpl(MethodImplOptions.NoInlining)]
+  public CellControlEventArgs(Cells2.GridCell cell, CellGridView grid, int row, int column, Rectangle cellRect)
+    : base(cell, column, row)
+  {
+    this.cellEditor = grid;
+    this.cellBounds = cellRect;
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
   public CellGridView GetCellEditor() => this.cellEditor;
 
   [MethodImpl(MethodImplOptions.NoInlining)]

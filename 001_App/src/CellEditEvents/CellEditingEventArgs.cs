@@ -20,6 +20,15 @@ public class CellEditingEventArgs : CellPositionEventArgs
   private bool handled;
 
   [MethodImpl(MethodImplOptions.NoInlining)]
+  public CellEditingEventArgs(Cells2.GridCell cell, IDrawingSurface editor, CellGridView grid, int row, int column, Rectangle cellRect)
+    : base(cell, column, row)
+  {
+    this.gridColumn = editor;
+    this.cellEditor = grid;
+    this.bounds = cellRect;
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
   public IDrawingSurface GetGridColumn() => this.gridColumn;
 
   [MethodImpl(MethodImplOptions.NoInlining)]

@@ -11,22 +11,30 @@ namespace CellEvents;
 /// </summary>
 public class CellPositionEventArgs : EventArgs
 {
-  private GridCell cell;
+  private Cells2.GridCell cell;
   private int columnIndex;
   private int rowIndex;
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public CellPositionEventArgs(Cells2.GridCell cell, int column, int row)
+  {
+    this.cell = cell;
+    this.columnIndex = column;
+    this.rowIndex = row;
+  }
 
   /// <summary>
   /// Chains with -1 for both row and column, so events built this way report no position.
   /// </summary>
   [MethodImpl(MethodImplOptions.NoInlining)]
-  public CellPositionEventArgs(GridCell row)
+  public CellPositionEventArgs(Cells2.GridCell row)
     : this(row, -1, -1)
   {
     Diagnostics2.Startup2.Log();
   }
 
   [MethodImpl(MethodImplOptions.NoInlining)]
-  public GridCell GetCell() => this.cell;
+  public Cells2.GridCell GetCell() => this.cell;
 
   public int Column
   {

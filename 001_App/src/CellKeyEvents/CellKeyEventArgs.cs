@@ -14,14 +14,25 @@ namespace CellKeyEvents;
 /// </summary>
 public class CellKeyEventArgs : KeyEventArgs
 {
-  private GridCell grid;
+  private Cells2.GridCell grid;
   private CellGridView cellEditor;
   private int rowIndex;
   private int column;
   private Rectangle cellBounds;
 
   [MethodImpl(MethodImplOptions.NoInlining)]
-  public GridCell GetGrid() => this.grid;
+  public CellKeyEventArgs(Cells2.GridCell cell, CellGridView grid, CellAddress address, Rectangle cellRect, KeyEventArgs kea)
+    : base(kea.KeyData)
+  {
+    this.grid = cell;
+    this.cellEditor = grid;
+    this.rowIndex = address.GetRow();
+    this.column = address.Column;
+    this.cellBounds = cellRect;
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public Cells2.GridCell GetGrid() => this.grid;
 
   [MethodImpl(MethodImplOptions.NoInlining)]
   public CellGridView GetCellEditor() => this.cellEditor;

@@ -13,14 +13,36 @@ namespace CellMouseEvents;
 /// </summary>
 public class CellMouseEventArgs : MouseEventArgs
 {
-  private GridCell grid;
+  private Cells2.GridCell grid;
   private CellGridView cellEditor;
   private int rowIndex;
   private int column;
   private Rectangle cellBounds;
 
   [MethodImpl(MethodImplOptions.NoInlining)]
-  public GridCell GetGrid() => this.grid;
+  public CellMouseEventArgs(Cells2.GridCell cell, CellGridView grid, int row, int column, Rectangle cellRect)
+    : base(MouseButtons.None, 0, -1, -1, 0)
+  {
+    this.grid = cell;
+    this.cellEditor = grid;
+    this.rowIndex = row;
+    this.column = column;
+    this.cellBounds = cellRect;
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public CellMouseEventArgs(Cells2.GridCell cell, CellGridView grid, int row, int column, Rectangle cellRect, MouseEventArgs mea)
+    : base(mea.Button, mea.Clicks, mea.X, mea.Y, mea.Delta)
+  {
+    this.grid = cell;
+    this.cellEditor = grid;
+    this.rowIndex = row;
+    this.column = column;
+    this.cellBounds = cellRect;
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public Cells2.GridCell GetGrid() => this.grid;
 
   [MethodImpl(MethodImplOptions.NoInlining)]
   public CellGridView GetCellEditor() => this.cellEditor;

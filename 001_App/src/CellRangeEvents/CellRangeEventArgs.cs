@@ -12,7 +12,7 @@ namespace CellRangeEvents;
 public class CellRangeEventArgs : CellPositionEventArgs
 {
   [MethodImpl(MethodImplOptions.NoInlining)]
-  public CellRangeEventArgs(GridCell row, int rowIndex, int groupOrderIndex)
+  public CellRangeEventArgs(Cells2.GridCell row, int rowIndex, int groupOrderIndex)
     : base(row, rowIndex, rowIndex)
   {
     Diagnostics2.Startup2.Log();

@@ -12,7 +12,7 @@ namespace CellSpanEvents;
 public class CellSpanEventArgs : CellPositionEventArgs
 {
   [MethodImpl(MethodImplOptions.NoInlining)]
-  public CellSpanEventArgs(GridCell row, int insertAt, int groupOrderIndex)
+  public CellSpanEventArgs(Cells2.GridCell row, int insertAt, int groupOrderIndex)
     : base(row, insertAt, insertAt)
   {
     Diagnostics2.Startup2.Log();

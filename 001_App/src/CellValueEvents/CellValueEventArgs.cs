@@ -14,12 +14,20 @@ public class CellValueEventArgs : CellPositionEventArgs
   private RowData rowData;
   private object tag;
 
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public CellValueEventArgs(Cells2.GridCell cell, int column, int row, RowData rowData, object tag)
+    : base(cell, column, row)
+  {
+    this.rowData = rowData;
+    this.tag = tag;
+  }
+
   /// <summary>
   /// Passes -1 for both row and column, so events built through this constructor carry no cell
   /// position.
   /// </summary>
   [MethodImpl(MethodImplOptions.NoInlining)]
-  public CellValueEventArgs(GridCell group, RowData groupItems, object grouppingVersion)
+  public CellValueEventArgs(Cells2.GridCell group, RowData groupItems, object grouppingVersion)
     : this(group, -1, -1, groupItems, grouppingVersion)
   {
     CellValueEventArgs.TraceCreation();

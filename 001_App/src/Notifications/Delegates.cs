@@ -12,7 +12,7 @@ namespace Metrics
     /// <summary>
     /// Returns the padding to apply for the given render state and dock position.
     /// </summary>
-    public delegate Padding PaddingProvider(Styling4.RenderContext state, InclSp5TbsVEIkyjvv3.BarDockPosition metric);
+    public delegate Padding PaddingProvider(Styling4.RenderContext state, Core3.BarDockPosition metric);
 }
 
 namespace SelectionEvents

@@ -22,6 +22,14 @@ namespace Grid.Cells
         {
         }
 
+        public GridCell(CollectionItem column, int rowIndex, ColumnPropertyChange state, object tag)
+        {
+            this.column = column;
+            this.rowIndex = rowIndex;
+            this.state = state;
+            this.tag = tag;
+        }
+
         public CollectionItem Column
         {
             get

@@ -20,6 +20,15 @@ namespace Grid.HeaderPainting
 
         private bool selected;
 
+        public ColumnHeaderPaintEventArgs(Graphics graphics, CollectionItem column, CellGridView header, int index, ColumnHeaderStyle headerStyle, Rectangle bounds) : base(graphics, bounds)
+        {
+            this.column = column;
+            this.header = header;
+            this.index = index;
+            this.headerStyle = headerStyle;
+            this.bounds = bounds;
+        }
+
         /// <summary>
         /// Creates header paint args with no column, no header, index -1 and style None, leaving
         /// only graphics and bounds meaningful. Handlers should test for a null column before using

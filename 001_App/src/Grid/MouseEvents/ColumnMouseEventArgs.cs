@@ -20,6 +20,24 @@ namespace Grid.MouseEvents
 
         private Rectangle bounds;
 
+        public ColumnMouseEventArgs(CollectionItem column, CellGridView header, int index, Rectangle bounds)
+            : base(MouseButtons.None, 0, -1, -1, 0)
+        {
+            this.column = column;
+            this.header = header;
+            this.index = index;
+            this.bounds = bounds;
+        }
+
+        public ColumnMouseEventArgs(CollectionItem column, CellGridView header, int index, Rectangle bounds, MouseEventArgs mea)
+            : base(mea.Button, mea.Clicks, mea.X, mea.Y, mea.Delta)
+        {
+            this.column = column;
+            this.header = header;
+            this.index = index;
+            this.bounds = bounds;
+        }
+
         public CollectionItem Column
         {
             get

@@ -29,6 +29,21 @@ namespace Grid.Painting
 
         private bool visible;
 
+        public CellPaintEventArgs(Graphics graphics, Cells2.GridCell style, CellGridView header, int index, int column, bool selected, bool focused, bool hot, bool pressed, bool enabled, Rectangle bounds) : base(graphics, bounds)
+        {
+            this.style = style;
+            this.header = header;
+            this.index = index;
+            this.column = column;
+            this.selected = selected;
+            this.focused = focused;
+            this.hot = hot;
+            this.pressed = pressed;
+            this.enabled = enabled;
+            this.bounds = bounds;
+            this.visible = true;
+        }
+
         /// <summary>
         /// Builds a paint context tied to no cell: style and header are null, index and column are
         /// -1, and every state flag is false except Enabled, which is true. Handlers should check

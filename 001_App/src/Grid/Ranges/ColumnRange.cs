@@ -1,4 +1,3 @@
-using cXPo6ZYMtCj5xIwAoNd;
 using w5Z72bYSSRtOA34HSK8;
 
 #pragma warning disable 1591

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using Handlers.Notify;
 
 namespace App.Grid.Controls
 {
@@ -125,7 +124,7 @@ namespace App.Grid.Controls
 			}
 		}
 
-		public event NotifyEventHandler Resized
+		public event NotifyEventHandler Resized2
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			add

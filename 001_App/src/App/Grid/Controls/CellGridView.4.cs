@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using DAb3Dn2hcm5MCTRVQd5;
+using w5Z72bYSSRtOA34HSK8;
 
 
 namespace App.Grid.Controls
@@ -63,7 +65,7 @@ namespace App.Grid.Controls
 
          editingCell = address;
          activeEditor = editor;
-         editor.Activate();
+         editor.BeginDraw();
       }
 
       [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -249,7 +251,7 @@ namespace App.Grid.Controls
          // matching ResumeRedraw calls before painting returns.
          if(emiPirgJAk0 == 0)
          {
-            NativeMethods.SendMessage(Handle, 0x000B, 0, 0);
+            Native2.NativeMethods.SendMessage(Handle, 0x000B, 0, 0);
          }
 
          emiPirgJAk0++;
@@ -272,7 +274,7 @@ namespace App.Grid.Controls
          // The message is sent with -1 here and with 0 in SuspendRedraw; the control is then
          // refreshed and invalidated with its children, because paints that arrived while
          // suspended were not drawn.
-         NativeMethods.SendMessage(GetWindowHandle(this), 0x000B, -1, 0);
+         Native2.NativeMethods.SendMessage(GetWindowHandle(this), 0x000B, -1, 0);
          RefreshControl(this);
          Invalidate(true);
       }
@@ -318,7 +320,7 @@ namespace App.Grid.Controls
 
          toolTip.Text = ToolTipText;
 
-         NativeMethods.UpdateToolTip(toolTip);
+         Native2.NativeMethods.UpdateToolTip(toolTip);
       }
 
       [MethodImplAttribute(MethodImplOptions.NoInlining)]

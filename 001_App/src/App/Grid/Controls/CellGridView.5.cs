@@ -12,14 +12,14 @@ namespace App.Grid.Controls {
     protected void ActivateCell(Styles2.CellAddress address) {
       if (!pGAPG9tRNeF(address))
         return;
-      BkmTeb237htJKkRqrs3.GridCell columnCell = (BkmTeb237htJKkRqrs3.GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, address.Column);
+      global::GridCell columnCell = (global::GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, address.Column);
       if (columnCell == null)
         return;
       Cells2.GridCell cell = null;
       // The row can hold fewer cells than the grid has columns, so the cell stays null when the
       // column index is past the end of that row. The event is still raised with a null cell. For
       // example, a row with 3 cells and a column of 5 gives a null cell.
-      if (address.Column < ((vrpqGo2LBe0qsNDpfnW.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.Count)
+      if (address.Column < ((App.Grid.Rows.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.Count)
         cell = aUWPlNVcVs2[address.p09su2yfYAO(), address.Column];
       // Row and column are passed separately here, not as the address. The last argument is
       // computed from the same row and column.
@@ -34,7 +34,7 @@ namespace App.Grid.Controls {
       // key.
       if (!t8gPlp1itbs())
         return;
-      BkmTeb237htJKkRqrs3.GridCell columnCell = (BkmTeb237htJKkRqrs3.GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, e.Column);
+      global::GridCell columnCell = (global::GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, e.Column);
       // The column's own behaviour runs before the subscribed handler. Moving the handler call
       // above this would change what subscribers observe.
       if (columnCell != null)
@@ -70,7 +70,7 @@ namespace App.Grid.Controls {
       // subscribers.
       if (!t8gPlp1itbs())
         return;
-      BkmTeb237htJKkRqrs3.GridCell columnCell = O0kPpvCHba0.In7sYUVq3Pm(e.Column);
+      global::GridCell columnCell = O0kPpvCHba0.In7sYUVq3Pm(e.Column);
       if (columnCell != null)
         columnCell.OnKeyUp(e);
       if (CellKeyUpHandler != null)
@@ -102,7 +102,7 @@ namespace App.Grid.Controls {
         return;
       // The column index is read from the event data through zDGylvc5vrSFcUjQGP2W, not from
       // e.Column.
-      BkmTeb237htJKkRqrs3.GridCell columnCell = O0kPpvCHba0.In7sYUVq3Pm(zDGylvc5vrSFcUjQGP2W(e));
+      global::GridCell columnCell = O0kPpvCHba0.In7sYUVq3Pm(zDGylvc5vrSFcUjQGP2W(e));
       if (columnCell != null)
         FA30kxc5dFX2ZY7souHI(columnCell, e);
       if (CellMouseEnterHandler != null)
@@ -118,7 +118,7 @@ namespace App.Grid.Controls {
       if (O0kPpvCHba0.In7sYUVq3Pm(address.Column) == null)
         return;
       Cells2.GridCell cell = null;
-      if (address.Column < ((vrpqGo2LBe0qsNDpfnW.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.Count)
+      if (address.Column < ((App.Grid.Rows.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.Count)
         cell = (Cells2.GridCell)vgZNGEc56lACVBvL6Xue(((DAb3Dn2hcm5MCTRVQd5.ListItem)d0hjmIzPiTxfcSuNggI(aUWPlNVcVs2.vXvsjxpPZ0y, address.p09su2yfYAO())).kGIsS8lCMoG, address.Column);
       CellMouseEvents.CellMouseEventArgs e = new CellMouseEvents.CellMouseEventArgs(cell, this, address.p09su2yfYAO(), address.Column, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column));
       JLaQAxc5bV05eGeyOXbD(this, e);
@@ -128,7 +128,7 @@ namespace App.Grid.Controls {
     protected virtual void OnCellMouseLeave(CellMouseEvents.CellMouseEventArgs e) {
       if (!t8gPlp1itbs())
         return;
-      BkmTeb237htJKkRqrs3.GridCell columnCell = (BkmTeb237htJKkRqrs3.GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, e.Column);
+      global::GridCell columnCell = (global::GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, e.Column);
       if (columnCell != null)
         columnCell.OnMouseLeave(e);
       if (CellMouseLeaveHandler != null)
@@ -143,7 +143,7 @@ namespace App.Grid.Controls {
       if (O0kPpvCHba0.In7sYUVq3Pm(address.Column) == null)
         return;
       Cells2.GridCell cell = null;
-      if (address.Column < ((System.Collections.CollectionBase)a0vlcAKHrqJKh2oK6hf(((vrpqGo2LBe0qsNDpfnW.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()))).Count)
+      if (address.Column < ((System.Collections.CollectionBase)a0vlcAKHrqJKh2oK6hf(((App.Grid.Rows.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()))).Count)
         cell = (Cells2.GridCell)vgZNGEc56lACVBvL6Xue(a0vlcAKHrqJKh2oK6hf(d0hjmIzPiTxfcSuNggI(aUWPlNVcVs2.vXvsjxpPZ0y, address.p09su2yfYAO())), address.Column);
       CellMouseEvents.CellMouseEventArgs e = new CellMouseEvents.CellMouseEventArgs(cell, this, address.p09su2yfYAO(), address.Column, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column));
       OnCellMouseLeave(e);
@@ -153,7 +153,7 @@ namespace App.Grid.Controls {
     protected virtual void OnCellMouseUp(CellMouseEvents.CellMouseEventArgs e) {
       if (!t8gPlp1itbs())
         return;
-      BkmTeb237htJKkRqrs3.GridCell columnCell = (BkmTeb237htJKkRqrs3.GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, e.Column);
+      global::GridCell columnCell = (global::GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, e.Column);
       if (columnCell != null)
         columnCell.OnMouseUp(e);
       if (CellMouseUpHandler != null)
@@ -182,7 +182,7 @@ namespace App.Grid.Controls {
     protected virtual void OnCellMouseDown(CellMouseEvents.CellMouseEventArgs e) {
       if (!t8gPlp1itbs())
         return;
-      BkmTeb237htJKkRqrs3.GridCell columnCell = (BkmTeb237htJKkRqrs3.GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, e.Column);
+      global::GridCell columnCell = (global::GridCell)d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, e.Column);
       if (columnCell != null)
         OrCsy1c5x2SAShpwmFqM(columnCell, e);
       if (CellMouseDownHandler != null)
@@ -200,7 +200,7 @@ namespace App.Grid.Controls {
       if (d936kqc5CoyWDV4gTdaR(O0kPpvCHba0, address.Column) == null)
         return;
       Cells2.GridCell cell = null;
-      if (address.Column < ((System.Collections.CollectionBase)a0vlcAKHrqJKh2oK6hf(((vrpqGo2LBe0qsNDpfnW.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()))).Count)
+      if (address.Column < ((System.Collections.CollectionBase)a0vlcAKHrqJKh2oK6hf(((App.Grid.Rows.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()))).Count)
         cell = aUWPlNVcVs2.vXvsjxpPZ0y.VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.SmDsu7QW1rp(address.Column);
       CellMouseEvents.CellMouseEventArgs e = new CellMouseEvents.CellMouseEventArgs(cell, this, address.p09su2yfYAO(), address.Column, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column), mouseArgs);
       S5QMDQc5aGmI2iq8I0f7(this, e);
@@ -211,7 +211,7 @@ namespace App.Grid.Controls {
       // Mouse-move follows the shared rule: nothing is dispatched unless t8gPlp1itbs returns true.
       if (!t8gPlp1itbs())
         return;
-      BkmTeb237htJKkRqrs3.GridCell columnCell = O0kPpvCHba0.In7sYUVq3Pm(e.Column);
+      global::GridCell columnCell = O0kPpvCHba0.In7sYUVq3Pm(e.Column);
       if (columnCell != null)
         stjEmvc590ZgUvZjJGFn(columnCell, e);
       if (CellMouseMoveHandler != null)

@@ -24,7 +24,7 @@ namespace App.Grid.Controls
 			// null cell rather than indexing past the row's cell list.
 			if (address.Column < ((DAb3Dn2hcm5MCTRVQd5.ListItem)this.tableModel.Rows[address.GetRow()]).Cells.Count)
 			{
-				cell = ((vrpqGo2LBe0qsNDpfnW.IItemCollection)this.tableModel.Rows).GetRow(address.GetRow()).Cells.GetCell(address.Column);
+				cell = ((App.Grid.Rows.IItemCollection)this.tableModel.Rows).GetRow(address.GetRow()).Cells.GetCell(address.Column);
 			}
 			args = new CellMouseEvents.CellMouseEventArgs(cell, this, address.GetRow(), address.Column, this.GetCellBounds(address.GetRow(), address.Column), e);
 			this.OnCellMouseDown(args);
@@ -68,7 +68,7 @@ namespace App.Grid.Controls
 			}
 			// The column's cell template is taken from the last cell under the mouse, not from the
 			// address in the event arguments.
-			BkmTeb237htJKkRqrs3.GridCell cell = this.columnModel.GetColumnCell(this.lastMouseCell.Column);
+			global::GridCell cell = this.columnModel.GetColumnCell(this.lastMouseCell.Column);
 			// The column template gets the click before external subscribers.
 			if (cell != null)
 			{
@@ -93,7 +93,7 @@ namespace App.Grid.Controls
 			}
 			// As with single clicks, the template sees the double click first and is looked up by
 			// the last mouse cell's column.
-			BkmTeb237htJKkRqrs3.GridCell cell = this.columnModel.GetColumnCell(this.lastMouseCell.Column);
+			global::GridCell cell = this.columnModel.GetColumnCell(this.lastMouseCell.Column);
 			if (cell != null)
 			{
 				cell.OnDoubleClick(e);

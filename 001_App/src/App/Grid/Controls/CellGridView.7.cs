@@ -3,9 +3,9 @@ using System.Collections;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using App.Grid.Columns;
 using App.Grid.Editing;
-using App.Grid.Items;
+using w5Z72bYSSRtOA34HSK8;
+using Hj3TmD2lD861WkLPZvF;
 using App.Grid.Rows;
 namespace App.Grid.Controls
 {

@@ -2,6 +2,7 @@ namespace App.Grid.Controls
 {
     using System.ComponentModel;
     using System.Windows.Forms;
+    using ItemEventDelegates;
 
     public partial class CellGridView : Control, ISupportInitialize
     {
@@ -193,7 +194,7 @@ namespace App.Grid.Controls
             }
         }
 
-        public event Handlers2.SelectionEventHandler Closing
+        public event Handlers2.SelectionEventHandler Closing2
         {
             add
             {

@@ -1,0 +1,12 @@
+namespace App.Grid.Editing
+{
+    /// <summary>
+    /// What starts editing a grid cell.
+    /// </summary>
+    public enum EditStartAction
+    {
+        DoubleClick,
+        SingleClick,
+        CustomKey
+    }
+}

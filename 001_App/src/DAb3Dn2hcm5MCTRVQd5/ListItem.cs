@@ -1,0 +1,78 @@
+namespace DAb3Dn2hcm5MCTRVQd5
+{
+    using System.Drawing;
+    using Cells2;
+
+    /// <summary>
+    /// One row of a grid: its cells, tag and colour, and the table model that holds it.
+    /// </summary>
+    public class ListItem
+    {
+        private readonly CellCollection cells;
+        private TableModel owner;
+        private int index = -1;
+        private object tag;
+        private Color rowColor = Color.Empty;
+
+        public ListItem()
+        {
+            cells = new CellCollection(this);
+        }
+
+        public ListItem(string[] texts) : this()
+        {
+            foreach (string text in texts)
+            {
+                cells.Add(new GridCell(text));
+            }
+        }
+
+        public CellCollection Cells
+        {
+            get { return cells; }
+        }
+
+        public CellCollection kGIsS8lCMoG
+        {
+            get { return cells; }
+        }
+
+        public TableModel Owner
+        {
+            get { return owner; }
+        }
+
+        public int Index
+        {
+            get { return index; }
+        }
+
+        public int GetIndex()
+        {
+            return index;
+        }
+
+        internal void SetOwner(TableModel owner, int index)
+        {
+            this.owner = owner;
+            this.index = index;
+        }
+
+        public object Tag
+        {
+            get { return tag; }
+            set { tag = value; }
+        }
+
+        public Color RowColor
+        {
+            get { return rowColor; }
+            set
+            {
+                rowColor = value;
+                if (owner != null && owner.View != null && index >= 0)
+                    owner.View.InvalidateRow(index);
+            }
+        }
+    }
+}
