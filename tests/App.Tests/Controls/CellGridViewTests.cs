@@ -1,0 +1,151 @@
+using System.Drawing;
+using System.Windows.Forms;
+using App.Grid.Controls;
+using DAb3Dn2hcm5MCTRVQd5;
+using Styles2;
+using w5Z72bYSSRtOA34HSK8;
+using Xunit;
+
+namespace App.Tests.Controls
+{
+    public class CellGridViewTests
+    {
+        private class Grid : CellGridView
+        {
+            public void Press(Keys key)
+            {
+                OnKeyDown(new KeyEventArgs(key));
+            }
+
+            public void Click(Point p)
+            {
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            }
+        }
+
+        // A column's cell behaviour; the grid raises cell events only for columns that have one.
+        private class Renderer : global::GridCell
+        {
+            public int MouseDowns;
+            public void Attach(global::Grid.Painting.CellPaintEventArgs p0) { }
+            public void OnGotFocus(CellControlEvents.CellControlEventArgs p0) { }
+            public void OnLostFocus(CellControlEvents.CellControlEventArgs p0) { }
+            public void OnKeyDown(CellKeyEvents.CellKeyEventArgs p0) { }
+            public void OnKeyUp(CellKeyEvents.CellKeyEventArgs p0) { }
+            public void OnMouseEnter(CellMouseEvents.CellMouseEventArgs p0) { }
+            public void OnMouseLeave(CellMouseEvents.CellMouseEventArgs p0) { }
+            public void OnMouseUp(CellMouseEvents.CellMouseEventArgs p0) { }
+            public void OnMouseDown(CellMouseEvents.CellMouseEventArgs p0) { MouseDowns++; }
+            public void OnMouseMove(CellMouseEvents.CellMouseEventArgs p0) { }
+            public void OnClick(CellMouseEvents.CellMouseEventArgs p0) { }
+            public void OnDoubleClick(CellMouseEvents.CellMouseEventArgs p0) { }
+        }
+
+        private static Grid Fill(Form form, int rows)
+        {
+            var model = new TableModel();
+            model.Columns.Add(new CollectionItem("s1", 80) { Renderer = new Renderer() });
+            model.Columns.Add(new CollectionItem("s2", 80) { Renderer = new Renderer() });
+            model.Columns.Add(new CollectionItem("s3", 80) { Renderer = new Renderer() });
+            for (int i = 0; i < rows; i++)
+                model.Rows.Add(new ListItem(new[] { "a" + i, "b" + i, "c" + i }));
+            var grid = new Grid { Bounds = new Rectangle(0, 0, 300, 200) };
+            grid.ColumnModel = model;
+            grid.TableModel = model;
+            form.Controls.Add(grid);
+            form.Show();
+            return grid;
+        }
+
+        // J1: the queue grid takes rows built in code; Down focuses the first row, further Downs move the
+        // focus and the selection with it, and Shift+Down extends the selection from the anchor.
+        [Fact]
+        public void KeyboardMovesFocusAndSelection()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 5);
+                Assert.Equal(5, grid.RowCount);
+
+                grid.Press(Keys.Down);
+                Assert.Equal(new CellAddress(0, 0), grid.FocusedCell);
+                grid.Press(Keys.Down);
+                grid.Press(Keys.Down);
+                Assert.Equal(new CellAddress(2, 0), grid.FocusedCell);
+                Assert.Equal(new[] { 2 }, grid.TableModel.Selections.SelectedIndices);
+                Assert.Equal("a2", grid.TableModel.Selections.SelectedItems[0].Cells.GetCell(0).Text);
+
+                grid.Press(Keys.Up);
+                Assert.Equal(new[] { 1 }, grid.TableModel.Selections.SelectedIndices);
+
+                grid.MultiSelect = true;
+                grid.Press(Keys.Down | Keys.Shift);
+                grid.Press(Keys.Down | Keys.Shift);
+                Assert.Equal(new[] { 1, 2, 3 }, grid.TableModel.Selections.SelectedIndices);
+
+                // At the last row Down finds no next cell and leaves focus where it is.
+                grid.Press(Keys.End);
+                Assert.Equal(4, grid.FocusedCell.GetRow());
+                grid.Press(Keys.Down);
+                Assert.Equal(4, grid.FocusedCell.GetRow());
+            }
+        }
+
+        // A disabled cell is skipped by keyboard navigation.
+        [Fact]
+        public void NavigationSkipsDisabledCells()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 4);
+                grid.TableModel.Rows[1].Cells.GetCell(0).Enabled = false;
+                grid.Press(Keys.Down);
+                grid.Press(Keys.Down);
+                Assert.Equal(new CellAddress(2, 0), grid.FocusedCell);
+            }
+        }
+
+        // A click on a cell focuses it and raises the cell mouse-down event once; its bounds lie in the
+        // cell area.
+        [Fact]
+        public void ClickOnCellFocusesItAndRaisesCellEventOnce()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 5);
+                Rectangle bounds = grid.GetCellBounds(3, 1);
+                Assert.True(grid.CellsArea.Contains(bounds));
+                int raised = 0;
+                grid.Opened += (s, e) =>
+                {
+                    raised++;
+                    Assert.Equal(new CellAddress(3, 1), e.GetCellIndex());
+                };
+                grid.Click(new Point(bounds.X + 5, bounds.Y + 5));
+                Assert.Equal(1, raised);
+                Assert.Equal(1, ((Renderer)grid.ColumnModel.Columns[1].Renderer).MouseDowns);
+                Assert.Equal(new CellAddress(3, 1), grid.FocusedCell);
+                Assert.Equal(new[] { 3 }, grid.TableModel.Selections.SelectedIndices);
+            }
+        }
+
+        // Rows that do not fit bring up the vertical scroll bar, and moving the focus past the bottom
+        // scrolls the focused row into view.
+        [Fact]
+        public void FocusScrollsIntoView()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 40);
+                grid.PerformLayout();
+                Assert.True(grid.VerticalScrollVisible);
+                grid.Press(Keys.Down);
+                for (int i = 0; i < 30; i++)
+                    grid.Press(Keys.Down);
+                Assert.Equal(30, grid.FocusedCell.GetRow());
+                Rectangle row = grid.GetRowBounds(30);
+                Assert.True(grid.CellsArea.Contains(row));
+            }
+        }
+    }
+}
