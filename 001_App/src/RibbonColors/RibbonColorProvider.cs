@@ -16,14 +16,14 @@ namespace RibbonColors
 	/// Every getter takes the render context, so a derived item can return different colours for
 	/// each context it is painted in.
 	/// </summary>
-	public abstract class RibbonColorProvider : Sp0j5faPBX0At5Fjtiv.DropDownItemBase, Ribbon.Styling.RibbonColorScheme, RibbonStyles.PaintBounds
+	public abstract class RibbonColorProvider : Sp0j5faPBX0At5Fjtiv.DropDownItemBase, aGjc4tjpovoKS0kF8sa.RibbonColorScheme, RibbonStyles.PaintBounds
 	{
 		protected RibbonColorProvider() {
 		}
 		/// <summary>
 		/// Derived classes must implement all seven getters, since none has a default here.
 		/// </summary>
-		public abstract ajmWtbx1y7lsoYOLcMD.BackColorStyle GetRibbonBackColorStyle(Styling4.RenderContext context);
+		public abstract Styles3.BackColorStyle GetRibbonBackColorStyle(Styling4.RenderContext context);
 		public abstract Color GetRibbonBackColor1(Styling4.RenderContext context);
 		public abstract Color GetRibbonBackColor2(Styling4.RenderContext context);
 		public abstract Color GetRibbonBackColor3(Styling4.RenderContext context);
