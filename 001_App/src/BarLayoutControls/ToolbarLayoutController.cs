@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using Layout.Controls;
+using Bootstrap2;
 
 namespace BarLayoutControls
 {

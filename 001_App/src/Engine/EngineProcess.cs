@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using App.Startup;
+using Bootstrap2;
 using khgsyVN3tQf6xF4HQcp;
 using Resources;
 using Rxe7CuNNrHNxiAeASS6;
-using urjvOF3eITYZBliExs3;
-using XrBJOnNkUtUTUk0wHTh;
+using Text.Scanning;
 
 namespace Engine
 {
@@ -324,21 +323,21 @@ namespace Engine
         private void ParseOption(OutputSource source, string line)
         {
             string value = null, primaryText = null, secondaryText = null;
-            FmlUxh39Jmor62PWmWr reader = new FmlUxh39Jmor62PWmWr(line);
+            TextScanner reader = new TextScanner(line);
             int id;
 
             switch (source)
             {
                 case OutputSource.Secondary:
-                    if (!reader.SeekToIgnoreCase(Resources2.ResourceStrings.GetString2(101578)))
+                    if (!reader.SkipPastIgnoreCase(Resources2.ResourceStrings.GetString2(101578)))
                     {
                         return;
                     }
-                    if (reader.TryReadNamedValue(Resources2.ResourceStrings.GetString2(101562), ref value))
+                    if (reader.ReadBetween(Resources2.ResourceStrings.GetString2(101562), ref value))
                     {
                         reader.ReadRemainder(ref secondaryText);
                     }
-                    else if (reader.TryReadNamedValue(Resources2.ResourceStrings.GetString2(101596), ref value))
+                    else if (reader.ReadBetween(Resources2.ResourceStrings.GetString2(101596), ref value))
                     {
                         reader.ReadRemainder(ref primaryText);
                     }
@@ -352,11 +351,11 @@ namespace Engine
                     SetOption(OutputSource.Secondary, id, primaryText, secondaryText);
                     break;
                 case OutputSource.Primary:
-                    if (!reader.SeekToIgnoreCase(Resources2.ResourceStrings.GetString2(101544)))
+                    if (!reader.SkipPastIgnoreCase(Resources2.ResourceStrings.GetString2(101544)))
                     {
                         return;
                     }
-                    if (!reader.TryReadNamedValue(Resources2.ResourceStrings.GetString2(101562), ref value))
+                    if (!reader.ReadBetween(Resources2.ResourceStrings.GetString2(101562), ref value))
                     {
                         return;
                     }

@@ -14,13 +14,9 @@ using ImageViewer;
 using juuolqdKOx3wtwxoC6I;
 using NativeLibraryLoader;
 using Playback.Children;
-using rqv5SANQOEecn83ocm;
 using ryI1aD7Gl2TUl4HgUjZ;
-using SLFHpZdbNObFHNRlXwo;
 using TG9DOddsXmPTtdfvJal;
 using ViewerControls;
-using w1hkAud35YTi8HQE5Sc;
-using yS0MB0dX8et7GRdr4q9;
 
 
 namespace Playlist
@@ -1133,6 +1129,97 @@ namespace Playlist
         internal static void StartThread(object thread)
         {
             ((Thread) thread).Start();
+        }
+
+        /// <summary>
+        /// Shows images in the panel's viewer, plays through the in-process engine (SetPlayer)
+        /// or the external player process, and lists the items in the main window's list view.
+        /// The worker that plays the current item starts here and waits for a selection.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public PlaylistManager(MainForm form, ViewerPanel panel, EngineProcess engineProcess, bool autoStart)
+        {
+            viewer = panel.viewer;
+            engine = engineProcess;
+            mainForm = form;
+            hotkeys = (HotkeyManager)CreateSource();
+            items = new List<PlaylistItem>();
+            itemsByPath = new Hashtable();
+            currentIndex = -1;
+            wakeEvent = new AutoResetEvent(false);
+            workerThread = new Thread(PlaybackLoop);
+            workerThread.IsBackground = true;
+            StartThread(workerThread);
+            lock (instanceLock)
+            {
+                instance = this;
+            }
+        }
+
+        /// <summary>Raised when the current item has been handed to the viewer or an engine.</summary>
+        public event SimpleHandler ItemSelected
+        {
+            add { Loaded += value; }
+            remove { Loaded -= value; }
+        }
+
+        public PlaybackState State
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return GetPlaybackState(); }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Stop()
+        {
+            StopPlayback();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Play(PlaylistItem entry)
+        {
+            SelectItem(IndexOf(entry), true);
+        }
+
+        /// <summary>
+        /// Plays a stream the download engine serves: the URL becomes (or is already) an item
+        /// and is played. The engines take no request headers, so the header is not passed on.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void PlayUrl(string url, string headerName, string headerValue)
+        {
+            PlaylistItem item = ContainsItem(url) ? FindItem(url) : CreateItem(url, null, FileKind.Video, null);
+            if (item != null)
+            {
+                Play(item);
+            }
+        }
+
+        /// <summary>
+        /// Chooses the engine. Default takes the in-process engine when it is there, else the
+        /// external player, so playback always runs on one of the two.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetMode(MirrorSettings mode)
+        {
+            if (mode == MirrorSettings.Default)
+            {
+                mode = activePlayer != null && activePlayer.IsAvailable() ? MirrorSettings.Internal : MirrorSettings.External;
+            }
+            SetRepeatMode(mode);
+        }
+
+        /// <summary>Removes the items of one download (it is being deleted).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void E1UP96ztFtA(JobDispatcher dispatcher)
+        {
+            foreach (PlaylistItem item in items.ToArray())
+            {
+                if (item.GetDownload() != null && item.GetDownload().activityLog == dispatcher)
+                {
+                    RemoveItem(item);
+                }
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using Bootstrap2;
 
 namespace TenthPairLookups
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using axXE4MKMNpMhSfWRDeM;
 using ImageViewer;
 
 namespace ViewerControls
@@ -31,6 +30,9 @@ namespace ViewerControls
 		internal delegate void PathCallback(string Filename);
 
 		public event FinishedHandler Finished;
+
+		/// <summary>Asks the main window to hide the viewer.</summary>
+		public event EventHandler HideRequested;
 
 		public ViewerPanel()
 		{
