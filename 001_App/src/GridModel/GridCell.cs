@@ -11,6 +11,16 @@ namespace GridModel
 		public int Row;
 		public int Column;
 
+		public GridCell()
+		{
+		}
+
+		public GridCell(int row, int column)
+		{
+			Row = row;
+			Column = column;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InvokeHelper()
 		{

@@ -121,16 +121,8 @@ namespace Resources {
             return (string)GetStringWithCulture(ResourceManager, global::Resources2.ResourceStrings.GetString2(86702), DsXPVbZAk69);
         }
         
-        internal static string ResourceText28() {
-            return (string)GetStringWithCulture(GetResourceManager(), global::Resources2.ResourceStrings.GetString2(86724), DsXPVbZAk69);
-        }
-        
         internal static string StatUpd() {
             return (string)GetStringWithCulture(ResourceManager, global::Resources2.ResourceStrings.GetString2(86756), DsXPVbZAk69);
-        }
-        
-        internal static string ResourceText30() {
-            return ResourceManager.GetString(global::Resources2.ResourceStrings.GetString2(86868), DsXPVbZAk69);
         }
         
         internal static string ResourceText312() {

@@ -159,5 +159,31 @@ namespace Resources
         internal static string ResourceText542() { return ResourceManager.GetString(Resources2.ResourceStrings.GetString2(73026), resourceCulture); }
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal static string ResourceText55() { return ResourceManager.GetString(Resources2.ResourceStrings.GetString2(73056), resourceCulture); }
+
+        // The pieces of this class read the culture and the resource manager under these names.
+        private static CultureInfo DsXPVbZAk69
+        {
+            get { return resourceCulture; }
+        }
+
+        private static ResourceManager GetResourceManager()
+        {
+            return ResourceManager;
+        }
+
+        private static object GetManager()
+        {
+            return ResourceManager;
+        }
+
+        private static object GetStringWithCulture(ResourceManager manager, string name, CultureInfo culture)
+        {
+            return manager.GetString(name, culture);
+        }
+
+        private static object GetResourceObject(object manager, string name, CultureInfo culture)
+        {
+            return ((ResourceManager)manager).GetString(name, culture);
+        }
     }
 }

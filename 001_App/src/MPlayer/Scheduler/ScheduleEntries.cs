@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using GridModel;
 
 namespace MPlayer.Scheduler
 {
+	using GridCell = GridModel.GridCell;
+
 	[Serializable]
 	[DoNotObfuscate]
 	public partial class ScheduleEntries : List<ScheduleEntry>
@@ -36,6 +40,40 @@ namespace MPlayer.Scheduler
 		{
 			InvokeHelper();
 			InitializeList(this);
+		}
+
+		/// <summary>
+		/// Replaces the entries with those stored in the file (as <see cref="SaveToFile"/> writes them).
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void LoadFromFile(string path)
+		{
+			using (Stream stream = File.Open(path, FileMode.Open, FileAccess.Read))
+			{
+				ScheduleEntries loaded = (ScheduleEntries)new BinaryFormatter().Deserialize(stream);
+				Clear();
+				AddRange(loaded);
+			}
+		}
+
+		/// <summary>
+		/// Stores the entries in the file, in the form the main window reads the schedule back.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void SaveToFile(string path)
+		{
+			using (Stream stream = File.Create(path))
+			{
+				new BinaryFormatter().Serialize(stream, this);
+			}
+		}
+
+		/// <summary>
+		/// The obfuscator's list hook: nothing to do.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InitializeList(ScheduleEntries list)
+		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

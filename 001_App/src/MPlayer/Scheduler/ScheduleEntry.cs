@@ -5,6 +5,8 @@ using GridModel;
 
 namespace MPlayer.Scheduler
 {
+	using GridCell = GridModel.GridCell;
+
 	[Serializable]
 	[DoNotObfuscate]
 	public partial class ScheduleEntry
@@ -37,6 +39,16 @@ namespace MPlayer.Scheduler
 			: this(start, end, 0.0)
 		{
 			Diagnostics2.Startup2.Log();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ScheduleEntry(GridCell start, GridCell end, double speedLimit)
+		{
+			StartRow = start.Row;
+			StartCol = start.Column;
+			EndRow = end.Row;
+			EndCol = end.Column;
+			SpeedLimit = speedLimit;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
