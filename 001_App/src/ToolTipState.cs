@@ -1,9 +1,10 @@
 using System;
 
 /// <summary>
-/// The grid's tooltip state, handed to Native2.NativeMethods.UpdateToolTip.
+/// The grid's tooltip: its flags, the window it belongs to and its text (CellGridView.EnsureToolTip
+/// fills it and hands it to Native2.NativeMethods.UpdateToolTip).
 /// </summary>
-public class ToolTipState
+internal class ToolTipState
 {
     public int Flags;
 
