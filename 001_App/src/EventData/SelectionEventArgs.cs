@@ -14,6 +14,19 @@ namespace EventData
 
 		public bool IsCancelled;
 
+		public SelectionEventArgs()
+		{
+		}
+
+		/// <summary>
+		/// The update check's result: whether a newer version is there, and that version.
+		/// </summary>
+		public SelectionEventArgs(bool isCancelled, bool handled, string message)
+		{
+			IsCancelled = isCancelled;
+			Message = message;
+		}
+
 		/// <summary>
 		/// Constant result; it takes no input.
 		/// </summary>

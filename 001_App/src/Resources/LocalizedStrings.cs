@@ -160,6 +160,12 @@ namespace Resources
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal static string ResourceText55() { return ResourceManager.GetString(Resources2.ResourceStrings.GetString2(73056), resourceCulture); }
 
+        /// <summary>The message asking to connect to the network before a download (its text is not in the resource set).</summary>
+        internal static string GetNoNetworkMessage()
+        {
+            return ResourceManager.GetString("NoNetworkMessage", resourceCulture);
+        }
+
         // The pieces of this class read the culture and the resource manager under these names.
         private static CultureInfo DsXPVbZAk69
         {

@@ -44,6 +44,15 @@ namespace SelfUpdate
 			}
 		}
 
+		private UpdateChecker(Version a)
+		{
+			// A day between checks; an hour after a failed one.
+			checkInterval = TimeSpan.FromDays(1.0);
+			retryInterval = TimeSpan.FromHours(1.0);
+			stopEvent = new ManualResetEvent(false);
+			currentVersion = a;
+		}
+
 		public static UpdateChecker GetOrCreate(Version a)
 		{
 			lock (syncRoot)
