@@ -1,0 +1,7 @@
+public enum ArchiveType
+{
+    Unknown,
+    None,
+    Zip,
+    Rar,
+}

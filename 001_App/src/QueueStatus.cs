@@ -1,0 +1,5 @@
+public enum QueueStatus
+{
+    Idle,
+    Busy,
+}
