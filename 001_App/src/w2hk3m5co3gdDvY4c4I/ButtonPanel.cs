@@ -1,0 +1,17 @@
+namespace w2hk3m5co3gdDvY4c4I
+{
+    using System.ComponentModel;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// A panel that holds a row of toolkit buttons, painted with the palette's panel background.
+    /// </summary>
+    public class ButtonPanel : Panel
+    {
+        public Component Palette { get; set; }
+
+        public MenuPoint PaletteMode { get; set; }
+
+        public ElementKinds.BackStyle PanelBackStyle { get; set; }
+    }
+}
