@@ -1,0 +1,8 @@
+/// <summary>
+/// Which way a graph or indicator runs.
+/// </summary>
+public enum IndicatorMode
+{
+    Horizontal,
+    Vertical
+}
