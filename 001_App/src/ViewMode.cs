@@ -21,5 +21,6 @@ public enum ViewMode
 	HeaderGroup = 15,
 	HeaderGroupTab = 16,
 	Group = 17,
-	Panel = 18
+	Panel = 18,
+	Compact = 19
 }

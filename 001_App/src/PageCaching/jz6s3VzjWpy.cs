@@ -11,6 +11,8 @@ using PageCaching;
 using PageModels;
 using TargetPages;
 using CancelPages;
+using icrNcucYkWaVfyUZ4nq;
+using ItemLookup;
 
 namespace PageCaching
 {

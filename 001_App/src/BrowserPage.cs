@@ -1,0 +1,272 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Dragging;
+using icrNcucYkWaVfyUZ4nq;
+using ItemLookup;
+
+/// <summary>
+/// A cell of the docking workspace: a tab strip over the selected page of its pages. A click on a tab
+/// selects that page; the close glyph at the right of the strip asks the workspace to close the selected
+/// page, which then is removed or hidden as Button.CloseButtonAction says.
+/// </summary>
+public class BrowserPage : Control
+{
+    private const int StripHeight = 22;
+    private const int CloseWidth = 18;
+
+    private readonly PageCollection pages = new PageCollection();
+    private readonly CellButtons button = new CellButtons();
+    private readonly TabBarSettings tabBar = new TabBarSettings();
+    private Page2 selectedPage;
+
+    public event EventHandler SelectedPageChanged;
+
+    public event CancelEventHandler PageClosing;
+
+    public BrowserPage()
+    {
+        SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+        pages.Inserted += OnPageInserted;
+        pages.Removed += OnPageRemoved;
+        StarSize = string.Empty;
+    }
+
+    public BrowserPage(string name) : this()
+    {
+        Name = name;
+    }
+
+    public PageCollection Pages
+    {
+        get { return pages; }
+    }
+
+    public CellButtons Button
+    {
+        get { return button; }
+    }
+
+    public TabBarSettings TabBar
+    {
+        get { return tabBar; }
+    }
+
+    public TabBarSettings Bar
+    {
+        get { return tabBar; }
+    }
+
+    public Component Palette { get; set; }
+
+    public string StarSize { get; set; }
+
+    /// <summary>
+    /// The workspace the cell is laid out in.
+    /// </summary>
+    public iteCJVff48xQEtARXBEW.ControlOptions Workspace { get; internal set; }
+
+    public Page2 SelectedPage
+    {
+        get { return selectedPage; }
+        set
+        {
+            if (value != null && !pages.Contains(value))
+                return;
+            if (selectedPage == value)
+                return;
+            selectedPage = value;
+            PerformLayout();
+            Invalidate();
+            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public Page2 Page
+    {
+        get { return selectedPage; }
+    }
+
+    public Page2 ibl0q4RO8w4
+    {
+        get { return SelectedPage; }
+        set { SelectedPage = value; }
+    }
+
+    /// <summary>
+    /// Whether the cell takes part in the layout: it has a page that shows.
+    /// </summary>
+    public bool HasVisiblePages
+    {
+        get { return pages.GetVisibleCount() > 0; }
+    }
+
+    private void OnPageInserted(object sender, Data.Selection.ItemEventArgs<Page2> e)
+    {
+        Page2 page = e.GetItem();
+        page.OwnerControl = this;
+        page.Visible = false;
+        Controls.Add(page);
+        if (selectedPage == null && page.LookVisible)
+            SelectedPage = page;
+        else
+            PerformLayout();
+        if (Workspace != null)
+            Workspace.OnPageAdded(this, page);
+        Invalidate();
+    }
+
+    private void OnPageRemoved(object sender, Data.Selection.ItemEventArgs<Page2> e)
+    {
+        Page2 page = e.GetItem();
+        if (page.OwnerControl == this)
+            page.OwnerControl = null;
+        Controls.Remove(page);
+        if (selectedPage == page)
+        {
+            selectedPage = null;
+            Page2 next = NextVisiblePage(e.GetIndex());
+            if (next != null)
+                SelectedPage = next;
+            else
+                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+        }
+        PerformLayout();
+        Invalidate();
+        if (Workspace != null)
+            Workspace.PerformLayout();
+    }
+
+    private Page2 NextVisiblePage(int index)
+    {
+        for (int i = Math.Min(index, pages.Count - 1); i >= 0; i--)
+        {
+            if (pages[i].LookVisible)
+                return pages[i];
+        }
+        for (int i = index; i < pages.Count; i++)
+        {
+            if (pages[i].LookVisible)
+                return pages[i];
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Closes the selected page the way the close button does: removes it, or hides it.
+    /// </summary>
+    public void CloseSelectedPage()
+    {
+        Page2 page = selectedPage;
+        if (page == null)
+            return;
+        if (Workspace != null && !Workspace.OnPageCloseRequest(this, page))
+            return;
+        CancelEventArgs e = new CancelEventArgs();
+        PageClosing?.Invoke(page, e);
+        if (e.Cancel)
+            return;
+        if (button.CloseButtonAction == CloseAction.CloseCurrent)
+        {
+            pages.Remove(page);
+        }
+        else
+        {
+            page.LookVisible = false;
+            SelectedPage = NextVisiblePage(pages.IndexOf(page));
+        }
+    }
+
+    private int StripTop
+    {
+        get { return tabBar.Visible ? StripHeight : 0; }
+    }
+
+    private Rectangle CloseRect
+    {
+        get { return new Rectangle(Width - CloseWidth, 0, CloseWidth, StripHeight); }
+    }
+
+    /// <summary>
+    /// The tab of a page on the strip, or an empty rectangle for a hidden page.
+    /// </summary>
+    public Rectangle GetTabRect(Page2 page)
+    {
+        int x = 0;
+        foreach (Page2 p in pages)
+        {
+            if (!p.LookVisible)
+                continue;
+            int width = TextRenderer.MeasureText(p.Text, Font).Width + 12;
+            if (p == page)
+                return new Rectangle(x, 0, width, StripHeight);
+            x += width;
+        }
+        return Rectangle.Empty;
+    }
+
+    protected override void OnLayout(LayoutEventArgs e)
+    {
+        base.OnLayout(e);
+        Rectangle area = new Rectangle(0, StripTop, Width, Math.Max(0, Height - StripTop));
+        foreach (Page2 page in pages)
+        {
+            bool show = page == selectedPage && page.LookVisible;
+            if (show)
+                page.Bounds = area;
+            page.Visible = show;
+        }
+    }
+
+    protected override void OnMouseDown(MouseEventArgs e)
+    {
+        base.OnMouseDown(e);
+        if (e.Button != MouseButtons.Left || e.Y >= StripTop)
+            return;
+        if (button.CloseButtonDisplay != ButtonDisplayMode.Hidden && CloseRect.Contains(e.Location))
+        {
+            CloseSelectedPage();
+            return;
+        }
+        foreach (Page2 page in pages)
+        {
+            if (GetTabRect(page).Contains(e.Location))
+            {
+                SelectedPage = page;
+                if (e.Clicks == 2 && Workspace != null)
+                    Workspace.OnPagesSelected(page);
+                return;
+            }
+        }
+    }
+
+    protected override void OnPaint(PaintEventArgs e)
+    {
+        base.OnPaint(e);
+        if (!tabBar.Visible)
+            return;
+        Graphics g = e.Graphics;
+        g.FillRectangle(SystemBrushes.Control, 0, 0, Width, StripHeight);
+        foreach (Page2 page in pages)
+        {
+            Rectangle tab = GetTabRect(page);
+            if (tab.IsEmpty)
+                continue;
+            if (page == selectedPage)
+                g.FillRectangle(SystemBrushes.Window, tab);
+            ControlPaint.DrawBorder(g, tab, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            TextRenderer.DrawText(g, page.Text, Font, tab, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+        if (button.CloseButtonDisplay != ButtonDisplayMode.Hidden && selectedPage != null)
+        {
+            Rectangle r = CloseRect;
+            r.Inflate(-5, -6);
+            using (Pen p = new Pen(ForeColor, 1.5f))
+            {
+                g.DrawLine(p, r.Left, r.Top, r.Right, r.Bottom);
+                g.DrawLine(p, r.Left, r.Bottom, r.Right, r.Top);
+            }
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Dragging;
+using icrNcucYkWaVfyUZ4nq;
+using iteCJVff48xQEtARXBEW;
+using Xunit;
+using Sequence = daXvD1ffC3BRLVKjvcRS.BindingSource;
+
+namespace App.Tests.Controls
+{
+    public class WorkspaceTests
+    {
+        // J15: the main window builds its workspace (root sequence, a cell holding the player page), adds a
+        // browser page to the player's cell, selects it and closes it again.
+        [Fact]
+        public void AddSelectAndClosePageLikeTheMainWindow()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(400, 300) })
+            {
+                var workspace = new ControlOptions();
+                ((ISupportInitialize)workspace).BeginInit();
+                workspace.Root.Text = Resources2.ResourceStrings.GetString2(97510);
+                workspace.Root.Owner = workspace;
+                workspace.Dock = DockStyle.Fill;
+                form.Controls.Add(workspace);
+                ((ISupportInitialize)workspace).EndInit();
+
+                int added = 0, loaded = 0;
+                Page2 tabbed = null;
+                workspace.PageAdded += (s, e) => added++;
+                workspace.PageLoaded += (s, e) => loaded++;
+                workspace.PageTabChanged += (s, e) => tabbed = e.GetPage();
+
+                var rootComponents = new Sequence(Orientation.Vertical);
+                var contentItems = new Sequence(Orientation.Horizontal);
+                rootComponents.Children.Add(contentItems);
+                var cell = new BrowserPage();
+                var player = new Page2 { Text = Resources2.ResourceStrings.GetString2(93626) };
+                cell.Pages.Add(player);
+                contentItems.Children.Add(cell);
+                workspace.Root.Orientation = Orientation.Horizontal;
+                workspace.Root.Children.Add(rootComponents);
+                form.Show();
+                workspace.PerformLayout();
+
+                Assert.Equal(1, loaded);
+                Assert.Same(cell, workspace.FindPage(player));
+                Assert.Equal(workspace.ClientRectangle, cell.Bounds);
+
+                var page = new Page2 { Text = Resources2.ResourceStrings.GetString2(95162) };
+                workspace.FindTabControl(player).Pages.Add(page);
+                Assert.Equal(1, added);
+                Assert.Same(cell, workspace.FindPage(page));
+                Assert.Same(player, cell.SelectedPage);
+
+                cell.SelectedPage = page;
+                Assert.Same(page, tabbed);
+                Assert.True(page.Visible);
+                Assert.False(player.Visible);
+                Assert.True(cell.ClientRectangle.Contains(page.Bounds));
+
+                cell.CloseSelectedPage();
+                Assert.Null(workspace.FindPage(page));
+                Assert.Same(player, cell.SelectedPage);
+                Assert.True(player.Visible);
+            }
+        }
+
+        // A close the workspace's handler cancels keeps the page; a cell whose close action hides pages
+        // hides the page instead of removing it, and a cell with no page showing takes no space.
+        [Fact]
+        public void CloseIsCancelledOrHidesThePage()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(400, 300) })
+            {
+                var workspace = new ControlOptions { Dock = DockStyle.Fill };
+                form.Controls.Add(workspace);
+                var left = new BrowserPage();
+                var right = new BrowserPage();
+                var a = new Page2 { Text = "a" };
+                var b = new Page2 { Text = "b" };
+                left.Pages.Add(a);
+                right.Pages.Add(b);
+                workspace.Root.Children.Add(left);
+                workspace.Root.Children.Add(right);
+                form.Show();
+                workspace.PerformLayout();
+                Assert.Equal(200, left.Width);
+
+                bool cancel = true;
+                workspace.PageClosing += (s, e) => e.Cancel = cancel;
+                left.CloseSelectedPage();
+                Assert.Same(left, workspace.FindPage(a));
+
+                cancel = false;
+                right.Button.CloseButtonAction = CloseAction.HidePage;
+                right.CloseSelectedPage();
+                Assert.Same(right, workspace.FindPage(b));
+                Assert.False(b.LookVisible);
+                workspace.PerformLayout();
+                Assert.False(right.Visible);
+                Assert.Equal(400, left.Width);
+            }
+        }
+    }
+}
