@@ -46,5 +46,6 @@ namespace MPlayer.FileAssociation
 		Video,
 		Compressed,
 		System,
+		Undefined,
 	}
 }
