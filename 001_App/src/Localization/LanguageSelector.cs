@@ -10,6 +10,11 @@ namespace Localization {
         public String Name;
         public readonly CultureInfo Culture;
 
+        public CultureItem(string name, CultureInfo culture) {
+            this.Name = name;
+            this.Culture = culture;
+        }
+
         public override string ToString() {
             return this.Name;
         }
@@ -17,6 +22,8 @@ namespace Localization {
 }
 
 namespace Cultures {
+    using NameFormat = System.Globalization.LanguageCollector.LanguageNameDisplay;
+
     public partial class CultureCatalog {
         System.Collections.ArrayList cultures;
 

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 
 namespace System.Globalization
 {
+	using CultureInfoDisplayItem = Localization.CultureItem;
+
 	public class LanguageCollector
 	{
 		private object languages;
