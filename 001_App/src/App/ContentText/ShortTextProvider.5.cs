@@ -4,14 +4,14 @@ using ResourceStrings = Resources2.ResourceStrings;
 using RenderContext = Styling4.RenderContext;
 using BorderImageAlign = Alignment.BorderImageAlign;
 using BackDrawMode = Chrome.BackDrawMode;
-using CornerStyle = Shapes.CornerStyle;
+using CornerStyle = BorderStyles.CornerStyle;
 using BackStyle = ElementKinds.BackStyle;
 using BorderPart = ControlModel.BorderPart;
 using ContextChecks = Utilities.ContextChecks;
 using ColorTableBase = Rendering4.ColorTableBase;
 namespace App.ContentText
 {
-	public abstract partial class ShortTextProvider : ColorTableBase
+	public partial class ShortTextProvider : ColorTableBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override BorderImageAlign GetBackImageAlign(BackStyle style, RenderContext context)
