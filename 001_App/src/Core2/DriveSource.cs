@@ -226,19 +226,25 @@ namespace Core2
             {
                 return;
             }
-            disposed = true;
             foreach (HandlerRegistry.RegistryEntry entry in WatchedEvents)
             {
                 NativeMethods.DetachEvent(eventManager, (int)entry, callback, IntPtr.Zero);
+            }
+            // The event thread ends before the player goes: it may be calling the player.
+            lock (pendingEvents)
+            {
+                disposed = true;
+                pendingEvents.Clear();
+                Monitor.PulseAll(pendingEvents);
+            }
+            if (Thread.CurrentThread != eventThread)
+            {
+                eventThread.Join();
             }
             NativeMethods.Stop(Handle);
             ReleaseMedia();
             NativeMethods.ReleasePlayer(Handle);
             Handle = IntPtr.Zero;
-            lock (pendingEvents)
-            {
-                Monitor.PulseAll(pendingEvents);
-            }
         }
 
         private void ReleaseMedia()
@@ -304,7 +310,7 @@ namespace Core2
                     {
                         Monitor.Wait(pendingEvents);
                     }
-                    if (pendingEvents.Count == 0)
+                    if (disposed)
                     {
                         return;
                     }
