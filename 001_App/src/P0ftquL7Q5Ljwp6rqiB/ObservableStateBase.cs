@@ -1,0 +1,10 @@
+namespace P0ftquL7Q5Ljwp6rqiB
+{
+    /// <summary>
+    /// The base of the observable state models (StateModels.StateCounter), which ChangedEventHandler
+    /// hands its handlers; no caller reads a member of it.
+    /// </summary>
+    public class ObservableStateBase
+    {
+    }
+}
