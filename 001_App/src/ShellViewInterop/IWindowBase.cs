@@ -1,3 +1,7 @@
+using BEOOZc8FVL8tgvASKTV;
+using SdNsXuRIydWTe928spZ;
+using RuRxlSRbdZ5hWbNsOvT;
+
 namespace ShellViewInterop {
 	/// <summary>
 	/// Members map to vtable slots in declaration order after IUnknown, so inserting, removing or
