@@ -16,8 +16,6 @@ using JVAMwMpVXLsMswK9GOT;
 using O19LX1jVrehcKtXgqi6;
 using FaB85FC42XNZyriW8LE;
 using zDTItAC59NRkeGfXwbp;
-using lmfQ1MjPBWJFOOjac78;
-using lab06bjtM8oFEsgCTPT;
 using CnwVVY4fdLusJ824xm6;
 using Rendering.Borders;
 using ContentStyles2;

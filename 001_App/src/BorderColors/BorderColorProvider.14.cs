@@ -7,8 +7,6 @@ using Rendering4;
 using ContentModel2;
 using Utilities;
 using Styling4;
-using NEq0pk5eKAmlyaRFkd1;
-using m99gMM54dVqTk8as4Ub;
 using TextPrefixes;
 using TextLayout;
 

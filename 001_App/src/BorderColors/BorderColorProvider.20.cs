@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Chrome;
-using NEq0pk5eKAmlyaRFkd1;
 using ContentModel2;
 using Styling4;
 using Utilities;

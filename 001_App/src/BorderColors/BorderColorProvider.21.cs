@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using ContentModel2;
 using Layout2;
-using m99gMM54dVqTk8as4Ub;
 using Rendering4;
 using Resources2;
 using S1jk765Cy1huHkPhmvy;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using Eventing;
 using jheRBTWoolrCwtLOQHe;
-using lab06bjtM8oFEsgCTPT;
 using ContentModel2;
 using Styling4;
 using xyOdG8aq3Fq43G4o0Br;

@@ -1,5 +1,4 @@
 using System.Drawing;
-using ajmWtbx1y7lsoYOLcMD;
 using cfXpWF6ucnioe6drffP;
 using ebjEy45zYR0ji9h6B2R;
 using Eventing;

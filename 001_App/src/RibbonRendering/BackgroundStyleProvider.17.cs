@@ -1,6 +1,4 @@
-using ajmWtbx1y7lsoYOLcMD;
 using ebjEy45zYR0ji9h6B2R;
-using NEq0pk5eKAmlyaRFkd1;
 using Rendering4;
 using Styling4;
 using System.Drawing;

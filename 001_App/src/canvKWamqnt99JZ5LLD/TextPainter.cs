@@ -12,7 +12,6 @@ using TextPrefixes;
 using gQqbOUWhRxOlrU4nNxr;
 using HE8S0gbHhAT9wQi0Hen;
 using ldNlrgffHUnwQyrE9Kgp;
-using m99gMM54dVqTk8as4Ub;
 using nDpmpwCrZwWpFhBfafC;
 using S1jk765Cy1huHkPhmvy;
 using Sp0j5faPBX0At5Fjtiv;

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using cfXpWF6ucnioe6drffP;
-using lab06bjtM8oFEsgCTPT;
 using Styling4;
 using xyOdG8aq3Fq43G4o0Br;
 using ContentStyles;

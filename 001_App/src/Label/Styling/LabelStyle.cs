@@ -3,7 +3,6 @@ using System.Drawing;
 using Diagnostics2;
 using Fe6hhyFbARpaP4O9EDE;
 using LuCsKKQEyxtlaac4gaW;
-using NEq0pk5eKAmlyaRFkd1;
 using Widgets2;
 using TextLayout;
 

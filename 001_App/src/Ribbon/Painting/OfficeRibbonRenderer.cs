@@ -10,10 +10,7 @@ namespace Ribbon.Painting
     using App.Rendering.Solids;
     using BackgroundProperties;
     using doDbufffcqQ5ZwcELZ5s;
-    using lmfQ1MjPBWJFOOjac78;
-    using kOMq20p16UsejgJsOsA;
     using aGjc4tjpovoKS0kF8sa;
-    using eAragWffYDX6lBAHpVxt;
 
     /// <summary>
     /// セパレーターにドットのグリップを描画するリボンレンダラークラスです。

@@ -6,7 +6,6 @@ using A924Iwbm2qHgghshKBD;
 using doDbufffcqQ5ZwcELZ5s;
 using gQqbOUWhRxOlrU4nNxr;
 using inCTNaak26Gns6M5aY5;
-using lab06bjtM8oFEsgCTPT;
 using QrvZsovGEs6bvkP12AZ;
 using Styles3;
 using Styling4;

@@ -4,7 +4,6 @@ using ContentModel2;
 using Diagnostics2;
 using Eventing;
 using Fe6hhyFbARpaP4O9EDE;
-using lab06bjtM8oFEsgCTPT;
 using ONBrEVjNldkN9sDUVLI;
 using Painting2;
 using QNFrmm0B4u6GsPRhKjm;
