@@ -36,7 +36,7 @@ namespace ControlStyling
 		/// <summary>
 		/// Paints in fixed order so border draws over background and content draws last on top.
 		/// </summary>
-		public void Draw(RibbonElementState state)
+		public void Draw(Styling4.RenderContext state)
 		{
 			back.Draw(state);
 			border.Draw(state);

@@ -292,6 +292,7 @@ namespace canvKWamqnt99JZ5LLD
 		public static void DrawCaptionText(Graphics graphics, string text, Font font, Rectangle rect, Styling4.RenderContext Context, Color Color, bool CopyBackground)
 		{
 			IntPtr hdc = IntPtr.Zero;
+			bool themedTextMissing = false;
 			try
 			{
 				hdc = graphics.GetHdc();
@@ -360,6 +361,10 @@ namespace canvKWamqnt99JZ5LLD
 				NativeWindowApi.DeleteObject(hBitmap);
 				NativeWindowApi.DeleteDC(memDC);
 			}
+			catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+			{
+				themedTextMissing = true;
+			}
 			catch
 			{
 			}
@@ -368,6 +373,9 @@ namespace canvKWamqnt99JZ5LLD
 				if (hdc != IntPtr.Zero)
 					graphics.ReleaseHdc(hdc);
 			}
+			// Without the Windows theme API (Mono), the caption text is drawn plainly.
+			if (themedTextMissing)
+				TextRenderer.DrawText(graphics, text, font, rect, Color, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter);
 		}
 	}
 }
