@@ -8,11 +8,7 @@ using doDbufffcqQ5ZwcELZ5s;
 using Resources2;
 using Chrome;
 using BackgroundProperties;
-using Orientations;
 using Panels;
-using Layouting;
-using LayoutProviders;
-using PaintContexts;
 
 namespace BackgroundRendering
 {

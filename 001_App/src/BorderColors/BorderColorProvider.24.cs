@@ -13,7 +13,6 @@ using Rendering4;
 using Styling4;
 using L6j0sL5ieiJno3jo2A5;
 using ContentModel2;
-using ie3mpe5dsrYZy4nH08x;
 using Chrome;
 
 namespace BorderColors

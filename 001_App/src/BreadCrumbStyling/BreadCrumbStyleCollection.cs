@@ -2,7 +2,6 @@ namespace BreadCrumbStyling {
     using lOHyd2e9tkTKZYsoCaX;
 using Widgets2;
 using System.Web.UI;
-using jheRBTWoolrCwtLOQHe;
 using Site;
 using System.ComponentModel;
 

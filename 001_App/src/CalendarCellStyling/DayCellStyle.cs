@@ -3,7 +3,6 @@ namespace CalendarCellStyling {
 using Widgets2;
 using Eventing;
 using System.Web.UI;
-using jheRBTWoolrCwtLOQHe;
 using Site;
 using System.ComponentModel;
 

@@ -3,7 +3,6 @@ namespace CalendarStyling {
 using Widgets2;
 using CalendarStyleSets;
 using System.Web.UI;
-using jheRBTWoolrCwtLOQHe;
 using Site;
 using MeSJuV0FpIPsW06LBCB;
 using System.ComponentModel;

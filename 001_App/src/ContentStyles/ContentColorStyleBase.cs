@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Eventing;
-using jheRBTWoolrCwtLOQHe;
 using ContentModel2;
 using Styling4;
-using xyOdG8aq3Fq43G4o0Br;
 using ContentStyles2;
 
 namespace ContentStyles

@@ -3,7 +3,6 @@ namespace DayStyling {
 using Widgets2;
 using CalendarStyleSets;
 using System.Web.UI;
-using jheRBTWoolrCwtLOQHe;
 using Site;
 using System.ComponentModel;
 

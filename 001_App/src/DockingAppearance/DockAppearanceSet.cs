@@ -6,7 +6,6 @@ using rp1vhWFqoP3ub2LEBaP;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Widgets2;
-using yS1XAfw0EkedbkkigpD;
 using doDbufffcqQ5ZwcELZ5s;
 
 namespace DockingAppearance

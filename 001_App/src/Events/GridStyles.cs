@@ -4,12 +4,8 @@ using App.Styling;
 using Backgrounds;
 using ContentModel2;
 using ControlModel;
-using Design;
-using Edges;
 using ElementKinds;
 using Eventing;
-using Layers;
-using Nodes;
 using Widgets2;
 
 namespace Events

@@ -8,7 +8,6 @@ using Styles.GridAlt;
 using Styling4;
 using System.ComponentModel;
 using Widgets2;
-using wxdmNAWVoyB6SC8GFkd;
 using doDbufffcqQ5ZwcELZ5s;
 
 namespace GridAppearance

@@ -4,7 +4,6 @@ using rp1vhWFqoP3ub2LEBaP;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Widgets2;
-using wxdmNAWVoyB6SC8GFkd;
 using doDbufffcqQ5ZwcELZ5s;
 
 namespace GridLayoutAppearance

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Fe6hhyFbARpaP4O9EDE;
-using mhMQ63F4AFIv6Zomd9Z;
 using Widgets2;
 
 namespace HeaderStyling

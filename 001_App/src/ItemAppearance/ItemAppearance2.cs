@@ -10,7 +10,6 @@ using ElementKinds;
 using Fe6hhyFbARpaP4O9EDE;
 using fjWec6AFyeS53ekdYeR;
 using MeSJuV0FpIPsW06LBCB;
-using n7PnOMAwyeUtNpRpMHM;
 using ONBrEVjNldkN9sDUVLI;
 using rp1vhWFqoP3ub2LEBaP;
 using Shell.Framing;

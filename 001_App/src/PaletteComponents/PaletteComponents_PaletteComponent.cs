@@ -8,10 +8,7 @@ using System.Collections.Generic;
 using BHAqBjFa2nwHgwPYiTt;
 using cfXpWF6ucnioe6drffP;
 using GridAppearance;
-using h5tJUuw9XQKZSvhc0u7;
-using i6TwhoA0WFgy6JxmAQH;
 using ItemAppearance;
-using JhQZdww6TBfsMfK6GGc;
 using MeSJuV0FpIPsW06LBCB;
 using PartialAppearanceStyles;
 using r7s9yy0sR8dmLHJQflk;
@@ -20,7 +17,6 @@ using Shell.Framing;
 using Styles.Grid;
 using Styles.GridAlt;
 using ToolStripAppearance;
-using tZuJ5nFHqXnV750bu2m;
 using Ui.Layout;
 
 namespace PaletteComponents

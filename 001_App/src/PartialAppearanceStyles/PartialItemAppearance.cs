@@ -7,7 +7,6 @@ using ElementKinds;
 using Fe6hhyFbARpaP4O9EDE;
 using fjWec6AFyeS53ekdYeR;
 using MeSJuV0FpIPsW06LBCB;
-using n7PnOMAwyeUtNpRpMHM;
 using rp1vhWFqoP3ub2LEBaP;
 using Styling4;
 using Widgets2;

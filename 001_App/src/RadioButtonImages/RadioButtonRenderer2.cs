@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using Diagnostics2;
 using Eventing;
-using Imaging;
 using Rendering;
 using cfXpWF6ucnioe6drffP;
 

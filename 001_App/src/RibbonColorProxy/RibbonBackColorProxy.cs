@@ -2,7 +2,6 @@ using System.Drawing;
 using cfXpWF6ucnioe6drffP;
 using ebjEy45zYR0ji9h6B2R;
 using Eventing;
-using Ribbon.Styling;
 using Styling4;
 using Styles3;
 using aGjc4tjpovoKS0kF8sa;

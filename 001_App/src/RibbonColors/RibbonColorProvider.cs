@@ -3,13 +3,8 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using CbFlt3Net;
-using CoreFLIM6Common;
-using CoreCommonData2;
-using CoreFLIMProc6;
 using Microsoft.VisualBasic;
 using System.Management;
-using CoreViewCom3;
-using LibCore;
 namespace RibbonColors
 {
 	/// <summary>

@@ -1,7 +1,6 @@
 using ColorPalette;
 using Microsoft.Win32;
 using Resources2;
-using StyleElements;
 using Styling4;
 using System;
 using System.Drawing;

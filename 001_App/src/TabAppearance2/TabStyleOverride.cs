@@ -1,7 +1,6 @@
 using ContentModel;
 using Eventing;
 using Painting2;
-using Styling5;
 using System.ComponentModel;
 using Widgets2;
 

@@ -10,9 +10,6 @@ using hBniteVXBrMAWHmw3Dk;
 using TextPrefixes;
 
 using gQqbOUWhRxOlrU4nNxr;
-using HE8S0gbHhAT9wQi0Hen;
-using ldNlrgffHUnwQyrE9Kgp;
-using nDpmpwCrZwWpFhBfafC;
 using S1jk765Cy1huHkPhmvy;
 using Sp0j5faPBX0At5Fjtiv;
 

@@ -7,7 +7,6 @@ using Chrome;
 using slH0NtxR8fj5TVUdxlH;
 using Styling4;
 using Utilities;
-using G5rxkXAkAjJDAcNVyMR;
 using Ui.Layout.Extras;
 using ztK6Laf15AJJrcIDFWRP;
 

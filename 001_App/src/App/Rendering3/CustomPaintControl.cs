@@ -14,9 +14,6 @@ using Hosting2;
 using qFcfhIM0CeFZWtHYayy;
 using Resources2;
 using Ui.Layout;
-using UdKex7M5MWftXv7xEnU;
-using xsKsLWO1EBClR5WJaFS;
-using yDA4Zb6yv2Opk2m0mUs;
 using Navigator;
 using Site;
 

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using cfXpWF6ucnioe6drffP;
 using Styling4;
-using xyOdG8aq3Fq43G4o0Br;
 using ContentStyles;
 using ContentStyles2;
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using Diagnostics2;
 using Fe6hhyFbARpaP4O9EDE;
-using LuCsKKQEyxtlaac4gaW;
 using Widgets2;
 using TextLayout;
 

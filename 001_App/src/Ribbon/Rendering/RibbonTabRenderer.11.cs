@@ -10,7 +10,6 @@ using QrvZsovGEs6bvkP12AZ;
 using Styles3;
 using Styling4;
 using VRl2p4ffrhAjLTnvvphO;
-using XdeJkdMs8NRg2R7EJmW;
 using ContentStyles2;
 using ImageProviders;
 

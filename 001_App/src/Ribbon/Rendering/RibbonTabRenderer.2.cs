@@ -9,7 +9,6 @@ using gQqbOUWhRxOlrU4nNxr;
 using ImageStyles;
 using inCTNaak26Gns6M5aY5;
 using Layout2;
-using nDpmpwCrZwWpFhBfafC;
 using QrvZsovGEs6bvkP12AZ;
 using Resources2;
 using Styles3;

@@ -7,7 +7,6 @@ namespace Ribbon.Rendering
     using QrvZsovGEs6bvkP12AZ;
     using MultiBrushPainting;
     using S1jk765Cy1huHkPhmvy;
-    using ldNlrgffHUnwQyrE9Kgp;
     using gQqbOUWhRxOlrU4nNxr;
 
     /// <summary>

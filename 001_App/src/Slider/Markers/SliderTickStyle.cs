@@ -3,7 +3,6 @@ using Fe6hhyFbARpaP4O9EDE;
 using Palettes;
 using Slider.Parts;
 using Styling4;
-using U9t8c5jrdVSheGmxBIR;
 using Widgets2;
 
 namespace Slider.Markers {

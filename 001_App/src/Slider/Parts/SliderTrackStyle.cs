@@ -2,14 +2,11 @@
 
 using System.ComponentModel;
 using CnwVVY4fdLusJ824xm6;
-using dsJwkXjcfY3WmLuTKH9;
 using ElementKinds;
 using Eventing;
 using Fe6hhyFbARpaP4O9EDE;
-using QNFrmm0B4u6GsPRhKjm;
 using sONFk89NmDLYxOF0Ihl;
 using Styling4;
-using U9t8c5jrdVSheGmxBIR;
 using Widgets2;
 using Site;
 

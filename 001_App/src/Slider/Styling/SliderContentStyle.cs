@@ -6,7 +6,6 @@ using Eventing;
 using Fe6hhyFbARpaP4O9EDE;
 using ONBrEVjNldkN9sDUVLI;
 using Painting2;
-using QNFrmm0B4u6GsPRhKjm;
 using Widgets2;
 using ContentStyles2;
 using Site;
