@@ -9,6 +9,8 @@ namespace Factories2
     /// </summary>
     public class RendererFactory : Component
     {
+        private static readonly object rendererLock = new object();
+
         private static Drawing2.GlyphRenderer renderer;
 
         private RendererKind rendererKind;
@@ -43,9 +45,12 @@ namespace Factories2
         /// <summary>The renderer every palette draws with; made once and shared.</summary>
         public static Drawing2.GlyphRenderer CreateRenderer()
         {
-            if (renderer == null)
-                renderer = new Ribbon.Rendering.RibbonTabRenderer();
-            return renderer;
+            lock (rendererLock)
+            {
+                if (renderer == null)
+                    renderer = new Ribbon.Rendering.RibbonTabRenderer();
+                return renderer;
+            }
         }
 
         public static Drawing2.GlyphRenderer N4XIviOsphX()
