@@ -6,6 +6,8 @@ namespace EighthPairLookups
 {
   internal partial class EighthPairLookup : Converters.PairedEnumConverter
   {
+    internal static readonly Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[] PqERWNictJM = new Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[0];
+
     /// <summary>
     /// Supplies this converter's own array of enum pairs; the base class does the mapping.
     /// </summary>
@@ -30,7 +32,7 @@ namespace EighthPairLookups
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static RuntimeTypeHandle ResolveTypeHandle(int token)
     {
-      return ModuleHandles.geSkQcGnwyhen(token);
+      return Metadata.Resolution.TokenResolver.GetTypeHandle(token);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

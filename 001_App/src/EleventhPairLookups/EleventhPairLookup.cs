@@ -4,6 +4,8 @@ namespace EleventhPairLookups
 {
   internal partial class EleventhPairLookup : Converters.PairedEnumConverter
   {
+    internal static readonly Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[] C8VRKs3Z7cD = new Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[0];
+
     /// <summary>
     /// Supplies this converter's own array of enum pairs; the base class does the mapping.
     /// </summary>

@@ -5,6 +5,8 @@ namespace FirstPairLookups
 {
   internal partial class FirstPairLookup : Converters.PairedEnumConverter
   {
+    internal static readonly Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[] hjaRPzx1hk9 = new Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[0];
+
     /// <summary>
     /// Each override supplies this type's own array of enum pairs to the shared converter.
     /// </summary>

@@ -6,6 +6,8 @@ namespace FourthPairLookups
 {
   internal partial class FourthPairLookup : Converters.PairedEnumConverter
   {
+    internal static readonly Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[] wV9RWDGxBZj = new Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[0];
+
     /// <summary>
     /// Supplies this converter's own array of enum pairs; the base class does the mapping.
     /// </summary>
@@ -31,7 +33,7 @@ namespace FourthPairLookups
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static RuntimeTypeHandle ResolveTypeHandle(int token)
     {
-      return ModuleHandles.geSkQcGnwyhen(token);
+      return Metadata.Resolution.TokenResolver.GetTypeHandle(token);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,6 +5,8 @@ namespace TenthPairLookups
 {
   internal partial class TenthPairLookup : Converters.PairedEnumConverter
   {
+    internal static readonly Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[] BJaRWUbWJDW = new Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[0];
+
     /// <summary>
     /// Supplies this converter's own array of enum pairs; the base class does the mapping.
     /// </summary>

@@ -4,6 +4,8 @@ namespace ThirdPairLookups
 {
   internal partial class ThirdPairLookup : Converters.PairedEnumConverter
   {
+    internal static readonly Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[] PxGRWWVCkLA = new Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[0];
+
     /// <summary>
     /// Supplies this converter's own array of enum pairs; the base class does the mapping.
     /// </summary>

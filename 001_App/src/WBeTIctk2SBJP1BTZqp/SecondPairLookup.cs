@@ -4,6 +4,8 @@ namespace WBeTIctk2SBJP1BTZqp
 {
   internal partial class SecondPairLookup : Converters.PairedEnumConverter
   {
+    internal static readonly Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[] rNfRWPQEuYM = new Converters.PairedEnumConverter.IsnhiMAIdiRDGababIf[0];
+
     /// <summary>
     /// Supplies this converter's own array of enum pairs; the base class does the mapping.
     /// </summary>
