@@ -48,6 +48,16 @@ namespace CustomStatusBars
             ApplyStripSettings(this);
         }
 
+        /// <summary>
+        /// The strip keeps the toolkit's look: no sizing grip, items laid out in one row.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ApplyStripSettings(object a)
+        {
+            ((StatusStrip)a).SizingGrip = false;
+            ((StatusStrip)a).LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {

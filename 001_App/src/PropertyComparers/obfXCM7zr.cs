@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Xml.Serialization;
 using SortSpecs;
+using SortKey = SortSpecs.SortKey;
 
 namespace PropertyComparers
 {
@@ -16,6 +17,11 @@ namespace PropertyComparers
     {
         protected System.Reflection.Emit.DynamicMethod CompareMethod;
         protected CompareHandler CompiledCompare;
+
+        public PropertyComparer(string sortExpression)
+        {
+            this.Configure(sortExpression);
+        }
 
         //
         // Summary:
