@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using MsYsnmaK9Rxm0mmVLoL;
+
+/// <summary>
+/// A separator line between context menu entries.
+/// </summary>
+public class ComboBoxControl : ListEntry
+{
+    public override void AddTo(ToolStripItemCollection strip)
+    {
+        if (Visible)
+            strip.Add(new ToolStripSeparator());
+    }
+}
