@@ -7,8 +7,8 @@ namespace Native2
     /// <summary>
     /// The window calls of the grid and its cell editor, and the entry points of the in-process
     /// media engine that the engine wrapper classes name. Off Windows there is no user32 (Mono):
-    /// the window calls return 0 without calling native code. Nothing calls the engine entries at
-    /// run time (the engine wrapper that named them is not used).
+    /// the window calls return 0 without calling native code. The exception entries below belong to
+    /// the engine's older API, which the 3.x library lacks; NativeDescriptor.TryOpen catches that.
     /// </summary>
     internal static partial class NativeMethods
     {
