@@ -81,11 +81,8 @@ namespace App.Tests.Playback
         {
             engine.Start("/media/clip.avi");
 
-            CommandArgs status = WaitFor(NotificationKind.Status);
-            Assert.StartsWith("playing \"/media/clip.avi", "playing \"" + status.Text.Substring("playing ".Length));
-            // The volume line sets the engine's volume without a command.
-            DateTime end = DateTime.Now.AddSeconds(5);
-            while (engine.Volume != 100 && DateTime.Now < end) Thread.Sleep(20);
+            // The status line arrives without its prefix and names the path the player was given.
+            Assert.StartsWith("playing /media/clip.avi", WaitFor(NotificationKind.Status).Text);
 
             engine.Paused = true;
             WaitFor(NotificationKind.Progress);
