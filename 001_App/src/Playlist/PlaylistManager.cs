@@ -292,7 +292,16 @@ namespace Playlist
 
 				    case MirrorSettings.External:
 					    viewer.ResetPendingLoad();
-					    engine.Start(item.Path);
+					    try
+					    {
+						    engine.Start(item.Path);
+					    }
+					    catch (Exception ex)
+					    {
+						    // A missing player, or a priority an ordinary user may not set, throws
+						    // here; the worker reports it and goes on instead of ending the program.
+						    RaiseError(ex.Message, BalloonIcon.IconKind.Error);
+					    }
 					    RaiseLoaded();
 					    break;
 			    }

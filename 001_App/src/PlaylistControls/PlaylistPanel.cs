@@ -73,6 +73,25 @@ namespace PlaylistControls
 
         private ActionItem openFolderItem;
 
+        /// <summary>
+        /// The list of archive files: rows queued by AddEntry appear on the refresh timer's tick;
+        /// a right click opens the Open / Open folder / Clear menu, a double click opens the file.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public PlaylistPanel()
+        {
+            syncRoot = new object();
+            pendingItems = new List<CellData>();
+            components = new Container();
+            InitializeComponent();
+            refreshTimer = new Timer(components);
+            refreshTimer.Tick += new EventHandler(OnRefreshTimerTick);
+            refreshTimer.Enabled = true;
+            itemListView.MouseClick += new MouseEventHandler(OnListMouseClick);
+            itemListView.ItemClick += OnItemMouseClick;
+            itemListView.ItemDoubleClick += OnItemDoubleClick;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnRefreshTimerTick(object sender, EventArgs e)
         {
