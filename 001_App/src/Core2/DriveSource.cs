@@ -60,6 +60,12 @@ namespace Core2
 
         private bool muted;
 
+        /// <summary>Set when Release stops the player, until the engine has reported that stop.</summary>
+        private volatile bool releasing;
+
+        /// <summary>The last state reported (kept on the engine's event threads).</summary>
+        private MediaChildList lastState;
+
         private bool disposed;
 
         public event EventHandler<ChildrenHolder> StateChanged;
@@ -157,11 +163,18 @@ namespace Core2
             NativeMethods.Stop(Handle);
         }
 
-        /// <summary>Stops and lets go of the current media, before another is opened.</summary>
+        /// <summary>
+        /// Stops and lets go of the current media, before another is opened. This stop is not
+        /// reported: the playlist would take it for the end of the item and move on again.
+        /// </summary>
         public void Release()
         {
             lock (SyncRoot)
             {
+                // The engine reports this stop (on one of its threads) unless it was stopped
+                // already; after the end a stop is dropped anyway (see OnEngineEvent).
+                MediaChildList state = State;
+                releasing = state != MediaChildList.Stopped && state != MediaChildList.MediaEnded;
                 NativeMethods.Stop(Handle);
                 NativeMethods.SetMedia(Handle, IntPtr.Zero);
                 ReleaseMedia();
@@ -281,6 +294,17 @@ namespace Core2
                     args = new ChildrenHolder(MediaChildList.Paused);
                     break;
                 case HandlerRegistry.RegistryEntry.Stopped:
+                    if (releasing)
+                    {
+                        releasing = false;
+                        return;
+                    }
+                    // The engine may report a stop of its own after the end: the item has
+                    // ended, not been stopped, and the playlist must not move on twice.
+                    if (lastState == MediaChildList.MediaEnded)
+                    {
+                        return;
+                    }
                     args = new ChildrenHolder(MediaChildList.Stopped);
                     break;
                 case HandlerRegistry.RegistryEntry.EndReached:
@@ -291,6 +315,10 @@ namespace Core2
                     break;
                 default:
                     return;
+            }
+            if (args is ChildrenHolder)
+            {
+                lastState = ((ChildrenHolder)args).Children();
             }
             lock (pendingEvents)
             {

@@ -37,7 +37,8 @@ namespace App.Tests.Playback
             Directory.Delete(folder, true);
         }
 
-        private void WaitFor(MediaChildList state)
+        /// <summary>Waits for the state's event and answers the events seen up to it.</summary>
+        private List<MediaChildList> WaitFor(MediaChildList state)
         {
             DateTime end = DateTime.Now.AddSeconds(10);
             lock (states)
@@ -47,7 +48,9 @@ namespace App.Tests.Playback
                     Assert.True(DateTime.Now < end, "no " + state + " event; saw " + string.Join(",", states));
                     Monitor.Wait(states, 100);
                 }
+                List<MediaChildList> seen = new List<MediaChildList>(states);
                 states.Clear();
+                return seen;
             }
         }
 
@@ -99,6 +102,22 @@ namespace App.Tests.Playback
             player.Stop();
             WaitFor(MediaChildList.Stopped);
             Assert.Equal(MediaChildList.Stopped, player.State);
+        }
+
+        [Fact]
+        public void LettingGoOfAnEndedItemIsNotReportedAsAStop()
+        {
+            // The playlist takes a reported stop while playing for the end of the item: the
+            // release before the next item must not look like one.
+            player.Open(Media.WriteWav(folder, "short.wav", 300));
+            player.Play();
+            WaitFor(MediaChildList.MediaEnded);
+            player.Release();
+            player.Open(Media.WriteWav(folder, "next.wav", 5000));
+            player.Play();
+            Assert.DoesNotContain(MediaChildList.Stopped, WaitFor(MediaChildList.Playing));
+            player.Stop();
+            WaitFor(MediaChildList.Stopped);
         }
 
         [Fact]
