@@ -1,11 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using s6dF9vNKWd1O4Fw2IYo;
 
 
 
 namespace ItemPicker
 {
+    using Label = System.Windows.Forms.Label;
 
     /// <summary>
     /// Класс диалога с полем выбора из списка и чекбоксом
@@ -44,6 +46,13 @@ namespace ItemPicker
             if (beep) Console.Beep();
         }
 
+
+        /// <summary>
+        /// Nothing to prepare before the controls are built: the obfuscator's form hook.
+        /// </summary>
+        private static void PrepareForm(Form form)
+        {
+        }
 
         public string ItemText
         {

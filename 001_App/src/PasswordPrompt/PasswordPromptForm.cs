@@ -6,6 +6,9 @@ using Resources2;
 
 namespace PasswordPrompt;
 
+using IButtonControl = System.Windows.Forms.IButtonControl;
+using Label = System.Windows.Forms.Label;
+
 /// <summary>
 /// Modal login dialog. OK and Cancel close it through their DialogResult values, and the caller
 /// then reads UserName, Password and RememberMe from it.

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 
 namespace StartupDialogs
 {
+	using Label = System.Windows.Forms.Label;
+
 	public class AboutForm : Form
 	{
 		private IContainer components;
@@ -21,6 +23,12 @@ namespace StartupDialogs
 		private Button cancelButton;
 		private Label logoLabel;
 		internal Button extraButton;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public AboutForm()
+		{
+			InitializeComponent();
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AboutForm_Load(object sender, EventArgs e)
