@@ -29,6 +29,13 @@ namespace ConnectionForms
 	private bool entryEnabled = true;
 	private System.Windows.Forms.NumericUpDown portNumericUpDown;
 
+		/// <summary>
+		/// Nothing to prepare before the controls are built: the obfuscator's form hook.
+		/// </summary>
+		private static void fiOJsNckSaJmIel5ghff(System.Windows.Forms.Form form)
+		{
+		}
+
 		public ConnectionDialog()
 		{
 			fiOJsNckSaJmIel5ghff(this);

@@ -160,6 +160,101 @@ namespace Resources
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal static string ResourceText55() { return ResourceManager.GetString(Resources2.ResourceStrings.GetString2(73056), resourceCulture); }
 
+        // Texts the main window and its dialogs ask for that no piece of this class declares. The resource set
+        // holds no texts (they are hidden), so each lookup finds nothing and returns null.
+        internal static string AboutMessage() { return ResourceManager.GetString("AboutMessage", resourceCulture); }
+        internal static string ConfirmCaption() { return ResourceManager.GetString("ConfirmCaption", resourceCulture); }
+        internal static string DLFreeSpaceLacked { get { return ResourceManager.GetString("DLFreeSpaceLacked", resourceCulture); } }
+        internal static string DefaultSearchUrl() { return ResourceManager.GetString("DefaultSearchUrl", resourceCulture); }
+        internal static string DefaultText { get { return ResourceManager.GetString("DefaultText", resourceCulture); } }
+        internal static string DuplicateNzb() { return ResourceManager.GetString("DuplicateNzb", resourceCulture); }
+        internal static string EepPn249MWC() { return ResourceManager.GetString("EepPn249MWC", resourceCulture); }
+        internal static string FailedText() { return ResourceManager.GetString("FailedText", resourceCulture); }
+        internal static string FailureText() { return ResourceManager.GetString("FailureText", resourceCulture); }
+        internal static string FallbackText { get { return ResourceManager.GetString("FallbackText", resourceCulture); } }
+        internal static string GetAddressRequiredText() { return ResourceManager.GetString("GetAddressRequiredText", resourceCulture); }
+        internal static string GetAlertText() { return ResourceManager.GetString("GetAlertText", resourceCulture); }
+        internal static string GetAppTitle() { return ResourceManager.GetString("GetAppTitle", resourceCulture); }
+        internal static string GetAutoCheckText() { return ResourceManager.GetString("GetAutoCheckText", resourceCulture); }
+        internal static string GetBrowserTitle() { return ResourceManager.GetString("GetBrowserTitle", resourceCulture); }
+        internal static string GetContentText() { return ResourceManager.GetString("GetContentText", resourceCulture); }
+        internal static string GetContextMenuText() { return ResourceManager.GetString("GetContextMenuText", resourceCulture); }
+        internal static string GetCredentialsWarningText() { return ResourceManager.GetString("GetCredentialsWarningText", resourceCulture); }
+        internal static string GetDamagedText() { return ResourceManager.GetString("GetDamagedText", resourceCulture); }
+        internal static string GetDisplayUnitText() { return ResourceManager.GetString("GetDisplayUnitText", resourceCulture); }
+        internal static string GetDownloadText() { return ResourceManager.GetString("GetDownloadText", resourceCulture); }
+        internal static string GetExitText() { return ResourceManager.GetString("GetExitText", resourceCulture); }
+        internal static string GetFilesText() { return ResourceManager.GetString("GetFilesText", resourceCulture); }
+        internal static string GetFolderHeading() { return ResourceManager.GetString("GetFolderHeading", resourceCulture); }
+        internal static string GetFoldersText() { return ResourceManager.GetString("GetFoldersText", resourceCulture); }
+        internal static string GetHostNameErrorText() { return ResourceManager.GetString("GetHostNameErrorText", resourceCulture); }
+        internal static string GetImageViewerTitle() { return ResourceManager.GetString("GetImageViewerTitle", resourceCulture); }
+        internal static string GetInfoCaption() { return ResourceManager.GetString("GetInfoCaption", resourceCulture); }
+        internal static string GetMissingCredentialsText() { return ResourceManager.GetString("GetMissingCredentialsText", resourceCulture); }
+        internal static string GetModeMenuText() { return ResourceManager.GetString("GetModeMenuText", resourceCulture); }
+        internal static string GetModeText() { return ResourceManager.GetString("GetModeText", resourceCulture); }
+        internal static string GetNameRequiredText() { return ResourceManager.GetString("GetNameRequiredText", resourceCulture); }
+        internal static string GetNewPageTitle() { return ResourceManager.GetString("GetNewPageTitle", resourceCulture); }
+        internal static string GetNotConnectedText() { return ResourceManager.GetString("GetNotConnectedText", resourceCulture); }
+        internal static string GetNzbAssociationText() { return ResourceManager.GetString("GetNzbAssociationText", resourceCulture); }
+        internal static string GetPasswordCaption() { return ResourceManager.GetString("GetPasswordCaption", resourceCulture); }
+        internal static string GetPasswordRequiredText() { return ResourceManager.GetString("GetPasswordRequiredText", resourceCulture); }
+        internal static string GetPausedOnCorruptionFormat() { return ResourceManager.GetString("GetPausedOnCorruptionFormat", resourceCulture); }
+        internal static string GetPlaylistText() { return ResourceManager.GetString("GetPlaylistText", resourceCulture); }
+        internal static string GetPlaylistToolTip() { return ResourceManager.GetString("GetPlaylistToolTip", resourceCulture); }
+        internal static string GetPortRangeErrorText() { return ResourceManager.GetString("GetPortRangeErrorText", resourceCulture); }
+        internal static string GetPortRequiredText() { return ResourceManager.GetString("GetPortRequiredText", resourceCulture); }
+        internal static string GetScanCancelledText() { return ResourceManager.GetString("GetScanCancelledText", resourceCulture); }
+        internal static string GetScrollLeftToolTip() { return ResourceManager.GetString("GetScrollLeftToolTip", resourceCulture); }
+        internal static string GetSettingsText() { return ResourceManager.GetString("GetSettingsText", resourceCulture); }
+        internal static string GetShutdownText() { return ResourceManager.GetString("GetShutdownText", resourceCulture); }
+        internal static string GetSslPortErrorText() { return ResourceManager.GetString("GetSslPortErrorText", resourceCulture); }
+        internal static string GetText01() { return ResourceManager.GetString("GetText01", resourceCulture); }
+        internal static string GetText02() { return ResourceManager.GetString("GetText02", resourceCulture); }
+        internal static string GetText04() { return ResourceManager.GetString("GetText04", resourceCulture); }
+        internal static string GetText06() { return ResourceManager.GetString("GetText06", resourceCulture); }
+        internal static string GetText15() { return ResourceManager.GetString("GetText15", resourceCulture); }
+        internal static string GetText16() { return ResourceManager.GetString("GetText16", resourceCulture); }
+        internal static string GetText24() { return ResourceManager.GetString("GetText24", resourceCulture); }
+        internal static string GetText25() { return ResourceManager.GetString("GetText25", resourceCulture); }
+        internal static string GetText29() { return ResourceManager.GetString("GetText29", resourceCulture); }
+        internal static string GetText31() { return ResourceManager.GetString("GetText31", resourceCulture); }
+        internal static string GetText32() { return ResourceManager.GetString("GetText32", resourceCulture); }
+        internal static string GetText33() { return ResourceManager.GetString("GetText33", resourceCulture); }
+        internal static string GetText34() { return ResourceManager.GetString("GetText34", resourceCulture); }
+        internal static string GetText35() { return ResourceManager.GetString("GetText35", resourceCulture); }
+        internal static string GetText36() { return ResourceManager.GetString("GetText36", resourceCulture); }
+        internal static string GetText37() { return ResourceManager.GetString("GetText37", resourceCulture); }
+        internal static string GetText39() { return ResourceManager.GetString("GetText39", resourceCulture); }
+        internal static string GetText40() { return ResourceManager.GetString("GetText40", resourceCulture); }
+        internal static string GetText41() { return ResourceManager.GetString("GetText41", resourceCulture); }
+        internal static string GetText42() { return ResourceManager.GetString("GetText42", resourceCulture); }
+        internal static string GetText46() { return ResourceManager.GetString("GetText46", resourceCulture); }
+        internal static string GetText53() { return ResourceManager.GetString("GetText53", resourceCulture); }
+        internal static string GetText57() { return ResourceManager.GetString("GetText57", resourceCulture); }
+        internal static string GetText58() { return ResourceManager.GetString("GetText58", resourceCulture); }
+        internal static string GetText62() { return ResourceManager.GetString("GetText62", resourceCulture); }
+        internal static string GetToolbarText() { return ResourceManager.GetString("GetToolbarText", resourceCulture); }
+        internal static string GetToolsCommand2Text() { return ResourceManager.GetString("GetToolsCommand2Text", resourceCulture); }
+        internal static string GetToolsCommandText() { return ResourceManager.GetString("GetToolsCommandText", resourceCulture); }
+        internal static string GetUnitText() { return ResourceManager.GetString("GetUnitText", resourceCulture); }
+        internal static string GetUserNameRequiredText() { return ResourceManager.GetString("GetUserNameRequiredText", resourceCulture); }
+        internal static string GetVersionText() { return ResourceManager.GetString("GetVersionText", resourceCulture); }
+        internal static string GetViewText() { return ResourceManager.GetString("GetViewText", resourceCulture); }
+        internal static string GetWatchFolderActiveText() { return ResourceManager.GetString("GetWatchFolderActiveText", resourceCulture); }
+        internal static string GetWatchFolderEmptyText() { return ResourceManager.GetString("GetWatchFolderEmptyText", resourceCulture); }
+        internal static string NoDriveText { get { return ResourceManager.GetString("NoDriveText", resourceCulture); } }
+        internal static string NotInstalledText() { return ResourceManager.GetString("NotInstalledText", resourceCulture); }
+        internal static string OverallSpeedLabelText() { return ResourceManager.GetString("OverallSpeedLabelText", resourceCulture); }
+        internal static string PresetLimitText() { return ResourceManager.GetString("PresetLimitText", resourceCulture); }
+        internal static string ScheduledLimitText() { return ResourceManager.GetString("ScheduledLimitText", resourceCulture); }
+        internal static string UnsupportedText() { return ResourceManager.GetString("UnsupportedText", resourceCulture); }
+        internal static string UpdateRequiredText() { return ResourceManager.GetString("UpdateRequiredText", resourceCulture); }
+        internal static string kqvPwOmB7fZ() { return ResourceManager.GetString("kqvPwOmB7fZ", resourceCulture); }
+        internal static string nSvPn7bE7t7() { return ResourceManager.GetString("nSvPn7bE7t7", resourceCulture); }
+        internal static string r2lPnY53yDx() { return ResourceManager.GetString("r2lPnY53yDx", resourceCulture); }
+        internal static string x4cPwAGunyd() { return ResourceManager.GetString("x4cPwAGunyd", resourceCulture); }
+
         /// <summary>The message asking to connect to the network before a download (its text is not in the resource set).</summary>
         internal static string GetNoNetworkMessage()
         {
