@@ -6,9 +6,7 @@ using System.Threading;
 using System.Xml;
 using App.Monitoring;
 using Downloads;
-using Guards;
 using Resources;
-using States;
 using XmlSupport;
 using DownloadFlags = StateFlags.DownloadFlags;
 
@@ -362,7 +360,7 @@ namespace Catalog
 					throw new Exception((string)FormatText((string)GetEmptyManifestText(), FilePath));
 				}
 				disposed = true;
-				ShowNotice(string.Format((string)GetArchiveOnlyText(), FilePath), BalloonIcon.Kind.Warning);
+				ShowNotice(string.Format((string)GetArchiveOnlyText(), FilePath), BalloonIcon.IconKind.Warning);
 			}
 			if (num2 > 0L)
 			{

@@ -209,7 +209,7 @@ namespace Catalog
             {
                 // Link files are kept. Any IO error is swallowed so cleanup never throws to the
                 // caller.
-                if (!Links.LinkFileReader.IsLinkFile(segment.FilePath))
+                if (!xrY8AJf3uTgHN3Ubyca.LinkFileReader.IsLinkFile(segment.FilePath))
                 {
                     if (System.IO.File.Exists(segment.FilePath))
                     {
@@ -237,7 +237,7 @@ namespace Catalog
                 count = offsetMap.Count;
                 for (position = 0; position < count; position++)
                 {
-                    if (Spans[offsetMap[position]].State == 1L)
+                    if ((long)Spans[offsetMap[position]].State == 1L)
                     {
                         Spans[offsetMap[position]].IsPromoted = true;
                         id = offsetMap[position];
@@ -570,7 +570,7 @@ namespace Catalog
             return IsExhausted(JobDispatcher.SelectionMode.Sequential);
         }
 
-        public long TotalBytes
+        public long FinishedCount
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get

@@ -69,7 +69,7 @@ namespace Catalog
             ThreadNameExtensions.SetName(mainThread, Resources2.ResourceStrings.GetString2(54008) + Name);
             // A background thread does not keep the process alive on exit.
             mainThread.IsBackground = true;
-            mainThread.CurrentCulture = TextPatterns.MatchPatterns.Culture;
+            mainThread.CurrentCulture = VwIqeTfcXl7k6BAcgyv.MatchPatterns.Culture;
             mainThread.Start(this);
         }
 
@@ -131,7 +131,7 @@ namespace Catalog
                 Par2Runner.Par2Worker worker = new Par2Runner.Par2Worker(Host.GetToolPath());
                 worker.Completed += OnCompleted;
                 worker.InfoMessage += OnMessage;
-                worker.ErrorMessage += OnFailure;
+                worker.StatusMessage += OnFailure;
                 worker.ProgressMessage += OnTrace;
                 worker.Repair(path);
 
@@ -336,7 +336,7 @@ namespace Catalog
                             Par2Runner.Par2Worker p = new Par2Runner.Par2Worker(Host.GetToolPath());
                             p.Completed += OnRecoveryCompleted;
                             p.InfoMessage += OnMessage;
-                            p.ErrorMessage += OnFailure;
+                            p.StatusMessage += OnFailure;
                             p.ProgressMessage += OnTrace;
 
                             p.Repair(item.GetTargetPath());

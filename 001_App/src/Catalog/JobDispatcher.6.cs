@@ -15,16 +15,16 @@ namespace Catalog
                 // still considered later.
                 if (job.AttemptIndex == -1)
                 {
-                    cFrpjIwghu(string.Format((string)DWpIYeivlvf7E32ha4P(), Eio0l2idE8wl9AYlKEo(job.ErrorMessage)), BalloonIcon.arg9h5lJ2xeLejfiLn.Error);
+                    cFrpjIwghu(string.Format((string)DWpIYeivlvf7E32ha4P(), Eio0l2idE8wl9AYlKEo(job.ErrorMessage)), BalloonIcon.IconKind.Error);
                     repaired = true;
                 }
                 else if (!job.IsVerified)
                 {
-                    cFrpjIwghu(string.Format(Resources.LocalizedStrings.EepPn249MWC(), Eio0l2idE8wl9AYlKEo(job.ErrorMessage)), BalloonIcon.arg9h5lJ2xeLejfiLn.Info);
+                    cFrpjIwghu(string.Format(Resources.LocalizedStrings.EepPn249MWC(), Eio0l2idE8wl9AYlKEo(job.ErrorMessage)), BalloonIcon.IconKind.Info);
                 }
                 else
                 {
-                    cFrpjIwghu(string.Format(Resources.LocalizedStrings.r2lPnY53yDx(), job.AttemptIndex, job.ErrorMessage), BalloonIcon.arg9h5lJ2xeLejfiLn.Info);
+                    cFrpjIwghu(string.Format(Resources.LocalizedStrings.r2lPnY53yDx(), job.AttemptIndex, job.ErrorMessage), BalloonIcon.IconKind.Info);
                 }
             }
             else
@@ -140,7 +140,7 @@ namespace Catalog
             // closed only if no worker is still pending.
             if (availableBlocks < neededBlocks)
             {
-                cFrpjIwghu(string.Format(Resources.LocalizedStrings.ManagerResourceString14(), Name, neededBlocks, availableBlocks), BalloonIcon.arg9h5lJ2xeLejfiLn.Error);
+                cFrpjIwghu(string.Format(Resources.LocalizedStrings.ManagerResourceString14(), Name, neededBlocks, availableBlocks), BalloonIcon.IconKind.Error);
                 AddFlags(StateFlags.DownloadFlags.Incomplete);
                 AddFlags(StateFlags.DownloadFlags.MissingBlocks);
                 if (PendingWorkers == 0)
@@ -167,22 +167,22 @@ namespace Catalog
             long pending = CountPending(neededBlocks);
             if (hasDeferred)
             {
-                cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54298), deferredIds.Count), BalloonIcon.arg9h5lJ2xeLejfiLn.Info);
+                cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54298), deferredIds.Count), BalloonIcon.IconKind.Info);
             }
             else if (hasSeveralJobs)
             {
-                cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54486)), BalloonIcon.arg9h5lJ2xeLejfiLn.Info);
+                cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54486)), BalloonIcon.IconKind.Info);
             }
 
             if (neededBlocks > 0)
             {
                 if (pending <= 0L)
                 {
-                    cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54704), pending, Name), BalloonIcon.arg9h5lJ2xeLejfiLn.Info);
+                    cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54704), pending, Name), BalloonIcon.IconKind.Info);
                 }
                 else
                 {
-                    cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54624), pending, Name), BalloonIcon.arg9h5lJ2xeLejfiLn.Info);
+                    cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54624), pending, Name), BalloonIcon.IconKind.Info);
                 }
             }
 
@@ -341,7 +341,7 @@ namespace Catalog
                 }
                 else
                 {
-                    cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54964), Name, item.GetFileName()), BalloonIcon.arg9h5lJ2xeLejfiLn.Warning);
+                    cFrpjIwghu(string.Format(Resources2.ResourceStrings.GetString2(54964), Name, item.GetFileName()), BalloonIcon.IconKind.Warning);
                 }
             }
         }
@@ -363,7 +363,7 @@ namespace Catalog
                 {
                     if (!isMultipart)
                     {
-                        cFrpjIwghu(string.Format(Resources.LocalizedStrings.GetLocalizedText27(), Name, ajOUYuiYuOoJi6EdPUe(item)), BalloonIcon.arg9h5lJ2xeLejfiLn.Warning);
+                        cFrpjIwghu(string.Format(Resources.LocalizedStrings.GetLocalizedText27(), Name, ajOUYuiYuOoJi6EdPUe(item)), BalloonIcon.IconKind.Warning);
                     }
                 }
                 else

@@ -10,6 +10,11 @@ using DownloadManager;
 using Downloads;
 using Par2Recovery;
 using Resources;
+using hvMcRINGoafuDvl5wDV;
+using nrmh5E1PsfbJ06YV3oa;
+using iQG9pofbpy7EXVqrDEX;
+using I14YPwfJnx9qUmAIVI2;
+using App.Tasks.Views;
 namespace Catalog
 {
 	public partial class JobDispatcher : IDisposable
@@ -149,7 +154,7 @@ namespace Catalog
 				// already Repaired or Extracted; a plain completion stays silent.
 				if (a == StateFlags.DownloadFlags.Completed && (HasFlag(StateFlags.DownloadFlags.Repaired) || HasFlag(StateFlags.DownloadFlags.Extracted)))
 				{
-					ShowMessage(LocalizedStrings.GetLocalizedText06(), BalloonIcon.BalloonIconType.Info);
+					ShowMessage(LocalizedStrings.GetLocalizedText06(), BalloonIcon.IconKind.Info);
 				}
 			}
 			// SetFinished runs on every Completed call, even when the flag was already set and
@@ -183,7 +188,7 @@ namespace Catalog
 			if (LoadFlags == 0)
 			{
 				AddFlags(StateFlags.DownloadFlags.Stopped);
-				ShowMessage("", BalloonIcon.BalloonIconType.None);
+				ShowMessage("", BalloonIcon.IconKind.None);
 			}
 			return LoadFlags;
 		}
@@ -208,6 +213,459 @@ namespace Catalog
 		public bool HasFlag(StateFlags.DownloadFlags a)
 		{
 			return (int)a == (LoadFlags & (int)a);
+		}
+		#endregion
+		#region Job life
+		public enum SelectionMode
+		{
+			Sequential,
+			Grouped,
+			Deferred,
+			Primary = Sequential,
+			Secondary = Grouped
+		}
+		public enum ChainPhase
+		{
+			Start,
+			Initial = Start,
+			First = Start,
+			Extracting,
+			Finished
+		}
+		/// <summary>
+		/// Reads the NZB at path into a job. fromQueue marks a job restored from the saved
+		/// queue; the files and segments come from LoadManifest, the download folder is the
+		/// job's name under the settings' download folder.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public JobDispatcher(string path, DownloadManager2 host, bool fromQueue)
+		{
+			SyncLock = new object();
+			lockObject = new object();
+			QueueLock = new object();
+			queueLock = new object();
+			completedLock = new object();
+			fileLock = new object();
+			Host = host;
+			FilePath = path;
+			source = fromQueue;
+			isEnabled = true;
+			allowResume = true;
+			ItemTable = new Hashtable();
+			records = new Dictionary<string, DownloadRecord>();
+			peers = new List<DownloadItem>();
+			Entries = new List<DownloadItem>();
+			completedSegments = new List<DownloadItem>();
+			QueuedItems = new List<DownloadItem>();
+			ActiveItems = new List<DownloadItem>();
+			Spans = new List<Spans.Dependency>();
+			rangeMap = new PriorityMap<int, int>();
+			offsetMap = new PriorityMap<int, int>();
+			retryCounts = new List<int>();
+			groupedIds = new OrderedDictionary();
+			deferredIds = new List<int>();
+			sortedProperties = new SortedList<string, string>();
+			sortedSegments = new SortedList<string, DownloadItem>();
+			NamedSections = new SortedList<string, DownloadItem>();
+			WaitingTable = new Hashtable();
+			requestHeaders = new Hashtable();
+			responseHeaders = new Hashtable();
+			Sessions = new Hashtable();
+			metadata = new Hashtable();
+			O5a2IkitJx = new Hashtable();
+			WordCounts = new Dictionary<string, int>();
+			SegmentAvailable = new AutoResetEvent(false);
+			Entries2 = new List<RepairJob>();
+			Counters = new ChunkBuffer();
+			Throttle = new ChunkBuffer();
+			scheduler = new TraceSink();
+			options = new TransferOptions();
+			transferPolicy = new TransferPolicy();
+			Configuration2.AppSettings settings = Configuration2.AppSettings.Load();
+			string temp = string.IsNullOrEmpty(settings.DL_TEMP_Folder) ? Path.GetTempPath() : settings.DL_TEMP_Folder;
+			hashValue = Path.Combine(temp, Guid.NewGuid().ToString("N"));
+			FolderPath = Path.Combine(string.IsNullOrEmpty(settings.DL_Folder) ? Path.GetDirectoryName(Path.GetFullPath(path)) : settings.DL_Folder, Path.GetFileNameWithoutExtension(path));
+			highlightColor = colorPalette[colorCursor++ % colorPalette.Length];
+			LoadManifest();
+			if (!string.IsNullOrEmpty(Title))
+			{
+				FolderPath = Path.Combine(Path.GetDirectoryName(FolderPath), mRxJphmX3RxsTnA9jJd.FileNameSanitizer.Sanitize(Title));
+			}
+			foreach (DownloadItem item in Entries)
+			{
+				if (item.GetTargetPath() == null)
+				{
+					item.SetTargetPath(Path.Combine(FolderPath, item.Name));
+				}
+			}
+			LoadFlags = (int)StateFlags.DownloadFlags.Queued;
+		}
+		static JobDispatcher()
+		{
+			colorPalette = new Color[] { Color.SteelBlue, Color.SeaGreen, Color.Peru, Color.SlateBlue, Color.IndianRed, Color.CadetBlue };
+			Separators = new string[] { ".", "-", "_", " " };
+		}
+		/// <summary>The job's name: the NZB's title, else its file name.</summary>
+		public string Name
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				if (!string.IsNullOrEmpty(displayName))
+				{
+					return displayName;
+				}
+				return string.IsNullOrEmpty(Title) ? Path.GetFileNameWithoutExtension(FilePath) : Title;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				displayName = value;
+			}
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool GetSource()
+		{
+			return source;
+		}
+		/// <summary>Bytes of every file of the job, recovery volumes included.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long GetTotalSize()
+		{
+			return aZOlepUqtR + TotalSize;
+		}
+		/// <summary>
+		/// Starts the download: the folders are made, the segment list is checked with the user
+		/// when articles are missing, then one worker per server connection and the writer
+		/// threads start.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Start()
+		{
+			lock (lockObject)
+			{
+				if (isStarted || HasFlag(StateFlags.DownloadFlags.Cancelled))
+				{
+					return;
+				}
+				isStarted = true;
+			}
+			try
+			{
+				EnsureStoragePaths();
+				Directory.CreateDirectory(hashValue);
+				if (!ValidateSegments(true))
+				{
+					Cancel();
+					return;
+				}
+				RemoveFlags(StateFlags.DownloadFlags.Queued);
+				AddFlags(StateFlags.DownloadFlags.Started);
+				AddFlags(StateFlags.DownloadFlags.Downloading);
+				AddFlags(StateFlags.DownloadFlags.SequentialPending);
+				isActive = true;
+				slulr0bRAo = true;
+				Shutdown(true, true);
+			}
+			catch (Exception ex)
+			{
+				AddFlags(StateFlags.DownloadFlags.Failed);
+				ShowMessage(ex.Message, BalloonIcon.IconKind.Error);
+			}
+		}
+		/// <summary>Continues a paused job.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Resume()
+		{
+			RemoveFlags(StateFlags.DownloadFlags.Paused);
+			if (!isStarted)
+			{
+				Start();
+			}
+		}
+		/// <summary>Stops the job: workers leave before their next article.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Cancel()
+		{
+			isCancelled = true;
+			AddFlags(StateFlags.DownloadFlags.Cancelled);
+			CloseChannel();
+			SegmentAvailable.Set();
+		}
+		/// <summary>Removes the job's spent segment files and closes its files.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Cleanup()
+		{
+			Cancel();
+			foreach (DownloadItem item in Entries)
+			{
+				item.ReleaseResources();
+			}
+			try
+			{
+				if (Directory.Exists(hashValue))
+				{
+					Directory.Delete(hashValue, true);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Dispose()
+		{
+			Cleanup();
+			SegmentAvailable.Close();
+		}
+		/// <summary>
+		/// Writes the job as the NZB it came from, with each file's target path and whether it
+		/// is complete, in the element and attribute names LoadManifest reads.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void WriteXml(System.Xml.XmlWriter writer)
+		{
+			writer.WriteStartElement(Resources2.ResourceStrings.GetString2(49026));
+			if (!string.IsNullOrEmpty(Title))
+			{
+				writer.WriteAttributeString(Resources2.ResourceStrings.GetString2(45002), Title);
+			}
+			if (!string.IsNullOrEmpty(BOIlyaUsmh))
+			{
+				writer.WriteAttributeString(Resources2.ResourceStrings.GetString2(53210), BOIlyaUsmh);
+			}
+			foreach (DownloadItem item in Entries)
+			{
+				writer.WriteStartElement(Resources2.ResourceStrings.GetString2(53222));
+				writer.WriteAttributeString(Resources2.ResourceStrings.GetString2(53234), item.Subject);
+				writer.WriteAttributeString(Resources2.ResourceStrings.GetString2(53252), item.GetSegmentSpan().ToString());
+				if (!string.IsNullOrEmpty(item.GetTargetPath()))
+				{
+					writer.WriteAttributeString(Resources2.ResourceStrings.GetString2(45002), item.GetTargetPath());
+				}
+				writer.WriteAttributeString(Resources2.ResourceStrings.GetString2(53280), item.AllSegmentsDone() ? bool.TrueString : bool.FalseString);
+				foreach (BranchGuards group in item.parts)
+				{
+					writer.WriteElementString(Resources2.ResourceStrings.GetString2(45030), group.Group);
+				}
+				foreach (Spans.Dependency segment in item.GetSegments())
+				{
+					writer.WriteStartElement(Resources2.ResourceStrings.GetString2(53300));
+					writer.WriteAttributeString(Resources2.ResourceStrings.GetString2(49988), segment.Size.ToString());
+					writer.WriteAttributeString(Resources2.ResourceStrings.GetString2(53318), segment.Number.ToString());
+					writer.WriteString(segment.MessageId);
+					writer.WriteEndElement();
+				}
+				writer.WriteEndElement();
+			}
+			writer.WriteEndElement();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool ReadBooleanAttribute(System.Xml.XmlReader reader, string name, bool def)
+		{
+			bool value;
+			if (bool.TryParse(reader.GetAttribute(name), out value))
+			{
+				return value;
+			}
+			return def;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void UpdateInfo(string info)
+		{
+			metadata[Resources2.ResourceStrings.GetString2(53210)] = info;
+		}
+		internal Dictionary<string, DownloadRecord> Records
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return records;
+			}
+		}
+		/// <summary>
+		/// The job's one message call: the queue shows it on the job's row and the host as a
+		/// balloon. An empty text clears it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void ShowMessage(string text, BalloonIcon.IconKind kind)
+		{
+			lastMessage = text;
+			if (Host != null && !string.IsNullOrEmpty(text) && kind != BalloonIcon.IconKind.Hidden)
+			{
+				Host.AddMessage(text, kind);
+			}
+			NotifyChanged();
+		}
+		internal void ShowBalloon(string text, BalloonIcon.IconKind kind) { ShowMessage(text, kind); }
+		internal void WriteLog(string text, BalloonIcon.IconKind kind) { ShowMessage(text, kind); }
+		internal void ShowNotice(string text, BalloonIcon.IconKind kind) { ShowMessage(text, kind); }
+		internal void SetStatus(string text, BalloonIcon.IconKind kind) { ShowMessage(text, kind); }
+		internal void cFrpjIwghu(string text, BalloonIcon.IconKind kind) { ShowMessage(text, kind); }
+		public string GetLastMessage()
+		{
+			return lastMessage;
+		}
+		/// <summary>Marks the job done; successful tells whether its files came out whole.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void SetFinished(bool successful)
+		{
+			isCompleted = true;
+			isActive = false;
+			NotifyChanged();
+		}
+		internal void DV5p8k40bi(bool successful) { SetFinished(successful); }
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void NotifyChanged()
+		{
+			if (stateChanged != null)
+			{
+				stateChanged(this, new Dispatching.Dispatcher(this));
+			}
+		}
+		/// <summary>
+		/// Every segment is either written or given up as missing: the job is closed as if the
+		/// last article had been written.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnQueueDrained()
+		{
+			Close();
+		}
+		/// <summary>
+		/// A file that is still short of segments when the download ends (missing articles) is
+		/// closed and given its name so par2 can repair it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ProcessEntry(DownloadItem item)
+		{
+			if (item.IsArchiveFile() || item.AllSegmentsDone() || item.GetTargetPath() == null)
+			{
+				return;
+			}
+			item.CloseOutputStream();
+			if (item.CommitFile() && item.GetDownloadedBytes() > 0L)
+			{
+				item.NeedsRepair = true;
+			}
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FinishPendingSegments()
+		{
+			lock (SyncLock)
+			{
+				foreach (int index in deferredIds)
+				{
+					Spans[index].State = EntryState.Missing;
+				}
+			}
+		}
+		/// <summary>Hands a file's segments back to the queue to be fetched again.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void ReleaseItem(DownloadItem item)
+		{
+			List<Spans.Dependency> segments = new List<Spans.Dependency>();
+			foreach (Spans.Dependency segment in item.GetSegments())
+			{
+				if (!segment.IsWritten)
+				{
+					segments.Add(segment);
+				}
+			}
+			RequeueSegments(segments);
+		}
+		/// <summary>Fetches a file again after repair or extraction asked for it.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void ResumeItem(DownloadItem item)
+		{
+			Enqueue(item);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal bool IsSharingAvailable()
+		{
+			return Streamable;
+		}
+		internal bool alCl7RuwIr
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return extractWhileDownloading;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				extractWhileDownloading = value;
+			}
+		}
+		public string Password
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return password;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				password = value;
+			}
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void ApplyPassword(string value)
+		{
+			Password = value;
+			RemoveFlags(StateFlags.DownloadFlags.AwaitingPassword);
+		}
+		private static object FormatText(string format, string value)
+		{
+			return string.Format(format, value);
+		}
+		private object GetPausedText() { return LocalizedStrings.GetText(nameof(GetPausedText)); }
+		private object GetCompletedText() { return LocalizedStrings.GetText(nameof(GetCompletedText)); }
+		private object GetDownloadingText() { return LocalizedStrings.GetText(nameof(GetDownloadingText)); }
+		private object GetScheduledText() { return LocalizedStrings.GetText(nameof(GetScheduledText)); }
+		private object GetExtractingText() { return LocalizedStrings.GetText(nameof(GetExtractingText)); }
+		private object GetFailedText() { return LocalizedStrings.GetText(nameof(GetFailedText)); }
+		private object GetStoppedText() { return LocalizedStrings.GetText(nameof(GetStoppedText)); }
+		private object GetEmptyManifestText() { return LocalizedStrings.GetText(nameof(GetEmptyManifestText)) ?? "{0}"; }
+		private object GetArchiveOnlyText() { return LocalizedStrings.GetText(nameof(GetArchiveOnlyText)) ?? "{0}"; }
+		// Obfuscator proxies the repair code calls.
+		private static object ihqPY1iIWDJ02Z7npqI(DownloadItem item) { return item.Name; }
+		private static object ajOUYuiYuOoJi6EdPUe(DownloadItem item) { return item.GetFileName(); }
+		private static bool tQd5e4iZrpFOentmpHJ(DownloadItem item) { return item.IsFileReady(); }
+		private static bool j1xq4XiqtYlNFwPB8DX(DownloadItem item) { return item.GetIsStopped(); }
+		private static bool AhTkYjib2IGHJvSvULS(DownloadItem item) { return item.IsArchiveFile(); }
+		private static long DlvLuGisXyEwCa32RLi(DownloadItem item) { return item.ParseResumeCount(); }
+		private static object c1WEtvimwvdmREWn4lV() { return ServerPool.GetServers(); }
+		private static int hJU6jcixc1Q4CL89sKT(K4A0yDydsksdKqdKjGM.ConfigEntry server) { return server.GetConnections(); }
+		private static void piCfvAiLFyNCvyL8w4D(TraceSink sink, I14YPwfJnx9qUmAIVI2.TraceSink.Info2 level, object text) { sink.f0iIOToFrB(level, (string)text); }
+		private static object DWpIYeivlvf7E32ha4P() { return LocalizedStrings.FailureText(); }
+		private static string Eio0l2idE8wl9AYlKEo(string path) { return Path.GetFileName(path); }
+		private bool II8lFABM9P
+		{
+			get { return isVerified; }
+			set { isVerified = value; }
+		}
+		private Dictionary<string, DownloadRecord> c0dlDqCTOG
+		{
+			get { return records; }
+		}
+		private long aZOlepUqtR
+		{
+			get { return totalSize; }
+			set { totalSize = value; }
+		}
+		private void qgbpeLYAAF(DownloadItem item) { Enqueue(item); }
+		private void R6mM5D5IC6(bool enabled) { SetEnabled(enabled); }
+		private void CYTpZN803v(bool active) { isActive = active; }
+		private void TP5pYjC2br(DownloadItem item)
+		{
+			lock (SyncLock)
+			{
+				QueuedItems.Remove(item);
+				ActiveItems.Remove(item);
+			}
 		}
 		#endregion
 		#region Fields
@@ -334,6 +792,14 @@ namespace Catalog
 		private bool bypassProxy;
 		private string userAgent;
 		private bool isSuspended;
+		private bool source;
+		private string lastMessage;
+		private bool extractWhileDownloading = true;
+		private string password;
+		internal Hashtable O5a2IkitJx;
+		internal bool slulr0bRAo;
+		internal int GCfliDO0U3;
+		internal string BOIlyaUsmh;
 		#endregion
 	}
 }

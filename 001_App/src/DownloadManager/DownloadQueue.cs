@@ -8,6 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+using iQG9pofbpy7EXVqrDEX;
+using m3WLI2DVdb8bRBtVof0;
 
 namespace DownloadManager
 {
@@ -101,6 +103,16 @@ namespace DownloadManager
                     }
                 }
             }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private DownloadQueue(App.Download.Contracts.IDownloadQueue a, DownloadManager2 b)
+        {
+            queue = a;
+            manager = b;
+            items = new List<Catalog.JobDispatcher>();
+            saveLock = new object();
+            dataFolder = AppInfo.AppSettings.UserDataPath;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,12 +9,17 @@ using Catalog;
 using Crypto;
 using DirectoryTools;
 using Extraction;
-using Guards;
 using PropertyComparers;
 using Spans;
 using StateFlags;
 using Storage.Streams;
 using UnrarWrapper;
+using iQG9pofbpy7EXVqrDEX;
+using mRxJphmX3RxsTnA9jJd;
+using nrmh5E1PsfbJ06YV3oa;
+using VwIqeTfcXl7k6BAcgyv;
+using BVl1w1dJRAtDdyoxMSc;
+using xrY8AJf3uTgHN3Ubyca;
 
 namespace Downloads
 {
@@ -68,6 +73,59 @@ namespace Downloads
         private DownloadItem.DownloadStatus status;
         private bool isStopped;
         private long fileSize;
+
+        public enum DownloadStatus
+        {
+            Queued,
+            Completed,
+            MultiVolume,
+            SingleVolume
+        }
+
+        [Flags]
+        public enum ResultFlags
+        {
+            Unknown = 0,
+            NameMatches = 1,
+            NameDiffers = 2,
+            RenameFailed = 4
+        }
+
+        /// <summary>
+        /// A file of the job, named by its NZB subject; its name is the quoted part of the
+        /// subject as posters write it, else the whole subject.
+        /// </summary>
+        public DownloadItem(JobDispatcher job, string subject)
+        {
+            syncRoot = new object();
+            fileLock = new object();
+            pauseLock = new object();
+            context = new object();
+            activityLog = job;
+            manager = job != null ? job.Host : null;
+            title = subject ?? string.Empty;
+            parts = new List<BranchGuards>();
+            segments = new List<Dependency>();
+            segmentIds = new Hashtable();
+            archiveType = ArchiveType.Unknown;
+            readyState = -1;
+            int open = title.IndexOf('"');
+            int close = open >= 0 ? title.IndexOf('"', open + 1) : -1;
+            string name = close > open + 1 ? title.Substring(open + 1, close - open - 1) : title;
+            Name = FileNameSanitizer.Sanitize(name);
+        }
+
+        /// <summary>The file's name, as the NZB subject gives it.</summary>
+        public string Name { get; private set; }
+
+        /// <summary>The NZB subject of the file.</summary>
+        public string Subject
+        {
+            get { return title; }
+        }
+
+        /// <summary>Set when the file came out short of articles and waits for par2.</summary>
+        public bool NeedsRepair { get; set; }
 
         public DownloadItem.DownloadStatus GetStatus()
         {
@@ -449,7 +507,7 @@ namespace Downloads
                     activityLog.isConnected = true;
                     if (!duplicateReported)
                     {
-                        activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55352), activityLog.Name), BalloonIcon.IconType.Warning);
+                        activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55352), activityLog.Name), BalloonIcon.IconKind.Warning);
                         duplicateReported = true;
                     }
                     return;
@@ -610,7 +668,7 @@ namespace Downloads
                 string directory = Path.GetDirectoryName(GetTargetPath());
                 string newPath = Path.Combine(directory, record.FileName);
                 File.Move(GetTargetPath(), newPath);
-                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55442), GetFileName(), record.FileName), BalloonIcon.IconType.Info);
+                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55442), GetFileName(), record.FileName), BalloonIcon.IconKind.Info);
                 SetTargetPath(newPath);
                 renamed = true;
             }
@@ -635,23 +693,23 @@ namespace Downloads
             {
                 if ((result & DownloadItem.ResultFlags.RenameFailed) == DownloadItem.ResultFlags.RenameFailed)
                 {
-                    activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55506), GetFileName()), BalloonIcon.IconType.None);
+                    activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55506), GetFileName()), BalloonIcon.IconKind.None);
                     return;
                 }
-                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55558), GetFileName()), BalloonIcon.IconType.None);
+                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55558), GetFileName()), BalloonIcon.IconKind.None);
             }
             else if ((result & DownloadItem.ResultFlags.NameDiffers) == DownloadItem.ResultFlags.NameDiffers)
             {
                 if ((result & DownloadItem.ResultFlags.RenameFailed) == DownloadItem.ResultFlags.RenameFailed)
                 {
-                    activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55584), GetFileName()), BalloonIcon.IconType.None);
+                    activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55584), GetFileName()), BalloonIcon.IconKind.None);
                     return;
                 }
-                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55662), GetFileName()), BalloonIcon.IconType.None);
+                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55662), GetFileName()), BalloonIcon.IconKind.None);
             }
             else
             {
-                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55708), GetFileName()), BalloonIcon.IconType.None);
+                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55708), GetFileName()), BalloonIcon.IconKind.None);
             }
         }
 

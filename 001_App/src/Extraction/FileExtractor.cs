@@ -20,6 +20,12 @@ namespace Extraction
         private string targetPath;
         private long archivePosition;
 
+        /// <summary>Follows item's file as it is written, copying stored archive entries out.</summary>
+        public FileExtractor(DownloadItem item)
+        {
+            downloadItem = item;
+        }
+
         /// <summary>
         /// Returns false on every path; the outcome is carried by the downloadItem flags and the
         /// queued or progressed file, not by the return value.

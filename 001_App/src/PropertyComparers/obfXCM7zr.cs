@@ -17,6 +17,15 @@ namespace PropertyComparers
         protected System.Reflection.Emit.DynamicMethod CompareMethod;
         protected CompareHandler CompiledCompare;
 
+        public PropertyComparer()
+        {
+        }
+
+        public PropertyComparer(string value)
+        {
+            this.Configure(value);
+        }
+
         //
         // Summary:
         //     Configures the comparer from a comma separated list of property names,

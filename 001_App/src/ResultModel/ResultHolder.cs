@@ -15,5 +15,14 @@ namespace ResultModel
     {
         public string Caption;
         public bool IsVisible;
+
+        public ResultHolder()
+        {
+        }
+
+        public ResultHolder(string caption)
+        {
+            Caption = caption;
+        }
     }
 }

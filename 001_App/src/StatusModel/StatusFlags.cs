@@ -15,5 +15,14 @@ namespace StatusModel
     {
         public string Label;
         public bool IsReady;
+
+        public StatusFlags()
+        {
+        }
+
+        public StatusFlags(string label)
+        {
+            Label = label;
+        }
     }
 }

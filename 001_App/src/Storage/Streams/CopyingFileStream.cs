@@ -16,6 +16,14 @@ namespace Storage.Streams
 
         private DownloadItem downloadItem;
 
+        /// <summary>Opens the target file of item; DisplayName is the path it was opened with.</summary>
+        public CopyingFileStream(string path, FileMode mode, DownloadItem item)
+            : base(path, mode, FileAccess.ReadWrite, FileShare.ReadWrite)
+        {
+            DisplayName = path;
+            downloadItem = item;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public long AppendFile(string path, bool deleteSource = true)
         {

@@ -1,0 +1,20 @@
+namespace App.Monitoring
+{
+    // The streaming switch (Settings > streaming): while on, shared jobs are offered to the
+    // player as they download. Written by the download part for JobDispatcher.DescribeFlags;
+    // the shell part owns MainForm's methods.
+    public partial class MainForm
+    {
+        private static bool streamingEnabled;
+
+        public static bool IsGloballyEnabled()
+        {
+            return streamingEnabled;
+        }
+
+        internal void SetStreamingEnabled(bool value)
+        {
+            streamingEnabled = value;
+        }
+    }
+}
