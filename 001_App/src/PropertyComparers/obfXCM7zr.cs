@@ -18,9 +18,13 @@ namespace PropertyComparers
         protected System.Reflection.Emit.DynamicMethod CompareMethod;
         protected CompareHandler CompiledCompare;
 
-        public PropertyComparer(string sortExpression)
+        public PropertyComparer()
         {
-            this.Configure(sortExpression);
+        }
+
+        public PropertyComparer(string value)
+        {
+            this.Configure(value);
         }
 
         //
