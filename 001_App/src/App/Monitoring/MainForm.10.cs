@@ -7,7 +7,7 @@ using ImagePreview.Controls;
 
 namespace App.Monitoring
 {
-    public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost
+    public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
     {
         private void DetachPage(object sender, EventArgs e)
         {

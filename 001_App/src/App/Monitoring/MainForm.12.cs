@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using CbFlt3Net;
 using yTmL4xyL9KD0NV0gZVm;
 using App.Player.Contracts;
-using FoeSxPD7ALWrBFlKpV8;
+using NzbPlayerInterfaces;
 
 namespace App.Monitoring
 {

@@ -12,7 +12,7 @@ using BfwxZDnb8QFVjCiQJTx;
 using k1Sx3vM9B5JLV5iQqh2;
 using yTmL4xyL9KD0NV0gZVm;
 using iteCJVff48xQEtARXBEW;
-using FoeSxPD7ALWrBFlKpV8;
+using NzbPlayerInterfaces;
 using SsDINv9V1hf5Vsb5hDC;
 using SizeModels;
 using ImagePreview.Controls;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using App.Player.Contracts;
 using App.Tasks.Views;
 using Catalog;
-using FoeSxPD7ALWrBFlKpV8;
+using NzbPlayerInterfaces;
 using MPlayer;
 using Resources;
 using UXAdbLDp3xpfEY6Vfs8;
@@ -63,7 +63,7 @@ namespace App.Monitoring
 					string.Format(LocalizedStrings.DLFreeSpaceLacked,
 						settings.DL_Folder, settings.DL_Min_Free_Space,
 						((settings.DL_Min_Free_Space_Unit == 0) ? LocalizedStrings.FallbackText : LocalizedStrings.DefaultText)),
-					BalloonIcon.BalloonKind.Warning);
+					BalloonIcon.IconKind.Warning);
 			}
 			catch (Exception e) { }
 		}

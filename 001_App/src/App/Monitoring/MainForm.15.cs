@@ -8,7 +8,7 @@ namespace App.Monitoring
     /// <summary>
     /// Form
     /// </summary>
-    public partial class MainForm : System.Windows.Forms.Form, IMenuHost, App.Player.Contracts.IPlayerHost, IActionHost
+    public partial class MainForm : System.Windows.Forms.Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, App.Player.Contracts.IPlayerHost, NzbPlayerInterfaces.IActionHost
     {
         /// <summary>
         /// NoInlining keeps this method a separate frame; controls are created first, then

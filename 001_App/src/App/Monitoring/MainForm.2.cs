@@ -6,7 +6,7 @@ using DecimalEvents;
 using deklVd3I8p9EDFkjGyk;
 using DownloadManager;
 using e6SB54Ty0hNjcrRmEOD;
-using FoeSxPD7ALWrBFlKpV8;
+using NzbPlayerInterfaces;
 using IFWyrsxHdnjvrLhcH2e;
 using JSxmjEimxwabSAwbhiy;
 using NfmOStikLkHyYerVgLd;
@@ -27,7 +27,7 @@ using uvJaidDepV9wJ2Gswa1;
 using x1Kd55KhVBTaw7NHyv;
 using Xd1OeWVKQD2fjXSYLGp;
 using yTmL4xyL9KD0NV0gZVm;
-using MessageLevel = BalloonIcon.MessageLevel;
+using MessageLevel = BalloonIcon.IconKind;
 using ResourceStrings = Resources2.ResourceStrings;
 
 namespace App.Monitoring

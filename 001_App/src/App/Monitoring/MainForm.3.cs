@@ -10,7 +10,7 @@ using ScheduleView;
 using MPlayer.Scheduler;
 using App.Player.Contracts;
 using yTmL4xyL9KD0NV0gZVm;
-using FoeSxPD7ALWrBFlKpV8;
+using NzbPlayerInterfaces;
 using TCondonihRRsO7Xrdkg;
 using Ls39ANnZTDm3UIUYrQd;
 using m3WLI2DVdb8bRBtVof0;

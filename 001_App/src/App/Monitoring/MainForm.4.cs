@@ -85,7 +85,7 @@ namespace App.Monitoring
                     // from the app and 1000 KB in total, share is 90. Integer division drops the
                     // fraction before the float conversion.
                     share = System.Math.Max(0, (System.Threading.Interlocked.Read(ref bytesThisInterval) * 100 / receivedDelta));
-                    efficiencyAverage.AddSample(share);
+                    efficiencyAverage.Add((long)share);
                 }
                 // isStopped is true when the limit setting is -2, which selects adaptive mode in
                 // StartMonitoring.
@@ -94,11 +94,11 @@ namespace App.Monitoring
                     // Below a 93% average share, other traffic is competing, so the limit is
                     // reduced. Example: peak 1000000, average 80, share 80 gives 1000000 * 80 /
                     // 2.05 / 100, which is about 390243 bytes per second.
-                    if (efficiencyAverage.GetAverage() < 93f)
+                    if (efficiencyAverage.Average < 93f)
                     {
                         if (peakBytes < System.Threading.Interlocked.Read(ref bytesThisInterval))
                             peakBytes = System.Threading.Interlocked.Read(ref bytesThisInterval);
-                        targetLimit = (long)(peakBytes * (efficiencyAverage.GetAverage() / (share / 100f + 1.25)) / 100);
+                        targetLimit = (long)(peakBytes * (efficiencyAverage.Average / (share / 100f + 1.25)) / 100);
                         statusValue = targetLimit;
                         // While PauseUntil lies in the future, the computed target is kept but no
                         // limit is applied.
@@ -175,14 +175,14 @@ namespace App.Monitoring
                 }
                 else
                 {
-                    downloadSpeedAverage.AddSample(state.dlSpeed);
-                    networkSpeedAverage.AddSample(state.networkOverallSpeed);
+                    downloadSpeedAverage.Add(state.dlSpeed);
+                    networkSpeedAverage.Add(state.networkOverallSpeed);
                 }
 
                 if (Visible)
                 {
-                    currentSpeed = downloadSpeedAverage.GetAverage();
-                    overallSpeed = networkSpeedAverage.GetAverage();
+                    currentSpeed = downloadSpeedAverage.Average;
+                    overallSpeed = networkSpeedAverage.Average;
                     // Speeds are in bytes per second. Multiplying by 8 and dividing by 1048576
                     // converts to megabits. The third value is the larger of the overall speed and
                     // the download speed, so the gauge maximum never drops below the current
@@ -267,9 +267,9 @@ namespace App.Monitoring
             {
                 case U4mJKHXce8MTEckdi48.CommandId.DownloadFinished:
                     if (settings.PL_Auto_Play_Downloads)
-                        ShowStatus(Resources.LocalizedStrings.ResourceText27(), BalloonIcon.Kind.Info);
+                        ShowStatus(Resources.LocalizedStrings.ResourceText27(), BalloonIcon.IconKind.Info);
                     else
-                        ShowStatus(Resources.LocalizedStrings.ResourceText26(), BalloonIcon.Kind.Info);
+                        ShowStatus(Resources.LocalizedStrings.ResourceText26(), BalloonIcon.IconKind.Info);
                     return;
 
                 case U4mJKHXce8MTEckdi48.CommandId.Action:
@@ -299,7 +299,7 @@ namespace App.Monitoring
         {
             try
             {
-                ShowStatus(string.Concat(AppInfo.AppSettings.ProductName, Resources2.ResourceStrings.GetString2(93328), AppInfo.AppSettings.AssemblyVersion.ToString()), BalloonIcon.Kind.Startup);
+                ShowStatus(string.Concat(AppInfo.AppSettings.ProductName, Resources2.ResourceStrings.GetString2(93328), AppInfo.AppSettings.AssemblyVersion.ToString()), BalloonIcon.IconKind.Startup);
 
                 // Background startup runs on its own background thread, so it does not hold up the
                 // form or keep the process alive on exit.
@@ -337,18 +337,18 @@ namespace App.Monitoring
                 {
                     if (error.InnerException != null && !string.IsNullOrEmpty(error.InnerException.Message))
                     {
-                        ShowStatus(Resources2.ResourceStrings.GetString2(93338) + error.InnerException.Message, BalloonIcon.Kind.Warning);
+                        ShowStatus(Resources2.ResourceStrings.GetString2(93338) + error.InnerException.Message, BalloonIcon.IconKind.Warning);
                     }
                     else
-                        ShowStatus(Resources2.ResourceStrings.GetString2(93338) + error.Message, BalloonIcon.Kind.Warning);
+                        ShowStatus(Resources2.ResourceStrings.GetString2(93338) + error.Message, BalloonIcon.IconKind.Warning);
                 }
 
                 // Files passed before startup are queued once, then cleared so they are not queued
                 // again.
-                if (pendingFiles != null)
+                if (startupArgs != null)
                 {
-                    QueueFiles(pendingFiles, true);
-                    pendingFiles = null;
+                    QueueFiles(startupArgs, true);
+                    startupArgs = null;
                 }
 
                 StartFolderWatch();
@@ -359,7 +359,7 @@ namespace App.Monitoring
             }
             catch (Exception ex)
             {
-                ShowStatus(ex.Message, BalloonIcon.Kind.Error);
+                ShowStatus(ex.Message, BalloonIcon.IconKind.Error);
             }
             finally
             {

@@ -6,7 +6,7 @@ using PaletteComponents;
 
 namespace App.Monitoring
 {
-	public partial class MainForm : System.Windows.Forms.Form, IMenuHost, IPlayerHost, IActionHost
+	public partial class MainForm : System.Windows.Forms.Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeMediaEngine()

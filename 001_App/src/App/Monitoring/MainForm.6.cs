@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using App.Player.Contracts;
 using BWuGpbffvcODdDBqFZuy;
 using cL38QSuEDtZ5sg1I84h;
-using FoeSxPD7ALWrBFlKpV8;
+using NzbPlayerInterfaces;
 using hJ5djhH5iJk5agil4HV;
 using icrNcucYkWaVfyUZ4nq;
 using JYKyPYHC4SHymqMIAHx;
@@ -230,7 +230,7 @@ public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost
 		}
 		catch (Exception ex)
 		{
-			ShowStatus(ex.Message, BalloonIcon.IconType.Error);
+			ShowStatus(ex.Message, BalloonIcon.IconKind.Error);
 		}
 	}
 
@@ -250,7 +250,7 @@ public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost
 		}
 		catch (Exception ex)
 		{
-			ShowStatus(ex.Message, BalloonIcon.IconType.Error);
+			ShowStatus(ex.Message, BalloonIcon.IconKind.Error);
 		}
 	}
 
@@ -263,7 +263,7 @@ public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost
 		}
 		catch (Exception ex)
 		{
-			ShowStatus(ex.Message, BalloonIcon.IconType.Error);
+			ShowStatus(ex.Message, BalloonIcon.IconKind.Error);
 		}
 	}
 
@@ -276,7 +276,7 @@ public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost
 		}
 		catch (Exception ex)
 		{
-			ShowStatus(ex.Message, BalloonIcon.IconType.Error);
+			ShowStatus(ex.Message, BalloonIcon.IconKind.Error);
 		}
 	}
 

@@ -11,7 +11,7 @@ using Win32Interop;
 
 namespace App.Monitoring
 {
-  public partial class MainForm: Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, FoeSxPD7ALWrBFlKpV8.IActionHost
+  public partial class MainForm: Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleSessionEvent(object a, TimeAccessor b)
@@ -171,7 +171,7 @@ namespace App.Monitoring
         // warning dialog.
         filterHost.Disabled = true;
         string msg = string.Format(Resources2.ResourceStrings.GetString2(93772), ef.Message);
-        ShowStatus(msg.Replace(Resources2.ResourceStrings.GetString2(93936), Resources2.ResourceStrings.GetString2(93948)), BalloonIcon.arg9h5lJ2xeLejfiLn.err);
+        ShowStatus(msg.Replace(Resources2.ResourceStrings.GetString2(93936), Resources2.ResourceStrings.GetString2(93948)), BalloonIcon.IconKind.err);
         ShowWarning(GetWarningCaption(), msg);
       }
     }
@@ -187,7 +187,7 @@ namespace App.Monitoring
       {
         filterHost.Disabled = true;
         string msg = string.Format(Resources2.ResourceStrings.GetString2(93772), ef.Message);
-        ShowStatus(msg.Replace(Resources2.ResourceStrings.GetString2(93936), Resources2.ResourceStrings.GetString2(93948)), BalloonIcon.arg9h5lJ2xeLejfiLn.err);
+        ShowStatus(msg.Replace(Resources2.ResourceStrings.GetString2(93936), Resources2.ResourceStrings.GetString2(93948)), BalloonIcon.IconKind.err);
         ShowWarning(GetWarningCaption(), msg);
       }
     }
@@ -313,7 +313,7 @@ namespace App.Monitoring
           if ((webMajor > installedMajor || (webMajor >= installedMajor && webMinor > installedMinor) || (webMajor >= installedMajor && webMinor >= installedMinor && webBuild > installedBuild)) && pendingVersionNotice)
           {
             pendingVersionNotice = false;
-            ShowStatus(Resources2.ResourceStrings.GetString2(93994) + a + Resources2.ResourceStrings.GetString2(94056) + AppInfo.AppSettings.ProductName, BalloonIcon.arg9h5lJ2xeLejfiLn.info);
+            ShowStatus(Resources2.ResourceStrings.GetString2(93994) + a + Resources2.ResourceStrings.GetString2(94056) + AppInfo.AppSettings.ProductName, BalloonIcon.IconKind.info);
           }
         }
         else

@@ -16,7 +16,7 @@ using Win32Interop;
 
 namespace App.Monitoring
 {
-	public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost
+	public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
 	{
 		private void UpdateStatus()
 		{

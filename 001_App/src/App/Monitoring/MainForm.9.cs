@@ -14,7 +14,7 @@ using SearchBar;
 
 namespace App.Monitoring
 {
-	public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost
+	public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PickNzbFiles(string filter, bool useNzbFolder)

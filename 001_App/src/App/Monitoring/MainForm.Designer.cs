@@ -10,7 +10,7 @@ using ThreadExtensions;
 using Resources;
 
 namespace App.Monitoring {
-    public partial class MainForm : System.Windows.Forms.Form, IMenuHost, IPlayerHost, IActionHost {
+    public partial class MainForm : System.Windows.Forms.Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost {
 
         #region Setup
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -44,9 +44,9 @@ namespace App.Monitoring {
             }
 
             if (!IsEmptyText(text)) {
-                urjvOF3eITYZBliExs3.KeyValueText parser = new urjvOF3eITYZBliExs3.KeyValueText(text);
-                parser.TryReadValue(Resources2.ResourceStrings.GetString2(47092), ref statusText);
-                ShowStatus(statusText, BalloonIcon.IconType.Error);
+                global::Text.Scanning.TextScanner parser = new global::Text.Scanning.TextScanner(text);
+                parser.ReadUntil(Resources2.ResourceStrings.GetString2(47092), ref statusText);
+                ShowStatus(statusText, BalloonIcon.IconKind.Error);
             }
 
             if (confirmPending && connectionState != ConnectionState.Initialized) {
@@ -94,7 +94,7 @@ namespace App.Monitoring {
                     continue;
                 }
                 if (!FileExists(a[i])) {
-                    ShowStatus(String.Format((string) GetMissingFileFormat(), a[i]), BalloonIcon.IconType.Error);
+                    ShowStatus(String.Format((string) GetMissingFileFormat(), a[i]), BalloonIcon.IconKind.Error);
                     continue;
                 }
 
@@ -155,7 +155,7 @@ namespace App.Monitoring {
 
                     ServerPool.GetServers()[0] = new ConfigEntry(ServerLimits.GetAddress((ServerRegion) settings.Usenet_Region), ServerLimits.GetMaxConnections((ServerRegion) settings.Usenet_Region), settings.Usenet_BTPort, true, settings.Usenet_BTUser, settings.Usenet_BTPwd, settings.Usenet_BTConn, 
 settings.Usenet_BTSSL, true, 0, Resources2.ResourceStrings.GetString2(404), downloadedBytes, true);
-                    ShowStatus("", BalloonIcon.IconType.NoChange);
+                    ShowStatus("", BalloonIcon.IconKind.NoChange);
                 } catch (Exception e) {
                     MessageBox.Show(e.Message, AppInfo.AppSettings.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -209,7 +209,7 @@ settings.Usenet_BTSSL, true, 0, Resources2.ResourceStrings.GetString2(404), down
                 || server.GetConnections() != settings.Usenet_Conn) {
                 activationChecked = false;
 
-                ShowStatus(LocalizedStrings.ResourceText23(), BalloonIcon.IconType.NoChange);
+                ShowStatus(LocalizedStrings.ResourceText23(), BalloonIcon.IconKind.NoChange);
                 EnsureWorkerThread();
             }
 
@@ -229,7 +229,7 @@ settings.Usenet_BTSSL, true, 0, Resources2.ResourceStrings.GetString2(404), down
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ShowStatus(string text, BalloonIcon.IconType icon) {
+        private void ShowStatus(string text, BalloonIcon.IconKind icon) {
             UpdateStatus(text, icon, false);
         }
         #endregion

@@ -8,7 +8,7 @@ namespace App.Monitoring
     using cL38QSuEDtZ5sg1I84h;
     using DYa3Q3UNdhc8WyJyNOE;
     using EventData;
-    using FoeSxPD7ALWrBFlKpV8;
+    using NzbPlayerInterfaces;
     using Resources;
     using Resources2;
     using srn090MMrf9NVm5FlLO;

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using TrayApp;
 using Core2;
 using yTmL4xyL9KD0NV0gZVm;
-using FoeSxPD7ALWrBFlKpV8;
+using NzbPlayerInterfaces;
 using TG9DOddsXmPTtdfvJal;
 using k1Sx3vM9B5JLV5iQqh2;
 using STTAoh9ovJR0r6DwL5K;
