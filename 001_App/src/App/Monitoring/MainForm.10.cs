@@ -1,4 +1,5 @@
 using System;
+using daGn3UDbSyrG91oKAJ9;
 using System.IO;
 using System.Windows.Forms;
 using App.Player.Contracts;

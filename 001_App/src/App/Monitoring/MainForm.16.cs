@@ -379,10 +379,6 @@ namespace App.Monitoring
 			{
 				logBox.AppendText(string.Format(Resources2.ResourceStrings.GetString2(93750), DateTime.Now.ToString(CultureInfo.CurrentCulture), text) + Environment.NewLine);
 			}
-			if (!statusOnly && monitor != null && icon != BalloonIcon.IconKind.NoChange && icon != BalloonIcon.IconKind.Hidden)
-			{
-				monitor.ShowBalloon(text, icon);
-			}
 		}
 
 		private void ClearStatus()
@@ -634,12 +630,12 @@ namespace App.Monitoring
 
 		private static void StartFilter(FileShield.FilterHost host)
 		{
-			host.Start();
+			host.ConfigureFilter();
 		}
 
 		private static void AddFilterFolder(FileShield.FilterHost host, string folder)
 		{
-			host.AddFolder(folder);
+			host.AddProcessRules(folder);
 		}
 
 		#endregion
@@ -788,12 +784,12 @@ namespace App.Monitoring
 
 		private static void SetPeriodicCheck(SelfUpdate.UpdateChecker checker, bool enabled)
 		{
-			checker.SetPeriodicCheck(enabled);
+			checker.Enabled = enabled;
 		}
 
 		private static void PeriodicUpdateChecker(SelfUpdate.UpdateChecker checker, bool enabled)
 		{
-			checker.SetPeriodicCheck(enabled);
+			checker.Enabled = enabled;
 		}
 
 		private static string GetChannelName(DataReceivedArgs e)
@@ -960,7 +956,8 @@ namespace App.Monitoring
 
 		private void SetDefaultAlbumArt(Image image)
 		{
-			browserControl.DefaultImage = image;
+			browserControl.BackgroundImage = image;
+			browserControl.BackgroundImageLayout = ImageLayout.Center;
 		}
 
 		private static Image CreateDefaultAlbumArt()

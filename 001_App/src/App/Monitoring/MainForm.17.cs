@@ -151,7 +151,7 @@ namespace App.Monitoring
 		/// <summary>Help > register: the registration page (after a refused activation too).</summary>
 		private void uVAPk4Qup2D(object sender, EventArgs e)
 		{
-			CreatePage(null, null, null, AppInfo.AppSettings.RegisterUrl, true, null);
+			CreatePage(null, null, null, AppInfo.AppSettings.ResourceText, true, null);
 		}
 
 		private void OnFormActivated(object sender, EventArgs e)
@@ -199,7 +199,7 @@ namespace App.Monitoring
 			}
 			if (monitor != null)
 			{
-				monitor.UpdateMenuTexts(culture);
+				monitor.UpdateMenuTexts();
 			}
 			BuildMenu();
 		}
@@ -208,11 +208,12 @@ namespace App.Monitoring
 		{
 			languageMenu.DropDownItems.Clear();
 			CultureInfo current = LocalizedStrings.Culture;
-			foreach (CultureInfo culture in CultureCatalog.FindCultures(Application.StartupPath))
+			int selected;
+			foreach (Localization.CultureItem culture in new CultureCatalog().FindCultures(System.Globalization.LanguageCollector.LanguageNameDisplay.NativeName, out selected))
 			{
-				ToolStripMenuItem item = new ToolStripMenuItem(culture.NativeName, null, ApplyLanguageSelection);
-				item.Tag = culture;
-				item.Checked = current != null && current.Name == culture.Name;
+				ToolStripMenuItem item = new ToolStripMenuItem(culture.Name, null, ApplyLanguageSelection);
+				item.Tag = culture.Culture;
+				item.Checked = current != null && current.Name == culture.Culture.Name;
 				languageMenu.DropDownItems.Add(item);
 			}
 			languageMenu.DropDownItems.Add(languageItem);
@@ -391,7 +392,7 @@ namespace App.Monitoring
 			OnOpenLinkRequested(sender, url);
 		}
 
-		private void WaitForBackgroundWork(object sender, EventArgs e)
+		private void WaitForBackgroundWork()
 		{
 			if (scanThread != null && scanThread.IsAlive)
 			{
@@ -450,13 +451,13 @@ namespace App.Monitoring
 			FillTrackMenu(modeMenu, playbackControl == null ? null : playbackControl.GetSecondaryOptions(), false);
 		}
 
-		private void FillTrackMenu(ToolStripMenuItem menu, Dictionary<int, Bootstrapper> options, bool primary)
+		private void FillTrackMenu(ToolStripMenuItem menu, Dictionary<int, Bootstrap2.Bootstrapper> options, bool primary)
 		{
 			menu.DropDownItems.Clear();
 			if (options != null)
 			{
 				int selected = primary ? playbackControl.PrimaryIndex : playbackControl.SecondaryIndex;
-				foreach (KeyValuePair<int, Bootstrapper> option in options)
+				foreach (KeyValuePair<int, Bootstrap2.Bootstrapper> option in options)
 				{
 					int index = option.Key;
 					ToolStripMenuItem item = new ToolStripMenuItem(option.Value.ToString(), null, delegate
@@ -748,7 +749,7 @@ namespace App.Monitoring
 
 		private void OnOpenHelpClicked(object sender, EventArgs e)
 		{
-			CreatePage(null, null, null, AppInfo.AppSettings.HelpUrl, true, null);
+			CreatePage(null, null, null, AppInfo.AppSettings.ResourceText, true, null);
 		}
 
 		private void OnContextMenuClicked(object sender, EventArgs e)

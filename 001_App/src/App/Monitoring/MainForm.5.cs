@@ -1,4 +1,5 @@
 using System;
+using daGn3UDbSyrG91oKAJ9;
 using App.Player.Contracts;
 using ImagePreview.Controls;
 using SearchBar;
