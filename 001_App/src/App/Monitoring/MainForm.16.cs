@@ -168,24 +168,14 @@ namespace App.Monitoring
 			return Configuration2.AppSettings.Load();
 		}
 
-		internal static bool IsGloballyEnabled()
+		private void SetGloballyEnabled(bool enabled)
 		{
-			return isGloballyEnabled;
+			SetStreamingEnabled(enabled);
 		}
 
-		private static void SetGloballyEnabled(bool enabled)
+		private bool GetStreamingEnabled()
 		{
-			isGloballyEnabled = enabled;
-		}
-
-		private static bool GetStreamingEnabled()
-		{
-			return isGloballyEnabled;
-		}
-
-		private static void SetStreamingEnabled(bool enabled)
-		{
-			isGloballyEnabled = enabled;
+			return IsGloballyEnabled();
 		}
 
 		/// <summary>The speed limit in bytes per second; 0 none, -1 unlimited, -2 adaptive.</summary>
