@@ -1,4 +1,5 @@
 using System;
+using x1Kd55KhVBTaw7NHyv;
 using daGn3UDbSyrG91oKAJ9;
 using System.IO;
 using System.Windows.Forms;

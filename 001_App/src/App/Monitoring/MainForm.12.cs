@@ -102,7 +102,7 @@ namespace App.Monitoring
 			{
 				settings.main_MRU_Files = fileHistory.Add(tag);
 			}
-			QueueFile(tag, true, false, uvJaidDepV9wJ2Gswa1.AddOptions.None);
+			QueueFile(tag, true, false, AddOptions.None);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

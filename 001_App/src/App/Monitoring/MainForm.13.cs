@@ -1,4 +1,5 @@
 using System;
+using Resources2;
 using System.Windows.Forms;
 using CbFlt3Net;
 using System.Management;
@@ -25,7 +26,6 @@ using OcpIMqZDkvUGdkBEWIa;
 using Xd1OeWVKQD2fjXSYLGp;
 using daGn3UDbSyrG91oKAJ9;
 using yS0MB0dX8et7GRdr4q9;
-using uvJaidDepV9wJ2Gswa1;
 using K25TABsnaIi8T452wf7;
 using rANQiCsqhtCnXVOkR7F;
 using MPlayer.com.norrinia.activation;

@@ -642,7 +642,7 @@ namespace App.Monitoring
 			return control.Invoke(method, args);
 		}
 
-		private static object khdaAJhPiAD4J7c2Xbe(Control control, Delegate method)
+		private object khdaAJhPiAD4J7c2Xbe(Control control, Delegate method)
 		{
 			return control.Invoke(method);
 		}
@@ -650,6 +650,19 @@ namespace App.Monitoring
 		private static object RunOnHost(Control control, Delegate method, object[] args)
 		{
 			return control.Invoke(method, args);
+		}
+
+		/// <summary>Holds the downloads while a prompt waits for the user (a password), or lets them go on.</summary>
+		private void PauseQueue(bool pause, bool allJobs)
+		{
+			if (pause)
+			{
+				downloader.PauseDownloads();
+			}
+			else if (allJobs)
+			{
+				downloader.StartAll();
+			}
 		}
 
 		private bool IsBusy()
@@ -770,6 +783,11 @@ namespace App.Monitoring
 		private static void AddPositionChangedHandler(DownloadManager2 manager, DownloadManager2.PositionChangedHandler handler)
 		{
 			manager.DescriptionChanged += handler;
+		}
+
+		private static void AddRefreshHandler(BrowserPage owner, EventHandler handler)
+		{
+			owner.RefreshRequested += handler;
 		}
 
 		private static void SetPeriodicCheck(SelfUpdate.UpdateChecker checker, bool enabled)

@@ -23,7 +23,6 @@ using System.Threading;
 using System.Windows.Forms;
 using TG9DOddsXmPTtdfvJal;
 using ThreadExtensions;
-using uvJaidDepV9wJ2Gswa1;
 using x1Kd55KhVBTaw7NHyv;
 using Xd1OeWVKQD2fjXSYLGp;
 using yTmL4xyL9KD0NV0gZVm;

@@ -1,4 +1,5 @@
 using System;
+using m3WLI2DVdb8bRBtVof0;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;

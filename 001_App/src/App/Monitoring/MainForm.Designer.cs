@@ -1,4 +1,5 @@
 using System;
+using x1Kd55KhVBTaw7NHyv;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
