@@ -21,6 +21,11 @@ using daGn3UDbSyrG91oKAJ9;
 using m3WLI2DVdb8bRBtVof0;
 using iQG9pofbpy7EXVqrDEX;
 using PaletteComponents;
+using icrNcucYkWaVfyUZ4nq;
+using srn090MMrf9NVm5FlLO;
+using kGHnB06snAFZCQJZ5Ov;
+using ItemLookup;
+using DownloadManager;
 using s6dF9vNKWd1O4Fw2IYo;
 
 namespace App.Monitoring
@@ -288,15 +293,15 @@ namespace App.Monitoring
 			return guiMode;
 		}
 
-		/// <summary>Number of items of the queue (the saved queue restarts when it is idle).</summary>
-		private static int GetQueueState(DownloadQueue queue)
+		/// <summary>The queue's status; 0 is idle (the saved queue restarts only then).</summary>
+		private static QueueStatus GetQueueState(DownloadQueue queue)
 		{
-			return (int)queue.GetStatus();
+			return queue.Status;
 		}
 
 		private static void StartQueue(DownloadQueue queue)
 		{
-			queue.Start();
+			queue.ResumeItems();
 		}
 
 		private static void HsBVa814sDoOX8T76Um(DownloadQueue queue, DownloadQueue.ItemCountChangedHandler handler)
@@ -314,9 +319,9 @@ namespace App.Monitoring
 			return ServerPool.GetServers();
 		}
 
-		private string[] GetStoredPasswords()
+		private FolderHistory GetStoredPasswords()
 		{
-			return rarHistory.GetItems();
+			return rarHistory;
 		}
 
 		/// <summary>The machine id sent with the activation request.</summary>

@@ -18,6 +18,11 @@ using x1Kd55KhVBTaw7NHyv;
 using daGn3UDbSyrG91oKAJ9;
 using m3WLI2DVdb8bRBtVof0;
 using PaletteComponents;
+using icrNcucYkWaVfyUZ4nq;
+using srn090MMrf9NVm5FlLO;
+using kGHnB06snAFZCQJZ5Ov;
+using ItemLookup;
+using DownloadManager;
 
 namespace App.Monitoring
 {
@@ -358,6 +363,20 @@ namespace App.Monitoring
 		}
 
 		/// <summary>Shows a page taken out of the workspace in a window of its own; closing it puts it back.</summary>
+		/// <summary>Takes a page out of its tab group: into a window of its own, or just closed (hidden).</summary>
+		private void DetachPage(Page2 page, bool newWindow)
+		{
+			BrowserPage owner = downloadQueue.FindOwner(page);
+			if (owner != null)
+			{
+				owner.Pages.Remove(page);
+			}
+			if (newWindow)
+			{
+				ShowInNewWindow(page);
+			}
+		}
+
 		private void ShowInNewWindow(Page2 page)
 		{
 			Form window = new Form();
@@ -628,7 +647,7 @@ namespace App.Monitoring
 		}
 
 		/// <summary>The seek bar moved: followed only while the user drags it.</summary>
-		internal void OnVolumeChanged(object sender, DecimalEvents.DecimalChangedEventArgs e)
+		internal void OnVolumeChanged(object sender, decimal value)
 		{
 			if (seeking && ActiveDrive != null)
 			{
@@ -637,7 +656,7 @@ namespace App.Monitoring
 		}
 
 		/// <summary>The volume slider moved.</summary>
-		internal void OnVolumeInputChanged(object sender, DecimalEvents.DecimalChangedEventArgs e)
+		internal void OnVolumeInputChanged(object sender, decimal value)
 		{
 			int volume = (int)progressSlider.Value;
 			if (ActiveDrive != null)
@@ -809,22 +828,22 @@ namespace App.Monitoring
 			return workspace.GetContainer(page);
 		}
 
-		private static ItemCollection<Page2> GetPages(BrowserPage owner)
+		private static PageCollection GetPages(BrowserPage owner)
 		{
 			return owner.Pages;
 		}
 
-		private static ButtonSpec GetButtonSpec(BrowserPage owner)
+		private static CellButtons GetButtonSpec(BrowserPage owner)
 		{
 			return owner.Button;
 		}
 
-		private static ItemCollection<SortOrder2> GetButtonSpecs(ButtonSpec spec)
+		private static ItemCollection<SortOrder2> GetButtonSpecs(CellButtons spec)
 		{
 			return spec.ButtonSpecs;
 		}
 
-		private static void SetBarMultiline(TabBar bar, BarMultilineMode mode)
+		private static void SetBarMultiline(TabBarSettings bar, Core3.BarMultilineMode mode)
 		{
 			bar.BarMultiline = mode;
 		}
@@ -879,7 +898,7 @@ namespace App.Monitoring
 			page.UniqueName = name;
 		}
 
-		private static PageBackground GetPageBackground(PageStateSet state)
+		private static BackState GetPageBackground(ElementState state)
 		{
 			return state.Page;
 		}
@@ -894,14 +913,14 @@ namespace App.Monitoring
 			return SystemColors.Control;
 		}
 
-		private static TabState GetTabStyle(PageStateSet state)
+		private static ElementState GetTabStyle(ElementState state)
 		{
-			return state.Tab;
+			return state;
 		}
 
-		private static AppearanceSet GetAppearanceSet(PaletteComponent value)
+		private static DockingAppearance.DockAppearanceSet GetAppearanceSet(PaletteComponent value)
 		{
-			return value.Appearance;
+			return value.DockAppearance;
 		}
 
 		private static PageOptions GetOptions(BrowserPage owner)
@@ -914,7 +933,7 @@ namespace App.Monitoring
 			options.AllowPageDrag = value;
 		}
 
-		private static Page2[] GetClickedPages(ClickEvents.PageClickEventArgs e)
+		private static PageCollection GetClickedPages(ClickEvents.PageClickEventArgs e)
 		{
 			return e.Pages;
 		}

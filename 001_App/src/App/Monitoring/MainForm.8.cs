@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using App.Player.Contracts;
 using Catalog;
+using BVl1w1dJRAtDdyoxMSc;
 using ItemPicker;
 using Playlist;
 using Resources;
@@ -151,11 +152,11 @@ namespace App.Monitoring
 					else
 					{
 						args.Dispatcher.RemoveFlags(DownloadFlags.AwaitingPassword);
-						args.Password = dialog.ItemText();
+						args.Password = dialog.ItemText;
 						args.Continue = true;
 					}
 					// The remember choice is saved whether the dialog was accepted or cancelled.
-					this.settings.mainStorePwds = dialog.RememberChoice();
+					this.settings.mainStorePwds = dialog.RememberChoice;
 				}
 			}
 			catch
@@ -186,15 +187,15 @@ namespace App.Monitoring
 					if (!string.IsNullOrEmpty(job.proxyAddress))
 					{
 						// A stored proxyAddress is placed in the dialog as its starting text.
-						dialog.ItemText(job.proxyAddress);
+						dialog.ItemText = job.proxyAddress;
 					}
 					this.PauseQueue(true, true);
 					// Anything other than OK leaves the job without a password.
 					if (dialog.ShowDialog(this) == DialogResult.OK)
 					{
-						job.ApplyPassword(dialog.ItemText());
+						job.ApplyPassword(dialog.ItemText);
 					}
-					this.settings.mainStorePwds = dialog.RememberChoice();
+					this.settings.mainStorePwds = dialog.RememberChoice;
 				}
 			}
 			catch
