@@ -5,6 +5,9 @@ using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using App.Monitoring;
+using JIhmd8XHSSpmZYKNBgA;
+using m3WLI2DVdb8bRBtVof0;
+using U4mJKHXce8MTEckdi48;
 
 namespace TrayApp
 {
@@ -40,6 +43,35 @@ namespace TrayApp
             : this(CurCulture, form, cppDecode, enabled, tipText, icon, null)
         {
             Diagnostics2.Startup2.Log();
+        }
+
+        /// <summary>
+        /// The tray icon of the main window, with the window's own icon.
+        /// </summary>
+        public TrayIconHost(CultureInfo CurCulture, Form form, Configuration2.AppSettings cppDecode, bool enabled, string tipText)
+            : this(CurCulture, form, cppDecode, enabled, tipText, (Icon)GetFormIcon(form))
+        {
+        }
+
+        /// <summary>
+        /// Builds the icon and its menu. The icons are the frames shown while the icon flashes; without
+        /// them the icon alone is used.
+        /// </summary>
+        public TrayIconHost(CultureInfo CurCulture, Form form, Configuration2.AppSettings cppDecode, bool enabled, string tipText, Icon icon, Icon[] icons)
+        {
+            this.MyForm = form;
+            this.MyCppDecode = cppDecode;
+            this.TheEnabledIcon = icon;
+            this.LoadedIcons = icons ?? new Icon[] { icon };
+            this.MyNotifyIcon = new NotifyIcon();
+            this.MyNotifyIcon.Icon = icon;
+            // A tray tip holds at most 63 characters.
+            this.MyNotifyIcon.Text = tipText != null && tipText.Length > 63 ? tipText.Substring(0, 63) : tipText;
+            SetTrayMenu(this.MyNotifyIcon, CreatePopupMenu());
+            this.MyNotifyIcon.DoubleClick += new EventHandler(OnShowRequested);
+            this.MouseLeftTimer = new System.Windows.Forms.Timer();
+            // Set on the icon itself: IconVisible would report the change before anyone subscribed.
+            SetTrayVisible(this.MyNotifyIcon, enabled);
         }
 
         public bool IconVisible
