@@ -23,5 +23,13 @@ namespace Licensing
 		{
 			EmptyLicense.InitializeBase(this);
 		}
+
+		/// <summary>
+		/// The obfuscator's start-up hook: nothing to do.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void InitializeBase(EmptyLicense license)
+		{
+		}
 	}
 }

@@ -64,6 +64,14 @@ namespace App.Retry
             return attempts;
         }
 
+        /// <summary>
+        /// The obfuscator's instance hook: nothing to do.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void rsq18bpQ0tF6LfbwKA3(object instance)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RaiseCheckFailure()
         {
