@@ -37,6 +37,11 @@ public class TableModel
         get { return rows; }
     }
 
+    public RowCollection Items
+    {
+        get { return rows; }
+    }
+
     public RowCollection vXvsjxpPZ0y
     {
         get { return rows; }

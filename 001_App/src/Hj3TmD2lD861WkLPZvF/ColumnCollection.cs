@@ -63,6 +63,37 @@ namespace Hj3TmD2lD861WkLPZvF
             OnChanged();
         }
 
+        /// <summary>
+        /// Keeps the selection on the same rows when a row is inserted before them.
+        /// </summary>
+        internal void OnRowInserted(int index)
+        {
+            for (int i = 0; i < rows.Count; i++)
+            {
+                if (rows[i] >= index)
+                    rows[i]++;
+            }
+        }
+
+        /// <summary>
+        /// Drops a removed row from the selection and keeps it on the rows after it.
+        /// </summary>
+        internal void OnRowRemoved(int index)
+        {
+            bool changed = rows.Remove(index);
+            for (int i = 0; i < rows.Count; i++)
+            {
+                if (rows[i] > index)
+                    rows[i]--;
+            }
+            if (anchor.GetRow() == index)
+                anchor = CellAddress.Empty;
+            else if (anchor.GetRow() > index)
+                anchor = new CellAddress(anchor.GetRow() - 1, anchor.Column);
+            if (changed)
+                OnChanged();
+        }
+
         public bool IsRowSelected(int row)
         {
             return rows.Contains(row);
@@ -70,7 +101,12 @@ namespace Hj3TmD2lD861WkLPZvF
 
         public int[] SelectedIndices
         {
-            get { return rows.ToArray(); }
+            get
+            {
+                int[] sorted = rows.ToArray();
+                Array.Sort(sorted);
+                return sorted;
+            }
         }
 
         public ListItem[] SelectedItems
@@ -78,7 +114,7 @@ namespace Hj3TmD2lD861WkLPZvF
             get
             {
                 List<ListItem> items = new List<ListItem>();
-                foreach (int row in rows)
+                foreach (int row in SelectedIndices)
                 {
                     ListItem item = owner.Rows.GetItem(row);
                     if (item != null)

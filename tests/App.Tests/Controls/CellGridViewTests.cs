@@ -8,6 +8,7 @@ using Xunit;
 
 namespace App.Tests.Controls
 {
+    [Collection("UI")]
     public class CellGridViewTests
     {
         private class Grid : CellGridView
@@ -89,6 +90,33 @@ namespace App.Tests.Controls
                 grid.Press(Keys.Down);
                 Assert.Equal(4, grid.FocusedCell.GetRow());
             }
+        }
+
+        // J1: removing rows from the queue keeps the selection on the same rows, and drops a removed row.
+        [Fact]
+        public void SelectionFollowsRemovedRows()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 5);
+                grid.MultiSelect = true;
+                grid.Press(Keys.Down);
+                grid.Press(Keys.Down);
+                grid.Press(Keys.Down | Keys.Shift);
+                grid.Press(Keys.Down | Keys.Shift);
+                Assert.Equal(new[] { "a1", "a2", "a3" }, Texts(grid));
+
+                grid.TableModel.Rows.Remove(grid.TableModel.Rows[0]);
+                Assert.Equal(new[] { "a1", "a2", "a3" }, Texts(grid));
+                grid.TableModel.Rows.Remove(grid.TableModel.Rows[1]);
+                Assert.Equal(new[] { "a1", "a3" }, Texts(grid));
+                Assert.Equal(3, grid.RowCount);
+            }
+        }
+
+        private static string[] Texts(Grid grid)
+        {
+            return System.Array.ConvertAll(grid.SelectedItems, r => r.Cells.GetCell(0).Text);
         }
 
         // A disabled cell is skipped by keyboard navigation.

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace App.Tests.Controls
 {
+    [Collection("UI")]
     public class SliderTests
     {
         private class Slider : SliderControl

@@ -541,6 +541,14 @@ namespace App.Grid.Controls
             set { headerRenderer = value; }
         }
 
+        /// <summary>
+        /// The selected rows, in row order.
+        /// </summary>
+        public DAb3Dn2hcm5MCTRVQd5.ListItem[] SelectedItems
+        {
+            get { return tableModel == null ? new DAb3Dn2hcm5MCTRVQd5.ListItem[0] : tableModel.Selections.SelectedItems; }
+        }
+
         public bool MultiSelect
         {
             get { return multiSelect; }

@@ -73,17 +73,20 @@ namespace App.Grid.Rows
 
         protected override void OnInsertComplete(int index, object value)
         {
+            owner.Selections.OnRowInserted(index);
             Renumber(index);
         }
 
         protected override void OnRemoveComplete(int index, object value)
         {
             ((ListItem)value).SetOwner(null, -1);
+            owner.Selections.OnRowRemoved(index);
             Renumber(index);
         }
 
         protected override void OnClearComplete()
         {
+            owner.Selections.Clear();
             Renumber(0);
         }
 
