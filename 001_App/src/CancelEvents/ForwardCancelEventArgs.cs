@@ -10,6 +10,13 @@ namespace CancelEvents
 			ForwardCancelEventArgs.InitializeBase(this);
 			this.forward = forward;
 		}
+		/// <summary>
+		/// The base constructor call, which the compiler already makes; nothing is left to do here.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void InitializeBase(object a)
+		{
+		}
 		public bool Forward
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -24,6 +24,14 @@ namespace LayoutRegions
 			InitializeObject(this);
 		}
 
+		/// <summary>
+		/// The base constructor call, which the compiler already makes; nothing is left to do here.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InitializeObject(object a)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AlwaysTrue()
 		{
