@@ -24,5 +24,10 @@ namespace BufferModel
 			InitializeBase(this);
 			Data = data;
         }
+
+        // The obfuscator's start-up hook; it has nothing to do.
+        private static void InitializeBase(object instance)
+        {
+        }
     }
 }

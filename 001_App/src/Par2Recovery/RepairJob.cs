@@ -26,5 +26,10 @@ namespace Par2Recovery
             ErrorMessage = string.Empty;
             Initialize(this);
         }
+
+        // The obfuscator's start-up hook; it has nothing to do.
+        private static void Initialize(RepairJob job)
+        {
+        }
     }
 }

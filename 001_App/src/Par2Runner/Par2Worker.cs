@@ -4,7 +4,7 @@ using System.IO;
 using System.Threading;
 using NorriNia.Downloader;
 using Par2Recovery;
-using UrlUtilities;
+using Text.Scanning;
 
 namespace Par2Runner
 {
@@ -186,10 +186,10 @@ namespace Par2Runner
 					if (this.lastProgressTime.AddMilliseconds((double)Par2Worker.progressInterval) <= DateTime.Now)
 					{
 						this.scanner.Content = e.Data;
-						this.scanner.Find(Resources2.ResourceStrings.GetString2(56430));
-						this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(44808), ref name);
-						this.scanner.Find(Resources2.ResourceStrings.GetString2(56462));
-						this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
+						this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(56430));
+						this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(44808), ref name);
+						this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(56462));
+						this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
 						this.OnProgressMessage(string.Format(Resources2.ResourceStrings.GetString2(56472), name, percent));
 						this.lastProgressTime = DateTime.Now;
 					}
@@ -199,8 +199,8 @@ namespace Par2Runner
 					if (this.lastProgressTime.AddMilliseconds((double)Par2Worker.progressInterval) <= DateTime.Now)
 					{
 						this.scanner.Content = e.Data;
-						this.scanner.Find(Resources2.ResourceStrings.GetString2(56514));
-						this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
+						this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(56514));
+						this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
 						this.OnProgressMessage(string.Format(Resources2.ResourceStrings.GetString2(56540), percent));
 						this.lastProgressTime = DateTime.Now;
 					}
@@ -210,8 +210,8 @@ namespace Par2Runner
 					if (this.lastProgressTime.AddMilliseconds((double)Par2Worker.progressInterval) <= DateTime.Now)
 					{
 						this.scanner.Content = e.Data;
-						this.scanner.Find(Resources2.ResourceStrings.GetString2(56574));
-						this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
+						this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(56574));
+						this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
 						this.OnProgressMessage(string.Format(Resources2.ResourceStrings.GetString2(56596), percent));
 						this.lastProgressTime = DateTime.Now;
 					}
@@ -221,8 +221,8 @@ namespace Par2Runner
 					if (this.lastProgressTime.AddMilliseconds((double)Par2Worker.progressInterval) <= DateTime.Now)
 					{
 						this.scanner.Content = e.Data;
-						this.scanner.Find(Resources2.ResourceStrings.GetString2(56626));
-						this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
+						this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(56626));
+						this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
 						this.OnProgressMessage(string.Format(Resources2.ResourceStrings.GetString2(56658), percent));
 						this.lastProgressTime = DateTime.Now;
 					}
@@ -232,8 +232,8 @@ namespace Par2Runner
 					if (this.lastProgressTime.AddMilliseconds((double)Par2Worker.progressInterval) <= DateTime.Now)
 					{
 						this.scanner.Content = e.Data;
-						this.scanner.Find(Resources2.ResourceStrings.GetString2(56698));
-						this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
+						this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(56698));
+						this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
 						this.OnProgressMessage(string.Format(Resources2.ResourceStrings.GetString2(56720), percent));
 						this.lastProgressTime = DateTime.Now;
 					}
@@ -243,8 +243,8 @@ namespace Par2Runner
 					if (this.lastProgressTime.AddMilliseconds((double)Par2Worker.progressInterval) <= DateTime.Now)
 					{
 						this.scanner.Content = e.Data;
-						this.scanner.Find(Resources2.ResourceStrings.GetString2(56750));
-						this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
+						this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(56750));
+						this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(56456), ref percent);
 						this.OnProgressMessage(string.Format(Resources2.ResourceStrings.GetString2(56778), percent));
 						this.lastProgressTime = DateTime.Now;
 					}
@@ -252,10 +252,10 @@ namespace Par2Runner
 				else if (e.Data.StartsWith(Resources2.ResourceStrings.GetString2(56814)) && e.Data.EndsWith(Resources2.ResourceStrings.GetString2(56836)))
 				{
 					this.scanner.Content = e.Data;
-					this.scanner.Find(Resources2.ResourceStrings.GetString2(56814));
+					this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(56814));
 					// The number before the delimiter is parsed with int.Parse. Text that is not
 					// an integer throws here, inside the output callback.
-					if (this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(52476), ref attemptText))
+					if (this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(52476), ref attemptText))
 					{
 						this.currentJob.AttemptIndex = int.Parse(attemptText);
 						this.OnInfoMessage(string.Format(Resources2.ResourceStrings.GetString2(56926), this.currentJob.AttemptIndex));
@@ -295,26 +295,26 @@ namespace Par2Runner
 				else if (e.Data.StartsWith(Resources2.ResourceStrings.GetString2(57222)) && e.Data.EndsWith(Resources2.ResourceStrings.GetString2(57244)))
 				{
 					this.scanner.Content = e.Data;
-					this.scanner.Find(Resources2.ResourceStrings.GetString2(57222));
-					this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(44808), ref name);
+					this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(57222));
+					this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(44808), ref name);
 					this.OnInfoMessage(string.Format(Resources2.ResourceStrings.GetString2(57252), name));
 				}
 				else if (e.Data.StartsWith(Resources2.ResourceStrings.GetString2(57278)) && e.Data.EndsWith(Resources2.ResourceStrings.GetString2(57300)))
 				{
 					this.scanner.Content = e.Data;
-					this.scanner.Find(Resources2.ResourceStrings.GetString2(57278));
-					this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(44808), ref name);
+					this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(57278));
+					this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(44808), ref name);
 					this.OnInfoMessage(string.Format(Resources2.ResourceStrings.GetString2(57324), name));
 				}
 				else if (e.Data.StartsWith(Resources2.ResourceStrings.GetString2(57278)) && e.Data.EndsWith(Resources2.ResourceStrings.GetString2(57360)))
 				{
 					this.scanner.Content = e.Data;
-					this.scanner.Find(Resources2.ResourceStrings.GetString2(57278));
-					this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(44808), ref name);
-					this.scanner.Find(Resources2.ResourceStrings.GetString2(57390));
-					this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(52476), ref second);
-					this.scanner.Find(Resources2.ResourceStrings.GetString2(57424));
-					this.scanner.TryReadUntil(Resources2.ResourceStrings.GetString2(57434), ref third);
+					this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(57278));
+					this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(44808), ref name);
+					this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(57390));
+					this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(52476), ref second);
+					this.scanner.SkipPast(Resources2.ResourceStrings.GetString2(57424));
+					this.scanner.ReadUntil(Resources2.ResourceStrings.GetString2(57434), ref third);
 					this.OnInfoMessage(string.Format(Resources2.ResourceStrings.GetString2(57448), name, second, third));
 				}
 				else if (e.Data.Equals(Resources2.ResourceStrings.GetString2(57556)))
@@ -444,5 +444,10 @@ namespace Par2Runner
 		public delegate void CompletedHandler(RepairJob par2result);
 
 		public delegate void MessageHandler(string message);
+
+		// The obfuscator's start-up hook; it has nothing to do.
+		private static void InitializeWorker(Par2Worker worker)
+		{
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using SortKey = SortSpecs.SortKey;
 using System;
 using System.Collections;
 using System.Collections.Generic;

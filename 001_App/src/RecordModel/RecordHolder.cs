@@ -24,5 +24,10 @@ namespace RecordModel
 			InitializeBase(this);
 			Source = source;
         }
+
+        // The obfuscator's start-up hook; it has nothing to do.
+        private static void InitializeBase(object instance)
+        {
+        }
     }
 }

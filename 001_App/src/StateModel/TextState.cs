@@ -22,5 +22,10 @@ namespace StateModel
 			IsDirty = true;
 			InitializeBase(this);
         }
+
+        // The obfuscator's start-up hook; it has nothing to do.
+        private static void InitializeBase(object instance)
+        {
+        }
     }
 }

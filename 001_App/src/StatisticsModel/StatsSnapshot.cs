@@ -26,5 +26,10 @@ namespace StatisticsModel
 			IsComplete = true;
 			InitializeBase(this);
         }
+
+        // The obfuscator's start-up hook; it has nothing to do.
+        private static void InitializeBase(object instance)
+        {
+        }
     }
 }

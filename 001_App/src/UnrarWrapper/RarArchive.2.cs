@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using SharpCompress.Archives;
 
 namespace UnrarWrapper
 {
@@ -184,7 +185,9 @@ namespace UnrarWrapper
             {
                 using (SharpCompress.Archives.Rar.RarArchive archive = SharpCompress.Archives.Rar.RarArchive.Open(path))
                 {
-                    isMultiVolume = archive.IsMultipartVolume();
+                    RarArchiveFlags flags;
+                    ReadFileHeaders(path, out flags, false);
+                    isMultiVolume = (flags & RarArchiveFlags.ROADF_VOLUME) != 0;
                     foreach (SharpCompress.Archives.Rar.RarArchiveEntry entry in archive.Entries)
                     {
                         isEncrypted |= entry.IsEncrypted;
