@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+using Xunit;
+using R = Resources2.ResourceStrings;
+
+namespace App.Tests.Download
+{
+    // The queue's view (the download list) as the engine sees it: nothing to start next.
+    internal class TestQueueView : App.Download.Contracts.IDownloadQueue
+    {
+        public Catalog.JobDispatcher DownloadNext() { return null; }
+        public void AddNZB(Catalog.JobDispatcher job) { }
+        public void UpdateDownloadStatus(Catalog.JobDispatcher job) { }
+        public void QueuProcessingComplete() { }
+    }
+
+    public class EngineTests : IDisposable
+    {
+        private static readonly object managerLock = new object();
+        private static iQG9pofbpy7EXVqrDEX.DownloadManager2 manager;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "dl-engine-" + Guid.NewGuid().ToString("N"));
+
+        public EngineTests()
+        {
+            Directory.CreateDirectory(folder);
+            var settings = Configuration2.AppSettings.Load();
+            settings.DL_Folder = Path.Combine(folder, "done");
+            settings.DL_TEMP_Folder = Path.Combine(folder, "temp");
+            settings.Usenet_Addr = NewsServer.Host;
+            ServerPool.GetServers()[0] = NewsServer.Server();
+            lock (managerLock)
+            {
+                if (manager == null)
+                    manager = new iQG9pofbpy7EXVqrDEX.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new TestQueueView(), folder);
+            }
+        }
+
+        public void Dispose() { try { Directory.Delete(folder, true); } catch { } }
+
+        // An NZB in the element and attribute names LoadManifest reads (hidden strings, so their
+        // placeholders): one file, its group, its segments with bytes and number.
+        private string Nzb(string name, string subject, IList<(string id, long bytes)> segments)
+        {
+            var xml = new StringBuilder();
+            xml.Append($"<{R.GetString2(49026)}>");
+            xml.Append($"<{R.GetString2(53222)} {R.GetString2(53234)}=\"{subject.Replace("\"", "&quot;")}\">");
+            xml.Append($"<{R.GetString2(45030)}>{NewsServer.Group}</{R.GetString2(45030)}>");
+            for (int i = 0; i < segments.Count; i++)
+                xml.Append($"<{R.GetString2(53300)} {R.GetString2(49988)}=\"{segments[i].bytes}\" {R.GetString2(53318)}=\"{i + 1}\">{segments[i].id}</{R.GetString2(53300)}>");
+            xml.Append($"</{R.GetString2(53222)}></{R.GetString2(49026)}>");
+            string path = Path.Combine(folder, name + ".nzb");
+            File.WriteAllText(path, xml.ToString());
+            return path;
+        }
+
+        // Posts file in parts of partSize; the part numbers in skip are left unposted.
+        private List<(string id, long bytes)> PostFile(byte[] file, string name, int partSize, params int[] skip)
+        {
+            var segments = new List<(string, long)>();
+            int total = (file.Length + partSize - 1) / partSize;
+            for (int part = 1; part <= total; part++)
+            {
+                string id = Guid.NewGuid().ToString("N") + "@test";
+                int begin = (part - 1) * partSize;
+                int length = Math.Min(partSize, file.Length - begin);
+                byte[] body = NewsServer.YencPart(file, name, part, total, begin, length);
+                if (Array.IndexOf(skip, part) < 0)
+                    NewsServer.Post(id, $"\"{name}\" yEnc ({part}/{total})", body);
+                segments.Add((id, body.Length));
+            }
+            return segments;
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++) Thread.Sleep(100);
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void NzbJobDownloadsArticlesAndAssemblesTheFile()
+        {
+            var file = new byte[130000];
+            new Random(11).NextBytes(file);
+            var segments = PostFile(file, "data.bin", 40000);
+            Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb("job1", "\"data.bin\" yEnc (1/4)", segments));
+            Assert.NotNull(job);
+            Assert.Equal(4, job.Segments.Count);
+
+            job.Start();
+            WaitFor(() => job.HasFlag(StateFlags.DownloadFlags.Completed));
+
+            Assert.Equal(file, File.ReadAllBytes(Path.Combine(job.FolderPath, "data.bin")));
+            Assert.True(job.Entries[0].AllSegmentsDone());
+            Assert.Empty(Directory.GetFiles(job.hashValue));
+        }
+
+        [Fact]
+        public void MissingArticleIsSetAsideAndTheJobStillEnds()
+        {
+            var file = new byte[100000];
+            new Random(12).NextBytes(file);
+            var segments = PostFile(file, "gap.bin", 40000, 2);
+            Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb("job2", "\"gap.bin\" yEnc (1/3)", segments));
+
+            job.Start();
+            WaitFor(() => job.HasFlag(StateFlags.DownloadFlags.Completed));
+
+            // written plus set-aside segments account for every segment of the job
+            Assert.Equal(3L, job.FinishedCount);
+            Assert.Equal(EntryState.Missing, job.Segments[1].State);
+            Assert.False(job.Entries[0].AllSegmentsDone());
+            // the other articles were fetched and written; the missing one is not waited for
+            Assert.True(job.Segments[0].IsWritten);
+            Assert.True(job.Segments[2].IsWritten);
+        }
+    }
+}
