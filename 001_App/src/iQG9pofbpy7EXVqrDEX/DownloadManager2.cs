@@ -153,6 +153,10 @@ namespace iQG9pofbpy7EXVqrDEX
                     item.activityLog.Register(item);
                     return;
                 }
+                if (item.IsFileReady())
+                {
+                    item.activityLog.AddItem(item);
+                }
             }
             OnFileReady(done, path, size, item);
         }
@@ -168,8 +172,8 @@ namespace iQG9pofbpy7EXVqrDEX
         }
 
         /// <summary>
-        /// The job's after-download thread: files handed to it (archives to unpack) are taken
-        /// one by one.
+        /// The job's after-download thread: archives handed to it are unpacked one by one into
+        /// the job's folder, then the job is closed again so it can finish.
         /// </summary>
         public void ProcessQueue(object state)
         {
@@ -177,8 +181,22 @@ namespace iQG9pofbpy7EXVqrDEX
             DownloadItem item;
             while ((item = job.DequeueItem(JobDispatcher.ChainPhase.First)) != null)
             {
-                OnUnpack(job, item);
+                job.AddFlags(StateFlags.DownloadFlags.Extracting);
+                try
+                {
+                    foreach (string path in UnrarWrapper.RarArchive.ExtractAll(item.GetTargetPath(), job.FolderPath, job.Password))
+                    {
+                        OnFileReady(true, path, new FileInfo(path).Length, item);
+                    }
+                    job.AddFlags(StateFlags.DownloadFlags.Extracted);
+                }
+                catch (Exception ex)
+                {
+                    job.ShowMessage(ex.Message, BalloonIcon.IconKind.Error);
+                }
+                job.RemoveFlags(StateFlags.DownloadFlags.Extracting);
             }
+            job.Close();
         }
 
         /// <summary>
@@ -316,8 +334,6 @@ namespace iQG9pofbpy7EXVqrDEX
         partial void OnProgress(string path, long done, long total);
 
         partial void OnItemChanged(DownloadItem item);
-
-        partial void OnUnpack(JobDispatcher job, DownloadItem item);
 
         partial void OnBytesReceived(int count, hvMcRINGoafuDvl5wDV.ChunkBuffer counters);
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Linq;
 using System.Threading;
 using Xunit;
 using R = Resources2.ResourceStrings;
@@ -116,6 +117,65 @@ namespace App.Tests.Download
             // the other articles were fetched and written; the missing one is not waited for
             Assert.True(job.Segments[0].IsWritten);
             Assert.True(job.Segments[2].IsWritten);
+        }
+
+        [Fact]
+        public void DownloadedRarIsUnpackedIntoTheJobFolder()
+        {
+            var movie = new byte[1600000];
+            new Random(13).NextBytes(movie);
+            byte[] rar = ArchiveTests.StoredRar(0, ("movie.bin", movie, 0));
+            var segments = PostFile(rar, "set.rar", 262144);
+            Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb("job3", "\"set.rar\" yEnc (1/7)", segments));
+
+            job.Start();
+            WaitFor(() => job.HasFlag(StateFlags.DownloadFlags.Extracted) && job.HasFlag(StateFlags.DownloadFlags.Completed));
+
+            // the entry was copied out while the archive came, then unpacked whole
+            Assert.Equal(movie, File.ReadAllBytes(Path.Combine(job.FolderPath, "movie.bin")));
+            Assert.Equal(rar, File.ReadAllBytes(Path.Combine(job.FolderPath, "set.rar")));
+            Assert.False(job.Compressed);
+            Assert.False(job.Encrypted);
+        }
+
+        // Feeds a stored RAR into its file in 256 KiB chunks the way the writer appends decoded
+        // segments; returns the job whose folder the extractor writes to.
+        private Catalog.JobDispatcher Stream(string name, byte[] rar)
+        {
+            string nzb = Nzb(name, $"\"{name}.rar\" yEnc (1/1)", new List<(string, long)> { ("unused@test", rar.Length) });
+            var job = new Catalog.JobDispatcher(nzb, manager, false);
+            Directory.CreateDirectory(job.FolderPath);
+            Downloads.DownloadItem item = job.Entries[0];
+            using (var target = new Storage.Streams.CopyingFileStream(item.GetTargetPath(), FileMode.OpenOrCreate, item))
+            {
+                for (int offset = 0; offset < rar.Length; offset += 262144)
+                {
+                    string chunk = Path.Combine(folder, "chunk");
+                    File.WriteAllBytes(chunk, new ArraySegment<byte>(rar, offset, Math.Min(262144, rar.Length - offset)).ToArray());
+                    target.AppendFile(chunk, true);
+                    Assert.False(File.Exists(chunk));
+                }
+            }
+            return job;
+        }
+
+        [Fact]
+        public void StoredRarEntryAppearsWhileTheArchiveIsWritten()
+        {
+            var movie = new byte[1600000];
+            new Random(14).NextBytes(movie);
+            Catalog.JobDispatcher job = Stream("stream", ArchiveTests.StoredRar(0, ("movie.bin", movie, 0)));
+            // copying starts once 1 MiB is in and follows the chunks from there
+            byte[] got = File.ReadAllBytes(Path.Combine(job.FolderPath, "movie.bin"));
+            Assert.True(got.Length >= 262144);
+            Assert.Equal(new ArraySegment<byte>(movie, 0, got.Length), new ArraySegment<byte>(got));
+
+            job = Stream("locked", ArchiveTests.StoredRar(0, ("movie.bin", movie, 0x0004)));
+            Assert.True(job.Encrypted);
+            Assert.False(File.Exists(Path.Combine(job.FolderPath, "movie.bin")));
+
+            job = Stream("escape", ArchiveTests.StoredRar(0, ("..\\..\\escape.bin", movie, 0)));
+            Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(job.FolderPath)), "escape.bin")));
         }
     }
 }
