@@ -35,9 +35,10 @@ namespace App.Tasks.Views
         public string ShownStatus;
         private object listItem;
 
-        public FileEntry(JobDispatcher job)
+        public FileEntry(JobDispatcher job, string statusText)
         {
             Job = job;
+            StatusText = statusText;
             if (job != null)
             {
                 job.SetSession(this);
