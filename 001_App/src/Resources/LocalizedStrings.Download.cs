@@ -18,5 +18,12 @@ namespace Resources
         internal static string EepPn249MWC() { return GetText(nameof(EepPn249MWC)); }
 
         internal static string r2lPnY53yDx() { return GetText(nameof(r2lPnY53yDx)); }
+
+        internal static string GetText15() { return GetText(nameof(GetText15)); }
+
+        internal static string FallbackText
+        {
+            get { return GetText(nameof(FallbackText)); }
+        }
     }
 }

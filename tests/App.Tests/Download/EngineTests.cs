@@ -177,5 +177,29 @@ namespace App.Tests.Download
             job = Stream("escape", ArchiveTests.StoredRar(0, ("..\\..\\escape.bin", movie, 0)));
             Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(job.FolderPath)), "escape.bin")));
         }
+
+        [Fact]
+        public void SegmentQueueHandsOutInOrderRequeuesFirstAndRotatesToARequestedSegment()
+        {
+            var ids = new List<(string, long)>();
+            for (int i = 0; i < 5; i++) ids.Add(($"q{i}-{Guid.NewGuid():N}@test", 1000L));
+            var job = new Catalog.JobDispatcher(Nzb("queue", "\"q.bin\" yEnc (1/5)", ids), manager, false);
+            var mode = Catalog.JobDispatcher.SelectionMode.Sequential;
+
+            Spans.Dependency first = job.TakeNext(mode);
+            Assert.Equal(0, first.GetIndex());
+            Assert.True(first.IsTaken);
+            // a segment given back is handed out again before the others
+            job.AssignToGroup(first, mode, false);
+            Assert.Same(first, job.TakeNext(mode));
+            // pending 1,2,3,4: asking for 3 (a seek while playing) rotates the order to 3,4,1,2
+            Assert.True(job.TryMoveToFront(job.Segments[3]));
+            var order = new List<int>();
+            Spans.Dependency next;
+            while ((next = job.TakeNext(mode)) != null) order.Add(next.GetIndex());
+            Assert.Equal(new[] { 3, 4, 1, 2 }, order);
+            Assert.True(job.IsExhausted(mode));
+            Assert.False(job.TryMoveToFront(job.Segments[1]));
+        }
     }
 }
