@@ -9,16 +9,14 @@ using ControlModel;
 using ContentModel2;
 using Painting2;
 using BackgroundProperties;
-using DlS7BEW7SjftPDOWPps;
-using jheRBTWoolrCwtLOQHe;
 using sONFk89NmDLYxOF0Ihl;
 using JVAMwMpVXLsMswK9GOT;
 using O19LX1jVrehcKtXgqi6;
-using FaB85FC42XNZyriW8LE;
-using zDTItAC59NRkeGfXwbp;
-using lmfQ1MjPBWJFOOjac78;
-using lab06bjtM8oFEsgCTPT;
 using CnwVVY4fdLusJ824xm6;
+using Rendering.Borders;
+using ContentStyles2;
+using BorderStyles;
+using Site;
 
 namespace Appearance
 {

@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Chrome;
-using NEq0pk5eKAmlyaRFkd1;
 using ContentModel2;
 using Styling4;
 using Utilities;
 using Rendering4;
 using Resources2;
+using TextLayout;
 
 namespace BorderColors
 {

@@ -2,12 +2,12 @@ using System;
 using System.Runtime.CompilerServices;
 using ContentModel2;
 using Layout2;
-using m99gMM54dVqTk8as4Ub;
 using Rendering4;
 using Resources2;
 using S1jk765Cy1huHkPhmvy;
 using Styling4;
 using Utilities;
+using TextPrefixes;
 
 namespace BorderColors
 {

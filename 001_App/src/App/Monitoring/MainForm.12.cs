@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using CbFlt3Net;
 using yTmL4xyL9KD0NV0gZVm;
 using App.Player.Contracts;
-using FoeSxPD7ALWrBFlKpV8;
+using NzbPlayerInterfaces;
 
 namespace App.Monitoring
 {
@@ -102,7 +102,7 @@ namespace App.Monitoring
 			{
 				settings.main_MRU_Files = fileHistory.Add(tag);
 			}
-			QueueFile(tag, true, false, uvJaidDepV9wJ2Gswa1.AddOptions.None);
+			QueueFile(tag, true, false, AddOptions.None);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,9 +1,8 @@
 using System.Runtime.CompilerServices;
 using cfXpWF6ucnioe6drffP;
-using lab06bjtM8oFEsgCTPT;
 using Styling4;
-using xyOdG8aq3Fq43G4o0Br;
 using ContentStyles;
+using ContentStyles2;
 
 namespace ContentStyles.Static
 {

@@ -3,15 +3,17 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using ColorSchemes;
-using GraphicsScopes;
 using Layout;
 using Painting;
-using Renderers;
 using Rendering.Headers;
 using Styling4;
 using Tabs;
 using Utilities;
+using gQqbOUWhRxOlrU4nNxr;
+using eMmu93btrrjddVWF9h2;
+using doDbufffcqQ5ZwcELZ5s;
+using aGjc4tjpovoKS0kF8sa;
+using mK9McgBR4cLeddXypHa;
 
 namespace Ribbon.Rendering
 {

@@ -8,15 +8,15 @@ using doDbufffcqQ5ZwcELZ5s;
 using gQqbOUWhRxOlrU4nNxr;
 using ImageStyles;
 using inCTNaak26Gns6M5aY5;
-using lab06bjtM8oFEsgCTPT;
 using Layout2;
-using nDpmpwCrZwWpFhBfafC;
 using QrvZsovGEs6bvkP12AZ;
 using Resources2;
 using Styles3;
 using Styling4;
 using VRl2p4ffrhAjLTnvvphO;
-using WRy3ZYWLIp9Qg6T0P3V;
+using ContentStyles2;
+using ImageProviders;
+using hBniteVXBrMAWHmw3Dk;
 
 namespace Ribbon.Rendering
 {

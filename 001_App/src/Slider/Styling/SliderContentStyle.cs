@@ -4,11 +4,11 @@ using ContentModel2;
 using Diagnostics2;
 using Eventing;
 using Fe6hhyFbARpaP4O9EDE;
-using lab06bjtM8oFEsgCTPT;
 using ONBrEVjNldkN9sDUVLI;
 using Painting2;
-using QNFrmm0B4u6GsPRhKjm;
 using Widgets2;
+using ContentStyles2;
+using Site;
 
 namespace Slider.Styling {
 	public partial class SliderContentStyle : BackNode {
