@@ -42,6 +42,8 @@ namespace Converters
         protected static readonly IsnhiMAIdiRDGababIf[] XcUN7mgU2Ki = new IsnhiMAIdiRDGababIf[0];
         protected static readonly IsnhiMAIdiRDGababIf[] hluN7pU7CHH = new IsnhiMAIdiRDGababIf[0];
         protected static readonly IsnhiMAIdiRDGababIf[] osGN7HxdWfs = new IsnhiMAIdiRDGababIf[0];
+        protected static readonly IsnhiMAIdiRDGababIf[] znMtVwLr32Q = new IsnhiMAIdiRDGababIf[0];
+        protected static readonly IsnhiMAIdiRDGababIf[] uM7tV09sLLb = new IsnhiMAIdiRDGababIf[0];
 
         protected abstract IsnhiMAIdiRDGababIf[] Pairs { get; }
 
