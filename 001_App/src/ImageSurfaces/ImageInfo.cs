@@ -3,6 +3,7 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using App.Rendering2;
 
 namespace ImageSurfaces
 {

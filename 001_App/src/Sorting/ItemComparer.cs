@@ -1,4 +1,5 @@
 using System.Collections;
+using DAb3Dn2hcm5MCTRVQd5;
 
 namespace Sorting
 {

@@ -8,7 +8,6 @@ using Xunit;
 
 namespace App.Tests.Controls
 {
-    [Collection("UI")]
     public class CellGridViewTests
     {
         private class Grid : CellGridView

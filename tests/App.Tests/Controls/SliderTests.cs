@@ -5,7 +5,6 @@ using Xunit;
 
 namespace App.Tests.Controls
 {
-    [Collection("UI")]
     public class SliderTests
     {
         private class Slider : SliderControl

@@ -1,11 +1,5 @@
 using Xunit;
 
-namespace App.Tests.Controls
-{
-    // Mono's Windows Forms is not safe to drive from several test threads at once: the tests that create
-    // controls run one at a time, after the parallel ones.
-    [CollectionDefinition("UI", DisableParallelization = true)]
-    public class UiCollection
-    {
-    }
-}
+// Mono's Windows Forms and libgdiplus crash (SIGSEGV) when forms are created from several test threads at
+// once, as the controls, shell and interop tests do: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]

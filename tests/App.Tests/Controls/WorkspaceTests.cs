@@ -9,7 +9,6 @@ using Sequence = daXvD1ffC3BRLVKjvcRS.BindingSource;
 
 namespace App.Tests.Controls
 {
-    [Collection("UI")]
     public class WorkspaceTests
     {
         // J15: the main window builds its workspace (root sequence, a cell holding the player page), adds a
