@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel.Design;
 using Resources2;
 using System.Drawing.Design;
+using Core3;
 
 using Utilities;
 using System.Reflection.Emit;
@@ -12,7 +13,6 @@ using Rendering4;
 using Styling4;
 using L6j0sL5ieiJno3jo2A5;
 using ContentModel2;
-using ie3mpe5dsrYZy4nH08x;
 using Chrome;
 
 namespace BorderColors

@@ -10,6 +10,10 @@ using System.Security.Cryptography;
 using System.Xml.Serialization;
 using CbFlt3Net;
 using ControlStyling;
+using Widgets2;
+using ElementKinds;
+using Rendering.Borders;
+using ONBrEVjNldkN9sDUVLI;
 
 
 namespace ControlStyling
@@ -32,7 +36,7 @@ namespace ControlStyling
 		/// <summary>
 		/// Paints in fixed order so border draws over background and content draws last on top.
 		/// </summary>
-		public void Draw(RibbonElementState state)
+		public void Draw(Styling4.RenderContext state)
 		{
 			back.Draw(state);
 			border.Draw(state);

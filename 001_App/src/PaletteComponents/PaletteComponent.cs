@@ -1,32 +1,20 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using d3qDKWFmrHBQsSfwG2W;
-using w2ZXftFXVqaPJqig7nk;
-using NhBB7cFnHkqJspahgPF;
 using lOHyd2e9tkTKZYsoCaX;
-using EX0ymjwMb1ZDwRhwVDM;
 using GridLayoutAppearance;
-using HGv5e1FNw5Vi40h8aA1;
-using UrN9OcF8P9LWZhVi2i7;
 using DockingAppearance;
 using r7s9yy0sR8dmLHJQflk;
-using QNFrmm0B4u6GsPRhKjm;
 using fjWec6AFyeS53ekdYeR;
 using rp1vhWFqoP3ub2LEBaP;
 using Drawing;
-using wDoWuJF3ApMX0ZbQZYq;
-using AUFo8g0n5cHdVnsS6NA;
-using q6LL6r0Jibv53YNiMUW;
-using yS1XAfw0EkedbkkigpD;
 using Styling;
 using Styling.Variants;
 using MeSJuV0FpIPsW06LBCB;
-using ACE31ZFeX39UUKXGKLS;
 using DataGridStyling;
 using GridAppearance;
-using cSZ6NkFkMdyHDuKivLa;
-using vvaxK9029Fj3Qb8RdUx;
 using cfXpWF6ucnioe6drffP;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace PaletteComponents
 {

@@ -1,13 +1,13 @@
 using ColorPalette;
 using Microsoft.Win32;
 using Resources2;
-using StyleElements;
 using Styling4;
 using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Utilities;
+using slH0NtxR8fj5TVUdxlH;
 
 namespace RibbonRendering
 {

@@ -5,12 +5,11 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Microsoft.VisualBasic.CompilerServices;
+using SharedUtilities;
+using hBniteVXBrMAWHmw3Dk;
+using TextPrefixes;
 
 using gQqbOUWhRxOlrU4nNxr;
-using HE8S0gbHhAT9wQi0Hen;
-using ldNlrgffHUnwQyrE9Kgp;
-using m99gMM54dVqTk8as4Ub;
-using nDpmpwCrZwWpFhBfafC;
 using S1jk765Cy1huHkPhmvy;
 using Sp0j5faPBX0At5Fjtiv;
 
@@ -290,6 +289,7 @@ namespace canvKWamqnt99JZ5LLD
 		public static void DrawCaptionText(Graphics graphics, string text, Font font, Rectangle rect, Styling4.RenderContext Context, Color Color, bool CopyBackground)
 		{
 			IntPtr hdc = IntPtr.Zero;
+			bool themedTextMissing = false;
 			try
 			{
 				hdc = graphics.GetHdc();
@@ -358,6 +358,10 @@ namespace canvKWamqnt99JZ5LLD
 				NativeWindowApi.DeleteObject(hBitmap);
 				NativeWindowApi.DeleteDC(memDC);
 			}
+			catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+			{
+				themedTextMissing = true;
+			}
 			catch
 			{
 			}
@@ -366,6 +370,9 @@ namespace canvKWamqnt99JZ5LLD
 				if (hdc != IntPtr.Zero)
 					graphics.ReleaseHdc(hdc);
 			}
+			// Without the Windows theme API (Mono), the caption text is drawn plainly.
+			if (themedTextMissing)
+				TextRenderer.DrawText(graphics, text, font, rect, Color, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter);
 		}
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using x1Kd55KhVBTaw7NHyv;
+using daGn3UDbSyrG91oKAJ9;
 using System.IO;
 using System.Windows.Forms;
 using App.Player.Contracts;
@@ -7,7 +9,7 @@ using ImagePreview.Controls;
 
 namespace App.Monitoring
 {
-    public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost
+    public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
     {
         private void DetachPage(object sender, EventArgs e)
         {

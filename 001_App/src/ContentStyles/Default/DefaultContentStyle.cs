@@ -1,11 +1,11 @@
 using System.Runtime.CompilerServices;
 using cfXpWF6ucnioe6drffP;
-using lab06bjtM8oFEsgCTPT;
 using Styling4;
-using xyOdG8aq3Fq43G4o0Br;
 using ContentStyles;
 using TZ9oyczj6bVw1ujSEEL;
 using Hosting2;
+using ContentStyles2;
+using Navigator;
 
 namespace ContentStyles.Default
 {

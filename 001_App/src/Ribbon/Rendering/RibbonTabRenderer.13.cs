@@ -4,12 +4,13 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using DragDrop;
-using GraphicsUtilities;
 using Painting;
-using Renderers;
 using Shapes;
-using Toolbars;
 using Ui.Regions;
+using gQqbOUWhRxOlrU4nNxr;
+using BorderStyles;
+using eMmu93btrrjddVWF9h2;
+using doDbufffcqQ5ZwcELZ5s;
 
 namespace Ribbon.Rendering
 {
