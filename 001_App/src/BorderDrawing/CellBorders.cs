@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
-using Borders;
 using ControlModel;
 using Eventing;
 using Styling4;
+using BorderStyles;
 
 namespace BorderDrawing
 {

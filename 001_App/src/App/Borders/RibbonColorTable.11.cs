@@ -1,5 +1,4 @@
 using ContentModel2;
-using Imaging;
 using Layout2;
 using Rendering4;
 using Resources2;
@@ -8,6 +7,7 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Utilities;
+using oh4CBQ5HZGB1Ju8ZpuC;
 
 namespace App.Borders
 {
