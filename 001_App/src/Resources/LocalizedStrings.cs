@@ -167,10 +167,7 @@ namespace Resources
         internal static string DLFreeSpaceLacked { get { return ResourceManager.GetString("DLFreeSpaceLacked", resourceCulture); } }
         internal static string DefaultSearchUrl() { return ResourceManager.GetString("DefaultSearchUrl", resourceCulture); }
         internal static string DefaultText { get { return ResourceManager.GetString("DefaultText", resourceCulture); } }
-        internal static string DuplicateNzb() { return ResourceManager.GetString("DuplicateNzb", resourceCulture); }
-        internal static string EepPn249MWC() { return ResourceManager.GetString("EepPn249MWC", resourceCulture); }
         internal static string FailedText() { return ResourceManager.GetString("FailedText", resourceCulture); }
-        internal static string FailureText() { return ResourceManager.GetString("FailureText", resourceCulture); }
         internal static string FallbackText { get { return ResourceManager.GetString("FallbackText", resourceCulture); } }
         internal static string GetAddressRequiredText() { return ResourceManager.GetString("GetAddressRequiredText", resourceCulture); }
         internal static string GetAlertText() { return ResourceManager.GetString("GetAlertText", resourceCulture); }
@@ -216,7 +213,6 @@ namespace Resources
         internal static string GetText15() { return ResourceManager.GetString("GetText15", resourceCulture); }
         internal static string GetText16() { return ResourceManager.GetString("GetText16", resourceCulture); }
         internal static string GetText24() { return ResourceManager.GetString("GetText24", resourceCulture); }
-        internal static string GetText25() { return ResourceManager.GetString("GetText25", resourceCulture); }
         internal static string GetText29() { return ResourceManager.GetString("GetText29", resourceCulture); }
         internal static string GetText31() { return ResourceManager.GetString("GetText31", resourceCulture); }
         internal static string GetText32() { return ResourceManager.GetString("GetText32", resourceCulture); }
@@ -252,7 +248,6 @@ namespace Resources
         internal static string UpdateRequiredText() { return ResourceManager.GetString("UpdateRequiredText", resourceCulture); }
         internal static string kqvPwOmB7fZ() { return ResourceManager.GetString("kqvPwOmB7fZ", resourceCulture); }
         internal static string nSvPn7bE7t7() { return ResourceManager.GetString("nSvPn7bE7t7", resourceCulture); }
-        internal static string r2lPnY53yDx() { return ResourceManager.GetString("r2lPnY53yDx", resourceCulture); }
         internal static string x4cPwAGunyd() { return ResourceManager.GetString("x4cPwAGunyd", resourceCulture); }
 
         /// <summary>The message asking to connect to the network before a download (its text is not in the resource set).</summary>
