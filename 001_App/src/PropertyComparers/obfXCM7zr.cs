@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Xml.Serialization;
 using SortSpecs;
-using SortKey = SortSpecs.SortKey;
 
 namespace PropertyComparers
 {
