@@ -168,7 +168,6 @@ namespace Resources
         internal static string DefaultSearchUrl() { return ResourceManager.GetString("DefaultSearchUrl", resourceCulture); }
         internal static string DefaultText { get { return ResourceManager.GetString("DefaultText", resourceCulture); } }
         internal static string FailedText() { return ResourceManager.GetString("FailedText", resourceCulture); }
-        internal static string FallbackText { get { return ResourceManager.GetString("FallbackText", resourceCulture); } }
         internal static string GetAddressRequiredText() { return ResourceManager.GetString("GetAddressRequiredText", resourceCulture); }
         internal static string GetAlertText() { return ResourceManager.GetString("GetAlertText", resourceCulture); }
         internal static string GetAppTitle() { return ResourceManager.GetString("GetAppTitle", resourceCulture); }
@@ -210,7 +209,6 @@ namespace Resources
         internal static string GetText02() { return ResourceManager.GetString("GetText02", resourceCulture); }
         internal static string GetText04() { return ResourceManager.GetString("GetText04", resourceCulture); }
         internal static string GetText06() { return ResourceManager.GetString("GetText06", resourceCulture); }
-        internal static string GetText15() { return ResourceManager.GetString("GetText15", resourceCulture); }
         internal static string GetText16() { return ResourceManager.GetString("GetText16", resourceCulture); }
         internal static string GetText24() { return ResourceManager.GetString("GetText24", resourceCulture); }
         internal static string GetText29() { return ResourceManager.GetString("GetText29", resourceCulture); }
