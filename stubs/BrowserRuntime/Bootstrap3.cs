@@ -2,13 +2,16 @@
 // contracts), an outside host that cannot be had here. Start does nothing; every object the program asks
 // the runtime for is a proxy that implements whatever contract it is cast to, accepts every call and
 // answers defaults, and records the calls made on it (so a URL or page the program asks it to load can
-// be read back).
+// be read back). Like the engine, an object that was handed its site window (an IWindowFrame) names
+// the loaded page's title to it when asked to load an address: the page's <title> for a local file that
+// has one, else the address.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Text.RegularExpressions;
 
 public static class Bootstrap3
 {
@@ -48,6 +51,7 @@ public static class Bootstrap3
     private sealed class StandInObject : RealProxy, IRemotingTypeInfo
     {
         private readonly string contractId;
+        private IWindowFrame site;
 
         public StandInObject(Type type, string contractId)
             : base(type)
@@ -82,6 +86,11 @@ public static class Bootstrap3
             }
             lock (Calls)
                 Calls.Add(contractId + " " + method.Name + "(" + string.Join(", ", Array.ConvertAll(call.Args, a => Convert.ToString(a))) + ")");
+            foreach (object arg in call.Args)
+                if (arg is IWindowFrame && !RemotingServices.IsTransparentProxy(arg))
+                    site = (IWindowFrame)arg;
+            if (method.Name == "LoadURI" && site != null && call.ArgCount > 0 && call.Args[0] is string)
+                site.SetTitle(TitleOf((string)call.Args[0]));
             object[] outArgs = new object[call.ArgCount];
             ParameterInfo[] parameters = method.GetParameters();
             for (int i = 0; i < parameters.Length; i++)
@@ -93,6 +102,18 @@ public static class Bootstrap3
                     outArgs[i] = call.Args[i];
             }
             return new ReturnMessage(Default(method.ReturnType), outArgs, outArgs.Length, call.LogicalCallContext, call);
+        }
+
+        private static string TitleOf(string address)
+        {
+            Uri uri;
+            if (Uri.TryCreate(address, UriKind.Absolute, out uri) && uri.IsFile && System.IO.File.Exists(uri.LocalPath))
+            {
+                Match match = Regex.Match(System.IO.File.ReadAllText(uri.LocalPath), "<title>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                if (match.Success)
+                    return match.Groups[1].Value;
+            }
+            return address;
         }
 
         private static object Default(Type type)

@@ -1,9 +1,20 @@
 namespace BEOOZc8FVL8tgvASKTV
 {
     /// <summary>
-    /// A COM parameter type of the browser engine; the engine is a stand-in, so no member is called.
+    /// A string of the browser engine (e.g. a DOM event name the browser site listens to); the engine is a stand-in.
     /// </summary>
-    public interface DisplayRect
+    public class DisplayRect
     {
+        private readonly string value;
+
+        public DisplayRect(string value)
+        {
+            this.value = value;
+        }
+
+        public override string ToString()
+        {
+            return value;
+        }
     }
 }

@@ -27,7 +27,7 @@ namespace ImagePreview.Controls
         private static bool sharedServiceStarted;
         private static object ImageLoadedEventKey;
         private static object UrlChangedEventKey;
-        private QoARhFlCqcOMtWxV6c1.IDocumentShell documentShell;
+        private IDocumentShell documentShell;
         private bool flag1;
         private string text1;
         private static object eventKey3;
@@ -201,7 +201,7 @@ namespace ImagePreview.Controls
         /// Handlers are stored in the component's EventHandlerList under a static key, so every
         /// instance shares the key but keeps its own list.
         /// </summary>
-        public event aw98PZLAW7FfrN7TciO.XGech2L0IcusrFksED9 ImageLoaded
+        public event ImageLoadedHandler ImageLoaded
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
@@ -217,15 +217,15 @@ namespace ImagePreview.Controls
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void OnImageLoaded(slo5fhLvW0KkpDJEGNY.ItemCallback e)
+        protected virtual void OnImageLoaded(ItemCallback e)
         {
-            if ((aw98PZLAW7FfrN7TciO.XGech2L0IcusrFksED9)this.Events[ImageLoadedEventKey] != null)
+            if ((ImageLoadedHandler)this.Events[ImageLoadedEventKey] != null)
             {
-                ((aw98PZLAW7FfrN7TciO.XGech2L0IcusrFksED9)this.Events[ImageLoadedEventKey]).Invoke(this, e);
+                ((ImageLoadedHandler)this.Events[ImageLoadedEventKey]).Invoke(this, e);
             }
         }
 
-        public event MuCiyuLeLGAiyo0BEjc.DataEventHandler UrlChanged
+        public event DataEventHandler UrlChanged
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
@@ -241,11 +241,11 @@ namespace ImagePreview.Controls
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void OnUrlChanged(QYQ8UWLCv6UBLEpTPdB.WgI9yaLFSaRaaK6ZLkk e)
+        protected virtual void OnUrlChanged(DataEventArgs e)
         {
-            if ((MuCiyuLeLGAiyo0BEjc.DataEventHandler)this.Events[UrlChangedEventKey] != null)
+            if ((DataEventHandler)this.Events[UrlChangedEventKey] != null)
             {
-                ((MuCiyuLeLGAiyo0BEjc.DataEventHandler)this.Events[UrlChangedEventKey]).Invoke(this, e);
+                ((DataEventHandler)this.Events[UrlChangedEventKey]).Invoke(this, e);
             }
         }
 
