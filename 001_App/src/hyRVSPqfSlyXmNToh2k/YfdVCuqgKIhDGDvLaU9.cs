@@ -1,9 +1,16 @@
+using System;
+
 namespace hyRVSPqfSlyXmNToh2k
 {
     /// <summary>
-    /// A type of a field the browser site (ImagePreviewBox) keeps but never reads; no member is used.
+    /// The security state of the page the browser shows, as the engine reports it (its state bits).
     /// </summary>
-    public interface YfdVCuqgKIhDGDvLaU9
+    [Flags]
+    public enum YfdVCuqgKIhDGDvLaU9 : uint
     {
+        None = 0,
+        Mixed = 0x1,
+        Secure = 0x2,
+        Verified = 0x100000
     }
 }

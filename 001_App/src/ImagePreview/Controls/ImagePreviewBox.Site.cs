@@ -212,19 +212,81 @@ namespace ImagePreview.Controls
         /// <summary>Stops loading the page.</summary>
         public void Stop()
         {
+            myXOHWycTk();
+        }
+
+        /// <summary>Loads the page again.</summary>
+        public void Pause()
+        {
+            a7EOP1eceU();
+        }
+
+        public void myXOHWycTk()
+        {
             if (mediaPlayer != null)
             {
                 x4oY8yGZbCIQbYBQDiG(mediaPlayer, 3u);
             }
         }
 
-        /// <summary>Loads the page again.</summary>
-        public void Pause()
+        public void a7EOP1eceU()
         {
             if (mediaPlayer != null)
             {
                 mediaPlayer.Reload(0u);
             }
+        }
+
+        /// <summary>Whether the history holds a page before the one shown.</summary>
+        [Browsable(false)]
+        public bool mVNOQIRJpM
+        {
+            get { return mediaPlayer != null && mediaPlayer.CanGoBack; }
+        }
+
+        /// <summary>Whether the history holds a page after the one shown.</summary>
+        [Browsable(false)]
+        public bool v1UOZfDe8W
+        {
+            get { return mediaPlayer != null && mediaPlayer.CanGoForward; }
+        }
+
+        /// <summary>Goes back in the history; false when there is no page before.</summary>
+        public bool N3uL4Pbmmf()
+        {
+            if (!mVNOQIRJpM)
+            {
+                return false;
+            }
+
+            mediaPlayer.GoBack();
+            return true;
+        }
+
+        /// <summary>Goes forward in the history; false when there is no page after.</summary>
+        public bool yVBLzqW37l()
+        {
+            if (!v1UOZfDe8W)
+            {
+                return false;
+            }
+
+            mediaPlayer.GoForward();
+            return true;
+        }
+
+        /// <summary>The security state of the page shown, as the engine last reported it.</summary>
+        [Browsable(false)]
+        public hyRVSPqfSlyXmNToh2k.YfdVCuqgKIhDGDvLaU9 eMjgWYTr6R
+        {
+            get { return helper5; }
+        }
+
+        /// <summary>Raised when the engine has finished loading a page.</summary>
+        public event EventHandler WMNEJmIenQ
+        {
+            add { this.Events.AddHandler(eventKey9, value); }
+            remove { this.Events.RemoveHandler(eventKey9, value); }
         }
 
         private void VyD2uZG9XLVTcNBDQd6()
@@ -479,8 +541,17 @@ namespace ImagePreview.Controls
         {
         }
 
+        /// <summary>The end of a load of the whole page (its stop and network bits) is the page completed.</summary>
         void ComDownloadSink.IDownloadSink.OnStateChange(BindingHost host, IChannel channel, uint stateFlags, uint status, ComProperties.IPropertyContainer properties)
         {
+            if ((stateFlags & 0x10u) != 0 && (stateFlags & 0x40000u) != 0)
+            {
+                EventHandler handler = (EventHandler)this.Events[eventKey9];
+                if (handler != null)
+                {
+                    handler(this, EventArgs.Empty);
+                }
+            }
         }
 
         void ComDownloadSink.IDownloadSink.OnProgressChange(BindingHost host, IChannel channel, long current, long maximum, long total, long totalMaximum, ComProperties.IPropertyContainer properties)
@@ -489,6 +560,7 @@ namespace ImagePreview.Controls
 
         void ComDownloadSink.IDownloadSink.OnSecurityChange(BindingHost host, IChannel channel, uint state, ComProperties.IPropertyContainer properties)
         {
+            helper5 = (hyRVSPqfSlyXmNToh2k.YfdVCuqgKIhDGDvLaU9)state;
         }
     }
 }

@@ -11,6 +11,14 @@ namespace App.Media.Interop
 
         void Stop(uint stopFlags);
 
+        bool CanGoBack { get; }
+
+        bool CanGoForward { get; }
+
+        void GoBack();
+
+        void GoForward();
+
         ISessionHistory GetStatus();
     }
 }
