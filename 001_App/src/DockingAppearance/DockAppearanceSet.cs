@@ -27,6 +27,24 @@ namespace DockingAppearance
 		private AppearanceElement custom3Appearance;
 
 		/// <summary>
+		/// The common element asks the palette below (baseRedirect); each visual style's element asks
+		/// through commonRedirect, so its unset values come from the common element first.
+		/// </summary>
+		public DockAppearanceSet(Eventing.RenderArgs baseRedirect, Eventing.RenderArgs commonRedirect)
+		{
+			this.commonAppearance = new AppearanceElement(baseRedirect, BackStyle.TabStandard, BorderPart.TabStandardProfile, ContentKind.TabStandardProfile, null);
+			this.highProfileAppearance = new AppearanceElement(commonRedirect, BackStyle.TabHigh, BorderPart.TabHighProfile, ContentKind.TabHighProfile, null);
+			this.standardProfileAppearance = new AppearanceElement(commonRedirect, BackStyle.TabStandard, BorderPart.TabStandardProfile, ContentKind.TabStandardProfile, null);
+			this.lowProfileAppearance = new AppearanceElement(commonRedirect, BackStyle.TabLow, BorderPart.TabLowProfile, ContentKind.TabLowProfile, null);
+			this.dockAppearance = new AppearanceElement(commonRedirect, BackStyle.TabDock, BorderPart.TabDock, ContentKind.TabDock, null);
+			this.dockAutoHideAppearance = new AppearanceElement(commonRedirect, BackStyle.TabDockHidden, BorderPart.TabDockAutoHidden, ContentKind.TabDockAutoHidden, null);
+			this.oneNoteAppearance = new AppearanceElement(commonRedirect, BackStyle.TabStandard, BorderPart.TabOneNote, ContentKind.TabOneNote, null);
+			this.custom1Appearance = new AppearanceElement(commonRedirect, BackStyle.TabCustom, BorderPart.TabCustom1, ContentKind.TabCustom1, null);
+			this.custom2Appearance = new AppearanceElement(commonRedirect, BackStyle.TabCustom, BorderPart.TabCustom1, ContentKind.TabCustom2, null);
+			this.custom3Appearance = new AppearanceElement(commonRedirect, BackStyle.TabCustom, BorderPart.TabCustom1, ContentKind.TabCustom3, null);
+		}
+
+		/// <summary>
 		/// Gets a value indicating whether all the properties in this object have the default property value set.
 		/// </summary>
 		public override bool IsDefault

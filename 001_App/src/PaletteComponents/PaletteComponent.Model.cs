@@ -23,7 +23,7 @@ namespace PaletteComponents
         private PaletteButtonSpecs buttonSpecs;
         private PaletteButtonStyles buttonStyles;
         private PaletteHeaders headers;
-        private PaletteDockAppearance dockAppearance;
+        private DockingAppearance.DockAppearanceSet dockAppearance;
         private EventHandler basePaletteChanged;
         private EventHandler baseRendererChanged;
 
@@ -36,7 +36,7 @@ namespace PaletteComponents
             buttonSpecs = new PaletteButtonSpecs();
             buttonStyles = new PaletteButtonStyles(baseRedirect, commonRedirect);
             headers = new PaletteHeaders(baseRedirect, commonRedirect);
-            dockAppearance = new PaletteDockAppearance(baseRedirect);
+            dockAppearance = new DockingAppearance.DockAppearanceSet(baseRedirect, commonRedirect);
         }
 
         public PaletteComponent(IContainer container)
@@ -81,7 +81,7 @@ namespace PaletteComponents
             get { return headers; }
         }
 
-        public PaletteDockAppearance DockAppearance
+        public DockingAppearance.DockAppearanceSet DockAppearance
         {
             get { return dockAppearance; }
         }
@@ -104,8 +104,18 @@ namespace PaletteComponents
                     return Find(buttonStyles.ButtonCommand, state, common, false);
                 case ElementKinds.BackStyle.ButtonWindow:
                     return Find(buttonStyles.ButtonForm, state, common, false);
+                case ElementKinds.BackStyle.TabHigh:
+                    return FindDock(dockAppearance.HighProfileAppearance, state, common);
+                case ElementKinds.BackStyle.TabStandard:
+                    return FindDock(dockAppearance.StandardProfileAppearance, state, common);
+                case ElementKinds.BackStyle.TabLow:
+                    return FindDock(dockAppearance.LowProfileAppearance, state, common);
                 case ElementKinds.BackStyle.TabDock:
-                    return Find(dockAppearance.CommonAppearance, state, common, false);
+                    return FindDock(dockAppearance.DockAppearance, state, common);
+                case ElementKinds.BackStyle.TabDockHidden:
+                    return FindDock(dockAppearance.DockAutoHideAppearance, state, common);
+                case ElementKinds.BackStyle.TabCustom:
+                    return FindDock(dockAppearance.Custom1Appearance, state, common);
                 case ElementKinds.BackStyle.HeaderPrimary:
                 case ElementKinds.BackStyle.HeaderDockActive:
                 case ElementKinds.BackStyle.HeaderDockInactive:
@@ -130,8 +140,20 @@ namespace PaletteComponents
                     return Find(buttonStyles.ButtonCommand, state, common, false);
                 case ControlModel.BorderPart.ButtonForm:
                     return Find(buttonStyles.ButtonForm, state, common, false);
+                case ControlModel.BorderPart.TabHighProfile:
+                    return FindDock(dockAppearance.HighProfileAppearance, state, common);
+                case ControlModel.BorderPart.TabStandardProfile:
+                    return FindDock(dockAppearance.StandardProfileAppearance, state, common);
+                case ControlModel.BorderPart.TabLowProfile:
+                    return FindDock(dockAppearance.LowProfileAppearance, state, common);
                 case ControlModel.BorderPart.TabDock:
-                    return Find(dockAppearance.CommonAppearance, state, common, false);
+                    return FindDock(dockAppearance.DockAppearance, state, common);
+                case ControlModel.BorderPart.TabDockAutoHidden:
+                    return FindDock(dockAppearance.DockAutoHideAppearance, state, common);
+                case ControlModel.BorderPart.TabOneNote:
+                    return FindDock(dockAppearance.OneNoteAppearance, state, common);
+                case ControlModel.BorderPart.TabCustom1:
+                    return FindDock(dockAppearance.Custom1Appearance, state, common);
                 case ControlModel.BorderPart.HeaderPrimary:
                 case ControlModel.BorderPart.HeaderDockActive:
                 case ControlModel.BorderPart.HeaderDockInactive:
@@ -157,8 +179,24 @@ namespace PaletteComponents
                     return Find(buttonStyles.ButtonCommand, state, common, false);
                 case ContentModel2.ContentKind.ButtonForm:
                     return Find(buttonStyles.ButtonForm, state, common, false);
+                case ContentModel2.ContentKind.TabHighProfile:
+                    return FindDock(dockAppearance.HighProfileAppearance, state, common);
+                case ContentModel2.ContentKind.TabStandardProfile:
+                    return FindDock(dockAppearance.StandardProfileAppearance, state, common);
+                case ContentModel2.ContentKind.TabLowProfile:
+                    return FindDock(dockAppearance.LowProfileAppearance, state, common);
                 case ContentModel2.ContentKind.TabDock:
-                    return Find(dockAppearance.CommonAppearance, state, common, false);
+                    return FindDock(dockAppearance.DockAppearance, state, common);
+                case ContentModel2.ContentKind.TabDockAutoHidden:
+                    return FindDock(dockAppearance.DockAutoHideAppearance, state, common);
+                case ContentModel2.ContentKind.TabOneNote:
+                    return FindDock(dockAppearance.OneNoteAppearance, state, common);
+                case ContentModel2.ContentKind.TabCustom1:
+                    return FindDock(dockAppearance.Custom1Appearance, state, common);
+                case ContentModel2.ContentKind.TabCustom2:
+                    return FindDock(dockAppearance.Custom2Appearance, state, common);
+                case ContentModel2.ContentKind.TabCustom3:
+                    return FindDock(dockAppearance.Custom3Appearance, state, common);
                 case ContentModel2.ContentKind.HeaderPrimary:
                 case ContentModel2.ContentKind.HeaderDockActive:
                 case ContentModel2.ContentKind.HeaderDockInactive:
@@ -181,6 +219,18 @@ namespace PaletteComponents
             PaletteState found = group.Find(state, common, status);
             if (found == null && !common)
                 found = group.Find(state, true, status);
+            return found;
+        }
+
+        /// <summary>
+        /// A docking tab's overrides: its visual style's own for the state, else the common
+        /// appearance's (the common redirect asks only the common appearance).
+        /// </summary>
+        private PaletteState FindDock(rp1vhWFqoP3ub2LEBaP.AppearanceElement element, RenderContext state, bool common)
+        {
+            PaletteState found = common ? null : element.Find(state, false, false);
+            if (found == null)
+                found = dockAppearance.CommonAppearance.Find(state, false, false);
             return found;
         }
 

@@ -31,7 +31,7 @@ namespace PaletteComponents
             get { return statusHeader; }
         }
 
-        internal override PaletteState Find(RenderContext state, bool common, bool status)
+        public PaletteState Find(RenderContext state, bool common, bool status)
         {
             if (common)
                 return stateCommon;

@@ -52,7 +52,7 @@ namespace PaletteComponents
             get { return stateDisabled; }
         }
 
-        internal override PaletteState Find(RenderContext state, bool common, bool status)
+        public PaletteState Find(RenderContext state, bool common, bool status)
         {
             if (common)
                 return stateCommon;

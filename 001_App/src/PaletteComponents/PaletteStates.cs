@@ -6,8 +6,8 @@ namespace PaletteComponents
     /// A group of per-state overrides for one element kind; the palette component asks it which
     /// overrides apply to a state (the specific one, or the common one shared by every state).
     /// </summary>
-    public abstract class PaletteStates
+    public interface PaletteStates
     {
-        internal abstract PaletteState Find(RenderContext state, bool common, bool status);
+        PaletteState Find(RenderContext state, bool common, bool status);
     }
 }
