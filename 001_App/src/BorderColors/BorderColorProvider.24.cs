@@ -11,7 +11,6 @@ using System.Runtime.CompilerServices;
 using Alignment;
 using Rendering4;
 using Styling4;
-using L6j0sL5ieiJno3jo2A5;
 using ContentModel2;
 using Chrome;
 

@@ -142,7 +142,7 @@ namespace BorderColors
 				}
 				throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
 			}
-			return FallbackColor();
+			return GetFallbackColor();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Color GetElementColor5(ColorElement a, RenderContext b)

@@ -20,7 +20,7 @@ namespace BorderColors
             // When HasState reports NormalOverride for the given state, every style gets
             // Color.Empty before the switch. The NormalOverride branches below only matter when
             // this check is false.
-            if (HasState(property, RenderContext.NormalOverride))
+            if (Utilities.ContextChecks.HasState(property, RenderContext.NormalOverride))
             {
                 return Color.Empty;
             }

@@ -132,6 +132,79 @@ namespace BorderColors
         private System.Drawing.Font TabFont;
         private System.Drawing.Font ToolTipFont;
         private string ThemeName;
+        // Members the pieces use that no piece declares.
+        private System.Drawing.Font abKraHaCumr;
+        private System.Drawing.Font v1crJckbseM;
+        private System.Drawing.Font CdurJ4oRycn;
+        private System.Drawing.Font zacrJAJ12S7;
+        private System.Drawing.Color GoErJITUnhi;
+        private System.Drawing.Color hEbrJwfSEEE;
+        private Padding zcarNpm4ry5;
+        private System.Drawing.Color[] wo8rJQUtGps;
+
+        static BorderColorProvider()
+        {
+            ButtonCheckedColors = BuildColors(2);
+            ButtonPressedColors = BuildColors(2);
+            TabGradientColors = BuildColors(4);
+            ButtonHotColors = BuildColors(4);
+            ScrollBarColors = BuildColors(5);
+            GroupColors = BuildColors(5);
+            ContextMenuColors = BuildColors(5);
+            CornerColors = BuildColors(7);
+            GradientColors = BuildColors(10);
+            FallbackColor = System.Drawing.SystemColors.Control;
+        }
+
+        public BorderColorProvider()
+        {
+            PaletteColors = BuildColors(207);
+            wo8rJQUtGps = BuildColors(9);
+            GoErJITUnhi = System.Drawing.SystemColors.HighlightText;
+            hEbrJwfSEEE = System.Drawing.SystemColors.GrayText;
+            DefineFonts();
+        }
+
+        /// <summary>A palette of the given length, cycling through the system colours.</summary>
+        private static System.Drawing.Color[] BuildColors(int count)
+        {
+            System.Drawing.Color[] source =
+            {
+                System.Drawing.SystemColors.Control, System.Drawing.SystemColors.ControlText,
+                System.Drawing.SystemColors.ControlDark, System.Drawing.SystemColors.ControlLight,
+                System.Drawing.SystemColors.Highlight, System.Drawing.SystemColors.HighlightText,
+                System.Drawing.SystemColors.Window, System.Drawing.SystemColors.WindowText,
+                System.Drawing.SystemColors.ActiveCaption, System.Drawing.SystemColors.GrayText,
+            };
+            System.Drawing.Color[] colors = new System.Drawing.Color[count];
+            for (int i = 0; i < count; i++)
+                colors[i] = source[i % source.Length];
+            return colors;
+        }
+
+        private static bool IsBlank(string value) { return string.IsNullOrEmpty(value) || value.Trim().Length == 0; }
+        private static bool IsTransparent(RenderContext state) { return Utilities.ContextChecks.IsOverrideState(state); }
+        private static bool UseOQUIi7g1BrjIhymIf() { return true; }
+        private static bool xcT3SsIigBSpikCp66wc() { return false; }
+        private static bool IsDefaultKindForced() { return false; }
+        private static bool IsLongTextEnabled() { return true; }
+        private static bool UseAlternateStyle() { return false; }
+        private static bool IsCompactMode() { return false; }
+        private static bool IsThemed() { return Application.RenderWithVisualStyles; }
+        private System.Drawing.Color GetFallbackColor() { return FallbackColor; }
+        private System.Drawing.Color GetDefaultBackColor() { return PaletteColors[0]; }
+        private System.Drawing.Color GetDefaultRibbonColor() { return PaletteColors[3]; }
+        private System.Drawing.Color GetHighlightColor() { return PaletteColors[4]; }
+        private System.Drawing.Color Tvaq0cIiFN8ica3eIjVG() { return PaletteColors[2]; }
+        private System.Drawing.Color HMP0NCIi1lukFQtpRfEP() { return PaletteColors[7]; }
+        private static System.Drawing.Color SimpleColor(System.Drawing.Color color) { return System.Windows.Forms.ControlPaint.Light(color); }
+        private static Padding WAeoxCIiRSdGLqLmC0lK() { return TabPadding; }
+        private static Padding EtXjjYIiHrhBuV7EK30C(BorderColorProvider palette) { return CaptionPadding; }
+        private static float GetBaseFontSize() { return System.Drawing.SystemFonts.DefaultFont.SizeInPoints; }
+        private static object FontFamilyOf(BorderColorProvider palette) { return palette.GetFontFamilyName(); }
+        private static void DisposeFont(System.Drawing.Font font) { font.Dispose(); }
+        private static void ReloadFonts(BorderColorProvider palette) { palette.DefineFonts(); }
+        private static void RaiseRenderingChanged(BorderColorProvider palette, EventArgs e) { palette.OnBasePaletteChanged(e); }
 
         /// <summary>
         /// NoInlining keeps each of these overrides as a call of its own instead of being folded

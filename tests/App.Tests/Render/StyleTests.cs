@@ -18,9 +18,9 @@ namespace App.Tests.Render
         {
             var palette = new BorderColors.BorderColorProvider();
             int repaints = 0;
-            var panel = new StyledPanel(new RenderArgs(palette), BackStyle.Panel, BorderPart.Panel, ContentKind.Menu, (s, e) => repaints++);
+            var panel = new StyledPanel(new RenderArgs(palette), BackStyle.Part0, BorderPart.Panel, ContentKind.Menu, (s, e) => repaints++);
 
-            Assert.Equal(palette.GetBackColor1(BackStyle.Panel, RenderContext.Normal), panel.Back.GetBackColor1(RenderContext.Normal));
+            Assert.Equal(palette.GetBackColor1(BackStyle.Part0, RenderContext.Normal), panel.Back.GetBackColor1(RenderContext.Normal));
             Assert.True(panel.Back.IsDefault);
 
             panel.Back.Color1 = Color.Red;

@@ -12,6 +12,12 @@ namespace Ui.Layout.Extras
     {
 	private bool _enabled;
 
+	public ExtendedBoundsEventArgs(bool active, bool enabled)
+	    : base(active)
+	{
+	    _enabled = enabled;
+	}
+
 	public bool GetEnabled()
 	{
 	    return _enabled;
