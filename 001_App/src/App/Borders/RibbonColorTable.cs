@@ -21,6 +21,70 @@ namespace App.Borders
 		private Image[] IconSet;
 		private string themeName;
 
+		// Members the pieces use that no piece declares.
+		private Color VbirBnenGKA;
+		private Color DlarBwdd5VC;
+		private Color nEDrBNav04E;
+		private Font BhfrBuMilg4;
+		private Padding ltorWUb1gnS;
+
+		static RibbonColorTable()
+		{
+			GradientColors01 = BuildColors(2);
+			GradientColors02 = BuildColors(3);
+			GradientColors03 = BuildColors(4);
+			GradientColors04 = BuildColors(5);
+		}
+
+		public RibbonColorTable()
+		{
+			BackColors = BuildColors(203);
+			Palette = BuildColors(38);
+			CheckedColors = BuildColors(5);
+			ColorPalette04 = BuildColors(5);
+			ApplicationButtonColors = BuildColors(5);
+			ColorPalette06 = BuildColors(7);
+			VbirBnenGKA = SystemColors.ControlText;
+			DlarBwdd5VC = SystemColors.ControlDark;
+			nEDrBNav04E = SystemColors.GrayText;
+			DefineFonts();
+			BhfrBuMilg4 = TitleFont02;
+		}
+
+		/// <summary>A palette of the given length, cycling through the system colours.</summary>
+		private static Color[] BuildColors(int count)
+		{
+			Color[] source =
+			{
+				SystemColors.Control, SystemColors.ControlText, SystemColors.ControlDark, SystemColors.ControlLight,
+				SystemColors.Highlight, SystemColors.HighlightText, SystemColors.Window, SystemColors.WindowText,
+				SystemColors.ActiveCaption, SystemColors.GrayText,
+			};
+			Color[] colors = new Color[count];
+			for (int i = 0; i < count; i++)
+				colors[i] = source[i % source.Length];
+			return colors;
+		}
+
+		private static bool IsBlank(string value) { return string.IsNullOrEmpty(value) || value.Trim().Length == 0; }
+		private static bool CheckLayoutState() { return true; }
+		private static bool CheckHintState() { return true; }
+		private static bool IsAlternate() { return false; }
+		private static bool IsEnabled() { return true; }
+		private static bool IsClassicStyle() { return false; }
+		private static bool IsRibbonStyle() { return true; }
+		private static bool IsFullBorderContext(Styling4.RenderContext state) { return Utilities.ContextChecks.IsOverrideState(state); }
+		private Color GetFallbackColor() { return BackColors[0]; }
+		private Color GetUndefinedColor() { return BackColors[0]; }
+		private Color GetDefaultColor() { return Palette[0]; }
+		private static Padding yJsWNZ7Yopb() { return DefaultPadding; }
+		private Font Klm87It7OV25HkVLNZo8kfBOrJQq(ContentModel2.ContentKind kind, Styling4.RenderContext context) { return GetContentLongTextFont(kind, context); }
+		private static float GetBaseFontSize(RibbonColorTable table) { return SystemFonts.DefaultFont.SizeInPoints; }
+		private static object GetFontFamily(RibbonColorTable table) { return table.GetThemeName(); }
+		private static object GetDefaultFont() { return SystemFonts.DefaultFont; }
+		private static void DisposeFont(Font font) { font.Dispose(); }
+		private static void RaiseChanged(RibbonColorTable table, object sender, EventArgs e) { table.OnBasePaletteChanged(e); }
+
 		/// <summary>
 		/// Form chrome is never customised by this theme; it always uses the default draw mode.
 		/// </summary>
