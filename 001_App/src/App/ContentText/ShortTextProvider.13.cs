@@ -22,7 +22,7 @@ namespace App.ContentText
     {
       // This check runs before the kind is examined, so when it passes the result is Color.Empty
       // even for a kind the switch below would reject.
-      if (this.NVY7aCIa10GfTk2dpimK(context))
+      if (NVY7aCIa10GfTk2dpimK(context))
         return Color.Empty;
 
       // Every listed kind gives Color.Empty, so the switch only serves to throw on a kind missing

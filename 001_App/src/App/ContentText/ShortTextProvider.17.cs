@@ -333,7 +333,7 @@ namespace App.ContentText
         /// </summary>
         public override Font GetContentLongTextNewFont(ContentKind content, RenderContext context)
         {
-            Dispose();
+            DefineFonts();
             return GetContentLongTextFont(content, context);
         }
     }

@@ -14,6 +14,119 @@ namespace App.ContentText
         /// <summary>The palette's colours, indexed by the scheme slot each getter reads.</summary>
         private System.Drawing.Color[] colorTable;
 
+        // Members the pieces use that no piece declares.
+        private static readonly Color DarkBorderColor;
+        private static readonly Color DisabledBorder;
+        private static readonly Color ErrorBorder;
+        private static readonly Color FallbackColor;
+        private static readonly Color FocusedBorder;
+        private static readonly Color HighlightColor;
+        private static readonly Color HoverColor;
+        private static readonly Color InactiveBorder;
+        private static readonly Color Kj3rCyooV5g;
+        private static readonly Color MutedColor;
+        private static readonly Color NeutralBorder;
+        private static readonly Color SelectedColor;
+        private static readonly Color SelectedColor2;
+        private static readonly Color ShadowColor;
+        private static readonly Color SuccessBorder;
+        private static readonly Color WarningBorder;
+        private static readonly Color XscrCsig4Dg;
+        private static readonly Color a4ErKEffx5I;
+        private static readonly Color checkedColor;
+        private static readonly Color iJarKgs5oee;
+        private static readonly Color kXCrC7gODYN;
+        private static readonly Color l97rCqunw9o;
+        private static readonly Color pressedColor;
+        private static readonly Color selectedColor;
+        private static readonly Color selectedPressedColor;
+        private static readonly Color CheckedColor;
+        private static readonly Color[] StateBorders;
+        private static readonly Color[] egRrCMEYN4G;
+        private static readonly Color[] stateColors;
+        private static readonly Color[] gradientColors;
+        private static readonly Color[] TopGradientColors;
+        private static readonly Color[] MiddleGradientColors;
+        private static readonly Color[] BottomGradientColors;
+        private static readonly System.Windows.Forms.Padding PaddingSlot01;
+        private static readonly System.Windows.Forms.Padding PaddingSlot02;
+        private static readonly System.Windows.Forms.Padding PaddingSlot03;
+        private static readonly System.Windows.Forms.Padding PaddingSlot05;
+        private static readonly System.Windows.Forms.Padding PaddingSlot06;
+        private static readonly System.Windows.Forms.Padding PaddingSlot07;
+        private static readonly System.Windows.Forms.Padding PaddingSlot08;
+        private static readonly System.Windows.Forms.Padding PaddingSlot12;
+        private static readonly System.Windows.Forms.Padding PaddingSlot13;
+        private static readonly System.Windows.Forms.Padding PaddingSlot14;
+        private static readonly System.Windows.Forms.Padding PaddingSlot15;
+        private static readonly System.Windows.Forms.Padding PaddingSlot16;
+        private static readonly System.Windows.Forms.Padding PaddingSlot17;
+        private static readonly System.Windows.Forms.Padding PaddingSlot18;
+        private static readonly System.Windows.Forms.Padding PaddingSlot19;
+        private static readonly System.Windows.Forms.Padding PaddingSlot20;
+        private static readonly System.Windows.Forms.Padding PaddingSlot21;
+        private static readonly System.Windows.Forms.Padding PaddingSlot22;
+        private static readonly System.Windows.Forms.Padding PaddingSlot23;
+        private static readonly System.Windows.Forms.Padding PaddingSlot24;
+        private static readonly System.Windows.Forms.Padding PaddingSlot25;
+        private static readonly System.Windows.Forms.Padding PaddingSlot26;
+        private static readonly System.Windows.Forms.Padding UwarK01ouqx;
+        private static readonly System.Windows.Forms.Padding kDhry45flDg;
+        private static readonly System.Windows.Forms.Padding pYfrKsuluEN;
+        private static readonly System.Windows.Forms.Padding vkarK7WJI2C;
+        private Font captionBoldFont, uwarCiQbUbO, headerFont, primaryFont, regularFont, baseFont, baseBoldFont, codeFont, italicFont, boldFont2, toolBaseFont, toolBoldFont, numberFont, captionFont, compactFont, boldFont;
+        private string lk3rCLOrOut;
+        private W0St0X0wa0IMNuhCCvs.CachedColorTable cachedColorTable;
+
+        static ShortTextProvider()
+        {
+            StateBorders = BuildColors(7);
+            egRrCMEYN4G = BuildColors(9);
+            stateColors = BuildColors(10);
+            gradientColors = BuildColors(4);
+            TopGradientColors = BuildColors(2);
+            MiddleGradientColors = BuildColors(2);
+            BottomGradientColors = BuildColors(2);
+        }
+
+        public ShortTextProvider()
+        {
+            colorTable = BuildColors(226);
+            DefineFonts();
+        }
+
+        /// <summary>A palette of the given length, cycling through the system colours.</summary>
+        private static Color[] BuildColors(int count)
+        {
+            Color[] source =
+            {
+                SystemColors.Control, SystemColors.ControlText, SystemColors.ControlDark, SystemColors.ControlLight,
+                SystemColors.Highlight, SystemColors.HighlightText, SystemColors.Window, SystemColors.WindowText,
+                SystemColors.ActiveCaption, SystemColors.GrayText,
+            };
+            Color[] colors = new Color[count];
+            for (int i = 0; i < count; i++)
+                colors[i] = source[i % source.Length];
+            return colors;
+        }
+
+        private static bool IsReadingDatatypeShort(RenderContext state) { return ContextChecks.IsOverrideState(state); }
+        private static bool HasContextFlag(RenderContext state, RenderContext flags) { return ContextChecks.HasFlags(state, flags); }
+        private static bool IsDisabledContext(RenderContext state) { return ContextChecks.IsDisabled(state); }
+        private bool UsesSimpleBorders() { return false; }
+        private Color GetCheckedColor() { return colorTable[4]; }
+        private Color GetDefaultColor() { return colorTable[0]; }
+        private Color GetDefaultTextColor() { return colorTable[1]; }
+        private Color cxRC9MIauZsmjamWPG6u() { return colorTable[2]; }
+        private static System.Windows.Forms.Padding HZe5uGIahNIQKUHj30JK(ShortTextProvider provider) { return PaddingSlot01; }
+        private static bool fOOO5yIaX7OrZOR6xnoI(string name) { return string.IsNullOrEmpty(name) || name.Trim().Length == 0; }
+        private static void FnoW53YTmV0(ShortTextProvider provider, EventArgs e) { provider.OnBasePaletteChanged(e); }
+        private static float aGY4goIaKxb5GVas6SSL(ShortTextProvider provider) { return SystemFonts.DefaultFont.SizeInPoints; }
+        private static object tSZSyVIazchcP5Lgjnv9(ShortTextProvider provider) { return provider.GetFontFamilyName(); }
+        private static float tmuufLI95IAbdlEFx1FR(Font font) { return font.SizeInPoints; }
+        private static void h0PxvqIaHFwQLFBP00tt(ShortTextProvider provider) { provider.DefineFonts(); }
+
+
         /// <summary>
         /// NoInlining keeps this method a separate call frame, so it is not merged into its
         /// callers.
