@@ -621,15 +621,15 @@ namespace Catalog
 		{
 			return string.Format(format, value);
 		}
-		private object GetPausedText() { return LocalizedStrings.GetText(nameof(GetPausedText)); }
-		private object GetCompletedText() { return LocalizedStrings.GetText(nameof(GetCompletedText)); }
-		private object GetDownloadingText() { return LocalizedStrings.GetText(nameof(GetDownloadingText)); }
-		private object GetScheduledText() { return LocalizedStrings.GetText(nameof(GetScheduledText)); }
-		private object GetExtractingText() { return LocalizedStrings.GetText(nameof(GetExtractingText)); }
-		private object GetFailedText() { return LocalizedStrings.GetText(nameof(GetFailedText)); }
-		private object GetStoppedText() { return LocalizedStrings.GetText(nameof(GetStoppedText)); }
-		private object GetEmptyManifestText() { return LocalizedStrings.GetText(nameof(GetEmptyManifestText)) ?? "{0}"; }
-		private object GetArchiveOnlyText() { return LocalizedStrings.GetText(nameof(GetArchiveOnlyText)) ?? "{0}"; }
+		private object GetPausedText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetPausedText), LocalizedStrings.Culture); }
+		private object GetCompletedText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetCompletedText), LocalizedStrings.Culture); }
+		private object GetDownloadingText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetDownloadingText), LocalizedStrings.Culture); }
+		private object GetScheduledText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetScheduledText), LocalizedStrings.Culture); }
+		private object GetExtractingText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetExtractingText), LocalizedStrings.Culture); }
+		private object GetFailedText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetFailedText), LocalizedStrings.Culture); }
+		private object GetStoppedText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetStoppedText), LocalizedStrings.Culture); }
+		private object GetEmptyManifestText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetEmptyManifestText), LocalizedStrings.Culture) ?? "{0}"; }
+		private object GetArchiveOnlyText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetArchiveOnlyText), LocalizedStrings.Culture) ?? "{0}"; }
 		// Obfuscator proxies the repair code calls.
 		private static object ihqPY1iIWDJ02Z7npqI(DownloadItem item) { return item.Name; }
 		private static object ajOUYuiYuOoJi6EdPUe(DownloadItem item) { return item.GetFileName(); }

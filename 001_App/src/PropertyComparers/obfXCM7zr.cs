@@ -1,4 +1,3 @@
-using SortKey = SortSpecs.SortKey;
 using System;
 using System.Collections;
 using System.Collections.Generic;
