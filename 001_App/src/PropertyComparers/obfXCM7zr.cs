@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Xml.Serialization;
 using SortSpecs;
+using SortKey = SortSpecs.SortKey;
 
 namespace PropertyComparers
 {

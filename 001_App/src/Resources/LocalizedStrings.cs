@@ -279,5 +279,12 @@ namespace Resources
         {
             return ((ResourceManager)manager).GetString(name, culture);
         }
+        internal static string DuplicateNzb() { return ResourceManager.GetString("DuplicateNzb", resourceCulture); }
+        internal static string EepPn249MWC() { return ResourceManager.GetString("EepPn249MWC", resourceCulture); }
+        internal static string FailureText() { return ResourceManager.GetString("FailureText", resourceCulture); }
+        internal static string GetText25() { return ResourceManager.GetString("GetText25", resourceCulture); }
+        internal static string r2lPnY53yDx() { return ResourceManager.GetString("r2lPnY53yDx", resourceCulture); }
+        internal static string FallbackText { get { return ResourceManager.GetString("FallbackText", resourceCulture); } }
+        internal static string GetText15() { return ResourceManager.GetString("GetText15", resourceCulture); }
     }
 }
