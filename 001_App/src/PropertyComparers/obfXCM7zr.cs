@@ -1,3 +1,4 @@
+using SortKey = SortSpecs.SortKey;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -5,7 +6,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Xml.Serialization;
 using SortSpecs;
-using SortKey = SortSpecs.SortKey;
 
 namespace PropertyComparers
 {
