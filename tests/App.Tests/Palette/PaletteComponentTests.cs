@@ -64,8 +64,9 @@ namespace App.Tests.Palette
             palette.DockAppearance.CommonAppearance.Pressed.Back.Color1 = Color.White;
             Assert.Equal(Color.White, palette.GetBackColor1(BackStyle.TabDock, RenderContext.Pressed));
 
-            Assert.Equal(basePalette.GetBackColor1(BackStyle.ButtonCluster, RenderContext.Normal), palette.GetBackColor1(BackStyle.ButtonCluster, RenderContext.Normal));
-            Assert.Equal(basePalette.GetBackColor1(BackStyle.Panel, RenderContext.Pressed), palette.GetBackColor1(BackStyle.Panel, RenderContext.Pressed));
+            Color fromBase = basePalette.GetBackColor1(BackStyle.Part0, RenderContext.Normal);
+            Assert.False(fromBase.IsEmpty);
+            Assert.Equal(fromBase, palette.GetBackColor1(BackStyle.Part0, RenderContext.Normal));
         }
     }
 }
