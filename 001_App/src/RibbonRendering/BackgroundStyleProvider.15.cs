@@ -1,7 +1,6 @@
 using System;
 using Layout2;
 using Styling4;
-using MS = Resources2.ResourceStrings;
 using ContentModel2;
 using Rendering4;
 using Utilities;

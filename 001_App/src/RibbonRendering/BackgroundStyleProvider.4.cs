@@ -225,7 +225,7 @@ namespace RibbonRendering
                         // non-normal context menu borders.
                         return GetFocusBorderColor();
                     }
-                    return GetCachedColorTable().GetBorderColor();
+                    return GetCachedColorTable().StartColor();
 
                 case BorderPart.ListItem:
                 case BorderPart.TreeNode:

@@ -12,6 +12,85 @@ namespace RibbonRendering
 {
     public partial class BackgroundStyleProvider : Rendering4.ColorTableBase
     {
+        #region Members the pieces use that no piece declares
+
+        private Font fZSImebVec6;
+        private Color nt0ImosYAXE;
+        private Color s77ImptyHfA;
+        private static readonly Padding MLLIdba1oEK;
+        private static readonly Padding cCkIdifxcYv;
+
+        public BackgroundStyleProvider()
+        {
+            DefineFonts();
+            InitializeColors();
+            s77ImptyHfA = SystemColors.GrayText;
+        }
+
+        private void EnsureFonts() { if (fZSImebVec6 == null) DefineFonts(); }
+        private Font GetLongTextNewFontCore(ContentModel2.ContentKind kind, Styling4.RenderContext context) { return GetContentLongTextFont(kind, context); }
+        private static float GetBaseFontSize() { return SystemFonts.DefaultFont.SizeInPoints; }
+        private static Font GetDefaultFont() { return new Font(SystemFonts.DefaultFont, FontStyle.Regular); }
+        private static bool IsNearAligned(Styling4.RenderContext context) { return Utilities.ContextChecks.IsOverrideState(context); }
+        private static bool IsPrimaryStyleActive() { return true; }
+        private static bool IsSecondaryStyleActive() { return false; }
+        private static Padding yJsWNZ7Yopb() { return Padding.Empty; }
+
+        // The ToolStrip colour table the palette hands out, under the names its pieces ask for it.
+        private static ProfessionalColorTable ResolveColorTable(BackgroundStyleProvider provider) { return provider.ColorTable; }
+        private static ProfessionalColorTable GetProfessionalTable(BackgroundStyleProvider provider) { return provider.ColorTable; }
+        private static ProfessionalColorTable GetBaseColorTable(BackgroundStyleProvider provider) { return provider.ColorTable; }
+        private static ProfessionalColorTable GetPalette(BackgroundStyleProvider provider) { return provider.ColorTable; }
+        private static Color GetBackstageBackColor(BackgroundStyleProvider provider) { return provider.ColorTable.ToolStripDropDownBackground; }
+
+        // Colours read from a ToolStrip colour table.
+        private static Color GetBaseColor(ProfessionalColorTable table) { return table.MenuStripGradientBegin; }
+        private static Color GetBlendColor(ProfessionalColorTable table) { return table.MenuStripGradientEnd; }
+        private static Color GetAccentColor(ProfessionalColorTable table) { return table.ButtonSelectedHighlight; }
+        private static Color GetShadeColor(ProfessionalColorTable table) { return table.ButtonSelectedBorder; }
+        private static Color GetBorderColor(ProfessionalColorTable table) { return table.ToolStripBorder; }
+        private static Color GetFrameColor(ProfessionalColorTable table) { return table.ToolStripBorder; }
+        private static Color GetGradientColor(ProfessionalColorTable table) { return table.ToolStripGradientMiddle; }
+        private static Color GetSelectedColor(ProfessionalColorTable table) { return table.ButtonSelectedGradientMiddle; }
+        private static Color GetPressedColor(ProfessionalColorTable table) { return table.ButtonPressedGradientMiddle; }
+        private static Color GetSeparatorColor(ProfessionalColorTable table) { return table.SeparatorDark; }
+        private static Color GetMarginColor(ProfessionalColorTable table) { return table.ImageMarginGradientEnd; }
+        private static Color GetMarginMiddleColor(ProfessionalColorTable table) { return table.ImageMarginGradientMiddle; }
+        private static Color GetMarginEndColor(ProfessionalColorTable table) { return table.ImageMarginRevealedGradientEnd; }
+        private static Color GetDefaultBorderColor(ProfessionalColorTable table) { return table.MenuBorder; }
+        private static Color GetDisabledSource(ProfessionalColorTable table) { return table.MenuItemSelected; }
+        private static Color GetTableColor(ProfessionalColorTable table) { return table.SeparatorLight; }
+        private static Color GetPaletteColor(ProfessionalColorTable table) { return table.ToolStripGradientBegin; }
+
+        // Colours taken from the system.
+        private static Color GetAccentColor() { return SystemColors.Highlight; }
+        private static Color GetShadeColor() { return SystemColors.ControlDark; }
+        private static Color GetOverlayColor() { return SystemColors.Window; }
+        private static Color GetPlaceholderColor() { return SystemColors.Control; }
+        private static Color GetHighlightColor() { return SystemColors.Highlight; }
+        private static Color GetContrastColor() { return SystemColors.ControlDarkDark; }
+        private static Color GetCheckPressedColor() { return SystemColors.ControlDark; }
+        private static Color GetBackColor() { return SystemColors.Control; }
+        private static Color GetTextColor() { return SystemColors.ControlText; }
+        private static Color GetDefaultColor() { return SystemColors.Control; }
+        private static Color GetFallbackColor() { return SystemColors.Control; }
+        private static Color GetFocusBorderColor() { return SystemColors.Highlight; }
+        private static Color GetActiveLinkColor() { return SystemColors.HotTrack; }
+        private static Color GetHyperlinkTextColor() { return SystemColors.HotTrack; }
+        private static Color GetAlternateTextColor() { return SystemColors.GrayText; }
+        private static Color GetDefaultShortTextColor() { return SystemColors.ControlText; }
+        private static Color GetDisabledShortTextColor() { return SystemColors.GrayText; }
+        private static Color GetPressedShortTextColor() { return SystemColors.ControlText; }
+        private static Color GetContrastTextColor(Color back) { return back.GetBrightness() < 0.5f ? Color.White : Color.Black; }
+
+        // Colour arithmetic.
+        private static Color MixColors(Color a, float wa, Color b, float wb) { return BlendColors(a, wa, b, wb); }
+        private static Color LightenColor(Color color) { return ControlPaint.Light(color); }
+        private static Color TintColor(Color color) { return BlendColors(color, 0.5f, Color.White, 0.5f); }
+        private static Color WithAlpha(int alpha, Color color) { return Color.FromArgb(alpha, color); }
+
+        #endregion
+
         #region Static
 
         /// <summary>
