@@ -223,40 +223,6 @@ namespace ChangedEvents
     }
 }
 
-namespace PageSelection
-{
-    public class PageSelectionEventArgs : EventArgs
-    {
-        private bool selected;
-        private PageCollection pages;
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public PageSelectionEventArgs(bool selected, Page2[] pages)
-        {
-            this.selected = selected;
-            // A fresh collection is always created, so Pages is never null even when no array is
-            // passed.
-            this.pages = new PageCollection();
-            // A null array yields an empty selection; otherwise the pages are copied, so later
-            // changes to the caller's array do not show up here.
-            if (pages != null)
-                this.pages.AddRange(pages);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool GetSelected()
-        {
-            return this.selected;
-        }
-
-        public PageCollection Pages
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return pages; }
-        }
-    }
-}
-
 namespace ForwardEvents
 {
     /// <summary>
@@ -276,46 +242,6 @@ namespace ForwardEvents
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return forward; }
-        }
-    }
-}
-
-namespace ClickEvents
-{
-    /// <summary>
-    /// Location and screen location are kept separately, so handlers need not convert between
-    /// control and screen coordinates.
-    /// </summary>
-    public class PageClickEventArgs : CancelEventArgs
-    {
-        private Point location;
-        private Point screenLocation;
-        private Control control;
-        private PageCollection pages;
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Point GetLocation()
-        {
-            // Point is a struct, so the returned value is a copy of the stored location.
-            return this.location;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Point GetScreenLocation()
-        {
-            return this.screenLocation;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Control GetControl()
-        {
-            return this.control;
-        }
-
-        public PageCollection Pages
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return pages; }
         }
     }
 }

@@ -31,12 +31,12 @@ namespace iteCJVff48xQEtARXBEW
         /// <summary>
         /// Raised before the selected page of a cell is closed; setting Cancel keeps it.
         /// </summary>
-        public event EventHandler<CancelEventArgs> PageClosing;
+        public event EventHandler<ClickEvents.PageClickEventArgs> PageCloseRequest;
 
         /// <summary>
-        /// Raised when a page's tab is double-clicked.
+        /// Raised when a page's tab is double-clicked, with that page as the selection.
         /// </summary>
-        public event EventHandler<PageTabEventArgs> PageDoubleClicked;
+        public event EventHandler<PageSelection.PageSelectionEventArgs> PagesSelected;
 
         public ControlOptions()
         {
@@ -189,14 +189,15 @@ namespace iteCJVff48xQEtARXBEW
 
         internal bool OnPageCloseRequest(BrowserPage cell, Page2 page)
         {
-            CancelEventArgs e = new CancelEventArgs();
-            PageClosing?.Invoke(page, e);
+            Point screen = Control.MousePosition;
+            ClickEvents.PageClickEventArgs e = new ClickEvents.PageClickEventArgs(cell.PointToClient(screen), screen, cell, new Page2[] { page });
+            PageCloseRequest?.Invoke(this, e);
             return !e.Cancel;
         }
 
         internal void OnPagesSelected(Page2 page)
         {
-            PageDoubleClicked?.Invoke(this, new PageTabEventArgs(page));
+            PagesSelected?.Invoke(this, new PageSelection.PageSelectionEventArgs(true, new Page2[] { page }));
         }
 
         private void OnCellSelectedPageChanged(object sender, EventArgs e)

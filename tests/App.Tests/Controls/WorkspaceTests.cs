@@ -67,7 +67,8 @@ namespace App.Tests.Controls
             }
         }
 
-        // A close the workspace's handler cancels keeps the page; a cell whose close action hides pages
+        // A close the workspace's handler cancels for the page it names keeps that page; a cell whose close
+        // action hides pages
         // hides the page instead of removing it, and a cell with no page showing takes no space.
         [Fact]
         public void CloseIsCancelledOrHidesThePage()
@@ -89,7 +90,7 @@ namespace App.Tests.Controls
                 Assert.Equal(200, left.Width);
 
                 bool cancel = true;
-                workspace.PageClosing += (s, e) => e.Cancel = cancel;
+                workspace.PageCloseRequest += (s, e) => e.Cancel = cancel && e.Pages[0] == a;
                 left.CloseSelectedPage();
                 Assert.Same(left, workspace.FindPage(a));
 
