@@ -68,8 +68,7 @@ namespace App.Tests.Controls
         }
 
         // A close the workspace's handler cancels for the page it names keeps that page; a cell whose close
-        // action hides pages
-        // hides the page instead of removing it, and a cell with no page showing takes no space.
+        // action hides pages hides the page instead of removing it, and a cell with no page showing takes no space.
         [Fact]
         public void CloseIsCancelledOrHidesThePage()
         {
