@@ -328,6 +328,46 @@ namespace Catalog
 		{
 			return source;
 		}
+		/// <summary>Articles (segments) of the job.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long GetSize()
+		{
+			return Spans.Count;
+		}
+		/// <summary>Bytes of all the job's articles as the NZB gives them.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long GetByteCount()
+		{
+			return Interlocked.Read(ref TotalBytes);
+		}
+		/// <summary>Bytes fetched from the server so far.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long GetDoneBytes()
+		{
+			return Interlocked.Read(ref Counters.bytesReceived);
+		}
+		/// <summary>Bytes of the articles the server did not have.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long GetMissingBytes()
+		{
+			long missing = 0L;
+			lock (Spans)
+			{
+				foreach (Spans.Dependency segment in Spans)
+				{
+					if (segment.State == EntryState.Missing)
+						missing += segment.Size;
+				}
+			}
+			return missing;
+		}
+		internal void SetMessage(string text, BalloonIcon.IconKind kind) { ShowMessage(text, kind); }
+		/// <summary>Ends the job at once (the list calls it when a row is deleted).</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Abort()
+		{
+			Cancel();
+		}
 		/// <summary>Bytes of every file of the job, recovery volumes included.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public long GetTotalSize()

@@ -73,6 +73,11 @@ namespace Cells2
             set { allowEdit = value; }
         }
 
+        /// <summary>The icon drawn in the cell and the text shown when the pointer rests on it.</summary>
+        public System.Drawing.Image Image { get; set; }
+
+        public string ToolTipText { get; set; }
+
         public ListItem Row
         {
             get { return row; }

@@ -64,6 +64,11 @@ namespace DAb3Dn2hcm5MCTRVQd5
             set { tag = value; }
         }
 
+        /// <summary>The row's own colour (one per job) and the colour that marks its state.</summary>
+        public Color HighlightColor { get; set; } = Color.Empty;
+
+        public Color StateColor { get; set; } = Color.Empty;
+
         public Color RowColor
         {
             get { return rowColor; }

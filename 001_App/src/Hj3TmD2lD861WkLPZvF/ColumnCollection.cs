@@ -27,6 +27,9 @@ namespace Hj3TmD2lD861WkLPZvF
 
         public event EventHandler SelectionChanged;
 
+        /// <summary>The column the grid is sorted by.</summary>
+        public int axlsjhcRgca { get; set; }
+
         public ColumnCollection(TableModel owner)
         {
             this.owner = owner;

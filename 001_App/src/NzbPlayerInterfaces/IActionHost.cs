@@ -1,3 +1,5 @@
+using daGn3UDbSyrG91oKAJ9;
+
 namespace NzbPlayerInterfaces {
 	/// <summary>
 	/// With no access modifier this is internal, so only this assembly can implement or call it.
@@ -19,5 +21,12 @@ namespace NzbPlayerInterfaces {
 		GuiMode GetGuiMode();
 	
 		void SetPassword(Catalog.JobDispatcher p0);
+
+		// The list's pieces also call the host by these names.
+		GuiMode GuiMode { get; }
+
+		void ReStartNZB(Catalog.JobDispatcher p0);
+
+		void AtCloseTask(Catalog.JobDispatcher p0);
 	}
 }

@@ -15,5 +15,27 @@ namespace hvMcRINGoafuDvl5wDV
         {
             Interlocked.Add(ref Value, count);
         }
+
+        /// <summary>Bytes read and written since the list last folded them into the totals.</summary>
+        public long _bytesDownloaded;
+        public long _bytesWritten;
+
+        private ChunkBuffer currentSpeed, averageSpeed, bytesDownloaded, bytesWritten;
+
+        /// <summary>The job's rates (bytes per second) and running byte totals, each one counter.</summary>
+        public ChunkBuffer CurrentSpeed { get { return currentSpeed ?? (currentSpeed = new ChunkBuffer()); } }
+        public ChunkBuffer AverageSpeed { get { return averageSpeed ?? (averageSpeed = new ChunkBuffer()); } }
+        public ChunkBuffer BytesDownloaded { get { return bytesDownloaded ?? (bytesDownloaded = new ChunkBuffer()); } }
+        public ChunkBuffer BytesWritten { get { return bytesWritten ?? (bytesWritten = new ChunkBuffer()); } }
+
+        public float GetValue()
+        {
+            return Interlocked.Read(ref Value);
+        }
+
+        public void AddBytes(long count)
+        {
+            Interlocked.Add(ref Value, count);
+        }
     }
 }

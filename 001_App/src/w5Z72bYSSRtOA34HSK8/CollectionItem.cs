@@ -37,6 +37,13 @@ namespace w5Z72bYSSRtOA34HSK8
             this.width = width;
         }
 
+        /// <summary>How the column's cells align their text, the header's tooltip, and a flag of the column.</summary>
+        public XPTable.Models.ColumnAlignment Alignment { get; set; }
+
+        public string ToolTipText { get; set; }
+
+        public bool ULOWPCwMi14 { get; set; }
+
         public string Text
         {
             get { return text; }

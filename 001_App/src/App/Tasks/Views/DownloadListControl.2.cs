@@ -1,11 +1,9 @@
-using AhcMi1mkhdAPjvbjfFx;
 using App.Download.Contracts;
 using App.Grid.Controls;
-using AwcJVYdLwnSRq9OZZjd;
 using Catalog;
 using daGn3UDbSyrG91oKAJ9;
 using DAb3Dn2hcm5MCTRVQd5;
-using FoeSxPD7ALWrBFlKpV8;
+using NzbPlayerInterfaces;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections;
@@ -123,7 +121,7 @@ namespace App.Tasks.Views
 					{
 						// The failure text includes the folder path so the user can see which
 						// location could not be opened.
-						global::System.Windows.Forms.MessageBox.Show(Conversions.ToString(Resources2.ResourceStrings.GetString2(41116L)) + ex.Message + job.FolderPath, ex.Message, global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Hand);
+						global::System.Windows.Forms.MessageBox.Show(Conversions.ToString(Resources2.ResourceStrings.GetString2(41116)) + ex.Message + job.FolderPath, ex.Message, global::System.Windows.Forms.MessageBoxButtons.OK, global::System.Windows.Forms.MessageBoxIcon.Hand);
 					}
 				}
 			}
@@ -248,7 +246,7 @@ namespace App.Tasks.Views
 				int num = 0;
 				// An empty selection skips the prompt; otherwise only an explicit No cancels, and
 				// No is the default button.
-				if (array.Length < 1 || global::System.Windows.Forms.MessageBox.Show(Conversions.ToString(Resources2.ResourceStrings.GetString2(41189L)) + "\r\n" + Conversions.ToString(Resources2.ResourceStrings.GetString2(41245L)), global::Resources.LocalizedStrings.ResourceText19(), global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button2) != global::System.Windows.Forms.DialogResult.No)
+				if (array.Length < 1 || global::System.Windows.Forms.MessageBox.Show(Conversions.ToString(Resources2.ResourceStrings.GetString2(41189)) + "\r\n" + Conversions.ToString(Resources2.ResourceStrings.GetString2(41245)), global::Resources.LocalizedStrings.ResourceText19(), global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button2) != global::System.Windows.Forms.DialogResult.No)
 				{
 					while (num < array.Length)
 					{
@@ -338,7 +336,7 @@ namespace App.Tasks.Views
 				// An empty selection skips the prompt and goes straight to processing.
 				if (entries.Length >= 1)
 				{
-					if (global::System.Windows.Forms.MessageBox.Show(Conversions.ToString(Resources2.ResourceStrings.GetString2(86695L)) + "\r\n" + Conversions.ToString(Resources2.ResourceStrings.GetString2(86761L)), Conversions.ToString(Resources2.ResourceStrings.GetString2(86886L)), global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button2) == global::System.Windows.Forms.DialogResult.No)
+					if (global::System.Windows.Forms.MessageBox.Show(Conversions.ToString(Resources2.ResourceStrings.GetString2(86695)) + "\r\n" + Conversions.ToString(Resources2.ResourceStrings.GetString2(86761)), Conversions.ToString(Resources2.ResourceStrings.GetString2(86886)), global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question, global::System.Windows.Forms.MessageBoxDefaultButton.Button2) == global::System.Windows.Forms.DialogResult.No)
 					{
 						return;
 					}

@@ -4,6 +4,10 @@ using System.Windows.Forms;
 using App.Download.Contracts;
 using App.Grid.Controls;
 using Catalog;
+using I14YPwfJnx9qUmAIVI2;
+using m3WLI2DVdb8bRBtVof0;
+using DAb3Dn2hcm5MCTRVQd5;
+using NzbPlayerInterfaces;
 
 namespace App.Tasks.Views
 {
@@ -252,7 +256,7 @@ namespace App.Tasks.Views
         private void HandleTimerTick(object sender, EventArgs e)
         {
             // Redraws are batched on the grid surface while the row scan runs under syncLock.
-            BeginRedraw(itemGrid.Surface);
+            BeginRedraw(itemGrid);
 
             lock (syncLock)
             {
@@ -272,7 +276,7 @@ namespace App.Tasks.Views
                           entry.Download.HasFlag(StateFlags.DownloadFlags.Repairing)))
                         continue;
 
-                    RedrawRange(itemGrid.Surface, entry.GetRow().Index, 0, GetColumnCount(entry.GetRow()), refreshColumns);
+                    RedrawRange(itemGrid, entry.GetRow().Index, 0, GetColumnCount(entry.GetRow()), refreshColumns);
                 }
             }
         }

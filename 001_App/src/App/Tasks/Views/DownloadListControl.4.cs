@@ -6,6 +6,10 @@ using System.Windows.Forms;
 using App.Download.Contracts;
 using App.Grid.Controls;
 using Catalog;
+using App.Grid.Rows;
+using DAb3Dn2hcm5MCTRVQd5;
+using daGn3UDbSyrG91oKAJ9;
+using NzbPlayerInterfaces;
 using Resources;
  
 namespace App.Tasks.Views
@@ -22,21 +26,21 @@ namespace App.Tasks.Views
 			{
 				// The index only advances when an item is kept, because Remove shifts the next
 				// item into slot i.
-				for(int i=0; i<playList.ITem.Count; )
+				for(int i=0; i<playList.Items.Count; )
 				{
-					if(playList.ITem[i] == null)
+					if(playList.Items[i] == null)
 					{
 						i ++;
 						continue;
 					}
 
-					if(playList.ITem.GetItem(i).Tag == null)
+					if(playList.Items.GetItem(i).Tag == null)
 					{
 						i ++;
 						continue;
 					}
 
-					JobDispatcher tp = ((FileEntry)((ListItem)this.playList.ITem[i]).Tag).taskProperty;
+					JobDispatcher tp = ((FileEntry)((ListItem)this.playList.Items[i]).Tag).taskProperty;
 			
 					if(tp == null)
 					{
@@ -52,7 +56,7 @@ namespace App.Tasks.Views
 						continue;
 					}
 
-					((IItemCollection)this.playList.ITem).Remove((ListItem)this.playList.ITem[i]);
+					((IItemCollection)this.playList.Items).Remove((ListItem)this.playList.Items[i]);
 					// Disposed after removal so the list never holds an item whose task is already
 					// disposed.
 					tp.Dispose();
@@ -71,7 +75,7 @@ namespace App.Tasks.Views
 
 			lock(syncLock)
 			{
-				foreach(ListItem srcitem in playList.ITem)
+				foreach(ListItem srcitem in playList.Items)
 				{
 					FileEntry tag = (FileEntry)srcitem.Tag;
 
@@ -103,7 +107,7 @@ namespace App.Tasks.Views
 
 				// GetItem is read before SetItem(null) below clears the link, since Remove needs
 				// the list item.
-				playList.ITem.Remove( tag.GetItem() );
+				playList.Items.Remove( tag.GetItem() );
 
 				if( this.TopLevelControl != null ) {
 					((IActionHost)this.TopLevelControl).AtCloseTask(tag.taskProperty);
@@ -253,7 +257,7 @@ namespace App.Tasks.Views
 
 		private void OnResizeOverlay(object sender, System.EventArgs e)
 		{
-			((ColumnCollection.IOverlay)playList.Overlay).SetBounds(0, 0, overlayWidth, overlayHeight);
+			SetOverlayBounds(0, 0, overlayWidth, overlayHeight);
 		}
 
 		private void OnKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -324,7 +328,7 @@ namespace App.Tasks.Views
 
 		private void OnMouseMove(object sender, MouseEventArgs e)
 		{
-			if (!this.Focused)
+			if (!((Control)this).Focused)
 			{
 				Focus();
 			}

@@ -1,11 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using App.Actions;
-using App.Collections;
 using App.Download.Contracts;
 using App.Grid.Controls;
-using App.Items;
+using App.Grid.Rows;
+using DAb3Dn2hcm5MCTRVQd5;
+using NzbPlayerInterfaces;
 
 namespace App.Tasks.Views
 {
@@ -40,7 +40,7 @@ namespace App.Tasks.Views
 			}
 			else
 			{
-				pageBackup = cell.GetListItem();
+				pageBackup = cell.Row;
 			}
 		}
 

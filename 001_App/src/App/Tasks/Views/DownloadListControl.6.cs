@@ -4,16 +4,13 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.Download.Contracts;
 using App.Grid.Controls;
-using cXPo6ZYMtCj5xIwAoNd;
 using d0DeqWQqiaeRAOq88p2;
-using dpnLmnQ6YcWGbSHjwVV;
 using hYOfp1a0xeJogEx8P5G;
 using lNoiSeajtm5U3RGZNxW;
 using MsYsnmaK9Rxm0mmVLoL;
 using Resources;
 using srn090MMrf9NVm5FlLO;
 using w5Z72bYSSRtOA34HSK8;
-using wGWnrXOd9Lru3xHDahE;
 using XPTable.Models;
 
 namespace App.Tasks.Views

@@ -4,6 +4,16 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
+using App.Grid.Rows;
+using DAb3Dn2hcm5MCTRVQd5;
+using d0DeqWQqiaeRAOq88p2;
+using hYOfp1a0xeJogEx8P5G;
+using lNoiSeajtm5U3RGZNxW;
+using MsYsnmaK9Rxm0mmVLoL;
+using srn090MMrf9NVm5FlLO;
+using NzbPlayerInterfaces;
+using DownloadItem = Catalog.JobDispatcher;
+using ItemTag = App.Tasks.Views.FileEntry;
 
 namespace App.Tasks.Views
 {
@@ -29,7 +39,7 @@ namespace App.Tasks.Views
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetInnerValue(object cell)
 		{
-			return ((GridCell)cell).orZs2BuIbIe();
+			return ((Cells2.GridCell)cell).Row;
 		}
 
 		/// <summary>

@@ -6,6 +6,10 @@ using App.Grid.Controls;
 using App.Monitoring;
 using Catalog;
 using Resources;
+using DAb3Dn2hcm5MCTRVQd5;
+using NzbPlayerInterfaces;
+using DownloadItem = Catalog.JobDispatcher;
+using ItemTag = App.Tasks.Views.FileEntry;
 
 namespace App.Tasks.Views
 {
@@ -104,9 +108,9 @@ namespace App.Tasks.Views
                 // A row enters the Damaged state only once, so the warning colour, tooltips and
                 // the pause with DownloadNext run a single time per item, even if both the target
                 // and checked counts change.
-                if (tag.CheckedBytes < tag.TargetBytes && tag.State != ItemTag.DisplayState.Damaged)
+                if (tag.CheckedBytes < tag.TargetBytes && tag.ShownState != ItemTag.DisplayState.Damaged)
                 {
-                    tag.State = ItemTag.DisplayState.Damaged;
+                    tag.ShownState = ItemTag.DisplayState.Damaged;
                     listItem.Cells.GetCell(11).Text = GetHealthText();
                     string damagedText = LocalizedStrings.GetDamagedText();
                     listItem.Cells.GetCell(11).ToolTipText = damagedText;
@@ -115,7 +119,7 @@ namespace App.Tasks.Views
                     if (downloadSettings.DL_PauseOnCorruption && !a.HasFlag(StateFlags.DownloadFlags.IgnoreCorruption))
                     {
                         ReportFailure(tag.Item);
-                        a.SetMessage(string.Format(LocalizedStrings.GetPausedOnCorruptionFormat(), a.Name), BalloonIcon.IconType.Error);
+                        a.SetMessage(string.Format(LocalizedStrings.GetPausedOnCorruptionFormat(), a.Name), BalloonIcon.IconKind.Error);
                         DownloadNext();
                     }
                 }
@@ -126,9 +130,9 @@ namespace App.Tasks.Views
             if (tag.CheckedBytes != GetCheckedBytes(a))
             {
                 tag.CheckedBytes = GetCheckedBytes(a);
-                if (tag.CheckedBytes < tag.TargetBytes && tag.State != ItemTag.DisplayState.Damaged)
+                if (tag.CheckedBytes < tag.TargetBytes && tag.ShownState != ItemTag.DisplayState.Damaged)
                 {
-                    tag.State = ItemTag.DisplayState.Damaged;
+                    tag.ShownState = ItemTag.DisplayState.Damaged;
                     listItem.Cells.GetCell(11).Text = GetHealthText();
                     string damagedTooltip = (string)GetDamagedTooltip();
                     listItem.Cells.GetCell(11).ToolTipText = damagedTooltip;
@@ -137,17 +141,17 @@ namespace App.Tasks.Views
                     if (downloadSettings.DL_PauseOnCorruption)
                     {
                         ReportFailure(tag.Item);
-                        AddFailureMessage(a, string.Format(LocalizedStrings.GetPausedOnCorruptionFormat(), GetDisplayName(a)), BalloonIcon.IconType.Error);
+                        AddFailureMessage(a, string.Format(LocalizedStrings.GetPausedOnCorruptionFormat(), GetDisplayName(a)), BalloonIcon.IconKind.Error);
                         DownloadNext();
                     }
                 }
             }
 
-            listItem.Cells.GetCell(4).Text = (string)FormatSpeed(a.Counters.CurrentSpeed.GetValue(), MainForm.SpeedFormat);
+            listItem.Cells.GetCell(4).Text = (string)FormatSpeed(a.Counters.CurrentSpeed.GetValue(), speedFormat);
             if (a.GetSize() > 0L)
             {
                 // The percentage is truncated toward zero, so 999 of 1,000 bytes shows as 99.
-                int percent = (int)((float)a.TotalBytes / (float)a.GetSize() * 100f);
+                int percent = (int)((float)a.FinishedCount / (float)a.GetSize() * 100f);
                 if (tag.Percent != percent)
                 {
                     tag.Percent = percent;
@@ -181,8 +185,8 @@ namespace App.Tasks.Views
                     // again.
                     if (a.HasFlag(StateFlags.DownloadFlags.Active) && tag.Remaining / speed < TimeSpan.MaxValue.TotalSeconds)
                         tag.Eta = TimeSpan.FromSeconds(tag.Remaining / speed);
-                    else if (averageSpeed > 0f && (tag.Item.GetSize() - tag.Item.TotalBytes) / averageSpeed < TimeSpan.MaxValue.TotalSeconds)
-                        tag.Eta = TimeSpan.FromSeconds((tag.Item.GetSize() - tag.Item.TotalBytes) / averageSpeed);
+                    else if (averageSpeed > 0f && (tag.Item.GetSize() - tag.Item.FinishedCount) / averageSpeed < TimeSpan.MaxValue.TotalSeconds)
+                        tag.Eta = TimeSpan.FromSeconds((tag.Item.GetSize() - tag.Item.FinishedCount) / averageSpeed);
                     listItem.Cells.GetCell(8).Text = string.Format(Resources2.ResourceStrings.GetString2(106354), tag.Eta.Hours, tag.Eta.Minutes, tag.Eta.Seconds);
                 }
                 else
@@ -279,6 +283,225 @@ namespace App.Tasks.Views
             if (this.TopLevelControl == null)
                 return;
             NotifyQueueComplete((IActionHost)this.TopLevelControl);
+        }
+    }
+}
+
+namespace App.Tasks.Views
+{
+    using System.ComponentModel;
+    using d0DeqWQqiaeRAOq88p2;
+    using hYOfp1a0xeJogEx8P5G;
+    using lNoiSeajtm5U3RGZNxW;
+    using NzbPlayerInterfaces;
+    using SizeFormatting;
+
+    /// <summary>
+    /// The fields, constructor and small helpers of the download list: the grid it shows the
+    /// queue in, its context menu (built by InitializeComponent) and what the main window calls.
+    /// </summary>
+    public partial class DownloadListControl
+    {
+        private delegate void AddItemHandler(DownloadItem nzb);
+
+        private IContainer components;
+        private readonly object syncLock = new object();
+        private ProviderMenu cellRenderer;
+        private ProviderGroup refreshButton, browseButton, editButton, saveButton, cancelButton, addButton, moveUpButton, moveDownButton, applyButton;
+        private ActionItem creatorLabel, pauseMenuItem, ageLabel, modifiedLabel, pathLabel, overlayPanel, stateLabel, createdLabel, reloadItem, nameLabel, headerLabel, middleNameLabel, commentLabel, detailLabel, countLabel, totalLabel, removeLabel, noteLabel, groupLabel;
+        private ActionCommand resumeMenuItem, copyMenuItem, primaryTextBox, clearMenuItem, noteTextBox, pauseItem, deleteMenuItem, emailTextBox, deleteCommand, firstNameTextBox, moveUpMenuItem, dateTextBox, nameTextBox, ownerTextBox;
+        private ComboBoxControl filterComboBox, statusComboBox, categoryComboBox, typeComboBox, countryComboBox, regionComboBox, languageComboBox, themeComboBox, sortComboBox;
+        private ListItem dragItem;
+        private ListItem pageBackup;
+        private Rectangle bounds = Rectangle.Empty;
+        private Point oj8PSIlsyoW;
+        private Configuration2.AppSettings downloadSettings;
+        private string sizeUnit = "";
+        private SizeFormatting.ByteSizeFormatter.SizeUnit speedFormat = SizeFormatting.ByteSizeFormatter.SizeUnit.KB;
+        private long pollIntervalTicks;
+        private DateTime pollUntil = DateTime.MinValue;
+        private int overlayWidth, overlayHeight;
+        private int refreshColumns = 12;
+        internal bool IsBusy;
+
+        public DownloadListControl()
+        {
+            InitializeComponent();
+            downloadSettings = Configuration2.AppSettings.Load();
+            AllowDrop = true;
+            MultiSelect = true;
+            string[] captions = { "", (string)GetName(), (string)GetSize(), "", "", "", "", "", "", "", "", "" };
+            for (int i = 0; i < captions.Length; i++)
+                TableModel.Columns.Add(new w5Z72bYSSRtOA34HSK8.CollectionItem { Text = captions[i] });
+        }
+
+        public DownloadListControl(IContainer container) : this()
+        {
+            container.Add(this);
+        }
+
+        /// <summary>The grid model the rows live in; the pieces name it four ways.</summary>
+        private TableModel itemGrid { get { return TableModel; } }
+        private TableModel ItemList { get { return TableModel; } }
+        private TableModel dataSource { get { return TableModel; } }
+        private TableModel playList { get { return TableModel; } }
+
+        public void ResumeWorkers() { ResumePausedItems(); }
+
+        public void StopAll()
+        {
+            lock (syncLock)
+            {
+                foreach (ListItem row in itemGrid.Items)
+                    if (row.Tag != null && ((FileEntry)row.Tag).Job != null)
+                        ((FileEntry)row.Tag).Job.Cancel();
+            }
+        }
+
+        public void StartAll()
+        {
+            lock (syncLock)
+            {
+                foreach (ListItem row in itemGrid.Items)
+                    if (row.Tag != null && ((FileEntry)row.Tag).Job != null)
+                        UpdateItemStatus(((FileEntry)row.Tag).Job);
+            }
+        }
+
+        public void PauseDownloads()
+        {
+            lock (syncLock)
+            {
+                foreach (ListItem row in itemGrid.Items)
+                    if (row.Tag != null && ((FileEntry)row.Tag).Job != null && !((FileEntry)row.Tag).Job.IsFinished())
+                        ReportFailure(((FileEntry)row.Tag).Job);
+            }
+        }
+
+        public void RemoveJob(DownloadItem job)
+        {
+            lock (syncLock)
+            {
+                FileEntry entry = job.GetSession();
+                if (entry == null || entry.GetListItem() == null)
+                    return;
+                itemGrid.Items.Remove(entry.GetListItem());
+                entry.GetListItem().Tag = null;
+                entry.SetListItem(null);
+            }
+        }
+
+        public void OnStatusChanged(DownloadItem job) { UpdateDownloadStatus(job); }
+
+        private void OnPauseCommand(object sender, EventArgs e) { HandlePauseClick(sender, e); }
+
+        private void OnNotSupported(object sender, EventArgs e) { }
+
+        private void OnSecondaryCommand(object sender, EventArgs e) { }
+
+        private new void OnMouseUp(object sender, MouseEventArgs e) { OnDragDropMouseUp(sender, e); }
+
+        private static bool NeedsInvoke(Control c) { return c.InvokeRequired; }
+
+        private static void PostInvoke(Control c, Delegate d, object[] args) { c.BeginInvoke(d, args); }
+
+        private static void NotifyQueueComplete(IActionHost host) { host.QueueProcessingComplete(); }
+
+        private static void ReleaseJob(IActionHost host, DownloadItem job) { host.NZBDOwnloadDeleted(job); }
+
+        private static void AddRow(App.Grid.Rows.RowCollection rows, ListItem item) { rows.Add(item); }
+
+        private static void AttachTag(ListItem item, FileEntry tag) { item.Tag = tag; }
+
+        private static void RegisterItem(DownloadItem job, FileEntry tag) { job.SetSession(tag); }
+
+        private void LayoutRows(int count, int first) { Invalidate(); }
+
+        private void OnItemAdded(DownloadItem job) { UpdateStatusLabel(job); }
+
+        private static object GetStateSuffix() { return Resources2.ResourceStrings.GetString2(106420); }
+
+        private static object GetDisplayName(DownloadItem job) { return job.Name; }
+
+        private static object GetItemName(DownloadItem job) { return job.Name; }
+
+        private static object GetProxyIcon() { return MPlayer.Properties.Resources.StreamIcon(); }
+
+        private static object GetRecheckIcon() { return MPlayer.Properties.Resources.StreamIcon(); }
+
+        private static object GetCompressedIcon() { return MPlayer.Properties.Resources.StreamIcon(); }
+
+        private static bool IsVerifying(DownloadItem job) { return job.HasFlag(StateFlags.DownloadFlags.Verifying); }
+
+        private static bool IsFinished(DownloadItem job) { return job.IsFinished(); }
+
+        /// <summary>Bytes the job must have to be whole, and the bytes it has that checked good.</summary>
+        private static long GetTargetBytes(DownloadItem job) { return job.GetByteCount(); }
+
+        private static long GetCheckedBytes(DownloadItem job) { return job.GetByteCount() - job.GetMissingBytes(); }
+
+        private static long GetBlockCount(DownloadItem job) { return job.FinishedCount; }
+
+        private static string GetHealthText() { return Resources2.ResourceStrings.GetString2(106436); }
+
+        private static object GetDamagedTooltip() { return LocalizedStrings.GetDamagedText(); }
+
+        private static Color GetWarningColor() { return Color.IndianRed; }
+
+        private static void AddFailureMessage(DownloadItem job, string text, BalloonIcon.IconKind kind) { job.SetMessage(text, kind); }
+
+        private static object FormatSpeed(float value, ByteSizeFormatter.SizeUnit unit) { return ByteSizeFormatter.FormatSpeed(value, unit, true); }
+
+        private static void SetCellValue(Cells2.GridCell cell, int value) { cell.Value = value; cell.Text = value + "%"; }
+
+        private static float GetAverageSpeed(hvMcRINGoafuDvl5wDV.ChunkBuffer counter) { return counter.GetValue(); }
+
+        private static object GetStatusDisplay(DownloadItem job) { return ((StateFlags.DownloadFlags)job.Status).ToString(); }
+
+        private static void SyncSelection(DownloadListControl list) { list.Focus(); }
+
+        private bool IsPolling() { return DateTime.Now < pollUntil; }
+
+        private static void ShowNotice(string text, long ticks) { }
+
+        private static void ApplyFlags(DownloadItem job, StateFlags.DownloadFlags flags) { job.AddFlags(flags); }
+
+        private void DetachDownload(DownloadItem job) { job.SetSession(null); }
+
+        private static bool IsEmptyPath(string path) { return string.IsNullOrEmpty(path); }
+
+        private static void BeginRedraw(TableModel model) { }
+
+        private static void RedrawRange(TableModel model, int row, int first, int count, int columns)
+        {
+            if (model.View != null) model.View.InvalidateRow(row);
+        }
+
+        private static int GetColumnCount(ListItem row) { return row.Cells.Count; }
+
+        private static ListItem GetListItem(FileEntry entry) { return entry.GetListItem(); }
+
+        private static string GetMessageCaption() { return LocalizedStrings.ResourceText19(); }
+
+        private static string GetPauseText() { return LocalizedStrings.Pause; }
+
+        private static void SetCommandText(object command, object text) { ((ActionCommand)command).Text = (string)text; }
+
+        private static void SetItemFlag(object item, bool value) { ((MsYsnmaK9Rxm0mmVLoL.ListEntry)item).Visible = value; }
+
+        private static object GetCommandText() { return LocalizedStrings.ResourceText39(); }
+
+        private void SetOverlayBounds(int x, int y, int width, int height) { Invalidate(); }
+
+        private int IndexOfItem(ListItem item) { return item.Index; }
+
+        private Cells2.GridCell GetCellAt(Point p)
+        {
+            int row = RowIndexAt(p.X, p.Y);
+            int column = ColumnIndexAt(p.X, p.Y);
+            if (row < 0 || column < 0)
+                return null;
+            return TableModel[row, column];
         }
     }
 }

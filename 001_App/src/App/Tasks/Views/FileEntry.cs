@@ -1,4 +1,6 @@
+using System;
 using Catalog;
+using DAb3Dn2hcm5MCTRVQd5;
 
 namespace App.Tasks.Views
 {
@@ -33,7 +35,18 @@ namespace App.Tasks.Views
         public long CheckedBytes;
         public int ShownProgress = -1;
         public string ShownStatus;
-        private object listItem;
+        // What the row last showed (DownloadListControl.RefreshItemDisplay rewrites a cell only
+        // when its value changed).
+        public DisplayState ShownState;
+        public bool ShownBypassProxy, ShownStreamable, ShownRecheck, ShownEncrypted, ShownCompressed, ShownNoCache;
+        public string ShownName;
+        public long ShownSize = -1, ShownDone = -1;
+        public int ShownStateCode = -1;
+        public int Percent = -1;
+        public long Remaining = -1;
+        public DateTime LastEtaUpdate;
+        public TimeSpan Eta;
+        private ListItem listItem;
 
         public FileEntry(JobDispatcher job, string statusText)
         {
@@ -53,11 +66,15 @@ namespace App.Tasks.Views
 
         public JobDispatcher Dispatcher { get { return Job; } set { Job = value; } }
 
-        public object GetListItem() { return listItem; }
+        public ListItem GetListItem() { return listItem; }
 
-        public void SetListItem(object value) { listItem = value; }
+        public void SetListItem(ListItem value) { listItem = value; }
 
-        public object GetRow() { return listItem; }
+        public ListItem GetRow() { return listItem; }
+
+        public ListItem GetItem() { return listItem; }
+
+        public void SetItem(ListItem value) { listItem = value; }
 
         /// <summary>Files of the job whose every segment is written.</summary>
         public int GetCompletedParts()
