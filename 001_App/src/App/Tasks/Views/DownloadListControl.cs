@@ -330,6 +330,10 @@ namespace App.Tasks.Views
             downloadSettings = Configuration2.AppSettings.Load();
             AllowDrop = true;
             MultiSelect = true;
+            // The main window sets no model on the list: the list makes its own, with one column
+            // per cell of a row (icon, name, size, done, speed, percent, status, remaining, ETA,
+            // state, target, health).
+            TableModel = new TableModel();
             string[] captions = { "", (string)GetName(), (string)GetSize(), "", "", "", "", "", "", "", "", "" };
             for (int i = 0; i < captions.Length; i++)
                 TableModel.Columns.Add(new w5Z72bYSSRtOA34HSK8.CollectionItem { Text = captions[i] });
@@ -346,27 +350,17 @@ namespace App.Tasks.Views
         private TableModel dataSource { get { return TableModel; } }
         private TableModel playList { get { return TableModel; } }
 
-        public void ResumeWorkers() { ResumePausedItems(); }
+        /// <summary>
+        /// The main window's speed limiter opens a new interval: the live byte counters are
+        /// folded into the totals and the rows redrawn.
+        /// </summary>
+        public void ResumeWorkers() { ResetByteCounters(); }
 
-        public void StopAll()
-        {
-            lock (syncLock)
-            {
-                foreach (ListItem row in itemGrid.Items)
-                    if (row.Tag != null && ((FileEntry)row.Tag).Job != null)
-                        ((FileEntry)row.Tag).Job.Cancel();
-            }
-        }
+        /// <summary>The main window's pause button: every unfinished job is paused.</summary>
+        public void StopAll() { PauseDownloads(); }
 
-        public void StartAll()
-        {
-            lock (syncLock)
-            {
-                foreach (ListItem row in itemGrid.Items)
-                    if (row.Tag != null && ((FileEntry)row.Tag).Job != null)
-                        UpdateItemStatus(((FileEntry)row.Tag).Job);
-            }
-        }
+        /// <summary>The main window's resume button: every paused job continues.</summary>
+        public void StartAll() { ResumePausedItems(); }
 
         public void PauseDownloads()
         {
@@ -391,7 +385,16 @@ namespace App.Tasks.Views
             }
         }
 
-        public void OnStatusChanged(DownloadItem job) { UpdateDownloadStatus(job); }
+        /// <summary>The main window's status changed: every row's status cell is brought up to date.</summary>
+        public void OnStatusChanged(string status)
+        {
+            lock (syncLock)
+            {
+                foreach (ListItem row in itemGrid.Items)
+                    if (row.Tag != null && ((FileEntry)row.Tag).Job != null)
+                        UpdateDownloadStatus(((FileEntry)row.Tag).Job);
+            }
+        }
 
         private void OnPauseCommand(object sender, EventArgs e) { HandlePauseClick(sender, e); }
 
