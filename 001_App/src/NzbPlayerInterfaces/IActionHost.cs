@@ -21,12 +21,5 @@ namespace NzbPlayerInterfaces {
 		GuiMode GetGuiMode();
 	
 		void SetPassword(Catalog.JobDispatcher p0);
-
-		// The list's pieces also call the host by these names.
-		GuiMode GuiMode { get; }
-
-		void ReStartNZB(Catalog.JobDispatcher p0);
-
-		void AtCloseTask(Catalog.JobDispatcher p0);
 	}
 }

@@ -22,7 +22,7 @@ namespace App.Tests.DownloadList
 
         // A one-file NZB of four articles, in the element and attribute names LoadManifest reads
         // (hidden strings, so their placeholders).
-        private string Nzb()
+        private string Nzb(string name = "show")
         {
             var xml = new StringBuilder();
             xml.Append($"<{R.GetString2(49026)}>");
@@ -31,7 +31,7 @@ namespace App.Tests.DownloadList
             for (int i = 0; i < 4; i++)
                 xml.Append($"<{R.GetString2(53300)} {R.GetString2(49988)}=\"1000\" {R.GetString2(53318)}=\"{i + 1}\">part{i}@test</{R.GetString2(53300)}>");
             xml.Append($"</{R.GetString2(53222)}></{R.GetString2(49026)}>");
-            string path = Path.Combine(folder, "show.nzb");
+            string path = Path.Combine(folder, name + ".nzb");
             File.WriteAllText(path, xml.ToString());
             return path;
         }
@@ -68,6 +68,26 @@ namespace App.Tests.DownloadList
                 Assert.Equal(1000L, job.GetSession().ShownDone);
                 Assert.Contains(StateFlags.DownloadFlags.Downloading.ToString(), row.Cells.GetCell(6).Text);
                 Assert.True(list.HasActiveDownloads());
+            }
+        }
+
+        [Fact]
+        public void NextJobIsTheFirstQueuedRowNotAlreadyDownloading()
+        {
+            using (var list = new DownloadListControl())
+            {
+                var manager = new iQG9pofbpy7EXVqrDEX.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), folder);
+                var running = new Catalog.JobDispatcher(Nzb("a"), manager, false);
+                var waiting = new Catalog.JobDispatcher(Nzb("b"), manager, false);
+                list.AddNZB(running);
+                list.AddNZB(waiting);
+                running.AddFlags(StateFlags.DownloadFlags.Downloading);
+
+                Assert.Same(waiting, list.DownloadNext());
+
+                // while the list is busy pausing a job it hands out nothing
+                list.IsBusy = true;
+                Assert.Null(list.DownloadNext());
             }
         }
     }

@@ -110,7 +110,7 @@ namespace App.Tasks.Views
 				playList.Items.Remove( tag.GetItem() );
 
 				if( this.TopLevelControl != null ) {
-					((IActionHost)this.TopLevelControl).AtCloseTask(tag.taskProperty);
+					((IActionHost)this.TopLevelControl).NZBDOwnloadDeleted(tag.taskProperty);
 				}
 
 				// Both directions of the tag link are cleared so neither object keeps the other
@@ -174,12 +174,12 @@ namespace App.Tasks.Views
 			}
 
 			// Compact mode ignores play and stop requests.
-			if( ((IActionHost)this.TopLevelControl).GuiMode == GuiMode.Compact )
+			if( ((IActionHost)this.TopLevelControl).GetGuiMode() == GuiMode.Compact )
 			{
 				return;
 			}
 
-			((IActionHost)this.TopLevelControl).ReStartNZB( tp );
+			((IActionHost)this.TopLevelControl).PlayNZB( tp );
 		}
 
 		private void StopPlayback( JobDispatcher tp )
@@ -194,7 +194,7 @@ namespace App.Tasks.Views
 				return;
 			}
 
-			if( ((IActionHost)this.TopLevelControl).GuiMode == GuiMode.Compact )
+			if( ((IActionHost)this.TopLevelControl).GetGuiMode() == GuiMode.Compact )
 			{
 				return;
 			}

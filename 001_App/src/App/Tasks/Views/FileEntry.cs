@@ -27,7 +27,9 @@ namespace App.Tasks.Views
         }
 
         public JobDispatcher Job;
-        public EntryState State;
+        // A row is made for a job whose NZB is already read (the job's constructor reads it), so
+        // it starts queued; Parsing keeps DownloadNext from handing the job out.
+        public EntryState State = EntryState.Queued;
         public string StatusText;
         public string Password;
         public long BlockSize;
