@@ -107,6 +107,13 @@ namespace ImagePreview.Controls
             remove { this.Events.RemoveHandler(eventKey6, value); }
         }
 
+        /// <summary>Raised when the browser starts loading a page.</summary>
+        public event NotificationEvents.ProgressHandler ProgressChanged
+        {
+            add { this.Events.AddHandler(eventKey7, value); }
+            remove { this.Events.RemoveHandler(eventKey7, value); }
+        }
+
         public event EventHandler CredentialsRequired
         {
             add { this.Events.AddHandler(eventKey8, value); }
@@ -378,6 +385,12 @@ namespace ImagePreview.Controls
             if (!IsHandleCreated)
             {
                 CreateHandle();
+            }
+
+            NotificationEvents.ProgressHandler loading = (NotificationEvents.ProgressHandler)this.Events[eventKey7];
+            if (loading != null)
+            {
+                loading(this, new aJA7NgLpu9njT7FbbBY.WCqYmxLjuepdfXvk6ae());
             }
 
             try
