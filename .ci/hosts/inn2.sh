@@ -8,6 +8,8 @@ if ! grep -q '^domain:[[:space:]]*[^[:space:]]' "$conf"; then
   sed -i '/^#* *domain:/d' "$conf"
   echo 'domain:                      localdomain' >> "$conf"
 fi
+# readers are refused while the machine's load is over nnrpdloadlimit (16): a busy build machine is no reason
+sed -i 's/^nnrpdloadlimit:.*/nnrpdloadlimit:              0/' "$conf"
 if ! dpkg -s inn2 2>/dev/null | grep -q '^Status: install ok installed'; then
   DEBIAN_FRONTEND=noninteractive dpkg --configure inn2 >/dev/null 2>&1 || true
 fi
