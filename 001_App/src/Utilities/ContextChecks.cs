@@ -188,5 +188,13 @@ namespace Utilities
                 active = ((ContainerControl)active).ActiveControl;
             return active;
         }
+
+        private static int lastInstanceId;
+
+        /// <summary>A new number on each call (the id a drop-down item keeps for its lifetime).</summary>
+        public static int VxsI1htR25K()
+        {
+            return System.Threading.Interlocked.Increment(ref lastInstanceId);
+        }
     }
 }

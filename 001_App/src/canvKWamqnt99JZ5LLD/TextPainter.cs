@@ -11,7 +11,6 @@ using TextPrefixes;
 
 using gQqbOUWhRxOlrU4nNxr;
 using S1jk765Cy1huHkPhmvy;
-using Sp0j5faPBX0At5Fjtiv;
 
 namespace canvKWamqnt99JZ5LLD
 {
