@@ -82,37 +82,6 @@ namespace DragTargets
     }
 }
 
-namespace PageModels
-{
-    /// <summary>
-    /// Pairs a page with its index, as the base for all page-carrying event data here.
-    /// </summary>
-    public class PageModel : ItemEventArgs<Page2>
-    {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public PageModel(Page2 page, int index) :
-            base(page, index)
-        {
-        }
-    }
-}
-
-namespace ActionPages
-{
-    public partial class ActionPage : PageModel
-    {
-        private CloseAction action;
-
-        public CloseAction Action
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return action; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            set { action = value; }
-        }
-    }
-}
-
 namespace TargetPages
 {
     public partial class TargetPage : PageModel
