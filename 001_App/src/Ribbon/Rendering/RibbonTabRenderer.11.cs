@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using A924Iwbm2qHgghshKBD;
 using doDbufffcqQ5ZwcELZ5s;
 using gQqbOUWhRxOlrU4nNxr;
-using inCTNaak26Gns6M5aY5;
 using QrvZsovGEs6bvkP12AZ;
 using Styles3;
 using Styling4;

@@ -11,7 +11,7 @@ namespace Ribbon.Rendering
         /// Measures the short text and reserves room for it in the grid. MirrorY is cleared first
         /// and only set at the end, so any early return leaves the short text marked as not shown.
         /// </summary>
-        private static void LayoutShortText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, inCTNaak26Gns6M5aY5.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
+        private static void LayoutShortText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, ImageProviders.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
         {
             layout.MirrorY = false;
             string text = element.GetShortText();
@@ -69,7 +69,7 @@ namespace Ribbon.Rendering
         /// Same steps as LayoutShortText but for the long text, using SwapAxes as the shown flag
         /// and TargetBounds for the size.
         /// </summary>
-        private static void LayoutLongText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, inCTNaak26Gns6M5aY5.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
+        private static void LayoutLongText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, ImageProviders.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
         {
             layout.SwapAxes = false;
             string text = (string)GetLongText(element);

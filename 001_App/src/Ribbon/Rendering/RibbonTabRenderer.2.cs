@@ -7,7 +7,6 @@ using Chrome;
 using doDbufffcqQ5ZwcELZ5s;
 using gQqbOUWhRxOlrU4nNxr;
 using ImageStyles;
-using inCTNaak26Gns6M5aY5;
 using Layout2;
 using QrvZsovGEs6bvkP12AZ;
 using Resources2;
