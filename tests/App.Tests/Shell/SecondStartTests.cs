@@ -6,6 +6,7 @@ using Xunit;
 
 namespace App.Tests.Shell
 {
+    [Collection("copy-data channel")]
     public class SecondStartTests
     {
         [Fact]

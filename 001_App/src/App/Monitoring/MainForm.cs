@@ -112,7 +112,7 @@ namespace App.Monitoring
 		private System.Threading.Timer hideTimer;
 		private ImageList iconList;
 		private readonly bool autoRepeat;
-		private string[] startupArgs;
+		internal string[] startupArgs;
 		private EngineProcess playbackControl;
 		private ConnectionState connectionState;
 		private string pendingPath;
