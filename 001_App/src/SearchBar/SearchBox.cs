@@ -1,35 +1,23 @@
 using AppInfo;
-using AuFYPdfEBf1FxGq3CtXn;
 using aJA7NgLpu9njT7FbbBY;
-using BfwxZDnb8QFVjCiQJTx;
 using cfXpWF6ucnioe6drffP;
-using cSL2VVWYeNpZf8gI3xv;
 using d0DeqWQqiaeRAOq88p2;
 using Drawing;
-using elLcqT5AJwtqdeh7Yhf;
-using HcPnSmd8BotyjKxnpvQ;
-using HHMOwD5L6VIJNsbUgQD;
 using hYOfp1a0xeJogEx8P5G;
 using hyRVSPqfSlyXmNToh2k;
 using icrNcucYkWaVfyUZ4nq;
 using ImagePreview.Controls;
-using jheRBTWoolrCwtLOQHe;
-using kpwl9SLbbvrtWIfk53g;
 using lNoiSeajtm5U3RGZNxW;
 using lOHyd2e9tkTKZYsoCaX;
-using ml2qvH5aFDTZfPIEuHg;
-using mpdU8s5RiMPTOkpR9Mo;
 using MsYsnmaK9Rxm0mmVLoL;
 using ONBrEVjNldkN9sDUVLI;
-using P7AsABAxECeWa0kXELl;
 using PaletteComponents;
-using qFcfhIM0CeFZWtHYayy;
-using qRhO1wOOc2S7vYcV9jF;
 using Resources;
-using s4ZCOdhAlMh2UMYZb4w;
-using SC4HcEx7PMLHkHb8OpH;
-using Sd2Sfbtqxwn0npWiWmU;
-using STTAoh9ovJR0r6DwL5K;
+using Resources2;
+using Chrome;
+using BorderStyles;
+using Eventing;
+using ElementKinds;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -38,15 +26,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using UIuCuqdnlEcwjiI7rH6;
 using UrlIconFetcher;
-using vTUr63MJLCQ7nU4kSVo;
-using vX8Nq7tPOKr7NkV69j2;
 using w2hk3m5co3gdDvY4c4I;
-using w2ZXftFXVqaPJqig7nk;
-using wDoWuJF3ApMX0ZbQZYq;
-using wGWnrXOd9Lru3xHDahE;
-using XDrB805Zo3vgUAPSx7y;
-using xyOdG8aq3Fq43G4o0Br;
-using ygiWgA5VKvkHn0xdpGh;
 
 namespace SearchBar
 {
@@ -64,7 +44,7 @@ namespace SearchBar
 
 		private SearchProvider fallbackProvider;
 
-		private BfwxZDnb8QFVjCiQJTx.AppSettings settings;
+		private Configuration2.AppSettings settings;
 
 		private IContainer components;
 
@@ -93,6 +73,37 @@ namespace SearchBar
 		private kGHnB06snAFZCQJZ5Ov.ActionButton providerMenuButton;
 
 		private kGHnB06snAFZCQJZ5Ov.ActionButton providerIconButton;
+
+		/// <summary>
+		/// Puts the browser under the toolbar and wires the toolbar to it; the search field is shown
+		/// only when enableSearch is set.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public SearchBox(ImagePreviewBox browser, bool enableSearch)
+		{
+			this.InitializeComponent();
+			this.settings = Configuration2.AppSettings.GetInstance();
+			this.providerMenu = new ProviderMenu();
+			this.browser = browser;
+			if (this.browser != null)
+			{
+				this.browser.Dock = DockStyle.Fill;
+				SearchBox.AddControl(base.Controls, this.browser);
+				SearchBox.BringControlToFront(this.browser);
+				// The page-loaded event restores the cursor and refreshes the back/forward buttons
+				// and the security icon; the load-started event shows the busy cursor.
+				SearchBox.AddBrowserNavigatedHandler(this.browser, new EventHandler(this.OnBrowserDocumentCompleted));
+				SearchBox.AddBrowserNavigatedHandler(this.browser, new EventHandler(this.OnCanGoBackChanged));
+				SearchBox.AddBrowserNavigatedHandler(this.browser, new EventHandler(this.OnCanGoForwardChanged));
+				SearchBox.AddBrowserNavigatedHandler(this.browser, new EventHandler(this.OnBrowserSecurityChanged));
+				SearchBox.AddBrowserUrlHandler(this.browser, new NotificationEvents.ProgressHandler(this.OnBrowserNavigating));
+				this.browser.UrlChanged += (sender, e) => this.OnBrowserUrlChanged(sender, EventArgs.Empty);
+			}
+			SearchBox.AddProviderClosingHandler(this.providerMenu, new CancelEventHandler(this.OnProviderMenuOpening));
+			this.searchTextBox.Visible = enableSearch;
+			this.LoadProviders();
+			this.ApplySearch();
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void FocusBrowser(object sender, EventArgs e)
@@ -441,14 +452,14 @@ namespace SearchBar
 			{
 				SearchBox.SetImage(this.securityButton, MPlayer.Properties.Resources.NNDPcjSGe8x());
 				this.securityButton.ToolTipBody = ResourceStrings.GetString2(40182);
-				SearchBox.SetBackColor(((fFiprBAWyLg7pOiTgLR.BorderStyle2)SearchBox.GetPickerBack(this.addressBox)).Back, Color.PaleGreen);
+				SearchBox.SetBackColor(((Rendering.Borders.BorderStyle2)SearchBox.GetPickerBack(this.addressBox)).Back, Color.PaleGreen);
 				return;
 			}
 			if ((this.browser.eMjgWYTr6R & YfdVCuqgKIhDGDvLaU9.Secure) == YfdVCuqgKIhDGDvLaU9.Secure)
 			{
 				SearchBox.SetImage(this.securityButton, MPlayer.Properties.Resources.NNDPcjSGe8x());
 				this.securityButton.ToolTipBody = ResourceStrings.GetString2(40312);
-				((pqWGuqABQcvI0yxmGAG.BackgroundStyle)SearchBox.GetItemBack(this.addressBox.N1f7QEA4dtD)).Color1 = SearchBox.GetWhiteColor();
+				((global::BackgroundStyle)SearchBox.GetItemBack(this.addressBox.N1f7QEA4dtD)).Color1 = SearchBox.GetWhiteColor();
 				return;
 			}
 			if ((this.browser.eMjgWYTr6R & YfdVCuqgKIhDGDvLaU9.Mixed) == YfdVCuqgKIhDGDvLaU9.Mixed)
@@ -584,7 +595,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
-			this.components = new Container();
+			this.components = new System.ComponentModel.Container();
 			this.toolbarPanel = new ButtonPanel();
 			this.searchTextBox = new SearchTextBox();
 			this.providerMenuButton = new kGHnB06snAFZCQJZ5Ov.ActionButton();
@@ -652,10 +663,10 @@ namespace SearchBar
 			((OffsetSpec)SearchBox.GetPanelBack(this.palette.MF6IVHWhOxR)).u7uIJGNXjND.AtRIyPsSGmA.DrawBorders = CornerStyle.All;
 			SearchBox.SetDrawStyle(SearchBox.GetIconBack(SearchBox.GetPanelText(SearchBox.GetPanelBack(this.palette.MF6IVHWhOxR))), BackDrawMode.False);
 			this.palette.MF6IVHWhOxR.oyuIa2bqcZA.JjMIJxoFsFs.AtRIyPsSGmA.Draw = BackDrawMode.False;
-			((JVAMwMpVXLsMswK9GOT.BorderStyle2)SearchBox.GetPanelIcon(((OffsetSpec)SearchBox.GetPanelBack(this.palette.MF6IVHWhOxR)).JjMIJxoFsFs)).DrawBorders = CornerStyle.All;
+			((Rendering.Borders.BorderStyle2)SearchBox.GetPanelIcon(((OffsetSpec)SearchBox.GetPanelBack(this.palette.MF6IVHWhOxR)).JjMIJxoFsFs)).DrawBorders = CornerStyle.All;
 			SearchBox.SetIconDraw(SearchBox.GetIconContent(((LayoutMetrics)SearchBox.GetPalettePanel(this.palette)).oyuIa2bqcZA.JjMIJxoFsFs), BackDrawMode.True);
 			SearchBox.SetIconFocusDraw(SearchBox.GetIconContent(((LayoutMetrics)SearchBox.GetPalettePanel(this.palette)).oyuIa2bqcZA.JjMIJxoFsFs), BackDrawMode.False);
-			((sONFk89NmDLYxOF0Ihl.BackgroundStyle)SearchBox.GetIconBack(SearchBox.GetPanelFront(this.palette.MF6IVHWhOxR.mwwIabEg2Up))).Draw = BackDrawMode.True;
+			((global::BackgroundStyle)SearchBox.GetIconBack(SearchBox.GetPanelFront(this.palette.MF6IVHWhOxR.mwwIabEg2Up))).Draw = BackDrawMode.True;
 			((BackNavigation)SearchBox.GetPanelFront(((LayoutMetrics)SearchBox.GetPalettePanel(this.palette)).mwwIabEg2Up)).AtRIyPsSGmA.Draw = BackDrawMode.True;
 			SearchBox.SetBorderStyle(SearchBox.GetPanelIcon(SearchBox.GetPanelFront(this.palette.MF6IVHWhOxR.mwwIabEg2Up)), CornerStyle.All);
 			SearchBox.SetNavButtonStyle(this.forwardButton, PageState.KryBinBar);
@@ -769,7 +780,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddBrowserUrlHandler(object target, object handler)
 		{
-			((ImagePreviewBox)target).Ikyg4cQfSD += (ProgressHandler)handler;
+			((ImagePreviewBox)target).ProgressChanged += (NotificationEvents.ProgressHandler)handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1097,13 +1108,13 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetBackColor(object target, Color color)
 		{
-			((pqWGuqABQcvI0yxmGAG.BackgroundStyle)target).Color1 = color;
+			((global::BackgroundStyle)target).Color1 = color;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetItemBack(object target)
 		{
-			return ((fFiprBAWyLg7pOiTgLR.BorderStyle2)target).Back;
+			return ((Rendering.Borders.BorderStyle2)target).Back;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1133,7 +1144,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsChildHidden(object page)
 		{
-			return ((Page2)page).yjPsO4t3vTc();
+			return !((Page2)page).IsVisibleSet;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1223,7 +1234,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetDrawStyle(object target, BackDrawMode mode)
 		{
-			((sONFk89NmDLYxOF0Ihl.BackgroundStyle)target).Draw = mode;
+			((global::BackgroundStyle)target).Draw = mode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1259,13 +1270,13 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetBorderDraw(object target, BackDrawMode mode)
 		{
-			((JVAMwMpVXLsMswK9GOT.BorderStyle2)target).Draw = mode;
+			((Rendering.Borders.BorderStyle2)target).Draw = mode;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetBorderStyle(object target, CornerStyle borders)
 		{
-			((JVAMwMpVXLsMswK9GOT.BorderStyle2)target).DrawBorders = borders;
+			((Rendering.Borders.BorderStyle2)target).DrawBorders = borders;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,7 +10,7 @@ namespace kGHnB06snAFZCQJZ5Ov
     /// Values.Text, lights up while the mouse is over it and raises Click. TargetPage is the page a
     /// page button acts on.
     /// </summary>
-    public class ActionButton : Control
+    public class ActionButton : SearchBar.BalloonLabel
     {
         private readonly ButtonValues values = new ButtonValues();
         private readonly ElementState stateCommon = new ElementState();
@@ -53,6 +53,16 @@ namespace kGHnB06snAFZCQJZ5Ov
         }
 
         public Eventing.PageState ButtonStyle { get; set; }
+
+        public override Image Image
+        {
+            get { return values.Image; }
+            set { values.Image = value; }
+        }
+
+        public SearchBar.V0pfhf501uaQmgSsnJn Edge { get; set; }
+
+        public SearchBar.ItemKind Type { get; set; }
 
         public MenuPoint PaletteMode { get; set; }
 

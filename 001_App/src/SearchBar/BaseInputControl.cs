@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+using cfXpWF6ucnioe6drffP;
+
+namespace SearchBar
+{
+    /// <summary>A toolkit input control that paints through a palette.</summary>
+    public class BaseInputControl : Control
+    {
+        public BaseRenderer Palette { get; set; }
+
+        public MenuPoint PaletteMode { get; set; }
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Windows.Forms;
+
+namespace SearchBar
+{
+    /// <summary>
+    /// The search box's text field: a text box with buttons at its right edge; its text, key and
+    /// change events are the inner text box's.
+    /// </summary>
+    public class SearchTextBox : BaseInputControl
+    {
+        private readonly TextBox textBox = new TextBox();
+        private readonly ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton> buttons;
+        private readonly InputState stateCommon = new InputState();
+
+        public SearchTextBox()
+        {
+            buttons = new ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton>(this);
+            textBox.BorderStyle = BorderStyle.None;
+            textBox.Dock = DockStyle.Fill;
+            textBox.TextChanged += (s, e) => OnTextChanged(e);
+            textBox.KeyPress += (s, e) => OnKeyPress(e);
+            textBox.KeyUp += (s, e) => OnKeyUp(e);
+            textBox.KeyDown += (s, e) => OnKeyDown(e);
+            Controls.Add(textBox);
+        }
+
+        public override string Text
+        {
+            get { return textBox.Text; }
+            set { textBox.Text = value; }
+        }
+
+        // ButtonSpecs
+        public ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton> N1Z7QOCnV74
+        {
+            get { return buttons; }
+        }
+
+        // StateCommon
+        public InputState N1f7QEA4dtD
+        {
+            get { return stateCommon; }
+        }
+
+        // AlwaysActive
+        public bool V0v7Qcc64RF { get; set; }
+
+        // AutoCompleteMode
+        public AutoCompleteMode eId7QmRvXxf
+        {
+            get { return textBox.AutoCompleteMode; }
+            set { textBox.AutoCompleteMode = value; }
+        }
+
+        // AutoCompleteSource
+        public AutoCompleteSource WA77QZfkDwY
+        {
+            get { return textBox.AutoCompleteSource; }
+            set { textBox.AutoCompleteSource = value; }
+        }
+
+        // HintImageLayout
+        public ImageLayout2 YT27Q80ykSR { get; set; }
+
+        // Focus
+        public bool yUd7m7Pt0Ri()
+        {
+            return textBox.Focus();
+        }
+
+        /// <summary>The colours of the text box: its background (a palette border) and its text.</summary>
+        public class InputState : Rendering.Borders.BorderStyle2
+        {
+            private readonly ColorHolder content = new ColorHolder();
+
+            public InputState() : base(null, null)
+            {
+            }
+
+            public ColorHolder Content
+            {
+                get { return content; }
+            }
+        }
+    }
+}
