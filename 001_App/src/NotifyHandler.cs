@@ -2,4 +2,4 @@
 /// Follows the usual sender-plus-arguments event pattern, so subscribers receive both the source
 /// and the NotifyArgs.
 /// </summary>
-public delegate void NotifyHandler(object sender, NotifyArgs e);
+public delegate void NotifyHandler(object sender, ICSharpCode.SharpZipLib.Core.DirectoryEventArgs e);

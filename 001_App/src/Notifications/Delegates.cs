@@ -30,7 +30,7 @@ namespace Rendering
 
 namespace ValueEvents
 {
-    public delegate void ValueChangedEventHandler(Object sender, Cu6TCtiSTTPBtr9SDo9.FailureEventArgs e);
+    public delegate void ValueChangedEventHandler(Object sender, ICSharpCode.SharpZipLib.Core.ScanFailureEventArgs e);
 }
 
 namespace DataEvents

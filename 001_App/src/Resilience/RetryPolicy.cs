@@ -1,5 +1,10 @@
 using System;
 using ValueEvents;
+using StatusEvents2;
+using ErrorHandler = ICSharpCode.SharpZipLib.Core.DirectoryFailureHandler;
+using FailureEventArgs = ICSharpCode.SharpZipLib.Core.ScanFailureEventArgs;
+using NotifyArgs = ICSharpCode.SharpZipLib.Core.DirectoryEventArgs;
+using ProgressEventArgs = ICSharpCode.SharpZipLib.Core.ScanEventArgs;
 
 namespace Resilience
 {
@@ -28,7 +33,7 @@ namespace Resilience
             {
                 FailureEventArgs args = new FailureEventArgs(message, exception);
                 handler(this, args);
-                handled = args.IsHandled();
+                handled = args.ContinueRunning;
             }
             return handled;
         }
@@ -43,7 +48,7 @@ namespace Resilience
             {
                 FailureEventArgs args = new FailureEventArgs(message, exception);
                 handler(this, args);
-                handled = args.IsHandled();
+                handled = args.ContinueRunning;
             }
             return handled;
         }
@@ -59,7 +64,7 @@ namespace Resilience
             {
                 ProgressEventArgs args = new ProgressEventArgs(message);
                 handler(this, args);
-                result = args.ShouldContinue();
+                result = args.ContinueRunning;
             }
             return result;
         }
@@ -73,7 +78,7 @@ namespace Resilience
             {
                 ProgressEventArgs args = new ProgressEventArgs(message);
                 handler(this, args);
-                result = args.ShouldContinue();
+                result = args.ContinueRunning;
             }
             return result;
         }
@@ -89,7 +94,7 @@ namespace Resilience
                 // value comes only from ShouldContinue.
                 NotifyArgs args = new NotifyArgs(message, value);
                 handler(this, args);
-                result = args.ShouldContinue();
+                result = args.ContinueRunning;
             }
             return result;
         }

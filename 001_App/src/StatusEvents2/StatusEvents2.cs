@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
-using odMmRritVjtRM72dF18;
+using ICSharpCode.SharpZipLib.Core;
 
 namespace StatusEvents2;
 
-public delegate void RetryObserver(object sender, lnQ9amihXhoSmhJHphc e);
+public delegate void RetryObserver(object sender, ProgressEventArgs e);
