@@ -5,6 +5,12 @@ namespace WorkProgress
 {
   public partial class WorkProgressArgs : DoWorkEventArgs
   {
+    private int fvwUnQ1gAF8;
+
+    public WorkProgressArgs(object argument) : base(argument)
+    {
+    }
+
     /// <summary>
     /// Readable by event handlers but settable only inside this class; no range check is applied to
     /// the stored value.
