@@ -105,27 +105,38 @@ namespace FileCache
             bytesWritten = 0;
         }
 
+        /// <summary>
+        /// True when written segments cover [offset, offset + count). A written segment holds the
+        /// bytes from Start up to End (its yEnc part, End exclusive).
+        /// </summary>
         bool IsRangeWritten(long offset, int count)
         {
             if (item == null || item.isFinished || item.isCompleted)
             {
                 return true;
             }
-            IEnumerable<Dependency> segments = item.FindSegmentsInRange(offset, count);
-            if (segments == null)
+            long position = offset;
+            long end = offset + count;
+            // A copy, since the engine adds and sorts the live list on its own threads.
+            Dependency[] segments = item.GetSegments().ToArray();
+            while (position < end)
             {
-                return false;
-            }
-            bool any = false;
-            foreach (Dependency segment in segments)
-            {
-                if (!segment.IsWritten)
+                long next = position;
+                foreach (Dependency segment in segments)
+                {
+                    if (segment.IsWritten && segment.Start <= position && segment.End > position)
+                    {
+                        next = segment.End;
+                        break;
+                    }
+                }
+                if (next == position)
                 {
                     return false;
                 }
-                any = true;
+                position = next;
             }
-            return any;
+            return true;
         }
 
         public void Dispose()
