@@ -355,25 +355,25 @@ namespace Ribbon.Rendering
             // early return or failure therefore leaves it false.
             layout.MirrorX = false;
             layout.BackgroundImage = style.GetImage(renderContext);
-            layout.AccentColor = style.GetAccentColor(renderContext);
+            layout.AccentColor = style.GetImageTransparentColor(renderContext);
 
             if (layout.BackgroundImage == null)
                 return;
 
             try
             {
-                layout.ImageBounds.Size = layout.BackgroundImage.Size;
+                layout.FirstBounds.Size = layout.BackgroundImage.Size;
 
                 // The image counts toward the layout only when it fits entirely inside bounds. A
                 // larger image stays assigned but reserves no space.
-                if (bounds.Width >= layout.ImageBounds.Width && bounds.Height >= layout.ImageBounds.Height)
+                if (bounds.Width >= layout.FirstBounds.Width && bounds.Height >= layout.FirstBounds.Height)
                 {
-                    var x = GetHorizontalIndex(rightToLeft, handle.GetContentImageH(renderContext));
+                    var x = GetTextAlignmentFlag(rightToLeft, handle.GetContentImageH(renderContext));
                     var y = (int)handle.GetContentImageV(renderContext);
                     // Sizes accumulate per horizontal and vertical alignment slot. Several images
                     // in the same slot add up rather than overwrite one another.
-                    sizes[x, y].Width += layout.ImageBounds.Width;
-                    sizes[x, y].Height += layout.ImageBounds.Height;
+                    sizes[x, y].Width += layout.FirstBounds.Width;
+                    sizes[x, y].Height += layout.FirstBounds.Height;
                     layout.MirrorX = true;
                 }
             }

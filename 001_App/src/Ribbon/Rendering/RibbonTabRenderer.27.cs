@@ -79,6 +79,7 @@ namespace Ribbon.Rendering
             /// 有効状態
             /// </summary>
             public bool IsEnabled;
+            public ContentLayout(bool isEnabled) { IsEnabled = isEnabled; }
 
             /// <summary>
             /// イメージ

@@ -62,7 +62,7 @@ namespace Ribbon.Rendering {
 						// so it is drawn in addition to the colour, not instead of it.
 						if(HasImage(borderImage)) {
 							Rectangle srcRect = context.GetAlignedRectangle(GetBorderImageAlign(separator, renderContext), bounds);
-							using(Pen imgPen = new Pen(GetTextureBrush(srcRect, borderImage, imageStyle), borderWidth)) {
+							using(Pen imgPen = new Pen(CreateImageBrush(srcRect, borderImage, imageStyle), borderWidth)) {
 								GetGraphicsOf(context).DrawPath(imgPen, path);
 								if(innerPath != null)
 									context.GetGraphics().DrawPath(imgPen, innerPath);
@@ -207,16 +207,16 @@ namespace Ribbon.Rendering {
 					// Any style without its own case, plain gradients included, falls back to a
 					// linear brush across the colour-align rectangle at the configured angle.
 					default:
-						using(Brush backBrush = GetLinearBrush(gradientRect, firstColor, secondColor, gradientModel, fgradientAngle, orientation)) {
+						using(Brush backBrush = CreateGradientBrush(gradientRect, firstColor, secondColor, gradientModel, fgradientAngle, orientation)) {
 							context.GetGraphics().FillPath(backBrush, path);
 						}
 						break;
 				}
 				// The background image is filled after the colour fill so it lays over it, clipped
 				// to the same path.
-				if(IsImageAssigned(backImage)) {
+				if(HasImage(backImage)) {
 					Rectangle img = context.GetAlignedRectangle(back.GetBackImageAlign(renderContext), bounds);
-					using(Brush backImageBrush = GetTextureBrush(img, backImage, imgMode)) {
+					using(Brush backImageBrush = CreateImageBrush(img, backImage, imgMode)) {
 						GetGraphicsOf(context).FillPath(backImageBrush, path);
 					}
 				}
@@ -243,7 +243,7 @@ namespace Ribbon.Rendering {
 				{ Size.Empty, Size.Empty, Size.Empty }
 			};
 			using(ContentLayout layout = new ContentLayout(layoutOption)) {
-				int maxWidth = GetMaxTextWidth(content, renderContext);
+				int maxWidth = content.GetContentAdjacentGap(renderContext);
 				bool vertical = orientation == BarOrientation.Left || orientation == BarOrientation.Right;
 				// Right-to-left order only applies to horizontal bars; vertical bars always lay
 				// out left to right whatever the owner control says.
@@ -252,11 +252,11 @@ namespace Ribbon.Rendering {
 				// filling its own cells of the grid.
 				LoadImageLayout(layout, content, style, renderContext, hintRect, rightToLeft, ref textSize);
 				LayoutShortText(info, info.GetGraphics(), layout, content, style, renderContext, hintRect, rightToLeft, maxWidth, ref textSize, textOption);
-				LayoutText(info, GetGraphicsOf(info), layout, content, style, renderContext, hintRect, rightToLeft, maxWidth, ref textSize, textOption);
-				int width = GetTotalWidth(textSize, -1, -1, maxWidth);
+				LayoutLongText(info, GetGraphicsOf(info), layout, content, style, renderContext, hintRect, rightToLeft, maxWidth, ref textSize, textOption);
+				int width = ComputeSpanPadding(textSize, -1, -1, maxWidth);
 				int height = GetTotalHeight(textSize);
-				Padding borderPadding = GetPadding(content, renderContext);
-				ContentModel2.ContentKind kind = GetContentKind(content);
+				Padding borderPadding = content.GetContentPadding(renderContext);
+				ContentModel2.ContentKind kind = content.GetContentLayout();
 				// Large buttons and large split buttons get their padding recalculated from the
 				// measured content height.
 				if(kind == ContentModel2.ContentKind.LargeButton || kind == ContentModel2.ContentKind.LargeSplitButton)

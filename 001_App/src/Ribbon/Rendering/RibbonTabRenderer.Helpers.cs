@@ -1,0 +1,112 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using BorderStyles;
+using doDbufffcqQ5ZwcELZ5s;
+using gQqbOUWhRxOlrU4nNxr;
+using VRl2p4ffrhAjLTnvvphO;
+using Utilities;
+
+namespace Ribbon.Rendering
+{
+    // Helpers the pieces of RibbonTabRenderer call but no piece declares.
+    public partial class RibbonTabRenderer
+    {
+        private static Graphics GetGraphicsOf(LayoutContext context) { return context.GetGraphics(); }
+
+        private static Control GetOwnerControl(LayoutContext context) { return context.GetOwnerControl(); }
+
+        private static RightToLeft GetRightToLeft(Control control)
+        {
+            return control == null ? RightToLeft.No : control.RightToLeft;
+        }
+
+        private static Rectangle GetColorAlignRectangle(PaintContext context, Alignment.BorderImageAlign align, Rectangle bounds)
+        {
+            return context.GetAlignedRectangle(align, bounds);
+        }
+
+        private static CornerStyle GetCornerStyle(SeparatorInfo separator, Styling4.RenderContext state) { return separator.GetBorderDrawBorders(state); }
+        private static Hit.GraphicsHint GetBorderGraphicsHint(SeparatorInfo separator, Styling4.RenderContext state) { return separator.GetBorderGraphicsHint(state); }
+        private static Color GetBorderColor2(SeparatorInfo separator, Styling4.RenderContext state) { return separator.GetBorderColor2(state); }
+        private static ImageStyles.ImageStyle2 GetBorderImageStyle(SeparatorInfo separator, Styling4.RenderContext state) { return separator.GetBorderImageStyle(state); }
+        private static Alignment.BorderImageAlign GetBorderImageAlign(SeparatorInfo separator, Styling4.RenderContext state) { return separator.GetBorderImageAlign(state); }
+        private static Color GetBackColor(BackgroundProperties.IBackgroundStyle back, Styling4.RenderContext state) { return back.GetBackColor1(state); }
+
+        /// <summary>The inner path of a double border sits one border width inside, so its rounding shrinks by that width.</summary>
+        private static int GetInnerRounding(SeparatorInfo separator, Styling4.RenderContext state)
+        {
+            return Math.Max(0, separator.GetBorderRounding(state) - separator.GetBorderWidth(state));
+        }
+
+        private static Color GetStyleColor() { return SystemColors.Window; }
+
+        private static void ApplyFocus(LinearGradientBrush brush, float focus) { brush.SetBlendTriangularShape(focus); }
+        private static void ApplyFullFocus(LinearGradientBrush brush, float focus, float scale) { brush.SetSigmaBellShape(focus, scale); }
+
+        private static Blend MakeBlend(float[] factors, float[] positions)
+        {
+            Blend blend = new Blend(factors.Length);
+            blend.Factors = factors;
+            blend.Positions = positions;
+            return blend;
+        }
+
+        // Stored blends of the linear fill styles: factor 0 is the first colour, 1 the second.
+        private static readonly Blend FillBlend1 = MakeBlend(new float[] { 0f, 0.5f, 1f }, new float[] { 0f, 0.5f, 1f });
+        private static readonly Blend FillBlend2 = MakeBlend(new float[] { 0f, 0.2f, 1f }, new float[] { 0f, 0.5f, 1f });
+        private static readonly Blend FillBlend3 = MakeBlend(new float[] { 0f, 0.8f, 1f }, new float[] { 0f, 0.5f, 1f });
+        private static readonly Blend FillBlend7 = MakeBlend(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0.33f, 0.66f, 1f });
+        private static readonly Blend FillBlend8 = MakeBlend(new float[] { 0f, 1f, 1f }, new float[] { 0f, 0.33f, 1f });
+        private static readonly Blend FillBlend9 = MakeBlend(new float[] { 0f, 0f, 1f }, new float[] { 0f, 0.66f, 1f });
+        private static readonly Blend FillBlend10 = MakeBlend(new float[] { 0f, 0.4f, 0.6f, 1f }, new float[] { 0f, 0.5f, 0.5f, 1f });
+        private static readonly Blend FillBlend11 = MakeBlend(new float[] { 0f, 0.6f, 1f }, new float[] { 0f, 0.25f, 1f });
+        private static readonly Blend FillBlend12 = MakeBlend(new float[] { 1f, 0f, 1f }, new float[] { 0f, 0.5f, 1f });
+        private static readonly Blend FillBlend13 = MakeBlend(new float[] { 0f, 0.3f, 0.7f, 1f }, new float[] { 0f, 0.1f, 0.9f, 1f });
+        private static readonly Blend FillBlend14 = MakeBlend(new float[] { 0f, 0.5f, 0.5f, 1f }, new float[] { 0f, 0.4f, 0.6f, 1f });
+        private static readonly Blend FillBlend15 = MakeBlend(new float[] { 0f, 1f, 0.5f, 1f }, new float[] { 0f, 0.5f, 0.5f, 1f });
+        private static readonly Blend FillBlend16 = MakeBlend(new float[] { 0f, 0.25f, 0.75f, 1f }, new float[] { 0f, 0.5f, 0.5f, 1f });
+        private static readonly Blend DipBlend = MakeBlend(new float[] { 0f, 1f, 0f }, new float[] { 0f, 0.5f, 1f });
+        private static readonly Blend EdgeBlend2 = MakeBlend(new float[] { 1f, 0f, 0f, 1f }, new float[] { 0f, 0.1f, 0.9f, 1f });
+        private static readonly Blend CenterBlend2 = MakeBlend(new float[] { 0f, 1f, 1f, 0f }, new float[] { 0f, 0.4f, 0.6f, 1f });
+
+        /// <summary>A narrow tab side keeps a small rounded outline instead of the curve.</summary>
+        private static void AddBorderArcs(GraphicsPath path, BarOrientation orientation, Rectangle bounds, bool open)
+        {
+            AppendRoundedSide(path, orientation, bounds, open, Math.Max(1, Math.Min(bounds.Width, bounds.Height) / 3));
+        }
+
+        private static bool aRqaDwI4B4Mp6x1kmTac(CornerStyle corner) { return (corner & CornerStyle.Bottom) != 0; }
+
+        private static bool ayCnDqI4VBWwtEkEv9nd(CornerStyle corner) { return (corner & CornerStyle.All) == CornerStyle.All; }
+
+        /// <summary>A closed rounded rectangle with arcs of the given diameter at the four corners.</summary>
+        private static void i6PND9I4TdoDddFZdS8m(bool inset, CornerStyle corner, GraphicsPath path, Rectangle bounds, int diameter)
+        {
+            int d = Math.Min(diameter, Math.Min(bounds.Width, bounds.Height));
+            if (d <= 0) { path.AddRectangle(bounds); return; }
+            path.AddArc(bounds.Left, bounds.Top, d, d, 180f, 90f);
+            path.AddArc(bounds.Right - d - 1, bounds.Top, d, d, 270f, 90f);
+            path.AddArc(bounds.Right - d - 1, bounds.Bottom - d - 1, d, d, 0f, 90f);
+            path.AddArc(bounds.Left, bounds.Bottom - d - 1, d, d, 90f, 90f);
+            path.CloseFigure();
+        }
+
+        private static void AppendRoundedBorder(bool inset, CornerStyle corner, GraphicsPath path, Rectangle bounds, int diameter, int sideIndex)
+        {
+            i6PND9I4TdoDddFZdS8m(inset, corner, path, bounds, diameter);
+        }
+
+        private static IDisposable PaintHatchCenter(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillCenter(c, r, c1, c2, p, 0.5f, true); return item; }
+        private static IDisposable PaintSolidHatchCenter(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillCenter(c, r, c1, c2, p, 0.8f, true); return item; }
+        private static IDisposable PaintBlendCenter(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillCenter(c, r, c1, c2, p, 0f, false); return item; }
+        private static IDisposable PaintSolidCenterStar(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillCenter(c, r, c1, c2, p, 0.6f, true); return item; }
+        private static IDisposable PaintDiffusion(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillGloss(c, r, c1, c2, o, p, 0.5f, 80); return item; }
+        private static IDisposable PaintDiffusionThin(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillGloss(c, r, c1, c2, o, p, 0.25f, 80); return item; }
+        private static IDisposable PaintWater(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillGloss(c, r, c1, c2, o, p, 0.45f, 120); return item; }
+        private static IDisposable PaintPearl(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillGloss(c, r, c1, c2, o, p, 0.5f, 60); BorderPainters.FillCenter(c, r, Color.FromArgb(60, Color.White), Color.FromArgb(0, Color.White), p, 0f, false); return item; }
+        private static IDisposable PaintChrome(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillLinear(c, r, c1, c2, o, p, DipBlend); return item; }
+        private static IDisposable PaintRadiance(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillCenter(c, r, c2, c1, p, 0.3f, false); return item; }
+    }
+}
