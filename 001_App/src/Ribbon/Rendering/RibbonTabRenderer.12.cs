@@ -34,16 +34,16 @@ namespace Ribbon.Rendering
                     Resources2.ResourceStrings.GetString2(253094),
                     Resources2.ResourceStrings.GetString2(52476));
             }
-            int column = ResolveTextAlignment(rightToLeft, GetShortTextH(content, renderContext));
-            int row = (int)GetShortTextV(content, renderContext);
-            layout.TextHint = ResolveShortTextHint(content.GetContentShortTextHint(renderContext));
+            int column = GetTextAlignmentFlag(rightToLeft, content.GetContentShortTextH(renderContext));
+            int row = (int)content.GetContentShortTextV(renderContext);
+            layout.TextHint = Utilities.ContextChecks.ToTextRenderingHint(content.GetContentShortTextHint(renderContext));
             layout.ContentPen = content.GetContentShortTextTrim(renderContext);
             bool fontChanged = false;
             Font font = content.GetContentShortTextFont(renderContext);
             // For auto-fit content the font may be swapped for one that fits the height. The flag
             // records whether a different instance came back, so the text layout knows a
             // substitute font is in use.
-            if (content.GetContentKind() == ContentModel2.ContentKind.AutoFitText)
+            if (content.GetContentLayout() == ContentModel2.ContentKind.AutoFitText)
             {
                 Font fittedFont = FitFontToHeight(context, font);
                 fontChanged = !ReferenceEquals(fittedFont, font);
@@ -54,7 +54,7 @@ namespace Ribbon.Rendering
                 content.GetContentShortTextMultiLineH(renderContext),
                 content.GetContentShortTextPrefix(renderContext),
                 layout.TextHint, textFlag, fontChanged);
-            Size size = layout.ContentDrawer.Size;
+            Size size = GetLayoutSize(layout.ContentDrawer);
             // If the text does not fit, SecondBounds keeps its previous size and MirrorY stays
             // false.
             if (!TryFitCellSize(column, row, cells, bounds, spacing, layout.ContentPen, ref size))
@@ -72,7 +72,7 @@ namespace Ribbon.Rendering
         private static void LayoutLongText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, ImageProviders.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
         {
             layout.SwapAxes = false;
-            string text = (string)GetLongText(element);
+            string text = element.GetLongText();
             if (text == null || text.Length <= 0)
             {
                 return;
@@ -91,11 +91,11 @@ namespace Ribbon.Rendering
             }
             int column = GetTextAlignmentFlag(rightToLeft, content.GetContentLongTextH(renderContext));
             int row = (int)content.GetContentLongTextV(renderContext);
-            layout.TargetTextHint = Utilities.ContextChecks.ToTextRenderingHint(GetLongTextHint(content, renderContext));
+            layout.TargetTextHint = Utilities.ContextChecks.ToTextRenderingHint(content.GetContentLongTextHint(renderContext));
             layout.ContentBrush = content.GetContentLongTextTrim(renderContext);
             bool fontChanged = false;
             Font font = content.GetContentLongTextFont(renderContext);
-            if (content.GetContentKind() == ContentModel2.ContentKind.AutoFitText)
+            if (content.GetContentLayout() == ContentModel2.ContentKind.AutoFitText)
             {
                 Font fittedFont = FitFontToHeight(context, font);
                 fontChanged = !ReferenceEquals(fittedFont, font);
@@ -103,8 +103,8 @@ namespace Ribbon.Rendering
             }
             layout.BorderDrawer = canvKWamqnt99JZ5LLD.TextPainter.CreateTextLayout(
                 graphics, rightToLeft, text, font, layout.ContentBrush,
-                GetLongTextMultiLineH(content, renderContext),
-                GetLongTextPrefix(content, renderContext),
+                content.GetContentLongTextMultiLineH(renderContext),
+                content.GetContentLongTextPrefix(renderContext),
                 layout.TargetTextHint, textFlag, fontChanged);
             Size size = GetLayoutSize(layout.BorderDrawer);
             if (!TryFitCellSize(column, row, cells, bounds, spacing, layout.ContentBrush, ref size))
@@ -264,7 +264,7 @@ namespace Ribbon.Rendering
             // The height check runs after the cell is updated, so that the new height is counted.
             // On failure the saved copy is put back, which undoes both the width and the height
             // changes.
-            if (GetRequiredHeight(cells) > bounds.Height)
+            if (GetTotalHeight(cells) > bounds.Height)
             {
                 cells[column, row] = original;
                 return false;
@@ -302,8 +302,8 @@ namespace Ribbon.Rendering
         private static void LayoutGridCells(ContentLayout layout, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext, RightToLeft rightToLeft, Layout2.ShortTextResult horizontal, Layout2.ShortTextResult vertical, int x, int y, int width, int height, int spacing)
         {
             Rectangle cell = new Rectangle(x, y, width, height);
-            Layout2.ShortTextResult imageH = GetImageH(content, renderContext);
-            Layout2.ShortTextResult imageV = GetImageV(content, renderContext);
+            Layout2.ShortTextResult imageH = content.GetContentImageH(renderContext);
+            Layout2.ShortTextResult imageV = content.GetContentImageV(renderContext);
             Layout2.ShortTextResult shortH = content.GetContentShortTextH(renderContext);
             Layout2.ShortTextResult shortV = content.GetContentShortTextV(renderContext);
             Layout2.ShortTextResult longH = content.GetContentLongTextH(renderContext);
@@ -321,7 +321,7 @@ namespace Ribbon.Rendering
                 int count = 0;
                 if (layout.MirrorX && imageH == horizontal && imageV == vertical)
                 {
-                    totalWidth += layout.ImageBounds.Width;
+                    totalWidth += layout.FirstBounds.Width;
                     count++;
                 }
                 if (layout.MirrorY && shortH == horizontal && shortV == vertical)
@@ -352,7 +352,7 @@ namespace Ribbon.Rendering
             // space from the shared cell passed by reference.
             if (layout.MirrorX && imageH == horizontal && imageV == vertical)
             {
-                layout.ImageBounds.Location = GetGlyphLocation(rightToLeft, imageAlignment, imageV, layout.ImageBounds.Size, spacing, ref cell);
+                layout.FirstBounds.Location = GetGlyphLocation(rightToLeft, imageAlignment, imageV, layout.FirstBounds.Size, spacing, ref cell);
             }
             if (layout.MirrorY && shortH == horizontal && shortV == vertical)
             {

@@ -40,6 +40,9 @@ namespace Ribbon.Rendering
             return Math.Max(0, separator.GetBorderRounding(state) - separator.GetBorderWidth(state));
         }
 
+        /// <summary>The measured text size, rounded up to whole pixels.</summary>
+        private static Size GetLayoutSize(gQqbOUWhRxOlrU4nNxr.DisposableResource layout) { return Size.Ceiling(layout.Size); }
+
         private static Color GetStyleColor() { return SystemColors.Window; }
 
         private static void ApplyFocus(LinearGradientBrush brush, float focus) { brush.SetBlendTriangularShape(focus); }
