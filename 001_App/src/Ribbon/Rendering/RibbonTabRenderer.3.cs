@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 
 using BarOrientation = gQqbOUWhRxOlrU4nNxr.BarOrientation;
 using BarPadding = Chrome.BarPadding;
-using BorderPaintScope = BKkdTwxVA8IUGpNCn1C.BorderPaintScope;
+using BorderPaintScope = Ribbon.Rendering.BorderPaintScope;
 using GraphicsHint = Hit.GraphicsHint;
 using LayoutContext = VRl2p4ffrhAjLTnvvphO.LayoutContext;
 using PaintContext = doDbufffcqQ5ZwcELZ5s.PaintContext;

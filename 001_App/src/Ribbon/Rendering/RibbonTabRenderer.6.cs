@@ -46,7 +46,7 @@ namespace Ribbon.Rendering
 			}
 			// Rounded corners leave the pixels outside the arc unpainted, so the parent must show
 			// through there even when all colours are opaque.
-			if (border.GetBorderRadius(stateProvider) > 0)
+			if (border.GetBorderRounding(stateProvider) > 0)
 			{
 				return true;
 			}
@@ -56,7 +56,7 @@ namespace Ribbon.Rendering
 				return true;
 			}
 			// As with the background, a solid border uses only its first colour.
-			if (border.GetBorderStyle(stateProvider) == Styles3.BackColorStyle.Solid)
+			if (border.GetBorderColorStyle(stateProvider) == Styles3.BackColorStyle.Solid)
 			{
 				return EvalTransparentPaint(element, stateProvider);
 			}

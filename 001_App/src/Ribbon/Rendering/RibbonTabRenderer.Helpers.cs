@@ -74,6 +74,9 @@ namespace Ribbon.Rendering
         private static readonly Blend EdgeBlend2 = MakeBlend(new float[] { 1f, 0f, 0f, 1f }, new float[] { 0f, 0.1f, 0.9f, 1f });
         private static readonly Blend CenterBlend2 = MakeBlend(new float[] { 0f, 1f, 1f, 0f }, new float[] { 0f, 0.4f, 0.6f, 1f });
 
+        // AddBorderArcs, i6PND9I4TdoDddFZdS8m and AppendRoundedBorder stand in for members of the pieces .9
+        // (AddBorderArcs), .8 (AppendRoundedFill, AppendRoundedBorder), still out of the build: drop them here
+        // (and point .7 at AppendRoundedFill) when those pieces come in.
         /// <summary>A narrow tab side keeps a small rounded outline instead of the curve.</summary>
         private static void AddBorderArcs(GraphicsPath path, BarOrientation orientation, Rectangle bounds, bool open)
         {
