@@ -1,0 +1,10 @@
+namespace YdC3u9GadIqfpRcl5cLm
+{
+    /// <summary>
+    /// The context an ExceptionEventArgs carries beside its sender and exception; callers only store and
+    /// hand it on.
+    /// </summary>
+    public class EventContext
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace o4pKAlX9PNWvKAI01Pa
+{
+    /// <summary>
+    /// The kind of navigation a tab is about to make (TabNavigatingEventArgs.NavigationKind); no caller
+    /// names a member.
+    /// </summary>
+    public enum NavigationKind
+    {
+    }
+}
