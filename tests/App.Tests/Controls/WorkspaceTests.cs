@@ -103,5 +103,39 @@ namespace App.Tests.Controls
                 Assert.Equal(400, left.Width);
             }
         }
+            private class Cell : BrowserPage
+        {
+            public void DoubleClickTab(Page2 page)
+            {
+                Rectangle tab = GetTabRect(page);
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 2, tab.X + 2, tab.Y + 2, 0));
+            }
+        }
+
+        // Double-clicking a tab selects its page and hands that page to the workspace's PagesSelected,
+        // which the main window answers by detaching the page.
+        [Fact]
+        public void DoubleClickedTabIsReportedAsSelection()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(400, 300) })
+            {
+                var workspace = new ControlOptions { Dock = DockStyle.Fill };
+                form.Controls.Add(workspace);
+                var cell = new Cell();
+                var a = new Page2 { Text = "a" };
+                var b = new Page2 { Text = "b" };
+                cell.Pages.Add(a);
+                cell.Pages.Add(b);
+                workspace.Root.Children.Add(cell);
+                form.Show();
+                workspace.PerformLayout();
+
+                Page2 reported = null;
+                workspace.PagesSelected += (s, e) => reported = e.Pages[0];
+                cell.DoubleClickTab(b);
+                Assert.Same(b, cell.SelectedPage);
+                Assert.Same(b, reported);
+            }
+        }
     }
 }
