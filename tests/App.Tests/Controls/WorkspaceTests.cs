@@ -103,7 +103,8 @@ namespace App.Tests.Controls
                 Assert.Equal(400, left.Width);
             }
         }
-            private class Cell : BrowserPage
+
+        private class Cell : BrowserPage
         {
             public void DoubleClickTab(Page2 page)
             {
