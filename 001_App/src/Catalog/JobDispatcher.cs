@@ -328,6 +328,46 @@ namespace Catalog
 		{
 			return source;
 		}
+		/// <summary>Articles (segments) of the job.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long GetSize()
+		{
+			return Spans.Count;
+		}
+		/// <summary>Bytes of all the job's articles as the NZB gives them.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long GetByteCount()
+		{
+			return Interlocked.Read(ref TotalBytes);
+		}
+		/// <summary>Bytes fetched from the server so far.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long GetDoneBytes()
+		{
+			return Interlocked.Read(ref Counters.bytesReceived);
+		}
+		/// <summary>Bytes of the articles the server did not have.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long GetMissingBytes()
+		{
+			long missing = 0L;
+			lock (Spans)
+			{
+				foreach (Spans.Dependency segment in Spans)
+				{
+					if (segment.State == EntryState.Missing)
+						missing += segment.Size;
+				}
+			}
+			return missing;
+		}
+		internal void SetMessage(string text, BalloonIcon.IconKind kind) { ShowMessage(text, kind); }
+		/// <summary>Ends the job at once (the list calls it when a row is deleted).</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Abort()
+		{
+			Cancel();
+		}
 		/// <summary>Bytes of every file of the job, recovery volumes included.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public long GetTotalSize()
@@ -621,15 +661,15 @@ namespace Catalog
 		{
 			return string.Format(format, value);
 		}
-		private object GetPausedText() { return LocalizedStrings.GetText(nameof(GetPausedText)); }
-		private object GetCompletedText() { return LocalizedStrings.GetText(nameof(GetCompletedText)); }
-		private object GetDownloadingText() { return LocalizedStrings.GetText(nameof(GetDownloadingText)); }
-		private object GetScheduledText() { return LocalizedStrings.GetText(nameof(GetScheduledText)); }
-		private object GetExtractingText() { return LocalizedStrings.GetText(nameof(GetExtractingText)); }
-		private object GetFailedText() { return LocalizedStrings.GetText(nameof(GetFailedText)); }
-		private object GetStoppedText() { return LocalizedStrings.GetText(nameof(GetStoppedText)); }
-		private object GetEmptyManifestText() { return LocalizedStrings.GetText(nameof(GetEmptyManifestText)) ?? "{0}"; }
-		private object GetArchiveOnlyText() { return LocalizedStrings.GetText(nameof(GetArchiveOnlyText)) ?? "{0}"; }
+		private object GetPausedText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetPausedText), LocalizedStrings.Culture); }
+		private object GetCompletedText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetCompletedText), LocalizedStrings.Culture); }
+		private object GetDownloadingText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetDownloadingText), LocalizedStrings.Culture); }
+		private object GetScheduledText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetScheduledText), LocalizedStrings.Culture); }
+		private object GetExtractingText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetExtractingText), LocalizedStrings.Culture); }
+		private object GetFailedText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetFailedText), LocalizedStrings.Culture); }
+		private object GetStoppedText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetStoppedText), LocalizedStrings.Culture); }
+		private object GetEmptyManifestText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetEmptyManifestText), LocalizedStrings.Culture) ?? "{0}"; }
+		private object GetArchiveOnlyText() { return LocalizedStrings.ResourceManager.GetString(nameof(GetArchiveOnlyText), LocalizedStrings.Culture) ?? "{0}"; }
 		// Obfuscator proxies the repair code calls.
 		private static object ihqPY1iIWDJ02Z7npqI(DownloadItem item) { return item.Name; }
 		private static object ajOUYuiYuOoJi6EdPUe(DownloadItem item) { return item.GetFileName(); }

@@ -1,4 +1,3 @@
-using SortKey = SortSpecs.SortKey;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,6 +5,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Xml.Serialization;
 using SortSpecs;
+using SortKey = SortSpecs.SortKey;
 
 namespace PropertyComparers
 {
