@@ -6,6 +6,10 @@ using System.Windows.Forms;
 using App.Player.Contracts;
 using Downloads;
 using ImagePreview.Controls;
+using icrNcucYkWaVfyUZ4nq;
+using kGHnB06snAFZCQJZ5Ov;
+using srn090MMrf9NVm5FlLO;
+using BVl1w1dJRAtDdyoxMSc;
 
 namespace App.Monitoring
 {

@@ -9,7 +9,6 @@ using Catalog;
 using NzbPlayerInterfaces;
 using MPlayer;
 using Resources;
-using UXAdbLDp3xpfEY6Vfs8;
 using yTmL4xyL9KD0NV0gZVm;
 
 namespace App.Monitoring

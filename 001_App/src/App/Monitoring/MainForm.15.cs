@@ -1,4 +1,15 @@
 using System;
+using System.Drawing;
+using System.Windows.Forms;
+using PaletteComponents;
+using kGHnB06snAFZCQJZ5Ov;
+using w2hk3m5co3gdDvY4c4I;
+using iteCJVff48xQEtARXBEW;
+using Eventing;
+using BorderStyles;
+using Widgets2;
+using TextLayout;
+using oh4CBQ5HZGB1Ju8ZpuC;
 using ResourceStrings = Resources2.ResourceStrings;
 using LocalizedStrings = Resources.LocalizedStrings;
 using Images = MPlayer.Properties.Resources;

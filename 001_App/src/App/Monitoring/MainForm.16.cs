@@ -27,6 +27,11 @@ using kGHnB06snAFZCQJZ5Ov;
 using ItemLookup;
 using DownloadManager;
 using s6dF9vNKWd1O4Fw2IYo;
+using w2hk3m5co3gdDvY4c4I;
+using K4A0yDydsksdKqdKjGM;
+using ProgressEventDelegates;
+using NotificationEvents;
+using BVl1w1dJRAtDdyoxMSc;
 
 namespace App.Monitoring
 {
@@ -777,7 +782,7 @@ namespace App.Monitoring
 
 		private static void AddErrorHandler(DownloadManager2 manager, DownloadManager2.ErrorHandler handler)
 		{
-			manager.ErrorRaised += handler;
+			manager.MessageShown += handler;
 		}
 
 		private static void AddTrackChangedHandler(DownloadManager2.TrackChangedHandler handler)

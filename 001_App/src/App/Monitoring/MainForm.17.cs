@@ -23,6 +23,9 @@ using srn090MMrf9NVm5FlLO;
 using kGHnB06snAFZCQJZ5Ov;
 using ItemLookup;
 using DownloadManager;
+using BVl1w1dJRAtDdyoxMSc;
+using Dragging;
+using Drawing2;
 
 namespace App.Monitoring
 {

@@ -11,10 +11,7 @@ using MPlayer.Scheduler;
 using App.Player.Contracts;
 using yTmL4xyL9KD0NV0gZVm;
 using NzbPlayerInterfaces;
-using TCondonihRRsO7Xrdkg;
-using Ls39ANnZTDm3UIUYrQd;
 using m3WLI2DVdb8bRBtVof0;
-using jilvaLnGIEYLilnvDex;
 
 namespace App.Monitoring
 {

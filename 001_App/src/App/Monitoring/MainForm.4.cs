@@ -329,7 +329,7 @@ namespace App.Monitoring
                         // The saved queue restarts only when its state casts to 0 and it holds
                         // items. An exception here shows a warning with the inner message when one
                         // exists.
-                        if ((int)GetQueueState(downloadManager.GetQueue()) == 0 && downloadManager.GetQueue().Count() > 0)
+                        if ((int)GetQueueState(downloadManager.GetQueue()) == 0 && downloadManager.GetQueue().GetItemCount() > 0)
                             StartQueue(downloadManager.GetQueue());
                     }
                 }

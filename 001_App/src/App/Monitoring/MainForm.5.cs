@@ -4,6 +4,13 @@ using App.Player.Contracts;
 using ImagePreview.Controls;
 using SearchBar;
 using PaletteComponents;
+using ProgressEventDelegates;
+using NotificationEvents;
+using Drawing2;
+using daXvD1ffC3BRLVKjvcRS;
+using Core3;
+using iteCJVff48xQEtARXBEW;
+using Dragging;
 
 namespace App.Monitoring
 {

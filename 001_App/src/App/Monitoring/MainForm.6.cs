@@ -3,15 +3,12 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using App.Player.Contracts;
-using BWuGpbffvcODdDBqFZuy;
-using cL38QSuEDtZ5sg1I84h;
 using NzbPlayerInterfaces;
-using hJ5djhH5iJk5agil4HV;
 using icrNcucYkWaVfyUZ4nq;
-using JYKyPYHC4SHymqMIAHx;
-using NLThK8fyJ0Q9AVivFR54;
 using Resources;
 using yTmL4xyL9KD0NV0gZVm;
+using Dragging;
+using Widgets2;
 
 namespace App.Monitoring;
 

@@ -15,6 +15,7 @@ using Resources2;
 using StateFlags;
 using UnrarWrapper;
 using Win32Interop;
+using App.Tasks.Views;
 
 namespace App.Monitoring
 {

@@ -11,6 +11,8 @@ using ImagePreview.Controls;
 using Playlist;
 using Resources;
 using SearchBar;
+using icrNcucYkWaVfyUZ4nq;
+using kGHnB06snAFZCQJZ5Ov;
 
 namespace App.Monitoring
 {

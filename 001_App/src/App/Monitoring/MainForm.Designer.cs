@@ -9,6 +9,7 @@ using Microsoft.Win32;
 using App.Player.Contracts;
 using ThreadExtensions;
 using Resources;
+using K4A0yDydsksdKqdKjGM;
 
 namespace App.Monitoring {
     public partial class MainForm : System.Windows.Forms.Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost {

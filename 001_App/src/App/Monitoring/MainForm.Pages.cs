@@ -4,15 +4,13 @@ namespace App.Monitoring
     using System.ComponentModel;
     using System.Windows.Forms;
     using App.Player.Contracts;
-    using BWuGpbffvcODdDBqFZuy;
-    using cL38QSuEDtZ5sg1I84h;
-    using DYa3Q3UNdhc8WyJyNOE;
     using EventData;
     using NzbPlayerInterfaces;
     using Resources;
     using Resources2;
     using srn090MMrf9NVm5FlLO;
     using yTmL4xyL9KD0NV0gZVm;
+    using Dragging;
 
     public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost
     {

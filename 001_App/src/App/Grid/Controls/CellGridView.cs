@@ -444,6 +444,23 @@ namespace App.Grid.Controls
         private App.Grid.Editing.EditStartAction editStartAction = App.Grid.Editing.EditStartAction.DoubleClick;
         private string toolTipText;
 
+        /// <summary>The grid's look as the designer sets it; OnPaint reads these.</summary>
+        public Color AlternatingRowColor { get; set; } = Color.Empty;
+        public BorderStyle BorderStyle { get; set; } = BorderStyle.FixedSingle;
+        public bool EnableToolTips { get; set; }
+        public bool FullRowSelect { get; set; }
+        public Color GridColor { get; set; } = SystemColors.Control;
+        public XPTable.Models.GridLines GridLines { get; set; } = XPTable.Models.GridLines.None;
+        public XPTable.Models.GridLineStyle GridLineStyle { get; set; } = XPTable.Models.GridLineStyle.Solid;
+        public Font HeaderFont { get; set; }
+        public ColumnHeaderStyle HeaderStyle { get; set; } = ColumnHeaderStyle.Clickable;
+        public string NoItemsText { get; set; } = "";
+        public Color SelectionBackColor { get; set; } = SystemColors.Highlight;
+        public Color SelectionForeColor { get; set; } = SystemColors.HighlightText;
+        public XPTable.Models.SelectionStyle SelectionStyle { get; set; } = XPTable.Models.SelectionStyle.ListView;
+        public Color UnfocusedSelectionBackColor { get; set; } = SystemColors.Control;
+        public Color UnfocusedSelectionForeColor { get; set; } = SystemColors.ControlText;
+
         public CellGridView()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.UserPaint, true);
@@ -1342,12 +1359,17 @@ namespace App.Grid.Controls
             base.OnPaint(e);
             Graphics g = e.Graphics;
             g.Clear(BackColor);
-            ControlPaint.DrawBorder(g, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            if (BorderStyle != BorderStyle.None)
+                ControlPaint.DrawBorder(g, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
             if (columnModel == null)
                 return;
-            using (Brush text = new SolidBrush(ForeColor))
-            using (Brush selectedText = new SolidBrush(SystemColors.HighlightText))
+            Font headerFont = HeaderFont ?? Font;
+            Color selBack = base.Focused ? SelectionBackColor : UnfocusedSelectionBackColor;
+            Color selFore = base.Focused ? SelectionForeColor : UnfocusedSelectionForeColor;
+            using (Brush selectedBack = new SolidBrush(selBack))
+            using (Pen grid = new Pen(GridColor))
             {
+                grid.DashStyle = (System.Drawing.Drawing2D.DashStyle)GridLineStyle;
                 g.FillRectangle(SystemBrushes.Control, HeaderRect);
                 for (int c = 0; c < ColumnCount; c++)
                 {
@@ -1355,11 +1377,13 @@ namespace App.Grid.Controls
                     if (header == Rectangle.Empty)
                         continue;
                     ControlPaint.DrawBorder3D(g, header, Border3DStyle.Etched);
-                    TextRenderer.DrawText(g, columnModel.Columns.GetColumn(c).Text, Font, header, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    TextRenderer.DrawText(g, columnModel.Columns.GetColumn(c).Text, headerFont, header, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 }
                 if (tableModel == null)
                     return;
                 g.SetClip(CellDataRect);
+                if (RowCount == 0 && !string.IsNullOrEmpty(NoItemsText))
+                    TextRenderer.DrawText(g, NoItemsText, Font, CellDataRect, SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.Top);
                 int last = Math.Min(RowCount - 1, TopIndex + VisibleRowCount);
                 for (int r = TopIndex; r <= last; r++)
                 {
@@ -1367,9 +1391,12 @@ namespace App.Grid.Controls
                     Rectangle rowBounds = RowRect(r);
                     bool selected = tableModel.Selections.IsRowSelected(r);
                     if (selected)
-                        g.FillRectangle(SystemBrushes.Highlight, rowBounds);
+                        g.FillRectangle(selectedBack, rowBounds);
                     else if (row.RowColor != Color.Empty)
                         using (Brush b = new SolidBrush(row.RowColor))
+                            g.FillRectangle(b, rowBounds);
+                    else if (AlternatingRowColor != Color.Empty && r % 2 == 1)
+                        using (Brush b = new SolidBrush(AlternatingRowColor))
                             g.FillRectangle(b, rowBounds);
                     for (int c = 0; c < ColumnCount; c++)
                     {
@@ -1377,8 +1404,12 @@ namespace App.Grid.Controls
                         Cells2.GridCell cell = row.Cells.GetCell(c);
                         if (cellBounds == Rectangle.Empty || cell == null)
                             continue;
-                        TextRenderer.DrawText(g, cell.Text, Font, cellBounds, selected ? SystemColors.HighlightText : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                        TextRenderer.DrawText(g, cell.Text, Font, cellBounds, selected ? selFore : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                        if ((GridLines & XPTable.Models.GridLines.Columns) != 0)
+                            g.DrawLine(grid, cellBounds.Right - 1, cellBounds.Top, cellBounds.Right - 1, cellBounds.Bottom - 1);
                     }
+                    if ((GridLines & XPTable.Models.GridLines.Rows) != 0)
+                        g.DrawLine(grid, rowBounds.Left, rowBounds.Bottom - 1, rowBounds.Right, rowBounds.Bottom - 1);
                     if (focusedCell.GetRow() == r && base.Focused)
                         ControlPaint.DrawFocusRectangle(g, rowBounds);
                 }
