@@ -7,12 +7,16 @@ using System.Windows.Forms;
 public class FolderIndex
 {
     private readonly List<Control> controls = new List<Control>();
+    private readonly Panel layout = new Panel();
 
     public Drawing2.DockPosition DockPosition { get; set; }
 
-    public FolderIndex GetLayout()
+    /// <summary>
+    /// The panel the docked controls are laid out on; its Dock is the side they dock to.
+    /// </summary>
+    public Control GetLayout()
     {
-        return this;
+        return layout;
     }
 
     public IList<Control> GetControls()

@@ -5,6 +5,8 @@ namespace SearchBar
     {
         Generic,
         DropDown,
-        WithDropdown
+        WithDropdown,
+        Button,
+        Panel
     }
 }

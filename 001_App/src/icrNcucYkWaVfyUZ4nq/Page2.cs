@@ -16,6 +16,8 @@ namespace icrNcucYkWaVfyUZ4nq
         private string toolTipTitle = string.Empty;
         private string toolTipBody = string.Empty;
         private bool lookVisible = true;
+        private bool allowDrag = true;
+        private readonly System.Collections.Generic.List<ActionButton> buttons = new System.Collections.Generic.List<ActionButton>();
 
         public Page2()
         {
@@ -37,6 +39,44 @@ namespace icrNcucYkWaVfyUZ4nq
         {
             get { return textDescription; }
             set { textDescription = value ?? string.Empty; }
+        }
+
+        /// <summary>
+        /// The title of the page's tab (its Text).
+        /// </summary>
+        public string TextTitle
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>
+        /// The page's action buttons (close, detach); each carries the page it acts on.
+        /// </summary>
+        public System.Collections.Generic.List<ActionButton> Buttons
+        {
+            get { return buttons; }
+        }
+
+        /// <summary>
+        /// The control that draws the page's tab: the cell that holds it, or the page itself while it is in none.
+        /// </summary>
+        public Control Header
+        {
+            get { return (Control)OwnerControl ?? this; }
+        }
+
+        /// <summary>
+        /// Whether the page's tab may be dragged out of its cell.
+        /// </summary>
+        public bool AllowDrag
+        {
+            get { return allowDrag; }
+        }
+
+        public void Configure(bool enabled)
+        {
+            allowDrag = enabled;
         }
 
         public string ToolTipTitle

@@ -61,6 +61,11 @@ namespace iteCJVff48xQEtARXBEW
 
         public ViewMode ViewMode { get; set; }
 
+        /// <summary>
+        /// The docking manager the workspace's pages are docked through.
+        /// </summary>
+        public FolderIndex FolderIndex { get; set; }
+
         public Component Palette { get; set; }
 
         public MenuPoint PaletteMode { get; set; }

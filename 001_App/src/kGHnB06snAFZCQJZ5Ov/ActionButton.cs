@@ -19,6 +19,13 @@ namespace kGHnB06snAFZCQJZ5Ov
         private readonly ElementState overrideFocus = new ElementState();
         private bool tracking;
         private bool pressed;
+        private bool isChecked;
+        private object targetPage;
+
+        /// <summary>
+        /// Raised when the button is clicked.
+        /// </summary>
+        public event EventHandler Pressed;
 
         public ActionButton()
         {
@@ -68,7 +75,29 @@ namespace kGHnB06snAFZCQJZ5Ov
 
         public Component Palette { get; set; }
 
-        public object TargetPage { get; set; }
+        /// <summary>
+        /// The page a page button acts on; a button added to a page carries it in Tag.
+        /// </summary>
+        public object TargetPage
+        {
+            get { return targetPage ?? Tag; }
+            set { targetPage = value; }
+        }
+
+        /// <summary>
+        /// A checked button is drawn pressed.
+        /// </summary>
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value)
+                    return;
+                isChecked = value;
+                Invalidate();
+            }
+        }
 
         public void ei0upz7izJ(bool value)
         {
@@ -85,7 +114,7 @@ namespace kGHnB06snAFZCQJZ5Ov
                 Image state = null;
                 if (!Enabled)
                     state = values.ImageStates.ImageDisabled;
-                else if (pressed)
+                else if (pressed || isChecked)
                     state = values.ImageStates.ImagePressed;
                 else if (tracking)
                     state = values.ImageStates.ImageTracking;
@@ -127,6 +156,12 @@ namespace kGHnB06snAFZCQJZ5Ov
             base.OnMouseUp(e);
         }
 
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            Pressed?.Invoke(this, EventArgs.Empty);
+        }
+
         protected override void OnEnabledChanged(EventArgs e)
         {
             Invalidate();
@@ -137,9 +172,9 @@ namespace kGHnB06snAFZCQJZ5Ov
         {
             base.OnPaint(e);
             Rectangle r = ClientRectangle;
-            if ((tracking || pressed) && Enabled && stateCommon.Back.Draw != Chrome.BackDrawMode.False)
+            if ((tracking || pressed || isChecked) && Enabled && stateCommon.Back.Draw != Chrome.BackDrawMode.False)
             {
-                using (Brush b = new SolidBrush(Color.FromArgb(pressed ? 80 : 40, SystemColors.Highlight)))
+                using (Brush b = new SolidBrush(Color.FromArgb(pressed || isChecked ? 80 : 40, SystemColors.Highlight)))
                     e.Graphics.FillRectangle(b, r);
             }
             Image image = CurrentImage;

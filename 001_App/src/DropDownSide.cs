@@ -1,0 +1,8 @@
+/// <summary>
+/// The side a submenu opens to.
+/// </summary>
+public enum DropDownSide
+{
+    Left,
+    Right
+}
