@@ -1,5 +1,6 @@
 using System.Drawing;
 using BackgroundProperties;
+using SharedUtilities;
 namespace App.Backgrounds;
 
 /// <summary>

@@ -56,6 +56,14 @@ namespace App.Editors
         }
 
 
+        /// <summary>
+        /// The base constructor call the start-up hook was put before; the base has already run.
+        /// </summary>
+        internal static void InitializeBase(object a)
+        {
+        }
+
+
         internal static void SetMultiline(object a, bool b)
         {
             ((TextBoxBase)a).Multiline = b;
@@ -78,6 +86,11 @@ namespace App.Editors
             /// Never assigned in the shown code, so GetHdc returns IntPtr.Zero.
             /// </summary>
             IntPtr hdc;
+
+            public DeviceContextWrapper(IntPtr hdc)
+            {
+                this.hdc = hdc;
+            }
 
             public IntPtr GetHdc()
             {
