@@ -17,13 +17,15 @@ public class BrowserPage : Control
     private const int CloseWidth = 18;
 
     private readonly PageCollection pages = new PageCollection();
-    private readonly CellButtons button = new CellButtons();
+    private readonly ButtonSpec button = new ButtonSpec();
     private readonly TabBarSettings tabBar = new TabBarSettings();
     private Page2 selectedPage;
 
     public event EventHandler SelectedPageChanged;
 
     public event CancelEventHandler PageClosing;
+
+    public event EventHandler RefreshRequested;
 
     public BrowserPage()
     {
@@ -43,7 +45,7 @@ public class BrowserPage : Control
         get { return pages; }
     }
 
-    public CellButtons Button
+    public ButtonSpec Button
     {
         get { return button; }
     }
@@ -59,6 +61,8 @@ public class BrowserPage : Control
     }
 
     public Component Palette { get; set; }
+
+    public PageOptions Options { get; } = new PageOptions();
 
     public string StarSize { get; set; }
 
@@ -159,7 +163,7 @@ public class BrowserPage : Control
     public void CloseSelectedPage()
     {
         Page2 page = selectedPage;
-        if (page == null)
+        if (page == null || !page.Closable)
             return;
         if (Workspace != null && !Workspace.OnPageCloseRequest(this, page))
             return;

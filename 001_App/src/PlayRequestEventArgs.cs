@@ -1,5 +1,5 @@
 using System;
-using App.Tasks.Views;
+using Downloads;
 
 /// <summary>
 /// The engine asks the window to play a file: a finished one, or one far enough along to be
@@ -8,12 +8,12 @@ using App.Tasks.Views;
 public class PlayRequestEventArgs : EventArgs
 {
     public string FilePath;
-    public FileEntry Entry;
+    public DownloadItem Entry;
     public long Position;
     public string Verb;
     public bool Handled;
 
-    public PlayRequestEventArgs(string filePath, FileEntry entry, long position, string verb)
+    public PlayRequestEventArgs(string filePath, DownloadItem entry, long position, string verb)
     {
         FilePath = filePath;
         Entry = entry;

@@ -18,6 +18,9 @@ public static class Bootstrap3
     /// <summary>The folder the runtime was started from; null before Start.</summary>
     public static string StartPath;
 
+    /// <summary>The folder the runtime keeps its profile in.</summary>
+    public static string DataFolder;
+
     /// <summary>Starts the runtime from its folder: nothing to start here.</summary>
     public static void Start(string path)
     {

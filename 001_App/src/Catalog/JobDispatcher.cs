@@ -555,6 +555,8 @@ namespace Catalog
 			NotifyChanged();
 		}
 		internal void DV5p8k40bi(bool successful) { SetFinished(successful); }
+		internal void MarkComplete(bool successful) { SetFinished(successful); }
+		internal void Append(string text) { ShowMessage(text, BalloonIcon.IconKind.Info); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void NotifyChanged()
 		{

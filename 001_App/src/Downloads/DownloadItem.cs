@@ -561,6 +561,12 @@ namespace Downloads
             return segments.Count <= Interlocked.Read(ref completedSegmentCount);
         }
 
+        public JobDispatcher Dispatcher { get { return activityLog; } }
+
+        public int GetCompletedParts() { return (int)Interlocked.Read(ref completedSegmentCount); }
+
+        public int TotalParts { get { return GetSegmentCount(); } }
+
         /// <summary>
         /// Commits the file once every segment is written, or tells the manager early once enough of it is there.
         /// </summary>

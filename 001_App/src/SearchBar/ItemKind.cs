@@ -5,6 +5,7 @@ namespace SearchBar
     {
         Generic,
         DropDown,
-        WithDropdown
+        WithDropdown,
+        Button
     }
 }

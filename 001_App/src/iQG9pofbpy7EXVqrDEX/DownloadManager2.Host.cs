@@ -98,20 +98,19 @@ namespace iQG9pofbpy7EXVqrDEX
 
         partial void OnFileReady(bool done, string path, long size, DownloadItem item)
         {
-            FileEntry entry = item.activityLog.GetSession();
             if (done && item.AllSegmentsDone())
             {
                 ProgressHandler handler = PlayRequested;
                 if (handler != null)
                 {
-                    handler(this, new PlayRequestEventArgs(path, entry, 0L, null));
+                    handler(this, new PlayRequestEventArgs(path, item, 0L, null));
                 }
                 return;
             }
             PlaybackStateHandler streaming = LmWFkTe93K;
             if (streaming != null)
             {
-                streaming(this, new PlayRequestEventArgs(path, entry, 0L, null));
+                streaming(this, new PlayRequestEventArgs(path, item, 0L, null));
             }
         }
 

@@ -1,6 +1,7 @@
 namespace icrNcucYkWaVfyUZ4nq
 {
     using System;
+    using System.Collections.Generic;
     using System.Windows.Forms;
     using kGHnB06snAFZCQJZ5Ov;
 
@@ -16,6 +17,7 @@ namespace icrNcucYkWaVfyUZ4nq
         private string toolTipTitle = string.Empty;
         private string toolTipBody = string.Empty;
         private bool lookVisible = true;
+        private readonly List<ActionButton> buttons = new List<ActionButton>();
 
         public Page2()
         {
@@ -73,6 +75,38 @@ namespace icrNcucYkWaVfyUZ4nq
         public bool ShowInNavigation
         {
             get { return lookVisible; }
+        }
+
+        /// <summary>
+        /// Whether the cell's close glyph may close the page (Configure).
+        /// </summary>
+        public bool Closable { get; private set; } = true;
+
+        public void Configure(bool closable)
+        {
+            Closable = closable;
+        }
+
+        public string TextTitle
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>
+        /// The buttons the page brings to its cell's strip.
+        /// </summary>
+        public List<ActionButton> Buttons
+        {
+            get { return buttons; }
+        }
+
+        /// <summary>
+        /// Where the page's tab is drawn: its cell, or the page itself while it has none.
+        /// </summary>
+        public Control Header
+        {
+            get { return OwnerControl != null ? (Control)OwnerControl : this; }
         }
 
         /// <summary>

@@ -65,6 +65,9 @@ namespace iteCJVff48xQEtARXBEW
 
         public MenuPoint PaletteMode { get; set; }
 
+        /// <summary>The docking manager of the workspace.</summary>
+        public FolderIndex FolderIndex { get; set; }
+
         /// <summary>
         /// The active cell.
         /// </summary>

@@ -19,6 +19,10 @@ namespace kGHnB06snAFZCQJZ5Ov
         private readonly ElementState overrideFocus = new ElementState();
         private bool tracking;
         private bool pressed;
+        private bool isChecked;
+
+        /// <summary>A click on the button (a page button's close or detach).</summary>
+        public event EventHandler Pressed;
 
         public ActionButton()
         {
@@ -70,6 +74,17 @@ namespace kGHnB06snAFZCQJZ5Ov
 
         public object TargetPage { get; set; }
 
+        /// <summary>A toggle button's state: drawn as pressed while set.</summary>
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                isChecked = value;
+                Invalidate();
+            }
+        }
+
         public void ei0upz7izJ(bool value)
         {
             Enabled = value;
@@ -85,7 +100,7 @@ namespace kGHnB06snAFZCQJZ5Ov
                 Image state = null;
                 if (!Enabled)
                     state = values.ImageStates.ImageDisabled;
-                else if (pressed)
+                else if (pressed || isChecked)
                     state = values.ImageStates.ImagePressed;
                 else if (tracking)
                     state = values.ImageStates.ImageTracking;
@@ -127,6 +142,12 @@ namespace kGHnB06snAFZCQJZ5Ov
             base.OnMouseUp(e);
         }
 
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            Pressed?.Invoke(this, e);
+        }
+
         protected override void OnEnabledChanged(EventArgs e)
         {
             Invalidate();
@@ -137,9 +158,9 @@ namespace kGHnB06snAFZCQJZ5Ov
         {
             base.OnPaint(e);
             Rectangle r = ClientRectangle;
-            if ((tracking || pressed) && Enabled && stateCommon.Back.Draw != Chrome.BackDrawMode.False)
+            if ((tracking || pressed || isChecked) && Enabled && stateCommon.Back.Draw != Chrome.BackDrawMode.False)
             {
-                using (Brush b = new SolidBrush(Color.FromArgb(pressed ? 80 : 40, SystemColors.Highlight)))
+                using (Brush b = new SolidBrush(Color.FromArgb(pressed || isChecked ? 80 : 40, SystemColors.Highlight)))
                     e.Graphics.FillRectangle(b, r);
             }
             Image image = CurrentImage;

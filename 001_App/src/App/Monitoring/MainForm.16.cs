@@ -983,15 +983,9 @@ namespace App.Monitoring
 			return MPlayer.Properties.Resources.About;
 		}
 
-		private static void ForwardMouseEvent(Control target, object sender, MouseEventArgs e)
+		private static void ForwardMouseEvent(ImageViewer.ZoomPanel target, object sender, MouseEventArgs e)
 		{
-			Control source = sender as Control;
-			Point point = source != null ? target.PointToClient(source.PointToScreen(e.Location)) : e.Location;
-			target.Focus();
-			if (point.X >= 0 && point.Y >= 0)
-			{
-				target.Invalidate();
-			}
+			target.OnMouseMoveCursor(sender, e);
 		}
 
 		private void ToggleFullScreen(bool restore)

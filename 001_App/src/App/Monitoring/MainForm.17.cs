@@ -836,12 +836,12 @@ namespace App.Monitoring
 			return owner.Pages;
 		}
 
-		private static CellButtons GetButtonSpec(BrowserPage owner)
+		private static ButtonSpec GetButtonSpec(BrowserPage owner)
 		{
 			return owner.Button;
 		}
 
-		private static ItemCollection<SortOrder2> GetButtonSpecs(CellButtons spec)
+		private static ItemCollection<SortOrder2> GetButtonSpecs(ButtonSpec spec)
 		{
 			return spec.ButtonSpecs;
 		}
@@ -871,9 +871,9 @@ namespace App.Monitoring
 			value.BasePaletteMode = point;
 		}
 
-		private static void SetDockPosition(Control layout, DockPosition position)
+		private static void SetDockPosition(FolderIndex layout, DockPosition position)
 		{
-			layout.Dock = position == DockPosition.Right ? DockStyle.Right : DockStyle.Fill;
+			layout.DockPosition = position;
 		}
 
 		private static void AttachFolderIndex(iteCJVff48xQEtARXBEW.ControlOptions workspace, FolderIndex index)

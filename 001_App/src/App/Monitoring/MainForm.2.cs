@@ -1,3 +1,4 @@
+using ProgressEventArgs = ICSharpCode.SharpZipLib.Core.ScanEventArgs;
 using App.Player.Contracts;
 using daGn3UDbSyrG91oKAJ9;
 using DecimalEvents;

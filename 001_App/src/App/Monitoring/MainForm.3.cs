@@ -199,7 +199,7 @@ namespace App.Monitoring
 				day = 6;
 			if (scheduleEntries == null || scheduleEntries.Count == 0)
 				return 0.0;
-			ScheduleEntry entry = scheduleEntries.FindEntryAt(new GridCell(day, slot));
+			ScheduleEntry entry = scheduleEntries.FindEntryAt(new GridModel.GridCell(day, slot));
 			if (entry == null)
 				return 0.0;
 			return entry.SpeedLimit;

@@ -45,7 +45,7 @@ namespace App.Monitoring
           // With no handle cached, this looks up the window and sends one position taken from the
           // event argument, divided by 1,000,000. Later events reuse the cached handle.
           playerHandle = FindPlayerWindow(this);
-          NativeMethods.SendMessageA(playerHandle, 2024, Convert.ToUInt32(b.Time() / 1000000L), 1);
+          NativeMethods.SendMessageA(playerHandle, 2024, Convert.ToUInt32(b.TimeTicks() / 1000000L), 1);
         }
         if (settings.App_Crash)
         {

@@ -306,7 +306,7 @@ namespace App.Monitoring
 					string text = Path.GetTempPath() + Path.GetFileName(args.FilePath);
 					// Overwrites any earlier copy with the same name in the temp folder.
 					File.Copy(args.FilePath, text, true);
-					this.downloader.RemoveJob(args.Entry.Dispatcher.Key);
+					this.downloader.RemoveJob(args.Entry.Dispatcher);
 					this.QueueFile(text, true, true, AddOptions.Append);
 					// Starts the next download only when the connection is idle.
 					if (this.downloadManager.GetConnection().Status == ConnectionStatus.Idle)

@@ -77,24 +77,5 @@ namespace App.Tasks.Views
         public ListItem GetItem() { return listItem; }
 
         public void SetItem(ListItem value) { listItem = value; }
-
-        /// <summary>Files of the job whose every segment is written.</summary>
-        public int GetCompletedParts()
-        {
-            int count = 0;
-            foreach (Downloads.DownloadItem item in Job.Entries)
-            {
-                if (item.AllSegmentsDone())
-                {
-                    count++;
-                }
-            }
-            return count;
-        }
-
-        public int TotalParts
-        {
-            get { return Job.Entries.Count; }
-        }
     }
 }

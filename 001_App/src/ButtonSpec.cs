@@ -5,7 +5,7 @@ using srn090MMrf9NVm5FlLO;
 /// The buttons of a workspace cell: what its close button does, whether the close and context buttons
 /// show, and the extra button specs on its tab strip.
 /// </summary>
-public class CellButtons
+public class ButtonSpec
 {
     private readonly ItemCollection<SortOrder2> buttonSpecs = new ItemCollection<SortOrder2>();
 

@@ -1,0 +1,7 @@
+/// <summary>
+/// What a workspace cell lets the user do with its pages.
+/// </summary>
+public class PageOptions
+{
+    public bool AllowPageDrag { get; set; }
+}
