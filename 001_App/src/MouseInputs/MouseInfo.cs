@@ -27,6 +27,17 @@ namespace MouseInputs
     private Point location;
     private MouseButtons buttons;
 
+    /// <summary>
+    /// A mouse event on the row of an item list view that shows owner.
+    /// </summary>
+    public MouseInfo(CellData owner, int clicks, Point location, MouseButtons buttons)
+    {
+      this.SetOwner(owner);
+      this.SetClicks(clicks);
+      this.Location = location;
+      this.SetButtons(buttons);
+    }
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     [SpecialName]
     public CellData GetOwner()

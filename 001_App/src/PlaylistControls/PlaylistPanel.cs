@@ -5,11 +5,23 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using App.Rendering2;
 using App.Shell;
 using Catalog;
+using d0DeqWQqiaeRAOq88p2;
 using Downloads;
+using ElementKinds;
+using Eventing;
+using hYOfp1a0xeJogEx8P5G;
+using icrNcucYkWaVfyUZ4nq;
+using kGHnB06snAFZCQJZ5Ov;
+using lNoiSeajtm5U3RGZNxW;
+using m3WLI2DVdb8bRBtVof0;
 using MouseInputs;
+using MsYsnmaK9Rxm0mmVLoL;
 using Resources;
+using w2hk3m5co3gdDvY4c4I;
+using zvaF7ZfP2xrdJmffuFol;
 
 namespace PlaylistControls
 {
@@ -82,7 +94,7 @@ namespace PlaylistControls
         {
             syncRoot = new object();
             pendingItems = new List<CellData>();
-            components = new Container();
+            components = new System.ComponentModel.Container();
             InitializeComponent();
             refreshTimer = new Timer(components);
             refreshTimer.Tick += new EventHandler(OnRefreshTimerTick);
@@ -226,7 +238,7 @@ namespace PlaylistControls
                 if (statusLabel == null)
                 {
                     statusLabel = value;
-                    DialogText.Instance.GetNavigator().SelectedPageChanged += new EventHandler<PageTabEventArgs>(OnSelectedPageChanged);
+                    DialogText.Instance.GetNavigator().PageTabChanged += new EventHandler<PageTabEventArgs>(OnSelectedPageChanged);
                 }
             }
         }
@@ -272,7 +284,7 @@ namespace PlaylistControls
                 // A click on empty list space opens the menu with the file actions disabled,
                 // because there is no row for contextMenu.Tag to point at.
                 openFileCommand.Enabled = (openFolderCommand.Enabled = false);
-                contextMenu.Show(PointToScreen(e.Location));
+                contextMenu.Popup(PointToScreen(e.Location));
             }
         }
 
@@ -289,7 +301,7 @@ namespace PlaylistControls
                 // handlers read their path from it, not from the selection.
                 contextMenu.Tag = e.GetOwner();
                 openFileCommand.Enabled = (openFolderCommand.Enabled = true);
-                contextMenu.Show(PointToScreen(e.Location));
+                contextMenu.Popup(PointToScreen(e.Location));
             }
         }
 

@@ -19,6 +19,8 @@ namespace lNoiSeajtm5U3RGZNxW
 
         public bool ImageColumn { get; set; } = true;
 
+        public bool StandardStyle { get; set; } = true;
+
         public override void AddTo(ToolStripItemCollection strip)
         {
             if (!Visible)
