@@ -132,7 +132,10 @@ namespace iQG9pofbpy7EXVqrDEX
 
         partial void OnBytesReceived(int count, hvMcRINGoafuDvl5wDV.ChunkBuffer counters)
         {
-            host.ReportBytesTransferred(count, counters);
+            if (host != null)
+            {
+                host.ReportBytesTransferred(count, counters);
+            }
         }
     }
 }
