@@ -7,16 +7,12 @@ using System.Windows.Forms;
 public class FolderIndex
 {
     private readonly List<Control> controls = new List<Control>();
-    private readonly Panel layout = new Panel();
 
     public Drawing2.DockPosition DockPosition { get; set; }
 
-    /// <summary>
-    /// The panel the docked controls are laid out on; its Dock is the side they dock to.
-    /// </summary>
-    public Control GetLayout()
+    public FolderIndex GetLayout()
     {
-        return layout;
+        return this;
     }
 
     public IList<Control> GetControls()

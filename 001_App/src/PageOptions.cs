@@ -1,5 +1,5 @@
 /// <summary>
-/// The options of a workspace cell: whether its pages' tabs may be dragged out of it.
+/// What a workspace cell lets the user do with its pages.
 /// </summary>
 public class PageOptions
 {

@@ -6,7 +6,6 @@ namespace SearchBar
         Generic,
         DropDown,
         WithDropdown,
-        Button,
-        Panel
+        Button
     }
 }

@@ -1,6 +1,7 @@
 namespace icrNcucYkWaVfyUZ4nq
 {
     using System;
+    using System.Collections.Generic;
     using System.Windows.Forms;
     using kGHnB06snAFZCQJZ5Ov;
 
@@ -16,8 +17,7 @@ namespace icrNcucYkWaVfyUZ4nq
         private string toolTipTitle = string.Empty;
         private string toolTipBody = string.Empty;
         private bool lookVisible = true;
-        private bool allowDrag = true;
-        private readonly System.Collections.Generic.List<ActionButton> buttons = new System.Collections.Generic.List<ActionButton>();
+        private readonly List<ActionButton> buttons = new List<ActionButton>();
 
         public Page2()
         {
@@ -39,44 +39,6 @@ namespace icrNcucYkWaVfyUZ4nq
         {
             get { return textDescription; }
             set { textDescription = value ?? string.Empty; }
-        }
-
-        /// <summary>
-        /// The title of the page's tab (its Text).
-        /// </summary>
-        public string TextTitle
-        {
-            get { return Text; }
-            set { Text = value; }
-        }
-
-        /// <summary>
-        /// The page's action buttons (close, detach); each carries the page it acts on.
-        /// </summary>
-        public System.Collections.Generic.List<ActionButton> Buttons
-        {
-            get { return buttons; }
-        }
-
-        /// <summary>
-        /// The control that draws the page's tab: the cell that holds it, or the page itself while it is in none.
-        /// </summary>
-        public Control Header
-        {
-            get { return (Control)OwnerControl ?? this; }
-        }
-
-        /// <summary>
-        /// Whether the page's tab may be dragged out of its cell.
-        /// </summary>
-        public bool AllowDrag
-        {
-            get { return allowDrag; }
-        }
-
-        public void Configure(bool enabled)
-        {
-            allowDrag = enabled;
         }
 
         public string ToolTipTitle
@@ -113,6 +75,38 @@ namespace icrNcucYkWaVfyUZ4nq
         public bool ShowInNavigation
         {
             get { return lookVisible; }
+        }
+
+        /// <summary>
+        /// Whether the cell's close glyph may close the page (Configure).
+        /// </summary>
+        public bool Closable { get; private set; } = true;
+
+        public void Configure(bool closable)
+        {
+            Closable = closable;
+        }
+
+        public string TextTitle
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>
+        /// The buttons the page brings to its cell's strip.
+        /// </summary>
+        public List<ActionButton> Buttons
+        {
+            get { return buttons; }
+        }
+
+        /// <summary>
+        /// Where the page's tab is drawn: its cell, or the page itself while it has none.
+        /// </summary>
+        public Control Header
+        {
+            get { return OwnerControl != null ? (Control)OwnerControl : this; }
         }
 
         /// <summary>

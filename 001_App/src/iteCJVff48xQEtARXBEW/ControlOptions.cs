@@ -61,14 +61,12 @@ namespace iteCJVff48xQEtARXBEW
 
         public ViewMode ViewMode { get; set; }
 
-        /// <summary>
-        /// The docking manager the workspace's pages are docked through.
-        /// </summary>
-        public FolderIndex FolderIndex { get; set; }
-
         public Component Palette { get; set; }
 
         public MenuPoint PaletteMode { get; set; }
+
+        /// <summary>The docking manager of the workspace.</summary>
+        public FolderIndex FolderIndex { get; set; }
 
         /// <summary>
         /// The active cell.

@@ -20,11 +20,8 @@ namespace kGHnB06snAFZCQJZ5Ov
         private bool tracking;
         private bool pressed;
         private bool isChecked;
-        private object targetPage;
 
-        /// <summary>
-        /// Raised when the button is clicked.
-        /// </summary>
+        /// <summary>A click on the button (a page button's close or detach).</summary>
         public event EventHandler Pressed;
 
         public ActionButton()
@@ -75,25 +72,14 @@ namespace kGHnB06snAFZCQJZ5Ov
 
         public Component Palette { get; set; }
 
-        /// <summary>
-        /// The page a page button acts on; a button added to a page carries it in Tag.
-        /// </summary>
-        public object TargetPage
-        {
-            get { return targetPage ?? Tag; }
-            set { targetPage = value; }
-        }
+        public object TargetPage { get; set; }
 
-        /// <summary>
-        /// A checked button is drawn pressed.
-        /// </summary>
+        /// <summary>A toggle button's state: drawn as pressed while set.</summary>
         public bool Checked
         {
             get { return isChecked; }
             set
             {
-                if (isChecked == value)
-                    return;
                 isChecked = value;
                 Invalidate();
             }
@@ -159,7 +145,7 @@ namespace kGHnB06snAFZCQJZ5Ov
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            Pressed?.Invoke(this, EventArgs.Empty);
+            Pressed?.Invoke(this, e);
         }
 
         protected override void OnEnabledChanged(EventArgs e)

@@ -1,8 +1,0 @@
-/// <summary>
-/// The side a submenu opens to.
-/// </summary>
-public enum DropDownSide
-{
-    Left,
-    Right
-}
