@@ -32,5 +32,46 @@ namespace App.Rendering2
         public bool Checked { get; set; }
 
         public bool Enabled { get; set; } = true;
+
+        /// <summary>
+        /// The star rating, 0 to 5.
+        /// </summary>
+        public int Rating { get; set; }
+
+        /// <summary>
+        /// The text of a custom column; entries carry none.
+        /// </summary>
+        public string GetColumnText(System.Guid columnId)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// The text of a property column: the entry's text, file name, suffix or path.
+        /// </summary>
+        public string GetPropertyText(MetadataProperties.MetadataProperty property)
+        {
+            switch (property)
+            {
+                case MetadataProperties.MetadataProperty.Name:
+                    return text;
+                case MetadataProperties.MetadataProperty.FileName:
+                    return System.IO.Path.GetFileName(filePath);
+                case MetadataProperties.MetadataProperty.FileType:
+                    return System.IO.Path.GetExtension(filePath);
+                case MetadataProperties.MetadataProperty.FilePath:
+                    return filePath;
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The image of the given kind; entries carry none, so the renderers draw without one.
+        /// </summary>
+        public System.Drawing.Image GetImage(ImageKind kind)
+        {
+            return null;
+        }
     }
 }

@@ -1,23 +1,30 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Data.Selection;
+using MetadataProperties;
 using MouseInputs;
 using srn090MMrf9NVm5FlLO;
+using xjZ9A6fPnLkoiTesrGNI;
 using zvaF7ZfP2xrdJmffuFol;
 
 namespace App.Rendering2
 {
     /// <summary>
-    /// A list of entries (CellData) drawn one row each: in List view the entry's text, in Details view
-    /// a header row (Title) above the entry's text and its path. A mouse press selects the row under
-    /// the mouse; a click on a row raises ItemClick (a click on empty space raises MouseClick), a
-    /// double click on a row raises ItemDoubleClick. BeginUpdate/EndUpdate hold the redraw.
+    /// A list of entries (CellData) drawn one row each by its renderer: in List view the entry's text,
+    /// in Details view a header row of columns (the first titled Title: the entry's text; then its path)
+    /// above one cell per column. A mouse press selects the row under the mouse; a click on a row raises
+    /// ItemClick (a click on empty space raises MouseClick), a double click on a row raises
+    /// ItemDoubleClick. BeginUpdate/EndUpdate hold the redraw.
     /// </summary>
     public class ItemListView : Control
     {
         private readonly ItemCollection<CellData> items = new ItemCollection<CellData>();
         private readonly ItemCollection<CellData> selectedItems = new ItemCollection<CellData>();
+        private readonly ItemsProvider columns = new ItemsProvider();
+        private ztK6Laf15AJJrcIDFWRP.ColorScheme colors = ztK6Laf15AJJrcIDFWRP.ColorScheme.CreateDefault();
+        private ItemRendererBase renderer;
         private int updateDepth;
         private int topIndex;
         private string title = string.Empty;
@@ -37,7 +44,69 @@ namespace App.Rendering2
             BackColor = SystemColors.Window;
             items.Inserted += OnItemsChanged;
             items.Removed += OnItemRemoved;
+            columns.Add(new ListItem(MetadataProperty.Name, 200));
+            columns.Add(new ListItem(MetadataProperty.FilePath, 600));
+            Renderer = new ItemRendererBase();
         }
+
+        /// <summary>
+        /// Draws the header and the rows; setting it hands the renderer this list as its owner.
+        /// </summary>
+        public ItemRendererBase Renderer
+        {
+            get { return renderer; }
+            set
+            {
+                renderer = value;
+                renderer.owner = this;
+                Redraw();
+            }
+        }
+
+        /// <summary>
+        /// The columns of the Details view.
+        /// </summary>
+        public ItemsProvider Columns
+        {
+            get { return columns; }
+        }
+
+        public ztK6Laf15AJJrcIDFWRP.ColorScheme Colors
+        {
+            get { return colors; }
+            set
+            {
+                colors = value;
+                Redraw();
+            }
+        }
+
+        /// <summary>
+        /// The colours the renderers read under this name: the same scheme as Colors.
+        /// </summary>
+        public ztK6Laf15AJJrcIDFWRP.ColorScheme Palette
+        {
+            get { return colors; }
+        }
+
+        /// <summary>
+        /// The sort order shown on the sort column's header: NONE, ASCENDING or DESCENDING.
+        /// </summary>
+        public ItemCheckState SortOrder { get; set; }
+
+        public int SortColumn { get; set; }
+
+        public bool ShowCheckBoxes { get; set; }
+
+        public bool ShowFileIcons { get; set; }
+
+        public Image RatingImage { get; set; }
+
+        public Image EmptyRatingImage { get; set; }
+
+        public Size ThumbnailSize { get; set; } = new Size(96, 96);
+
+        public Size ImageSize { get; set; } = new Size(16, 16);
 
         public ItemCollection<CellData> Items
         {
@@ -58,6 +127,7 @@ namespace App.Rendering2
             set
             {
                 title = value ?? string.Empty;
+                columns[0].Text = title;
                 Redraw();
             }
         }
@@ -76,7 +146,7 @@ namespace App.Rendering2
         }
 
         /// <summary>
-        /// The width of the text column in Details view; the path column takes the rest.
+        /// The least width of the text column in Details view.
         /// </summary>
         public long ColumnWidth { get; set; }
 
@@ -138,7 +208,7 @@ namespace App.Rendering2
 
         private int RowHeight
         {
-            get { return ItemFont.Height + 4; }
+            get { return renderer.GetPreferredSize(view).Height; }
         }
 
         private int HeaderHeight
@@ -226,16 +296,22 @@ namespace App.Rendering2
             base.OnPaint(e);
             Graphics g = e.Graphics;
             Rectangle client = ClientRectangle;
-            int textWidth = (int)Math.Max(ColumnWidth, client.Width / 3);
-            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix;
+            renderer.PrepareGraphics(g);
             int y = 0;
             if (view == PartState.Details)
             {
-                Rectangle header = new Rectangle(0, 0, client.Width, HeaderHeight);
-                g.FillRectangle(SystemBrushes.Control, header);
-                g.DrawLine(SystemPens.ControlDark, 0, header.Bottom - 1, client.Width, header.Bottom - 1);
-                TextRenderer.DrawText(g, title, HeaderFont, new Rectangle(4, 0, textWidth - 4, header.Height), SystemColors.ControlText, flags);
-                y = header.Bottom;
+                // The first column is at least ColumnWidth wide; the last takes what is left.
+                List<ListItem> shown = columns.GetDisplayedColumns();
+                shown[0].Width = (int)Math.Max(ColumnWidth, client.Width / 3);
+                shown[shown.Count - 1].Width = Math.Max(0, client.Width - (shown.Count > 1 ? shown[0].Width : 0));
+                int x = 0;
+                for (int i = 0; i < shown.Count; i++)
+                {
+                    DrawFlags flags = SortOrder != ItemCheckState.NONE && i == SortColumn ? DrawFlags.SELECTED : 0;
+                    renderer.PaintTab(g, shown[i], flags, new Rectangle(x, 0, shown[i].Width, HeaderHeight));
+                    x += shown[i].Width;
+                }
+                y = HeaderHeight;
             }
             if (items.Count == 0 && caption.Length > 0)
             {
@@ -244,28 +320,17 @@ namespace App.Rendering2
             for (int i = topIndex; i < items.Count && y < client.Height; i++)
             {
                 CellData item = items[i];
-                Rectangle row = new Rectangle(0, y, client.Width, RowHeight);
-                bool selected = selectedItems.Contains(item);
-                Color fore = !item.Enabled ? SystemColors.GrayText : ForeColor;
-                if (selected)
-                {
-                    g.FillRectangle(Focused ? SystemBrushes.Highlight : SystemBrushes.Control, row);
-                    if (Focused && item.Enabled)
-                        fore = SystemColors.HighlightText;
-                }
-                if (view == PartState.Details)
-                {
-                    TextRenderer.DrawText(g, item.Text, ItemFont, new Rectangle(4, y, textWidth - 8, RowHeight), fore, flags);
-                    TextRenderer.DrawText(g, item.FilePath, ItemFont, new Rectangle(textWidth, y, client.Width - textWidth - 4, RowHeight), selected && Focused ? fore : SystemColors.GrayText, flags | TextFormatFlags.PathEllipsis);
-                }
-                else
-                {
-                    TextRenderer.DrawText(g, item.Text, ItemFont, new Rectangle(4, y, client.Width - 8, RowHeight), fore, flags);
-                }
+                item.Index = i;
+                RenderFlags state = 0;
+                if (selectedItems.Contains(item))
+                    state |= RenderFlags.Selected | RenderFlags.Focused;
+                if (!item.Enabled)
+                    state |= RenderFlags.Disabled;
+                renderer.PaintItem(g, item, state, new Rectangle(0, y, client.Width, RowHeight));
                 y += RowHeight;
             }
             if (listBorderStyle != BorderStyle.None)
-                ControlPaint.DrawBorder(g, client, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+                ControlPaint.DrawBorder(g, client, colors.BorderColor, ButtonBorderStyle.Solid);
         }
 
         protected override void OnGotFocus(EventArgs e)
@@ -278,6 +343,155 @@ namespace App.Rendering2
         {
             Invalidate();
             base.OnLostFocus(e);
+        }
+
+        /// <summary>
+        /// A column of the Details view: the property its cells show, its header text and width.
+        /// </summary>
+        public class ListItem
+        {
+            public ListItem(MetadataProperty type, int width)
+            {
+                Id = Guid.NewGuid();
+                Type = type;
+                Width = width;
+            }
+
+            public Guid Id { get; private set; }
+
+            public MetadataProperty Type { get; set; }
+
+            public string Text { get; set; } = string.Empty;
+
+            public int Width { get; set; }
+
+            public bool Visible { get; set; } = true;
+        }
+
+        /// <summary>
+        /// The columns of a list view, in order.
+        /// </summary>
+        public class ItemsProvider : List<ListItem>
+        {
+            public List<ListItem> GetDisplayedColumns()
+            {
+                return FindAll(column => column.Visible);
+            }
+        }
+
+        /// <summary>
+        /// Draws a list view's header and rows; subclasses give other looks. This base draws plain
+        /// rows in the list's colours.
+        /// </summary>
+        public class ItemRendererBase
+        {
+            internal ItemListView owner;
+
+            public ItemListView GetOwner()
+            {
+                return owner;
+            }
+
+            public ItemListView GetListView()
+            {
+                return owner;
+            }
+
+            public virtual void PrepareGraphics(Graphics graphics)
+            {
+            }
+
+            /// <summary>
+            /// The size of one row (or one thumbnail) in the given view.
+            /// </summary>
+            public virtual Size GetPreferredSize(PartState state)
+            {
+                return new Size(owner.ClientSize.Width, owner.ItemFont.Height + 4);
+            }
+
+            public virtual bool ShouldSkipThemeBackground()
+            {
+                return false;
+            }
+
+            /// <summary>
+            /// Draws a column header.
+            /// </summary>
+            public virtual void PaintTab(Graphics graphics, ListItem item, DrawFlags flags, Rectangle bounds)
+            {
+                DrawListItem(graphics, item, flags, bounds);
+            }
+
+            public virtual void DrawListItem(Graphics graphics, ListItem item, DrawFlags flags, Rectangle bounds)
+            {
+                using (Brush brush = new SolidBrush(owner.colors.ControlBackColor))
+                    graphics.FillRectangle(brush, bounds);
+                using (Pen pen = new Pen(owner.colors.ColumnSeparatorColor))
+                {
+                    graphics.DrawLine(pen, bounds.Left, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
+                    graphics.DrawLine(pen, bounds.Right - 1, bounds.Top, bounds.Right - 1, bounds.Bottom);
+                }
+                Rectangle text = Rectangle.Inflate(bounds, -4, 0);
+                TextRenderer.DrawText(graphics, item.Text, owner.HeaderFont, text, owner.colors.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix);
+            }
+
+            public virtual void DrawItemBackground(Graphics graphics, Rectangle bounds)
+            {
+                using (Brush brush = new SolidBrush(owner.colors.RowBackColor))
+                    graphics.FillRectangle(brush, bounds);
+            }
+
+            public virtual void PaintSelectedBackground(Graphics graphics, Rectangle bounds)
+            {
+                using (Brush brush = new SolidBrush(owner.Focused ? owner.colors.SelectedBackColor : owner.colors.UnFocusedBackColor))
+                    graphics.FillRectangle(brush, bounds);
+            }
+
+            /// <summary>
+            /// Draws one row: in Details view a cell per column, else the entry's text.
+            /// </summary>
+            public virtual void PaintItem(Graphics graphics, CellData item, RenderFlags state, Rectangle bounds)
+            {
+                bool selected = (state & RenderFlags.Selected) != 0;
+                if (selected)
+                    PaintSelectedBackground(graphics, bounds);
+                else
+                    DrawItemBackground(graphics, bounds);
+                Color fore = (state & RenderFlags.Disabled) != 0 ? owner.colors.DisabledForeColor
+                    : selected && owner.Focused ? owner.colors.SelectedForeColor
+                    : selected ? owner.colors.UnFocusedForeColor : owner.colors.CellForeColor;
+                TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix;
+                if (owner.View != PartState.Details)
+                {
+                    TextRenderer.DrawText(graphics, item.Text, owner.ItemFont, Rectangle.Inflate(bounds, -4, 0), fore, flags);
+                    return;
+                }
+                int x = bounds.Left;
+                foreach (ListItem column in owner.columns.GetDisplayedColumns())
+                {
+                    Rectangle cell = new Rectangle(x + 4, bounds.Top, column.Width - 8, bounds.Height);
+                    TextRenderer.DrawText(graphics, item.GetPropertyText(column.Type), owner.ItemFont, cell, fore, flags);
+                    x += column.Width;
+                }
+            }
+
+            public virtual void PaintThumbnail(Graphics graphics, CellData item, Image image, Rectangle bounds)
+            {
+                if (image != null)
+                    graphics.DrawImage(image, bounds);
+            }
+
+            public virtual void DrawCheckBox(Graphics graphics, CellData item, Rectangle bounds)
+            {
+                ControlPaint.DrawCheckBox(graphics, bounds, (item.Checked ? ButtonState.Checked : ButtonState.Normal) | (item.Enabled ? 0 : ButtonState.Inactive));
+            }
+
+            public virtual void DrawGlyph(Graphics graphics, CellData item, Rectangle bounds)
+            {
+                Image image = item.GetImage(ImageKind.Glyph);
+                if (image != null)
+                    graphics.DrawImage(image, bounds);
+            }
         }
     }
 }
