@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using MetadataProperties;
+using ztK6Laf15AJJrcIDFWRP;
 
 namespace App.Rendering2
 {
@@ -350,6 +351,215 @@ namespace App.Rendering2
             internal static void DisposeObject(object value)
             {
                 ((System.IDisposable)value).Dispose();
+            }
+
+            internal static void DrawLineSegment(object graphics, Pen pen, int x1, int y1, int x2, int y2)
+            {
+                ((Graphics)graphics).DrawLine(pen, x1, y1, x2, y2);
+            }
+
+            internal static void DrawRect(object graphics, Pen pen, Rectangle rect)
+            {
+                ((Graphics)graphics).DrawRectangle(pen, rect);
+            }
+
+            internal static void DrawImageAt(object graphics, Image image, Rectangle rect)
+            {
+                ((Graphics)graphics).DrawImage(image, rect);
+            }
+
+            internal static void FillRoundedRect(object graphics, Brush brush, Rectangle rect, int radius)
+            {
+                GraphicsHelper.FillRoundedRectangle((Graphics)graphics, brush, rect, radius);
+            }
+
+            internal static void DrawRoundedRect(object graphics, Pen pen, int x, int y, int width, int height, int radius)
+            {
+                using (GraphicsPath path = GraphicsHelper.GetRoundedRectanglePath(new Rectangle(x, y, width, height), radius))
+                    ((Graphics)graphics).DrawPath(pen, path);
+            }
+
+            internal static void DrawText(object graphics, string text, Font font, Brush brush, RectangleF bounds, StringFormat format)
+            {
+                ((Graphics)graphics).DrawString(text, font, brush, bounds, format);
+            }
+
+            internal static void DrawText(object graphics, string text, Font font, Rectangle bounds, Color color, TextFormatFlags flags)
+            {
+                TextRenderer.DrawText((Graphics)graphics, text, font, bounds, color, flags);
+            }
+
+            internal static void SetAlignment(StringFormat format, StringAlignment alignment)
+            {
+                format.Alignment = alignment;
+            }
+
+            internal static void SetTrimming(StringFormat format, StringTrimming trimming)
+            {
+                format.Trimming = trimming;
+            }
+
+            internal static Rectangle InflateRect(Rectangle rect, int x, int y)
+            {
+                return Rectangle.Inflate(rect, x, y);
+            }
+
+            internal static Size SubtractSize(Size size, Size other)
+            {
+                return size - other;
+            }
+
+            internal static Color FromArgb(int alpha, Color color)
+            {
+                return Color.FromArgb(alpha, color);
+            }
+
+            internal static int GetImageWidth(Image image)
+            {
+                return image.Width;
+            }
+
+            internal static int GetImageHeight(Image image)
+            {
+                return image.Height;
+            }
+
+            internal static bool ObjectsEqual(object a, object b)
+            {
+                return a == b;
+            }
+
+            internal static bool IdsEqual(System.Guid a, System.Guid b)
+            {
+                return a == b;
+            }
+
+            internal static int GetCount(object list)
+            {
+                return ((System.Collections.ICollection)list).Count;
+            }
+
+            internal static int GetListCount(object list)
+            {
+                return ((System.Collections.ICollection)list).Count;
+            }
+
+            internal static object GetItem(object list, int index)
+            {
+                return ((System.Collections.IList)list)[index];
+            }
+
+            internal static int GetColumnWidth(object column)
+            {
+                return ((ItemListView.ListItem)column).Width;
+            }
+
+            internal static MetadataProperty GetColumnType(object column)
+            {
+                return ((ItemListView.ListItem)column).Type;
+            }
+
+            internal static int GetRating(CellData item)
+            {
+                return item.Rating;
+            }
+
+            /// <summary>
+            /// The space kept around a thumbnail inside its item's bounds.
+            /// </summary>
+            internal static Size GetItemPadding(object renderer, zvaF7ZfP2xrdJmffuFol.PartState view)
+            {
+                return new Size(4, 4);
+            }
+
+            internal static zvaF7ZfP2xrdJmffuFol.PartState GetView(object owner)
+            {
+                return ((ItemListView)owner).View;
+            }
+
+            internal static object GetColumns(object owner)
+            {
+                return ((ItemListView)owner).Columns;
+            }
+
+            internal static ItemCheckState GetSortOrder(object owner)
+            {
+                return ((ItemListView)owner).SortOrder;
+            }
+
+            internal static int GetSortColumn(object owner)
+            {
+                return ((ItemListView)owner).SortColumn;
+            }
+
+            internal static bool IsFocused(object owner)
+            {
+                return ((ItemListView)owner).Focused;
+            }
+
+            internal static bool GetShowCheckBoxes(object owner)
+            {
+                return ((ItemListView)owner).ShowCheckBoxes;
+            }
+
+            internal static Font GetFont(object owner)
+            {
+                return ((ItemListView)owner).Font;
+            }
+
+            internal static Font GetHeaderFont(object owner)
+            {
+                return ((ItemListView)owner).HeaderFont;
+            }
+
+            internal static Image GetRatingImage(object owner)
+            {
+                return ((ItemListView)owner).RatingImage;
+            }
+
+            internal static Image GetEmptyRatingImage(object owner)
+            {
+                return ((ItemListView)owner).EmptyRatingImage;
+            }
+
+            internal static Color GetSelectedEndColor(object scheme)
+            {
+                return ((ColorScheme)scheme).SelectedEndColor;
+            }
+
+            internal static Color GetSelectionBorderColor(object scheme)
+            {
+                return ((ColorScheme)scheme).SelectionBorderColor;
+            }
+
+            internal static Color GetDisabledColor2(object scheme)
+            {
+                return ((ColorScheme)scheme).DisabledColor2;
+            }
+
+            internal static Color GetSelectedColor1(object scheme)
+            {
+                return ((ColorScheme)scheme).SelectedColor1;
+            }
+
+            internal static Color GetUnFocusedColor2(object scheme)
+            {
+                return ((ColorScheme)scheme).UnFocusedColor2;
+            }
+
+            internal static Color GetAlternateBackColor(object scheme)
+            {
+                return ((ColorScheme)scheme).AlternateBackColor;
+            }
+
+            internal static Color GetControlBackColor(object scheme)
+            {
+                return ((ColorScheme)scheme).ControlBackColor;
+            }
+
+            internal static Color GetUnFocusedBackColor(object scheme)
+            {
+                return ((ColorScheme)scheme).UnFocusedBackColor;
             }
         }
     }

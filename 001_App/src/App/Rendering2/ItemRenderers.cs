@@ -5,7 +5,7 @@ namespace App.Rendering2
 {
 	public static partial class ItemRenderers
 	{
-		public partial class ItemListRenderer : sj5jHgfyBtjZG5HtdsVs.ItemListView.ItemRendererBase
+		public partial class ItemListRenderer : ItemListView.ItemRendererBase
 			{
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				public override void PrepareGraphics(System.Drawing.Graphics graphics)
@@ -32,7 +32,7 @@ namespace App.Rendering2
 						return base.GetPreferredSize(state);
 					}
 				[MethodImpl(MethodImplOptions.NoInlining)]
-				public override void PaintTab(System.Drawing.Graphics graphics, sj5jHgfyBtjZG5HtdsVs.ItemListView.ListItem item, xjZ9A6fPnLkoiTesrGNI.DrawFlags flags, System.Drawing.Rectangle bounds)
+				public override void PaintTab(System.Drawing.Graphics graphics, ItemListView.ListItem item, xjZ9A6fPnLkoiTesrGNI.DrawFlags flags, System.Drawing.Rectangle bounds)
 					{
 						if ((flags & xjZ9A6fPnLkoiTesrGNI.DrawFlags.HOTTRACK) != 0)
 							{
@@ -109,11 +109,11 @@ namespace App.Rendering2
 								System.Drawing.Image sortImage = null;
 								if (GetSortOrder(GetOwner()) == App.Rendering2.ItemCheckState.ASCENDING)
 									{
-										sortImage = App.Resources.LocalizedResources.GetIconBitmap();
+										sortImage = MPlayer.Properties.Resources.GetIconBitmap();
 									}
 								else if (GetOwner().SortOrder == App.Rendering2.ItemCheckState.DESCENDING)
 									{
-										sortImage = App.Resources.LocalizedResources.GetLogoBitmap();
+										sortImage = MPlayer.Properties.Resources.GetLogoBitmap();
 									}
 
 								if (sortImage != null)

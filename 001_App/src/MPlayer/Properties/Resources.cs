@@ -245,6 +245,18 @@ namespace MPlayer.Properties
 			return Blank();
 		}
 
+		/// <summary>The ascending sort marker of a list view's column header.</summary>
+		internal static Bitmap GetIconBitmap()
+		{
+			return Blank();
+		}
+
+		/// <summary>The descending sort marker of a list view's column header.</summary>
+		internal static Bitmap GetLogoBitmap()
+		{
+			return Blank();
+		}
+
 		internal static Bitmap GetDetailsViewImage()
 		{
 			return Blank();
