@@ -46,19 +46,11 @@ namespace m3WLI2DVdb8bRBtVof0
 			}
 
 			/// <summary>
-			/// The main window's page workspace (the tabs of its pages), or null while there is none.
+			/// The main window's page workspace (the tabs of its pages).
 			/// </summary>
 			public iteCJVff48xQEtARXBEW.ControlOptions GetNavigator()
 			{
-				System.Windows.Forms.Control form = (object)aIyAHdCnyk as System.Windows.Forms.Control;
-				if (form == null)
-					return null;
-				foreach (System.Windows.Forms.Control control in form.Controls)
-				{
-					if (control is iteCJVff48xQEtARXBEW.ControlOptions)
-						return (iteCJVff48xQEtARXBEW.ControlOptions)control;
-				}
-				return null;
+				return aIyAHdCnyk.GetDownloadQueue();
 			}
 		}
 
