@@ -25,6 +25,28 @@ namespace App.Tests.ArchiveList
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
+        // The panel as the main window builds it. The main window hands the panel its page; the
+        // page-changed hook needs the main window's workspace, which a test has not, so the page is
+        // set directly.
+        private static PlaylistPanel ShownPanel(Form form)
+        {
+            var panel = new PlaylistPanel { Dock = DockStyle.Fill };
+            form.Controls.Add(panel);
+            panel.GetType().GetField("statusLabel", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(panel, new Page2());
+            form.Show();
+            return panel;
+        }
+
+        // The rows AddEntry queued show on the panel's timer tick.
+        private static ItemListView WaitForRows(PlaylistPanel panel, int count)
+        {
+            ItemListView list = panel.Controls.OfType<ItemListView>().Single();
+            var until = DateTime.UtcNow.AddSeconds(5);
+            while (list.Items.Count < count && DateTime.UtcNow < until)
+                Application.DoEvents();
+            return list;
+        }
+
         // J4/J6: the main window adds two extracted files to the archive list; a right click on the second
         // row and the menu's Open entry start that file (here a script that leaves a marker).
         [Fact]
@@ -43,19 +65,10 @@ namespace App.Tests.ArchiveList
 
                 using (var form = new Form { ShowInTaskbar = false })
                 {
-                    var panel = new PlaylistPanel { Dock = DockStyle.Fill };
-                    form.Controls.Add(panel);
-                    // The main window hands the panel its page; the page-changed hook needs the main
-                    // window's workspace, which a test has not, so the page is set directly.
-                    panel.GetType().GetField("statusLabel", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(panel, new Page2());
-                    form.Show();
-
+                    PlaylistPanel panel = ShownPanel(form);
                     panel.AddEntry(first, null);
                     panel.AddEntry(second, null);
-                    ItemListView list = panel.Controls.OfType<ItemListView>().Single();
-                    var until = DateTime.UtcNow.AddSeconds(5);
-                    while (list.Items.Count < 2 && DateTime.UtcNow < until)
-                        Application.DoEvents();
+                    ItemListView list = WaitForRows(panel, 2);
                     Assert.Equal(new[] { first, second }, list.Items.Select(i => i.FilePath).ToArray());
 
                     // The middle of the second row, below the header row of the details view.
@@ -74,11 +87,48 @@ namespace App.Tests.ArchiveList
                     open.PerformClick();
                     menu.ToolItem.Close();
 
-                    until = DateTime.UtcNow.AddSeconds(10);
+                    var until = DateTime.UtcNow.AddSeconds(10);
                     while (!File.Exists(marker) && DateTime.UtcNow < until)
                         System.Threading.Thread.Sleep(50);
                     System.Threading.Thread.Sleep(100);
                     Assert.Equal("second", File.ReadAllText(marker).Trim());
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // A deleted download takes every one of its files off the archive list (two rows side by side
+        // here, so the row that moves up after a removal is looked at too); other downloads' rows stay.
+        [Fact]
+        public void DeletedDownloadLeavesTheListWithAllItsRows()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "archivelist-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string nzb = Path.Combine(dir, "job.nzb");
+                // one file of one article, in the names LoadManifest reads (hidden strings: placeholders)
+                Func<int, string> r = Resources2.ResourceStrings.GetString2;
+                File.WriteAllText(nzb, $"<{r(49026)}><{r(53222)} {r(53234)}=\"&quot;a.avi&quot; yEnc (1/1)\"><{r(45030)}>alt.binaries.test</{r(45030)}>"
+                    + $"<{r(53300)} {r(49988)}=\"1000\" {r(53318)}=\"1\">a@test</{r(53300)}></{r(53222)}></{r(49026)}>");
+                var manager = new iQG9pofbpy7EXVqrDEX.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), dir);
+                var deleted = new Catalog.JobDispatcher(nzb, manager, false);
+                var kept = new Catalog.JobDispatcher(nzb, manager, false);
+
+                using (var form = new Form { ShowInTaskbar = false })
+                {
+                    PlaylistPanel panel = ShownPanel(form);
+                    panel.AddEntry(Path.Combine(dir, "a.avi"), new Downloads.DownloadItem(deleted, "\"a.avi\""));
+                    panel.AddEntry(Path.Combine(dir, "b.avi"), new Downloads.DownloadItem(deleted, "\"b.avi\""));
+                    panel.AddEntry(Path.Combine(dir, "c.avi"), new Downloads.DownloadItem(kept, "\"c.avi\""));
+                    ItemListView list = WaitForRows(panel, 3);
+                    Assert.Equal(3, list.Items.Count);
+
+                    panel.RemoveEntry(deleted);
+                    Assert.Equal(new[] { Path.Combine(dir, "c.avi") }, list.Items.Select(i => i.FilePath).ToArray());
                 }
             }
             finally
