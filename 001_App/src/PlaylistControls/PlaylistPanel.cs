@@ -397,7 +397,7 @@ namespace PlaylistControls
             spareItem = new ActionItem();
             ((System.ComponentModel.ISupportInitialize)buttonPanel).BeginInit();
             buttonPanel.SuspendLayout();
-            BeginListUpdate();
+            this.SuspendLayout();
             buttonPanel.Controls.Add(detailsViewButton);
             buttonPanel.Controls.Add(listViewButton);
             buttonPanel.Dock = System.Windows.Forms.DockStyle.Top;

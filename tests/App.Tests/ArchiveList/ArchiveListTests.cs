@@ -25,6 +25,18 @@ namespace App.Tests.ArchiveList
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
+        // Notes the rows the list drew.
+        private class SeenRows : ItemListView.ItemRendererBase
+        {
+            public readonly System.Collections.Generic.HashSet<string> Painted = new System.Collections.Generic.HashSet<string>();
+
+            public override void PaintItem(System.Drawing.Graphics graphics, CellData item, RenderFlags state, System.Drawing.Rectangle bounds)
+            {
+                Painted.Add(item.FilePath);
+                base.PaintItem(graphics, item, state, bounds);
+            }
+        }
+
         // The panel as the main window builds it. The main window hands the panel its page; the
         // page-changed hook needs the main window's workspace, which a test has not, so the page is
         // set directly.
@@ -66,10 +78,17 @@ namespace App.Tests.ArchiveList
                 using (var form = new Form { ShowInTaskbar = false })
                 {
                     PlaylistPanel panel = ShownPanel(form);
+                    var seen = new SeenRows();
+                    panel.Controls.OfType<ItemListView>().Single().Renderer = seen;
                     panel.AddEntry(first, null);
                     panel.AddEntry(second, null);
                     ItemListView list = WaitForRows(panel, 2);
                     Assert.Equal(new[] { first, second }, list.Items.Select(i => i.FilePath).ToArray());
+                    // the new rows are drawn, not only listed
+                    var until = DateTime.UtcNow.AddSeconds(5);
+                    while (seen.Painted.Count < 2 && DateTime.UtcNow < until)
+                        Application.DoEvents();
+                    Assert.Equal(2, seen.Painted.Count);
 
                     // The middle of the second row, below the header row of the details view.
                     int y = list.HeaderFont.Height + 6 + (list.ItemFont.Height + 4) * 3 / 2;
@@ -87,7 +106,7 @@ namespace App.Tests.ArchiveList
                     open.PerformClick();
                     menu.ToolItem.Close();
 
-                    var until = DateTime.UtcNow.AddSeconds(10);
+                    until = DateTime.UtcNow.AddSeconds(10);
                     while (!File.Exists(marker) && DateTime.UtcNow < until)
                         System.Threading.Thread.Sleep(50);
                     System.Threading.Thread.Sleep(100);
