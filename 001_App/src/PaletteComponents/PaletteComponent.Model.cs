@@ -24,6 +24,7 @@ namespace PaletteComponents
         private PaletteButtonStyles buttonStyles;
         private PaletteHeaders headers;
         private DockingAppearance.DockAppearanceSet dockAppearance;
+        private ToolStripAppearance.ToolStripColorScheme toolMenuStatus;
         private EventHandler basePaletteChanged;
         private EventHandler baseRendererChanged;
 
@@ -37,6 +38,7 @@ namespace PaletteComponents
             buttonStyles = new PaletteButtonStyles(baseRedirect, commonRedirect);
             headers = new PaletteHeaders(baseRedirect, commonRedirect);
             dockAppearance = new DockingAppearance.DockAppearanceSet(baseRedirect, commonRedirect);
+            toolMenuStatus = new ToolStripAppearance.ToolStripColorScheme(redirect.ColorTable, null);
         }
 
         public PaletteComponent(IContainer container)
@@ -59,6 +61,7 @@ namespace PaletteComponents
                 baseRedirect.SetTarget(basePalette);
                 commonRedirect.SetTarget(basePalette);
                 redirect.SetTarget(basePalette);
+                toolMenuStatus.SetRenderer(redirect.ColorTable);
                 if (basePaletteChanged != null)
                     basePaletteChanged(this, EventArgs.Empty);
                 if (baseRendererChanged != null)
@@ -84,6 +87,12 @@ namespace PaletteComponents
         public DockingAppearance.DockAppearanceSet DockAppearance
         {
             get { return dockAppearance; }
+        }
+
+        /// <summary>The tool, menu and status strip colours set over the base palette's table.</summary>
+        public ToolStripAppearance.ToolStripColorScheme ToolMenuStatus
+        {
+            get { return toolMenuStatus; }
         }
 
         /// <summary>The one built-in palette class there is serves every mode.</summary>
@@ -236,7 +245,7 @@ namespace PaletteComponents
 
         public RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
         {
-            get { return redirect.ColorTable; }
+            get { return toolMenuStatus.GetRenderSettings(); }
         }
 
         public event EventHandler BasePaletteChanged

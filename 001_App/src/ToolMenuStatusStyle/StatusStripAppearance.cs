@@ -2,7 +2,8 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.Appearance;
-using Rendering4;
+using RQTy7400eDCq2DemdLU;
+using xaZndGCTxGCC40xHjJQ;
 using Site;
 
 namespace ToolMenuStatusStyle

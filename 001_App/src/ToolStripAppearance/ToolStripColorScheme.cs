@@ -26,6 +26,25 @@ namespace ToolStripAppearance
 
         #endregion
 
+        /// <summary>
+        /// Keeps its overrides in one ColorStore over the given base table; every part reads and
+        /// writes that store and tells the owner of a change.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ToolStripColorScheme(RQTy7400eDCq2DemdLU.ColorTableBase baseTable, Site.StyleOwner owner)
+            : base(owner)
+        {
+            _renderSettings = new xaZndGCTxGCC40xHjJQ.ColorStore(baseTable);
+            _button = new ToolStripColors.ToolMenuColorTable(_renderSettings, owner);
+            _grip = new Oc65oDCErR1YHcH97QU.GripColors(_renderSettings, owner);
+            _menu = new MenuRendering.MenuColorTable(_renderSettings, owner);
+            _menuStrip = new BPt0OxCLWhJNMh4pbsL.MenuStripColors(_renderSettings, owner);
+            _rafting = new uM147LC13nbtKGgIKXL.RaftingColors(_renderSettings, owner);
+            _separator = new XjyvIFChwZIu4CC6r60.SeparatorColors(_renderSettings, owner);
+            _statusStrip = new ToolMenuStatusStyle.StatusStripAppearance(_renderSettings, owner);
+            _toolStrip = new Ck00EKCVBtpPoIxRa2M.ToolStripColors2(_renderSettings, owner);
+        }
+
         #region Properties
 
         public override bool IsDefault

@@ -20,7 +20,7 @@ namespace ToolStripColors
 		internal ToolMenuColorTable(ColorStore store, StyleOwner owner)
 			: base(store, owner)
 		{
-			WrGoeHfmE5naF9BIZQLg.Startup2.Log();
+			Diagnostics2.Startup2.Log();
 		}
 
 		/// <summary>

@@ -1,6 +1,7 @@
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using Site;
+using xaZndGCTxGCC40xHjJQ;
 namespace App.Appearance;
 using System.Runtime.CompilerServices;
 /// <summary>
@@ -9,6 +10,16 @@ using System.Runtime.CompilerServices;
 public abstract class ComponentStyle : Widgets2.AppearanceBase
 {
     private ColorStore settings;
+    protected ComponentStyle(ColorStore settings, StyleOwner owner)
+        : base(owner)
+    {
+        this.settings = settings;
+    }
+    /// <summary>Tells the owner a colour changed (needLayout: the layout must be redone too).</summary>
+    protected void NotifyChanged(bool needLayout)
+    {
+        MIWrqDEVcyq(needLayout);
+    }
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal ColorStore StyleSettings()
     {
