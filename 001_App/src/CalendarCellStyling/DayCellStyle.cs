@@ -12,6 +12,13 @@ using System.ComponentModel;
         }
         
         /// <summary>
+        /// The day group asks the redirect for the calendar day's back, border and content.
+        /// </summary>
+        public DayCellStyle(RenderArgs redirect, StyleOwner owner) : base(owner) {
+            dayAppearance = new StyledPanel(redirect, ElementKinds.BackStyle.ButtonCalendarDay, ControlModel.BorderPart.ButtonCalendarDay, ContentModel2.ContentKind.ButtonCalendarDay, owner);
+        }
+        
+        /// <summary>
         /// Hidden from the property grid. The object counts as default exactly when its single day
         /// group does.
         /// </summary>

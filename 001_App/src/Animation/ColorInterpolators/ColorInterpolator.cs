@@ -54,6 +54,12 @@ namespace Animation.ColorInterpolators {
             InitializeInstance(this);
         }
 		
+        /// <summary>The obfuscator's forward to the base (object) constructor, which has nothing to do.</summary>
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        internal static void InitializeInstance(object instance)
+        {
+        }
+
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]
   		internal static RuntimeTypeHandle ResolveTypeHandle(int token)
   		{
