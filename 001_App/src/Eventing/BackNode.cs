@@ -12,7 +12,7 @@ namespace Eventing
     /// An element's background and border settings over what the palette gives (through a redirect) for
     /// the element's background style.
     /// </summary>
-    public class BackNode : AppearanceBase
+    public class BackNode : AppearanceBase, Backgrounds.Edge
     {
         private readonly BackStyleHolder backStyle;
         private readonly ContentStyleHolder borderStyle;
@@ -41,6 +41,16 @@ namespace Eventing
 
         /// <summary>The border settings.</summary>
         public SeparatorInfo qNHWpMMao2L
+        {
+            get { return border; }
+        }
+
+        BackgroundProperties.IBackgroundStyle Backgrounds.Edge.BackgroundInfo
+        {
+            get { return back; }
+        }
+
+        SeparatorInfo Backgrounds.Edge.BorderInfo
         {
             get { return border; }
         }

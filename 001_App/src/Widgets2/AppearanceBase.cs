@@ -53,5 +53,15 @@ namespace Widgets2
         {
             OnInitialized(needLayout);
         }
+
+        protected void RaiseChanged(bool needLayout)
+        {
+            OnInitialized(needLayout);
+        }
+
+        protected void OnNeedPaint(bool needLayout)
+        {
+            OnInitialized(needLayout);
+        }
     }
 }

@@ -164,9 +164,9 @@ public class StyledBox : Widgets2.AppearanceBase, ComponentBase
 	{
 		// Renders in the same back-to-front order as Paint, using the style objects rather than
 		// the holders.
-		backStyle.Render(context);
-		borderStyle.Render(context);
-		contentStyle.Render(context);
+		backStyle.Apply(context);
+		borderStyle.Apply(context);
+		contentStyle.Apply(context);
 	}
 
 	[Category("Visuals")]
@@ -199,7 +199,7 @@ public class StyledBox : Widgets2.AppearanceBase, ComponentBase
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	[EditorBrowsable(EditorBrowsableState.Advanced)]
 	[Browsable(false)]
-	public BackgroundProperties.IBackgroundStyle BackgroundReference
+	public BackgroundProperties.IBackgroundStyle BackgroundInfo
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
@@ -254,7 +254,7 @@ public class StyledBox : Widgets2.AppearanceBase, ComponentBase
 	[Browsable(false)]
 	[EditorBrowsable(EditorBrowsableState.Advanced)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-	public SeparatorInfo BorderReference
+	public SeparatorInfo BorderInfo
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
@@ -309,7 +309,7 @@ public class StyledBox : Widgets2.AppearanceBase, ComponentBase
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	[EditorBrowsable(EditorBrowsableState.Advanced)]
 	[Browsable(false)]
-	public ContentHandle ContentReference
+	public ContentHandle ContentInfo
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
