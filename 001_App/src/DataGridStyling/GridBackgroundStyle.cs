@@ -2,6 +2,8 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Widgets2;
 using doDbufffcqQ5ZwcELZ5s;
+using Backgrounds;
+using MeSJuV0FpIPsW06LBCB;
 
 namespace DataGridStyling
 {
