@@ -18,6 +18,13 @@ namespace CheckBoxRendering
             InitializeResources();
         }
 
+        /// <summary>Draws with the style's images, asking the target palette for a state with none.</summary>
+        public CheckBoxRenderer2(BaseRenderer target, CheckBoxStyle style)
+            : base(target)
+        {
+            _style = style;
+        }
+
         private CheckBoxStyle _style;
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -20,6 +20,13 @@ namespace RadioButtonImages
 			Startup2.Log();
 		}
 
+		/// <summary>Draws with the set's images, asking the target palette for a state with none.</summary>
+		public RadioButtonRenderer2(BaseRenderer target, RadioButtonImageSet imageSet)
+			: base(target)
+		{
+			images = imageSet;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Image GetRadioButtonImage(bool isEnabled, bool isChecked, bool isHot, bool isPressed)
 		{
