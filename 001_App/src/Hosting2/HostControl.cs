@@ -19,6 +19,19 @@ namespace Hosting2
         private bool visible = true;
         private bool enabled = true;
         private Styling4.RenderContext elementState = Styling4.RenderContext.Normal;
+        private static int lastName;
+        private readonly string name = System.Threading.Interlocked.Increment(ref lastName).ToString();
+
+        /// <summary>The element's id, unique among the elements made (ToString shows it).</summary>
+        public string Name
+        {
+            get { return name; }
+        }
+
+        public string eBq0y6nH1qM
+        {
+            get { return name; }
+        }
 
         /// <summary>The element this one sits in (null at the root).</summary>
         public HostControl Parent { get; private set; }

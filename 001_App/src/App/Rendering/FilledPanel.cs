@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using VRl2p4ffrhAjLTnvvphO;
+using Borders2;
 using doDbufffcqQ5ZwcELZ5s;
 
 namespace App.Rendering
