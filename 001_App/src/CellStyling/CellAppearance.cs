@@ -14,7 +14,7 @@ namespace CellStyling
     /// three are.
     /// </summary>
     public class CellAppearance : Widgets2.AppearanceBase,
-                                  ComponentBase
+                                  CbFlt3Net.IAppearance
     {
         private BackgroundStyle _back;
 
@@ -38,7 +38,7 @@ namespace CellStyling
         /// field.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void ApplyState(ComponentBase source)
+        public void ApplyState(CbFlt3Net.IAppearance source)
         {
             _back.uBPrTawY22S(source.BackAppearance);
             _border.mF3rVYu3KKt(source.BorderAppearance);

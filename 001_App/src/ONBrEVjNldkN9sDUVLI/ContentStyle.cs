@@ -116,6 +116,11 @@ namespace ONBrEVjNldkN9sDUVLI
             Apply(state);
         }
 
+        public void KQxrfb9vnwA(ContentHandle source)
+        {
+            CopyFrom(source);
+        }
+
         /// <summary>Copies the values another content gives for the normal state.</summary>
         public void CopyFrom(ContentHandle source)
         {

@@ -97,6 +97,11 @@ namespace Rendering.Borders
 		}
 
 		/// <summary>Copies the values another border gives for the normal state.</summary>
+		public void mF3rVYu3KKt(SeparatorInfo source)
+		{
+			CopyFrom(source);
+		}
+
 		public void CopyFrom(SeparatorInfo source)
 		{
 			if (source == null)
