@@ -38,18 +38,18 @@ namespace ControlStyling
 		/// </summary>
 		public void Draw(Styling4.RenderContext state)
 		{
-			back.Draw(state);
-			border.Draw(state);
-			content.Draw(state);
+			back.Apply(state);
+			border.Apply(state);
+			content.Apply(state);
 		}
 
-		private BackStyle back;
+		private BackgroundStyle back;
 
 		[System.ComponentModel.Category("Visuals")]
-		[AppearanceMarker]
+		[Appearance]
 		[System.ComponentModel.Description("Overrides for defining background appearance.")]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
-		public BackStyle Back
+		public BackgroundStyle Back
 		{get {return back;}}
 
 		/// <summary>
@@ -68,12 +68,12 @@ namespace ControlStyling
 		[Browsable(false)]
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public BackStyleProvider BackAppearance
+		public BackgroundProperties.IBackgroundStyle BackAppearance
 		{get {return Back;}}
 
 		private BorderStyle2 border;
 
-		[AppearanceMarker]
+		[Appearance]
 		[System.ComponentModel.Category("Visuals")]
 		[System.ComponentModel.Description("Overrides for defining border appearance.")]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
@@ -88,13 +88,13 @@ namespace ControlStyling
 		[Browsable(false)]
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public BorderElement BorderAppearance
+		public BorderStyles.SeparatorInfo BorderAppearance
 		{get {return Border;}}
 
 		private ContentStyle content;
 
 		[System.ComponentModel.Category("Visuals")]
-		[AppearanceMarker]
+		[Appearance]
 		[System.ComponentModel.Description("Overrides for defining content appearance.")]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
 		public ContentStyle Content
@@ -108,7 +108,7 @@ namespace ControlStyling
 		[Browsable(false)]
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public ColorTable ContentAppearance
+		public ContentStyles2.ContentHandle ContentAppearance
 		{get {return Content;}}
 
 		[System.ComponentModel.Browsable(false)]
