@@ -1,11 +1,12 @@
 using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Threading.Tasks;
 using Rendering.Borders;
 using FgXe8SpdqkpMHDMEFAm;
+using ONBrEVjNldkN9sDUVLI;
 namespace App.Styling3 {
 	public class StyledPanel : Widgets2.AppearanceBase, ComponentBase {
 		private BorderStyle2 border;
 		private BackgroundStyle back;
-		private ColorHolder content;
+		private ContentStyle content;
 		/// <summary>
 		/// True only when background, border and content are all at their defaults. Evaluation
 		/// stops at the first part that is not.
@@ -16,12 +17,12 @@ namespace App.Styling3 {
 		/// Reads the source through its element properties, so any ComponentBase can be the source.
 		/// A background element that is not an IBackgroundStyle throws InvalidCastException.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public  void CopyFrom (ComponentBase a) { back.CopyFrom ((BackgroundProperties.IBackgroundStyle) GetBackgroundElement (a)); border.CopyFrom (a.BorderElement); content.CopyFrom (a.ContentElement); }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public  void CopyFrom (ComponentBase a) { back.CopyFrom ((BackgroundProperties.IBackgroundStyle) GetBackgroundElement (a)); border.CopyFrom (a.BorderInfo); content.CopyFrom (a.ContentInfo); }
 		/// <summary>
 		/// Every part receives the same render context: background first, then border, then
 		/// content.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public  void NotifyChanged (Styling4.RenderContext a) { NotifyBackground (back, a); NotifyBorder (border, a); content.NotifyChanged (a); }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public  void NotifyChanged (Styling4.RenderContext a) { NotifyBackground (back, a); NotifyBorder (border, a); content.Apply (a); }
 		/// <summary>
 		/// The designer finds ShouldSerializeBack, ShouldSerializeBorder and ShouldSerializeContent
 		/// by name, so renaming Back, Border or Content without renaming these makes every value
@@ -37,16 +38,16 @@ namespace App.Styling3 {
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Hidden)]
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 		[System.ComponentModel.Browsable(false)]
-		public BackgroundProperties.IBackgroundStyle BackgroundElement { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return Back; } }
+		public BackgroundProperties.IBackgroundStyle BackgroundInfo { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return Back; } }
 		[System.ComponentModel.Browsable(false)]
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Hidden)]
-		public BorderStyles.SeparatorInfo BorderElement { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return Border; } }
+		public BorderStyles.SeparatorInfo BorderInfo { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return Border; } }
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
 		[System.ComponentModel.Browsable(false)]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Hidden)]
-		public ContentStyles2.ContentHandle ContentElement { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return Content; } }
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] protected  void OnDefaultChanged (object a, bool b) { RaiseDefaultChanged (b); }
+		public ContentStyles2.ContentHandle ContentInfo { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return Content; } }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] protected  void OnDefaultChanged (object a, bool b) { RaiseChanged (b); }
 		/// <summary>
 		/// Both arguments are cast without checks, so a wrong type throws InvalidCastException.
 		/// </summary>
@@ -69,15 +70,15 @@ namespace App.Styling3 {
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Content)]
 		[System.ComponentModel.Description("Overrides for defining content appearance.")]
 		[AppearanceAttribute]
-		 public ColorHolder Content{[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get{return content;}}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetBorderElement(object a){return ((ComponentBase)a).BorderElement;}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetContentElement(object a){return ((ComponentBase)a).ContentElement;}
+		 public ContentStyle Content{[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get{return content;}}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetBorderElement(object a){return ((ComponentBase)a).BorderInfo;}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetContentElement(object a){return ((ComponentBase)a).ContentInfo;}
 		/// <summary>
 		/// The argument must derive from AppearanceBase, or the cast throws InvalidCastException.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static bool IsDefaultValue (object a){return ((Widgets2.AppearanceBase)a).IsDefault;}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetBackgroundElement(object a){return ((ComponentBase)a).BackgroundElement;}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void NotifyBackground (object a, Styling4.RenderContext b) { ((BackgroundStyle)a).NotifyChanged (b); }
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void NotifyBorder (object a, Styling4.RenderContext b) { ((BorderStyle2)a).Invalidate (b); }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static object GetBackgroundElement(object a){return ((ComponentBase)a).BackgroundInfo;}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void NotifyBackground (object a, Styling4.RenderContext b) { ((BackgroundStyle)a).Apply (b); }
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal static void NotifyBorder (object a, Styling4.RenderContext b) { ((BorderStyle2)a).Apply (b); }
 	}
 }
