@@ -375,7 +375,7 @@ namespace RibbonRendering
             // so the check relies on the enum's declared order. Adding a style outside that span
             // makes this method throw for it. The exception names "type" rather than the
             // parameter.
-            if (style < ElementKinds.BackStyle.GridHeaderColumn
+            if (style < 0
                 || style > ElementKinds.BackStyle.ControlRibbonAppMenu)
                 throw new ArgumentOutOfRangeException("type");
 
