@@ -13,6 +13,12 @@ namespace Ribbon.Rendering
     // Helpers the pieces of RibbonTabRenderer call but no piece declares.
     public partial class RibbonTabRenderer
     {
+        // Constants the pieces name: the overlap is the 3 .3's padding example gives; the border inset and
+        // the 2-pixel corner cut follow the tab outlines (one pixel inside, 2-pixel diagonals).
+        private const int BorderOverlapWidth = 3;
+        private const int BorderInset = 1;
+        private const int DefaultRadius = 2;
+
         private static Graphics GetGraphicsOf(LayoutContext context) { return context.GetGraphics(); }
 
         private static Control GetOwnerControl(LayoutContext context) { return context.GetOwnerControl(); }
@@ -74,14 +80,9 @@ namespace Ribbon.Rendering
         private static readonly Blend EdgeBlend2 = MakeBlend(new float[] { 1f, 0f, 0f, 1f }, new float[] { 0f, 0.1f, 0.9f, 1f });
         private static readonly Blend CenterBlend2 = MakeBlend(new float[] { 0f, 1f, 1f, 0f }, new float[] { 0f, 0.4f, 0.6f, 1f });
 
-        // AddBorderArcs, i6PND9I4TdoDddFZdS8m and AppendRoundedBorder stand in for members of the pieces .9
-        // (AddBorderArcs), .8 (AppendRoundedFill, AppendRoundedBorder), still out of the build: drop them here
-        // (and point .7 at AppendRoundedFill) when those pieces come in.
-        /// <summary>A narrow tab side keeps a small rounded outline instead of the curve.</summary>
-        private static void AddBorderArcs(GraphicsPath path, BarOrientation orientation, Rectangle bounds, bool open)
-        {
-            AppendRoundedSide(path, orientation, bounds, open, Math.Max(1, Math.Min(bounds.Width, bounds.Height) / 3));
-        }
+        // i6PND9I4TdoDddFZdS8m and AppendRoundedBorder stand in for members of the piece .8 (AppendRoundedFill,
+        // AppendRoundedBorder), still out of the build: drop them here (and point .7 at AppendRoundedFill)
+        // when it comes in.
 
         private static bool aRqaDwI4B4Mp6x1kmTac(CornerStyle corner) { return (corner & CornerStyle.Bottom) != 0; }
 
