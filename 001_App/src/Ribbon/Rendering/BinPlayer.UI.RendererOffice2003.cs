@@ -152,10 +152,10 @@ namespace Ribbon.Rendering
             {
                 // The renderer's ColorTable must be a ColorTableBase. Otherwise the cast throws
                 // InvalidCastException before any renderer is built.
-                RoundedToolStripRenderer toolStripRenderer = new RoundedToolStripRenderer((ColorTableBase)toolStrip.ColorTable);
+                RoundedToolStripRenderer toolStripRenderer = new RoundedToolStripRenderer((RQTy7400eDCq2DemdLU.ColorTableBase)toolStrip.ColorTable);
                 // Rounded edges stay on unless the colour table asks for Square. Any other
                 // BackDrawMode value keeps the corners rounded.
-                toolStripRenderer.RoundedEdges = !(((ColorTableBase)toolStrip.ColorTable).UseRoundedEdges == BackDrawMode.Square);
+                toolStripRenderer.RoundedEdges = !(((RQTy7400eDCq2DemdLU.ColorTableBase)toolStrip.ColorTable).UseRoundedEdges == BackDrawMode.Square);
                 return toolStripRenderer;
             }
         }
@@ -312,7 +312,7 @@ namespace Ribbon.Rendering
                 // and back paths pass false and true, so this outline is built differently from
                 // the drawn border. The draw sides are adjusted for the bar orientation first, so
                 // vertical bars map the sides correctly. The final 0 passes no extra offset.
-                return this.CreateBorderPath(true, false, bounds, ContextChecks.AdjustForOrientation(border.GetBorderDrawBorders(borderStyle), orientation), border.GetBorderWidth(borderStyle), border.GetBorderRounding(borderStyle), (border.GetBorderGraphicsHint(borderStyle) == GraphicsHint.AntiAlias), 0);
+                return CreateBorderPath(true, false, bounds, ContextChecks.AdjustForOrientation(border.GetBorderDrawBorders(borderStyle), orientation), border.GetBorderWidth(borderStyle), border.GetBorderRounding(borderStyle), (border.GetBorderGraphicsHint(borderStyle) == GraphicsHint.AntiAlias), 0);
             }
         }
 
@@ -340,7 +340,7 @@ namespace Ribbon.Rendering
             {
                 // Uses the same flags and arguments as the background path, so the border outline
                 // and the fill follow the same shape.
-                return this.CreateBorderPath(false, true, bounds, ContextChecks.AdjustForOrientation(border.GetBorderDrawBorders(borderStyle), orientation), border.GetBorderWidth(borderStyle), border.GetBorderRounding(borderStyle), (border.GetBorderGraphicsHint(borderStyle) == GraphicsHint.AntiAlias), 0);
+                return CreateBorderPath(false, true, bounds, ContextChecks.AdjustForOrientation(border.GetBorderDrawBorders(borderStyle), orientation), border.GetBorderWidth(borderStyle), border.GetBorderRounding(borderStyle), (border.GetBorderGraphicsHint(borderStyle) == GraphicsHint.AntiAlias), 0);
             }
         }
 
@@ -369,7 +369,7 @@ namespace Ribbon.Rendering
                 GraphicsPath pathFillCalculationHighPerformance;
                 // Built exactly as the border path, so the fill lines up with the outline drawn on
                 // top of it.
-                pathFillCalculationHighPerformance = this.CreateBorderPath(false, true, bounds, ContextChecks.AdjustForOrientation(border.GetBorderDrawBorders(borderStyle), orientation), border.GetBorderWidth(borderStyle), border.GetBorderRounding(borderStyle), (border.GetBorderGraphicsHint(borderStyle) == GraphicsHint.AntiAlias), 0);
+                pathFillCalculationHighPerformance = CreateBorderPath(false, true, bounds, ContextChecks.AdjustForOrientation(border.GetBorderDrawBorders(borderStyle), orientation), border.GetBorderWidth(borderStyle), border.GetBorderRounding(borderStyle), (border.GetBorderGraphicsHint(borderStyle) == GraphicsHint.AntiAlias), 0);
                 return pathFillCalculationHighPerformance;
             }
         }

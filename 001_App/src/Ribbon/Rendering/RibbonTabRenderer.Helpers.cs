@@ -13,12 +13,6 @@ namespace Ribbon.Rendering
     // Helpers the pieces of RibbonTabRenderer call but no piece declares.
     public partial class RibbonTabRenderer
     {
-        // Constants the pieces name: the overlap is the 3 .3's padding example gives; the border inset and
-        // the 2-pixel corner cut follow the tab outlines (one pixel inside, 2-pixel diagonals).
-        private const int BorderOverlapWidth = 3;
-        private const int BorderInset = 1;
-        private const int DefaultRadius = 2;
-
         private static Graphics GetGraphicsOf(LayoutContext context) { return context.GetGraphics(); }
 
         private static Control GetOwnerControl(LayoutContext context) { return context.GetOwnerControl(); }
@@ -62,32 +56,36 @@ namespace Ribbon.Rendering
             return blend;
         }
 
-        // Stored blends of the linear fill styles: factor 0 is the first colour, 1 the second.
-        private static readonly Blend FillBlend1 = MakeBlend(new float[] { 0f, 0.5f, 1f }, new float[] { 0f, 0.5f, 1f });
-        private static readonly Blend FillBlend2 = MakeBlend(new float[] { 0f, 0.2f, 1f }, new float[] { 0f, 0.5f, 1f });
-        private static readonly Blend FillBlend3 = MakeBlend(new float[] { 0f, 0.8f, 1f }, new float[] { 0f, 0.5f, 1f });
-        private static readonly Blend FillBlend7 = MakeBlend(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0.33f, 0.66f, 1f });
-        private static readonly Blend FillBlend8 = MakeBlend(new float[] { 0f, 1f, 1f }, new float[] { 0f, 0.33f, 1f });
-        private static readonly Blend FillBlend9 = MakeBlend(new float[] { 0f, 0f, 1f }, new float[] { 0f, 0.66f, 1f });
-        private static readonly Blend FillBlend10 = MakeBlend(new float[] { 0f, 0.4f, 0.6f, 1f }, new float[] { 0f, 0.5f, 0.5f, 1f });
-        private static readonly Blend FillBlend11 = MakeBlend(new float[] { 0f, 0.6f, 1f }, new float[] { 0f, 0.25f, 1f });
-        private static readonly Blend FillBlend12 = MakeBlend(new float[] { 1f, 0f, 1f }, new float[] { 0f, 0.5f, 1f });
-        private static readonly Blend FillBlend13 = MakeBlend(new float[] { 0f, 0.3f, 0.7f, 1f }, new float[] { 0f, 0.1f, 0.9f, 1f });
-        private static readonly Blend FillBlend14 = MakeBlend(new float[] { 0f, 0.5f, 0.5f, 1f }, new float[] { 0f, 0.4f, 0.6f, 1f });
-        private static readonly Blend FillBlend15 = MakeBlend(new float[] { 0f, 1f, 0.5f, 1f }, new float[] { 0f, 0.5f, 0.5f, 1f });
-        private static readonly Blend FillBlend16 = MakeBlend(new float[] { 0f, 0.25f, 0.75f, 1f }, new float[] { 0f, 0.5f, 0.5f, 1f });
-        private static readonly Blend DipBlend = MakeBlend(new float[] { 0f, 1f, 0f }, new float[] { 0f, 0.5f, 1f });
-        private static readonly Blend EdgeBlend2 = MakeBlend(new float[] { 1f, 0f, 0f, 1f }, new float[] { 0f, 0.1f, 0.9f, 1f });
-        private static readonly Blend CenterBlend2 = MakeBlend(new float[] { 0f, 1f, 1f, 0f }, new float[] { 0f, 0.4f, 0.6f, 1f });
+        // The values of the statics BinPlayer.UI.RendererOffice2003.cs declares, as far as the pieces in the
+        // build use them: the overlap is the 3 .3's padding example gives; the border inset and the 2-pixel
+        // corner cut follow the tab outlines (one pixel inside, 2-pixel diagonals). The stored blends of the
+        // linear fill styles: factor 0 is the first colour, 1 the second.
+        static RibbonTabRenderer()
+        {
+            BorderOverlapWidth = 3;
+            BorderInset = 1;
+            DefaultRadius = 2;
+            FillBlend1 = MakeBlend(new float[] { 0f, 0.5f, 1f }, new float[] { 0f, 0.5f, 1f });
+            FillBlend2 = MakeBlend(new float[] { 0f, 0.2f, 1f }, new float[] { 0f, 0.5f, 1f });
+            FillBlend3 = MakeBlend(new float[] { 0f, 0.8f, 1f }, new float[] { 0f, 0.5f, 1f });
+            FillBlend7 = MakeBlend(new float[] { 0f, 0f, 1f, 1f }, new float[] { 0f, 0.33f, 0.66f, 1f });
+            FillBlend8 = MakeBlend(new float[] { 0f, 1f, 1f }, new float[] { 0f, 0.33f, 1f });
+            FillBlend9 = MakeBlend(new float[] { 0f, 0f, 1f }, new float[] { 0f, 0.66f, 1f });
+            FillBlend10 = MakeBlend(new float[] { 0f, 0.4f, 0.6f, 1f }, new float[] { 0f, 0.5f, 0.5f, 1f });
+            FillBlend11 = MakeBlend(new float[] { 0f, 0.6f, 1f }, new float[] { 0f, 0.25f, 1f });
+            FillBlend12 = MakeBlend(new float[] { 1f, 0f, 1f }, new float[] { 0f, 0.5f, 1f });
+            FillBlend13 = MakeBlend(new float[] { 0f, 0.3f, 0.7f, 1f }, new float[] { 0f, 0.1f, 0.9f, 1f });
+            FillBlend14 = MakeBlend(new float[] { 0f, 0.5f, 0.5f, 1f }, new float[] { 0f, 0.4f, 0.6f, 1f });
+            FillBlend15 = MakeBlend(new float[] { 0f, 1f, 0.5f, 1f }, new float[] { 0f, 0.5f, 0.5f, 1f });
+            FillBlend16 = MakeBlend(new float[] { 0f, 0.25f, 0.75f, 1f }, new float[] { 0f, 0.5f, 0.5f, 1f });
+            DipBlend = MakeBlend(new float[] { 0f, 1f, 0f }, new float[] { 0f, 0.5f, 1f });
+            EdgeBlend2 = MakeBlend(new float[] { 1f, 0f, 0f, 1f }, new float[] { 0f, 0.1f, 0.9f, 1f });
+            CenterBlend2 = MakeBlend(new float[] { 0f, 1f, 1f, 0f }, new float[] { 0f, 0.4f, 0.6f, 1f });
+        }
 
         // i6PND9I4TdoDddFZdS8m and AppendRoundedBorder stand in for members of the piece .8 (AppendRoundedFill,
         // AppendRoundedBorder), still out of the build: drop them here (and point .7 at AppendRoundedFill)
         // when it comes in.
-
-        private static bool aRqaDwI4B4Mp6x1kmTac(CornerStyle corner) { return (corner & CornerStyle.Bottom) != 0; }
-
-        private static bool ayCnDqI4VBWwtEkEv9nd(CornerStyle corner) { return (corner & CornerStyle.All) == CornerStyle.All; }
-
         /// <summary>A closed rounded rectangle with arcs of the given diameter at the four corners.</summary>
         private static void i6PND9I4TdoDddFZdS8m(bool inset, CornerStyle corner, GraphicsPath path, Rectangle bounds, int diameter)
         {
@@ -104,6 +102,10 @@ namespace Ribbon.Rendering
         {
             i6PND9I4TdoDddFZdS8m(inset, corner, path, bounds, diameter);
         }
+
+        private static bool aRqaDwI4B4Mp6x1kmTac(CornerStyle corner) { return (corner & CornerStyle.Bottom) != 0; }
+
+        private static bool ayCnDqI4VBWwtEkEv9nd(CornerStyle corner) { return (corner & CornerStyle.All) == CornerStyle.All; }
 
         private static IDisposable PaintHatchCenter(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillCenter(c, r, c1, c2, p, 0.5f, true); return item; }
         private static IDisposable PaintSolidHatchCenter(PaintContext c, Rectangle r, Color c1, Color c2, BarOrientation o, GraphicsPath p, IDisposable item) { BorderPainters.FillCenter(c, r, c1, c2, p, 0.8f, true); return item; }
