@@ -158,7 +158,7 @@ namespace Ribbon.Rendering
             // visibility flags, matching the GetContent...Displayed accessors below.
             if (layout.MirrorX)
             {
-                RendererBase.Rqvrcd15Ku5(paint, layout.BackgroundImage, layout.AccentColor, layout.xwdrEs9ZYNS, orientation, content.GetContentImageEffect(renderContext), content.GetContentImageColorMap(renderContext), content.GetContentImageColorTo(renderContext));
+                RendererBase.Rqvrcd15Ku5(paint, layout.BackgroundImage, layout.AccentColor, layout.FirstBounds, orientation, content.GetContentImageEffect(renderContext), content.GetContentImageColorMap(renderContext), content.GetContentImageColorTo(renderContext));
             }
 
             if (layout.MirrorY)
@@ -308,7 +308,7 @@ namespace Ribbon.Rendering
             if (a != null)
             {
                 ContentLayout b = (ContentLayout)a;
-                return b.xwdrEs9ZYNS;
+                return b.FirstBounds;
             }
 
             return Rectangle.Empty;

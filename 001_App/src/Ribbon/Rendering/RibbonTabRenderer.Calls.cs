@@ -1,0 +1,64 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ContentStyles2;
+using gQqbOUWhRxOlrU4nNxr;
+using VRl2p4ffrhAjLTnvvphO;
+
+namespace Ribbon.Rendering
+{
+    // The obfuscator's call stubs the pieces of RibbonTabRenderer call but no piece declares: each one
+    // makes the single call its arguments and the other build of this renderer (RibbonButtonRenderer,
+    // out of the build) show.
+    public partial class RibbonTabRenderer
+    {
+        // RibbonTabRenderer.2 (content layout and drawing). The margin gap is one of the statics the lost
+        // static constructor set; like the others BinPlayer.UI.RendererOffice2003.cs declares, it reads 0.
+        private static readonly int ioarOF0Tkpk;
+        private static object PSWfR0IGt73HQk6R8Mau(LayoutContext context) { return context.GetControl(); }
+        private static object XggeXNIGnG3pGsMxnnbA(LayoutContext context) { return context.GetGraphics(); }
+        private static RightToLeft O4pOBZIGBQoLaTYSxtOv(object control) { return ((Control)control).RightToLeft; }
+        private static void zoIONyIG6gkK4lABCZwU(object item) { ((IDisposable)item).Dispose(); }
+        private static void SJdrUtIGUWF45X23fomY(object graphics, Rectangle bounds) { ControlPaint.DrawFocusRectangle((Graphics)graphics, bounds); }
+
+        private static void tJtrLimyDWE(LayoutContext context, Graphics graphics, ContentLayout layout, ContentHandle content, ImageProviders.ElementStyle style,
+            Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int gap, ref Size[,] cellSizes, bool textOption)
+        {
+            LayoutLongText(context, graphics, layout, content, style, renderContext, bounds, rightToLeft, gap, ref cellSizes, textOption);
+        }
+
+        private static int gokfn8IGVeL7CiOnEJKQ(Size[,] cells, int column, int row, int spacing) { return ComputeSpanPadding(cells, column, row, spacing); }
+        private static int terDuxIGlUfBngJFyWJU(Size[,] cells) { return GetTotalHeight(cells); }
+
+        private static void jH4qlPIGy0E7BgFVjprK(ContentLayout layout, ContentHandle content, Styling4.RenderContext renderContext, RightToLeft rightToLeft,
+            Layout2.ShortTextResult horizontal, Layout2.ShortTextResult vertical, int x, int y, int width, int height, int gap)
+        {
+            LayoutGridCells(layout, content, renderContext, rightToLeft, horizontal, vertical, x, y, width, height, gap);
+        }
+
+        private static Alignment.BorderImageAlign TspnxeIGA1dU3nKqreGv(ContentHandle content, Styling4.RenderContext state) { return content.GetContentShortTextColorAlign(state); }
+        private static float IMNc3DIGGrYGu5MCwlkV(ContentHandle content, Styling4.RenderContext state) { return content.GetContentShortTextColorAngle(state); }
+        private static object kxj4R9IG3ZadXexPIO85(ContentHandle content, Styling4.RenderContext state) { return content.GetContentShortTextNewFont(state); }
+        private static Styles3.BackColorStyle aQVgndIGEsehjtrOdsJp(ContentHandle content, Styling4.RenderContext state) { return content.GetContentLongTextColorStyle(state); }
+        private static Font IayBtkIG7S9U0PEGtOFU(ContentHandle content, Styling4.RenderContext state) { return content.GetContentLongTextNewFont(state); }
+        private static ImageStyles.ImageStyle2 LvQl4TIGgWPHf3PwkFjJ(ContentHandle content, Styling4.RenderContext state) { return content.GetContentLongTextImageStyle(state); }
+        private static Alignment.BorderImageAlign GRwyvTIGwNrfbB2j8tQO(ContentHandle content, Styling4.RenderContext state) { return content.GetContentLongTextImageAlign(state); }
+
+        private static object MDKdeOIGZwCEGATs77Nl(Rectangle bounds, Color color1, Color color2, Styles3.BackColorStyle style, float angle, BarOrientation orientation)
+        {
+            return CreateGradientBrush(bounds, color1, color2, style, angle, orientation);
+        }
+
+        private static object D7qJ3tIG2AgHJ1Sdi96p(Rectangle bounds, Image image, ImageStyles.ImageStyle2 style) { return CreateImageBrush(bounds, image, style); }
+        private static bool nxlVaoIGDrdOGWmgHZN6(Image image) { return HasImage(image); }
+        private static bool obDrLX9Ngmo(Image image) { return HasImage(image); }
+        private static Rectangle NFCo9jIGQkay5CIH6ftX(LayoutContext context, Alignment.BorderImageAlign align, Rectangle bounds) { return context.GetAlignedRectangle(align, bounds); }
+        private static void lMUaXOIGMaI0GqhxLbLX(DisposableResource text, object font) { text.Font = (Font)font; }
+
+        private static bool MUMQxoIG4P5WUp1JDp3B(object graphics, Brush brush, Rectangle bounds, RightToLeft rightToLeft, BarOrientation orientation,
+            bool textOption, Styling4.RenderContext renderContext, DisposableResource text)
+        {
+            return canvKWamqnt99JZ5LLD.TextPainter.TryDrawText((Graphics)graphics, brush, bounds, rightToLeft, orientation, textOption, renderContext, text);
+        }
+    }
+}
