@@ -218,7 +218,7 @@ namespace Ribbon.Painting
                 accent.HighlightPen = new Pen(separatorColor);
 
                 // 影の線
-                accent.MmmIURO2ZGJ = new Pen(Utilities.ContextChecks.epiIPLP7CNn(Color.Black, 0.1f, backColor, 0.9f));
+                accent.BorderPen = new Pen(Utilities.ContextChecks.epiIPLP7CNn(Color.Black, 0.1f, backColor, 0.9f));
 
                 accent.AccentBrush = new SolidBrush(backColor);
 
@@ -234,11 +234,11 @@ namespace Ribbon.Painting
             g.NJvqDdT5Co7().DrawLine(accent.HighlightPen, tabHeaderClient.X, tabHeaderClient.Y, tabHeaderClient.X, tabHeaderClient.Bottom);
 
             // タブ枠：左側
-            g.NJvqDdT5Co7().DrawLine(accent.MmmIURO2ZGJ, tabHeaderClient.X + 1, tabHeaderClient.Y, tabHeaderClient.X + 1, tabHeaderClient.Bottom - 1);
+            g.NJvqDdT5Co7().DrawLine(accent.BorderPen, tabHeaderClient.X + 1, tabHeaderClient.Y, tabHeaderClient.X + 1, tabHeaderClient.Bottom - 1);
 
             // タブ枠：右側
             g.NJvqDdT5Co7().DrawLine(accent.HighlightPen, tabHeaderClient.Right - 1, tabHeaderClient.Y, tabHeaderClient.Right - 1, tabHeaderClient.Bottom - 1);
-            ((LayoutProvider)g).NJvqDdT5Co7().DrawLine(accent.MmmIURO2ZGJ, tabHeaderClient.Right - 2, tabHeaderClient.Y, tabHeaderClient.Right - 2, tabHeaderClient.Bottom - 1);
+            ((LayoutProvider)g).NJvqDdT5Co7().DrawLine(accent.BorderPen, tabHeaderClient.Right - 2, tabHeaderClient.Y, tabHeaderClient.Right - 2, tabHeaderClient.Bottom - 1);
 
             // タブ上部の帯
             g.NJvqDdT5Co7().FillRectangle((Brush)accent.AccentBrush, tabHeaderClient.X + 2, tabHeaderClient.Y, tabHeaderClient.Width - 4, 4);

@@ -318,8 +318,8 @@ namespace Ribbon.Rendering
 				holder.Dispose();
 				// This brush is not used to fill anything. It only gives the outline pen a
 				// vertical gradient from color1 to color2.
-				holder.FU3Iose4wDp = new LinearGradientBrush(new RectangleF(paintRect.X - 1, paintRect.Y - 1, paintRect.Width + 2, paintRect.Height + 2), color1, color2, 90f);
-				holder.OutlinePen = new Pen(holder.FU3Iose4wDp);
+				holder.FillBrush = new LinearGradientBrush(new RectangleF(paintRect.X - 1, paintRect.Y - 1, paintRect.Width + 2, paintRect.Height + 2), color1, color2, 90f);
+				holder.OutlinePen = new Pen(holder.FillBrush);
 				GraphicsPath clipPath = new GraphicsPath();
 				// The frame path is a rectangle with 2 px chamfered corners. It stops 1 px short
 				// of Right and Bottom so the 1 px stroke stays inside paintRect.
