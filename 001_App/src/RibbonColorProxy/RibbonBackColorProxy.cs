@@ -38,6 +38,20 @@ namespace RibbonColorProxy
         {
         }
 
+        /// <summary>
+        /// A null scheme sends its state to Target.
+        /// </summary>
+        public RibbonBackColorProxy(BaseRenderer target, RibbonColorScheme disabled, RibbonColorScheme normal, RibbonColorScheme tracking, RibbonColorScheme pressed, RibbonColorScheme selected, RibbonColorScheme focusOverride)
+            : base(target)
+        {
+            disabledScheme = disabled;
+            normalScheme = normal;
+            trackingScheme = tracking;
+            pressedScheme = pressed;
+            checkedScheme = selected;
+            focusOverrideScheme = focusOverride;
+        }
+
         public virtual void ApplyRenderers(RibbonColorScheme disabled, RibbonColorScheme normal)
         {
             // The two-scheme form also clears the tracking, pressed, checked and focus schemes, so
