@@ -12,8 +12,8 @@ namespace App.Tests.Render3
     public class BasePaletteBackTests
     {
         // With nothing overridden, the form's palette hands a dock tab, a header and a button to its base
-        // palette: each kind is one the base palette answers, so its back paints in the normal and in the pressed state, the button
-        // in another colour when pressed.
+        // palette: each kind is one the base palette answers, so its back paints at rest, under the mouse
+        // (the state the controls call Tracking) and pressed, the button in another colour when pressed.
         [Theory]
         [InlineData(BackStyle.TabDock)]
         [InlineData(BackStyle.HeaderPrimary)]
@@ -26,8 +26,10 @@ namespace App.Tests.Render3
                 var renderer = (RendererBase)Factories2.RendererFactory.CreateRenderer();
 
                 Color normal = Draw(renderer, back, RenderContext.Normal);
+                Color tracking = Draw(renderer, back, RenderContext.Tracking);
                 Color pressed = Draw(renderer, back, RenderContext.Pressed);
                 Assert.NotEqual(Color.Red.ToArgb(), normal.ToArgb());
+                Assert.NotEqual(Color.Red.ToArgb(), tracking.ToArgb());
                 Assert.NotEqual(Color.Red.ToArgb(), pressed.ToArgb());
                 if (kind == BackStyle.ButtonCommand)
                     Assert.NotEqual(normal.ToArgb(), pressed.ToArgb());
