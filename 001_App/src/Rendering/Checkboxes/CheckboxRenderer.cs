@@ -23,6 +23,13 @@ namespace Rendering.Checkboxes
         public Pen DisabledPen;
         public Pen ShadowPen;
 
+        /// <summary>Made for the rectangle, colours and orientation it is first drawn with.</summary>
+        public CheckboxRenderer(Rectangle bounds, Color color1, Color color2, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+            : base(bounds, color1, color2)
+        {
+            CurrentState = orientation;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool HasStateChanged(Rectangle a, Color b, Color c, gQqbOUWhRxOlrU4nNxr.BarOrientation d)
         {

@@ -19,6 +19,13 @@ namespace Rendering.Frames
         public LinearGradientBrush GradientBrush;
         public Pen BorderPen;
 
+        /// <summary>Made for the rectangle, colours and orientation it is first drawn with.</summary>
+        public FrameRenderer(Rectangle bounds, Color color1, Color color2, Color color3, Color color4, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+            : base(bounds, color1, color2, color3, color4)
+        {
+            CurrentState = orientation;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ShouldRedraw(Rectangle a, Color b, Color c, Color d, Color e, gQqbOUWhRxOlrU4nNxr.BarOrientation l)
         {

@@ -17,6 +17,13 @@ namespace Rendering.Headers
         public LinearGradientBrush AccentBrush;
         public GraphicsPath OutlinePath;
 
+        /// <summary>Made for the rectangle, colours and orientation it is first drawn with.</summary>
+        public HeaderRenderer(Rectangle bounds, Color color1, Color color2, Color color3, Color color4, Color color5, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+            : base(bounds, color1, color2, color3, color4, color5)
+        {
+            CurrentState = orientation;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, Color e, Color l, gQqbOUWhRxOlrU4nNxr.BarOrientation o)
         {

@@ -22,6 +22,13 @@ namespace Rendering.Sliders
         public Pen BorderPen;
         public Pen TickPen;
 
+        /// <summary>Made for the rectangle, colours and orientation it is first drawn with.</summary>
+        public SliderRenderer(Rectangle bounds, Color color1, Color color2, Color color3, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+            : base(bounds, color1, color2, color3)
+        {
+            CurrentState = orientation;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, gQqbOUWhRxOlrU4nNxr.BarOrientation e)
         {

@@ -127,7 +127,7 @@ namespace Ribbon.Rendering {
                 return cookie;
             }
 
-            Color c1 = scheme.GetRibbonBackColor(renderContext);
+            Color c1 = scheme.GetRibbonBackColor1(renderContext);
             Color c2 = scheme.GetRibbonBackColor2(renderContext);
             // The third colour is c2 at alpha 36 of 255, about 14% opacity; it is passed as the
             // fill colour to the builders below.
@@ -140,7 +140,7 @@ namespace Ribbon.Rendering {
             if ( cookie is SliderRenderer )
             {
                 slider = (SliderRenderer)cookie;
-                invalid = !slider.IsValid(r, c1, c2, c3, orientation);
+                invalid = !slider.HasStateChanged(r, c1, c2, c3, orientation);
             }
             else
             {

@@ -178,14 +178,14 @@ namespace Ribbon.Rendering
 						break;
 				}
 
-				tab.Qm5Ittalikr = new SolidBrush(fillColor);
+				tab.FillBrush = new SolidBrush(fillColor);
 				tab.BorderPen = new Pen(borderColor);
 				tab.HighlightPen = new Pen(highlightColor);
 				tab.ShadowPen = new Pen(fillColor);
 				tab.FocusPen = new Pen(gradientEnd);
 			}
 
-			((Graphics)XggeXNIGnG3pGsMxnnbA(context)).FillPath(tab.Qm5Ittalikr, tab.TabPath);
+			((Graphics)XggeXNIGnG3pGsMxnnbA(context)).FillPath(tab.FillBrush, tab.TabPath);
 
 			// The border is drawn inside a state scope, so any changes made to the Graphics state
 			// for it are confined to this draw.
