@@ -120,7 +120,7 @@ public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
             }
             else
             {
-                i6PND9I4TdoDddFZdS8m(inset, corner, path, bounds, diameter);
+                AppendRoundedFill(inset, corner, path, bounds, diameter);
             }
         }
         else if (inset)

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ContentStyles2;
 using gQqbOUWhRxOlrU4nNxr;
@@ -15,6 +16,20 @@ namespace Ribbon.Rendering
         // RibbonTabRenderer.2 (content layout and drawing). The margin gap is one of the statics the lost
         // static constructor set; like the others BinPlayer.UI.RendererOffice2003.cs declares, it reads 0.
         private static readonly int ioarOF0Tkpk;
+
+        // RibbonTabRenderer.3 (tab border paths and paddings): four more of those statics, and the brush
+        // and image-test calls under the names .10 gives them.
+        private static readonly int OdirOpMKAty;
+        private static readonly int VHsrOMEEdha;
+        private static readonly int ehorOjmuNmc;
+        private static readonly int OvtrOvH62My;
+
+        private static Brush CreateBrush(Rectangle bounds, Color color1, Color color2, Styles3.BackColorStyle style, float angle, BarOrientation orientation)
+        {
+            return CreateGradientBrush(bounds, color1, color2, style, angle, orientation);
+        }
+
+        private static bool IsImageValid(Image image) { return HasImage(image); }
         private static object PSWfR0IGt73HQk6R8Mau(LayoutContext context) { return context.GetControl(); }
         private static object XggeXNIGnG3pGsMxnnbA(LayoutContext context) { return context.GetGraphics(); }
         private static RightToLeft O4pOBZIGBQoLaTYSxtOv(object control) { return ((Control)control).RightToLeft; }
@@ -60,5 +75,24 @@ namespace Ribbon.Rendering
         {
             return canvKWamqnt99JZ5LLD.TextPainter.TryDrawText((Graphics)graphics, brush, bounds, rightToLeft, orientation, textOption, renderContext, text);
         }
+
+        // RibbonTabRenderer.8 (rounded fill and border paths, tab outlines by padding style). The path calls
+        // add one segment each. The outline builders it names under other names: the other build's switch
+        // draws its inset kind with the plain border lines on inset bounds (Raised), swaps the slanted and
+        // bevelled shapes for the unmirrored side (Fill, Clip), and its content inset is the 4-pixel one .9
+        // declares (InsetRectangleForFill, called by nothing else); .10's AppendRoundedRectangle, called by
+        // nothing else, takes the rounded side's arguments. The framed outline (Inset) and the curve inset
+        // are in no piece: they draw the plain border lines and take the corner inset.
+        private static void AppendArc(GraphicsPath path, float x, float y, float width, float height, float start, float sweep) { path.AddArc(x, y, width, height, start, sweep); }
+        private static void AppendLine(GraphicsPath path, float x1, float y1, float x2, float y2) { path.AddLine(x1, y1, x2, y2); }
+        private static void AppendRectangle(GraphicsPath path, Rectangle bounds) { path.AddRectangle(bounds); }
+
+        private static void AddRaisedOutline(GraphicsPath path, BarOrientation orientation, Rectangle bounds, bool open) { AddBorderLines(path, orientation, bounds, open); }
+        private static void AddInsetOutline(GraphicsPath path, BarOrientation orientation, Rectangle bounds, bool open) { AddBorderLines(path, orientation, bounds, open); }
+        private static void AddFillOutlineDefault(GraphicsPath path, BarOrientation orientation, Rectangle bounds, bool open) { AddClipOutline(path, orientation, bounds, open); }
+        private static void AddClipOutlineDefault(GraphicsPath path, BarOrientation orientation, Rectangle bounds, bool open) { AddFillOutline(path, orientation, bounds, open); }
+        private static void AppendRoundedSideDefault(GraphicsPath path, BarOrientation orientation, Rectangle bounds, bool open, int radius) { AppendRoundedRectangle(path, orientation, bounds, open, radius); }
+        private static Rectangle InsetRectangleForOutline(Styling4.RenderContext context, Rectangle bounds, BarOrientation orientation) { return InsetRectangleForFill(context, bounds, orientation); }
+        private static Rectangle InsetRectangleForCurve(Styling4.RenderContext context, Rectangle bounds, BarOrientation orientation) { return InsetRectangleForCorner(context, bounds, orientation); }
     }
 }

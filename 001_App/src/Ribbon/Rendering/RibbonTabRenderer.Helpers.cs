@@ -83,26 +83,6 @@ namespace Ribbon.Rendering
             CenterBlend2 = MakeBlend(new float[] { 0f, 1f, 1f, 0f }, new float[] { 0f, 0.4f, 0.6f, 1f });
         }
 
-        // i6PND9I4TdoDddFZdS8m and AppendRoundedBorder stand in for members of the piece .8 (AppendRoundedFill,
-        // AppendRoundedBorder), still out of the build: drop them here (and point .7 at AppendRoundedFill)
-        // when it comes in.
-        /// <summary>A closed rounded rectangle with arcs of the given diameter at the four corners.</summary>
-        private static void i6PND9I4TdoDddFZdS8m(bool inset, CornerStyle corner, GraphicsPath path, Rectangle bounds, int diameter)
-        {
-            int d = Math.Min(diameter, Math.Min(bounds.Width, bounds.Height));
-            if (d <= 0) { path.AddRectangle(bounds); return; }
-            path.AddArc(bounds.Left, bounds.Top, d, d, 180f, 90f);
-            path.AddArc(bounds.Right - d - 1, bounds.Top, d, d, 270f, 90f);
-            path.AddArc(bounds.Right - d - 1, bounds.Bottom - d - 1, d, d, 0f, 90f);
-            path.AddArc(bounds.Left, bounds.Bottom - d - 1, d, d, 90f, 90f);
-            path.CloseFigure();
-        }
-
-        private static void AppendRoundedBorder(bool inset, CornerStyle corner, GraphicsPath path, Rectangle bounds, int diameter, int sideIndex)
-        {
-            i6PND9I4TdoDddFZdS8m(inset, corner, path, bounds, diameter);
-        }
-
         private static bool aRqaDwI4B4Mp6x1kmTac(CornerStyle corner) { return (corner & CornerStyle.Bottom) != 0; }
 
         private static bool ayCnDqI4VBWwtEkEv9nd(CornerStyle corner) { return (corner & CornerStyle.All) == CornerStyle.All; }
