@@ -200,11 +200,11 @@ namespace Ribbon.Rendering
                 return cache;
             }
 
-            Color borderColor = scheme.GetRibbonBackColor(renderContext);
+            Color borderColor = scheme.GetRibbonBackColor1(renderContext);
             Color fillColor = scheme.GetRibbonBackColor2(renderContext);
             Color startColor = scheme.GetRibbonBackColor3(renderContext);
             Color endColor = scheme.GetRibbonBackColor4(renderContext);
-            Color tintColor = scheme.GetTabTintColor(renderContext);
+            Color tintColor = scheme.GetRibbonBackColor5(renderContext);
 
             // Rebuild defaults to true so a freshly created frame always gets its paths and
             // brushes built before the first draw.
@@ -215,7 +215,7 @@ namespace Ribbon.Rendering
                 frame = (FrameRenderer)cache;
                 // The match is checked against the scheme colours before tinting, so a change in
                 // tint colour or active state alone does not trigger a rebuild.
-                rebuild = !frame.Matches(bounds, borderColor, fillColor, startColor, endColor, orientation);
+                rebuild = !frame.ShouldRedraw(bounds, borderColor, fillColor, startColor, endColor, orientation);
             }
             else
             {
@@ -263,10 +263,10 @@ namespace Ribbon.Rendering
                         DrawButtonOutline(bounds, startColor, endColor, frame);
                         break;
                     case BarOrientation.Left:
-                        PaintLeftTabOutline(bounds, startColor, endColor, frame);
+                        DrawInnerBorder(bounds, startColor, endColor, frame);
                         break;
                     case BarOrientation.Right:
-                        PaintRightTabOutline(bounds, startColor, endColor, frame);
+                        DrawOuterBorder(bounds, startColor, endColor, frame);
                         break;
                 }
 

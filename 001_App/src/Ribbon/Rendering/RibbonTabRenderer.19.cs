@@ -149,7 +149,7 @@ namespace Ribbon.Rendering
       if (cache != null && cache is HeaderRenderer)
       {
         header = (HeaderRenderer) cache;
-        rebuild = !header.Matches(bounds, color1, color2, color3, color4, color5, orientation);
+        rebuild = !header.HasStateChanged(bounds, color1, color2, color3, color4, color5, orientation);
       }
       else
       {
@@ -181,10 +181,10 @@ namespace Ribbon.Rendering
             this.BuildOutlinePaths(bounds, color2, color3, color5, header);
             break;
           case BarOrientation.Bottom:
-            this.BuildBottomOutlinePaths(bounds, color2, color3, color5, header);
+            this.CreateEdgeGradient(bounds, color2, color3, color5, header);
             break;
           case BarOrientation.Left:
-            this.BuildLeftOutlinePaths(bounds, color2, color3, color5, header);
+            this.CreateTabGradient(bounds, color2, color3, color5, header);
             break;
           case BarOrientation.Right:
             // Right orientation builds through CreateCheckedGradient rather than an outline-paths
@@ -194,7 +194,7 @@ namespace Ribbon.Rendering
         }
         // The pens are created after the switch so they pick up the outline colour as it was
         // replaced by the accent above.
-        header.OutlinePen = new Pen(color1);
+        header.BorderPen = new Pen(color1);
         header.SeparatorPen = new Pen(color4);
       }
       // The fill comes before the outline so the outline stays visible on top; the accent gradient
@@ -203,7 +203,7 @@ namespace Ribbon.Rendering
       if (color5 != Color.Empty)
         context.GetGraphics().FillPath(header.AccentBrush, header.OutlinePath);
       using (new GraphicsStateScope(context.GetGraphics()))
-        context.GetGraphics().DrawPath(header.OutlinePen, header.HeaderPath);
+        context.GetGraphics().DrawPath(header.BorderPen, header.HeaderPath);
       switch (orientation)
       {
         case BarOrientation.Top:

@@ -60,7 +60,7 @@ namespace Ribbon.Rendering
 			{
 				// Clears what the renderer holds before this orientation's brushes and the three
 				// pens are assigned below.
-				renderer.DisposeResources();
+				renderer.Dispose();
 				// There is no default case. An orientation outside the four named values gets no
 				// brushes, but the pens are still created.
 				switch (orientation)
@@ -87,7 +87,7 @@ namespace Ribbon.Rendering
 
 			// The thumb renderer is passed back in so it can be reused across paints. The cast
 			// requires BeginThumbPaint to return a TabRenderer or null.
-			renderer.ThumbRenderer = (TabRenderer)BeginThumbPaint(paintContext, bounds, Styling4.RenderContext.ScrollbarThumb, colorScheme, orientation, renderer.ThumbRenderer);
+			renderer.ThumbRenderer = (mK9McgBR4cLeddXypHa.TabRenderer)PaintButtonScoped(paintContext, bounds, Styling4.RenderContext.ScrollbarThumb, colorScheme, orientation, renderer.ThumbRenderer);
 			switch (orientation)
 			{
 				case BarOrientation.Top:
