@@ -35,5 +35,13 @@ namespace Ribbon.Rendering
         private static void QQIDKnIMcSo7a2UoifrN(RibbonTabRenderer r, Rectangle bounds, Color color, global::Rendering.Checkboxes.CheckboxRenderer box) { r.BuildCurvePens(bounds, color, box); }
         private void O6F3ASUssl1(Rectangle bounds, global::Rendering.Checkboxes.CheckboxRenderer box, Graphics graphics) { PaintEdgeLines(bounds, box, graphics); }
         private static void AhFnrgIMnapUiWaEC9Lk(RibbonTabRenderer r, Rectangle bounds, global::Rendering.Checkboxes.CheckboxRenderer box, Graphics graphics) { r.PaintCornerLines(bounds, box, graphics); }
+
+        // RibbonTabRenderer.21 (checkbox frames) and the pieces beside it: line and path segment calls; the
+        // white line pen the other build draws the same lines with; a colour at another alpha.
+        private static void DrawPenLine(Graphics graphics, object pen, float x1, float y1, float x2, float y2) { graphics.DrawLine((Pen)pen, x1, y1, x2, y2); }
+        private static object GetLinePen() { return Pens.White; }
+        private static void AddPathLine(GraphicsPath path, int x1, int y1, int x2, int y2) { path.AddLine(x1, y1, x2, y2); }
+        private static void AddPathLineF(GraphicsPath path, float x1, float y1, float x2, float y2) { path.AddLine(x1, y1, x2, y2); }
+        private static Color ApplyAlpha(int alpha, Color color) { return Color.FromArgb(alpha, color); }
     }
 }
