@@ -74,7 +74,7 @@ namespace Ribbon.Rendering
 			// Paint order matters: the two opposing gradients and the white wash go on the first
 			// half, and the solid fill goes on the second half, before the glow, outline and edges
 			// are drawn over them.
-			context.NJvqDdT5Co7().FillRectangle(panel.LlJItupOKCt, panel.ClientRect);
+			context.NJvqDdT5Co7().FillRectangle(panel.TopBrush, panel.ClientRect);
 			context.NJvqDdT5Co7().FillRectangle(panel.BottomBrush, panel.ClientRect);
 			context.NJvqDdT5Co7().FillRectangle(panel.LeftBrush, panel.ClientRect);
 			context.NJvqDdT5Co7().FillRectangle(panel.SolidFill, panel.InnerRect);
@@ -141,8 +141,8 @@ namespace Ribbon.Rendering
 			// the gradient does not wrap at the edge of that area.
 			RectangleF rectangleF = new RectangleF((float)(panel.ClientRect.Left - 1), panel.ClientRect.Top - 0.5f, (float)(panel.ClientRect.Width + 2), (float)(panel.ClientRect.Height + 1));
 			panel.TextBounds = new RectangleF((float)(panel.InnerRect.Left - 1), panel.InnerRect.Top - 0.5f, (float)(panel.InnerRect.Width + 2), (float)(panel.InnerRect.Height + 1));
-			panel.LlJItupOKCt = new LinearGradientBrush(rectangleF, Color.FromArgb(85, fillColor), Color.Transparent, 0f);
-			panel.LlJItupOKCt.Blend = FillBlend32;
+			panel.TopBrush = new LinearGradientBrush(rectangleF, Color.FromArgb(85, fillColor), Color.Transparent, 0f);
+			panel.TopBrush.Blend = FillBlend32;
 			panel.BottomBrush = new LinearGradientBrush(rectangleF, Color.FromArgb(85, fillColor), Color.Transparent, 180f);
 			panel.BottomBrush.Blend = FillBlend32;
 			panel.LeftBrush = new LinearGradientBrush(rectangleF, Color.FromArgb(28, Color.White), Color.FromArgb(125, Color.White), 90f);
@@ -217,8 +217,8 @@ namespace Ribbon.Rendering
 			Rectangle rectangle = new Rectangle(bounds.Left + 2, bounds.Top + 3, first + second, bounds.Height - 6);
 			RectangleF rectangleF = new RectangleF(panel.ClientRect.Left - 0.5f, panel.ClientRect.Top - 1f, (float)(panel.ClientRect.Width + 1), (float)(panel.ClientRect.Height + 2));
 			panel.TextBounds = new RectangleF(panel.InnerRect.Left - 0.5f, panel.InnerRect.Top - 1f, (float)(panel.InnerRect.Width + 1), (float)(panel.InnerRect.Height + 2));
-			panel.LlJItupOKCt = new LinearGradientBrush(rectangleF, Color.FromArgb(85, fillColor), Color.Transparent, 90f);
-			panel.LlJItupOKCt.Blend = FillBlend32;
+			panel.TopBrush = new LinearGradientBrush(rectangleF, Color.FromArgb(85, fillColor), Color.Transparent, 90f);
+			panel.TopBrush.Blend = FillBlend32;
 			panel.BottomBrush = new LinearGradientBrush(rectangleF, Color.FromArgb(85, fillColor), Color.Transparent, 270f);
 			panel.BottomBrush.Blend = FillBlend32;
 			panel.LeftBrush = new LinearGradientBrush(rectangleF, Color.FromArgb(28, Color.White), Color.FromArgb(125, Color.White), 180f);

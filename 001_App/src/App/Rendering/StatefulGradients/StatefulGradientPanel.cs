@@ -29,6 +29,13 @@ namespace App.Rendering.StatefulGradients
         public Pen OutlinePen;
         public Pen AccentPen;
 
+        /// <summary>Made for the rectangle, colours and state it is first drawn with.</summary>
+        public StatefulGradientPanel(Rectangle bounds, Color color1, Color color2, gQqbOUWhRxOlrU4nNxr.BarOrientation state)
+            : base(bounds, color1, color2)
+        {
+            SelectedState = state;
+        }
+
         // Stores the given bounds, colours and state and tells whether
         // they all matched the previously stored ones
         public bool TryApplyState
