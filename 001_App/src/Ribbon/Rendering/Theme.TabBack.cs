@@ -100,21 +100,21 @@ namespace Ribbon.Rendering
         panel.FillBrush.Blend = FadeBlend;
         panel.HighlightBrush = new LinearGradientBrush(bounds, ribbonBackColor5, Color.Transparent, 90f);
         panel.HighlightBrush.Blend = FillBlend;
-        panel.OutlinePath = outlinePath;
+        panel.OuterPath = outlinePath;
         panel.ClipPath = clipPath;
         panel.LeftPen = new Pen(ribbonBackColor1);
       }
       // The fill goes first and the outline pens draw after it, so the edges stay on top of the
       // gradient.
-      graphics.FillPath((Brush) panel.FillBrush, panel.OutlinePath);
+      graphics.FillPath((Brush) panel.FillBrush, panel.OuterPath);
       // The highlight fill is clipped to the outline, so it cannot bleed past the rounded corners.
-      using (ClipScope clipScope = new ClipScope(graphics, panel.OutlinePath))
+      using (ClipScope clipScope = new ClipScope(graphics, panel.OuterPath))
       {
-        graphics.FillPath((Brush) panel.HighlightBrush, panel.OutlinePath);
+        graphics.FillPath((Brush) panel.HighlightBrush, panel.OuterPath);
       }
       using (GraphicsStateScope stateScope = new GraphicsStateScope(graphics))
       {
-        graphics.DrawPath(panel.LeftPen, panel.OutlinePath);
+        graphics.DrawPath(panel.LeftPen, panel.OuterPath);
         // When pressed, only the bottom shadow line is drawn instead of the three-sided inner
         // line.
         graphics.DrawPath(panel.RightPen, pressed ? panel.ShadowPath : panel.InnerPath);
@@ -271,19 +271,19 @@ namespace Ribbon.Rendering
         panel.TopBrush.Blend = FillBlend25;
         panel.BottomBrush = new LinearGradientBrush(bounds, Color.FromArgb(75, ribbonBackColor3), Color.Transparent, 90f);
         panel.BottomBrush.Blend = EdgeBlend;
-        panel.OutlinePath = outlinePath;
+        panel.ShapePath = outlinePath;
         panel.EdgePath = edgePath;
         panel.GlowPath = glowPath;
         panel.InnerPen = new Pen(ribbonBackColor1);
       }
-      graphics.FillPath((Brush) panel.TopBrush, panel.OutlinePath);
-      using (ClipScope clipScope = new ClipScope(graphics, panel.OutlinePath))
+      graphics.FillPath((Brush) panel.TopBrush, panel.ShapePath);
+      using (ClipScope clipScope = new ClipScope(graphics, panel.ShapePath))
       {
-        graphics.FillPath((Brush) panel.BottomBrush, panel.OutlinePath);
+        graphics.FillPath((Brush) panel.BottomBrush, panel.ShapePath);
       }
       using (GraphicsStateScope stateScope = new GraphicsStateScope(graphics))
       {
-        graphics.DrawPath(panel.InnerPen, panel.OutlinePath);
+        graphics.DrawPath(panel.InnerPen, panel.ShapePath);
         graphics.DrawPath(panel.HighlightPen, panel.EdgePath);
       }
       graphics.DrawPath(panel.OuterPen, panel.GlowPath);
