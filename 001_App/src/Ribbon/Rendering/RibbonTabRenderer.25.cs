@@ -97,7 +97,7 @@ namespace Ribbon.Rendering
             if (cache != null && cache is OutlinePainter)
             {
                 painter = (OutlinePainter)cache;
-                rebuild = !painter.ESFIE4NSMKG(bounds, outerColor1, outerColor2, innerColor1, innerColor2);
+                rebuild = !painter.MatchesRectAndFourColors(bounds, outerColor1, outerColor2, innerColor1, innerColor2);
             }
             else
             {
@@ -141,9 +141,9 @@ namespace Ribbon.Rendering
                 LinearGradientBrush outerBrush = new LinearGradientBrush(outerRect, outerColor1, outerColor2, 90f);
                 LinearGradientBrush innerBrush = new LinearGradientBrush(innerRect, innerColor1, innerColor2, 90f);
                 painter.OutlinePath = outerPath;
-                painter.JOWIopb7Lq8 = innerPath;
+                painter.InnerOutlinePath = innerPath;
                 painter.OutlinePen = new Pen(outerBrush);
-                painter.GUGIolbQnAC = new Pen(innerBrush);
+                painter.InnerOutlinePen = new Pen(innerBrush);
             }
             // The graphics state is saved before either outline is stroked and restored in the
             // finally block, so the strokes leave the caller's graphics settings as they were even
@@ -152,7 +152,7 @@ namespace Ribbon.Rendering
             try
             {
                 context.NJvqDdT5Co7().DrawPath(painter.OutlinePen, painter.OutlinePath);
-                XggeXNIGnG3pGsMxnnbA(context).DrawPath(painter.GUGIolbQnAC, painter.JOWIopb7Lq8);
+                XggeXNIGnG3pGsMxnnbA(context).DrawPath(painter.InnerOutlinePen, painter.InnerOutlinePath);
             }
             finally
             {
@@ -289,7 +289,7 @@ namespace Ribbon.Rendering
             if (cache != null && cache is DualGradientPainter)
             {
                 painter = (DualGradientPainter)cache;
-                rebuild = !painter.ESFIE4NSMKG(bounds, topColor1, topColor2, bottomColor1, bottomColor2);
+                rebuild = !painter.MatchesRectAndFourColors(bounds, topColor1, topColor2, bottomColor1, bottomColor2);
             }
             else
             {
@@ -317,13 +317,13 @@ namespace Ribbon.Rendering
                 RectangleF bottomBrushRect = new RectangleF(bottomRect.Left - 1, bottomRect.Top - 1, bottomRect.Width + 2, bottomRect.Height + 2);
                 painter.TopGradientBrush = new LinearGradientBrush(topBrushRect, topColor1, topColor2, 90f);
                 painter.BottomGradientBrush = new LinearGradientBrush(bottomBrushRect, bottomColor1, bottomColor2, 90f);
-                painter.pObIoaxZvWI = topRect;
+                painter.FillBounds = topRect;
                 // The bands are stored together with the brushes, so a reused cache paints the
                 // same split without recomputing it. A change to splitRatio alone does not trigger
                 // a rebuild, because only the bounds and colours are compared.
                 painter.BorderBounds = bottomRect;
             }
-            context.NJvqDdT5Co7().FillRectangle(painter.TopGradientBrush, painter.pObIoaxZvWI);
+            context.NJvqDdT5Co7().FillRectangle(painter.TopGradientBrush, painter.FillBounds);
             x1uOkbIGrITBqZBl7RRu(context.NJvqDdT5Co7(), painter.BottomGradientBrush, painter.BorderBounds);
             // The cache is always returned, and the caller must pass it back on the next paint for
             // the reuse check to work.
