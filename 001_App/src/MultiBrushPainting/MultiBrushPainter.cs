@@ -27,6 +27,16 @@ namespace MultiBrushPainting
     #endregion
 
     /// <summary>
+    /// Made for the rectangle, colours and flags it is first drawn with.
+    /// </summary>
+    public MultiBrushPainter(Rectangle sourceRectangle, Color gradientFirstColor, Color gradientSecondColor, Color gradientThirdColor, Color gradientShadowColor, Color backColor, bool pressed, bool point)
+      : base(sourceRectangle, gradientFirstColor, gradientSecondColor, gradientThirdColor, gradientShadowColor, backColor)
+    {
+      this.pressedState = pressed;
+      this.pointState = point;
+    }
+
+    /// <summary>
     /// Stores the new button state and tells whether the button is unchanged.
     /// </summary>
     public bool ApplyState(Rectangle sourceRectangle, Color gradientFirstColor, Color gradientSecondColor, Color gradientThirdColor, Color gradientShadowColor, Color backColor, bool pressed, bool point)

@@ -200,7 +200,7 @@ namespace Ribbon.Rendering
                 t.ContentBounds = new Rectangle(bounds.Left + 2, bounds.Top + 1, bounds.Width - 4, bounds.Height - 4);
                 t.LeftPath = path;
                 t.RightPath = path2;
-                t.ShadowPath = path3;
+                t.TopPath = path3;
                 t.BottomPath = path4;
             }
             if (drawBack)
@@ -215,7 +215,7 @@ namespace Ribbon.Rendering
                 if (!selected)
                 {
                     g.GetGraphics().DrawPath(OutlinePen, t.RightPath);
-                    g.GetGraphics().DrawPath(OutlinePen, t.ShadowPath);
+                    g.GetGraphics().DrawPath(OutlinePen, t.TopPath);
                 }
             }
             if (selected)
