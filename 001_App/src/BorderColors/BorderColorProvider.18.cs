@@ -37,10 +37,10 @@ namespace BorderColors
 			case ContentKind.NoImage:
 			case ContentKind.checkboxDown:
 			case ContentKind.checkboxOver:
-			case ContentKind.Button:
+			case (ContentModel2.ContentKind)7:
 			case ContentKind.radioButton:
 			case ContentKind.Group:
-			case ContentKind.Label:
+			case (ContentModel2.ContentKind)10:
 			case ContentKind.CloseBox:
 			case ContentKind.allDoc:
 			case ContentKind.docLink:
@@ -48,7 +48,7 @@ namespace BorderColors
 			case ContentKind.folder:
 			case ContentKind.LogoIcon:
 			case ContentKind.varPage:
-			case ContentKind.TreeNode:
+			case (ContentModel2.ContentKind)18:
 			case ContentKind.MainDocKind:
 			case ContentKind.RenderInfoWithDocLink:
 			case ContentKind.LogoResource:
@@ -80,7 +80,7 @@ namespace BorderColors
 			case ContentKind.GroupCategory:
 			case ContentKind.Horizontal:
 			case ContentKind.DigitalDisplay:
-			case ContentKind.Image:
+			case (ContentModel2.ContentKind)50:
 			case ContentKind.buttonDown:
 			case ContentKind.buttonOver:
 			case ContentKind.comboBox:
@@ -122,10 +122,10 @@ namespace BorderColors
 			case ContentKind.NoImage:
 			case ContentKind.checkboxDown:
 			case ContentKind.checkboxOver:
-			case ContentKind.Button:
+			case (ContentModel2.ContentKind)7:
 			case ContentKind.radioButton:
 			case ContentKind.Group:
-			case ContentKind.Label:
+			case (ContentModel2.ContentKind)10:
 			case ContentKind.CloseBox:
 			case ContentKind.allDoc:
 			case ContentKind.docLink:
@@ -133,7 +133,7 @@ namespace BorderColors
 			case ContentKind.folder:
 			case ContentKind.LogoIcon:
 			case ContentKind.varPage:
-			case ContentKind.TreeNode:
+			case (ContentModel2.ContentKind)18:
 			case ContentKind.MainDocKind:
 			case ContentKind.RenderInfoWithDocLink:
 			case ContentKind.LogoResource:
@@ -165,7 +165,7 @@ namespace BorderColors
 			case ContentKind.GroupCategory:
 			case ContentKind.Horizontal:
 			case ContentKind.DigitalDisplay:
-			case ContentKind.Image:
+			case (ContentModel2.ContentKind)50:
 			case ContentKind.buttonDown:
 			case ContentKind.buttonOver:
 			case ContentKind.comboBox:
@@ -209,10 +209,10 @@ namespace BorderColors
 				ContentKind.NoImage => 90f, 
 				ContentKind.checkboxDown => 90f, 
 				ContentKind.checkboxOver => 90f, 
-				ContentKind.Button => 90f, 
+				(ContentModel2.ContentKind)7 => 90f, 
 				ContentKind.radioButton => 90f, 
 				ContentKind.Group => 90f, 
-				ContentKind.Label => 90f, 
+				(ContentModel2.ContentKind)10 => 90f, 
 				ContentKind.CloseBox => 90f, 
 				ContentKind.allDoc => 90f, 
 				ContentKind.docLink => 90f, 
@@ -220,7 +220,7 @@ namespace BorderColors
 				ContentKind.folder => 90f, 
 				ContentKind.LogoIcon => 90f, 
 				ContentKind.varPage => 90f, 
-				ContentKind.TreeNode => 90f, 
+				(ContentModel2.ContentKind)18 => 90f, 
 				ContentKind.MainDocKind => 90f, 
 				ContentKind.RenderInfoWithDocLink => 90f, 
 				ContentKind.LogoResource => 90f, 
@@ -252,7 +252,7 @@ namespace BorderColors
 				ContentKind.GroupCategory => 90f, 
 				ContentKind.Horizontal => 90f, 
 				ContentKind.DigitalDisplay => 90f, 
-				ContentKind.Image => 90f, 
+				(ContentModel2.ContentKind)50 => 90f, 
 				ContentKind.buttonDown => 90f, 
 				ContentKind.buttonOver => 90f, 
 				ContentKind.comboBox => 90f, 

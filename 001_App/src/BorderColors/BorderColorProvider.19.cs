@@ -64,7 +64,7 @@ namespace BorderColors
                 case ContentModel2.ContentKind.BackPanelBottomTitlePlaylist:
                 case ContentModel2.ContentKind.BackPanelList:
                 case ContentModel2.ContentKind.FolderHistroy:
-                case ContentModel2.ContentKind.Menu:
+                case (ContentModel2.ContentKind)37:
                 case ContentModel2.ContentKind.BuyTrack:
                 case ContentModel2.ContentKind.ListView:
                 case ContentModel2.ContentKind.ListDetails:
@@ -154,7 +154,7 @@ namespace BorderColors
                 case ContentModel2.ContentKind.BackPanelBottomTitlePlaylist:
                 case ContentModel2.ContentKind.BackPanelList:
                 case ContentModel2.ContentKind.FolderHistroy:
-                case ContentModel2.ContentKind.Menu:
+                case (ContentModel2.ContentKind)37:
                 case ContentModel2.ContentKind.BuyTrack:
                 case ContentModel2.ContentKind.ListView:
                 case ContentModel2.ContentKind.ListDetails:
@@ -247,7 +247,7 @@ namespace BorderColors
                 case ContentModel2.ContentKind.BackPanelBottomTitlePlaylist:
                 case ContentModel2.ContentKind.BackPanelList:
                 case ContentModel2.ContentKind.FolderHistroy:
-                case ContentModel2.ContentKind.Menu:
+                case (ContentModel2.ContentKind)37:
                 case ContentModel2.ContentKind.BuyTrack:
                 case ContentModel2.ContentKind.ListView:
                 case ContentModel2.ContentKind.ListDetails:

@@ -46,7 +46,7 @@ namespace BorderColors
                 case ContentKind.TabItemHot:
                 case ContentKind.TabItemPressed:
                 case ContentKind.StatusBar:
-                case ContentKind.Caption:
+                case (ContentModel2.ContentKind)4:
                 case ContentKind.TabPage:
                 case ContentKind.TabItemSelected:
                 case ContentKind.ScrollThumb:
@@ -61,12 +61,12 @@ namespace BorderColors
                 case ContentKind.TabItemLeft:
                 case ContentKind.TabItemRight:
                 case ContentKind.TabItemBottom:
-                case ContentKind.ProgressBar:
+                case (ContentModel2.ContentKind)19:
                 case ContentKind.Slider:
-                case ContentKind.TrackBar:
+                case (ContentModel2.ContentKind)21:
                 case ContentKind.Splitter:
-                case ContentKind.ToolTip:
-                case ContentKind.MenuItem:
+                case (ContentModel2.ContentKind)23:
+                case (ContentModel2.ContentKind)24:
                 case ContentKind.MenuItemHot:
                 case ContentKind.MenuItemPressed:
                 case ContentKind.MenuItemDisabled:
@@ -79,17 +79,17 @@ namespace BorderColors
                 case ContentKind.ToolStrip:
                 case ContentKind.ToolStripDropDown:
                 case ContentKind.ToolStripDropDownItem:
-                case ContentKind.CheckBox:
-                case ContentKind.Button:
+                case (ContentModel2.ContentKind)37:
+                case (ContentModel2.ContentKind)38:
                 case ContentKind.MenuBar:
                 case ContentKind.MenuBarItem:
-                case ContentKind.RadioButton:
+                case (ContentModel2.ContentKind)41:
                 case ContentKind.RadioButtonHot:
                 case ContentKind.RadioButtonPressed:
                 case ContentKind.RadioButtonDisabled:
-                case ContentKind.TextBox:
-                case ContentKind.ComboBox:
-                case ContentKind.Footer:
+                case (ContentModel2.ContentKind)45:
+                case (ContentModel2.ContentKind)46:
+                case (ContentModel2.ContentKind)47:
                 case ContentKind.GroupBox:
                 case ContentKind.RadioButtonChecked:
                 case ContentKind.RadioButtonCheckedHot:
@@ -140,7 +140,7 @@ namespace BorderColors
             // RadioButtonPadding.
             switch (el)
             {
-                case ContentKind.MenuItem:
+                case (ContentModel2.ContentKind)24:
                 case ContentKind.MenuItemHot:
                 case ContentKind.MenuItemPressed:
                 case ContentKind.MenuItemDisabled:
@@ -150,7 +150,7 @@ namespace BorderColors
                 case ContentKind.MenuItemRadioMark:
                 case ContentKind.MenuItemSubMenuArrow:
                     return MenuItemPadding;
-                case ContentKind.CheckBox:
+                case (ContentModel2.ContentKind)37:
                     return CheckBoxPadding;
                 case ContentKind.Menu:
                 case ContentKind.MenuBar:
@@ -161,9 +161,9 @@ namespace BorderColors
                     return ToolStripDropDownPadding;
                 case ContentKind.ToolStrip:
                     return ToolStripPadding;
-                case ContentKind.Button:
+                case (ContentModel2.ContentKind)38:
                     return ButtonPadding;
-                case ContentKind.RadioButton:
+                case (ContentModel2.ContentKind)41:
                 case ContentKind.RadioButtonHot:
                 case ContentKind.RadioButtonPressed:
                 case ContentKind.RadioButtonDisabled:
@@ -171,25 +171,25 @@ namespace BorderColors
                 case ContentKind.RadioButtonCheckedHot:
                 case ContentKind.RadioButtonCheckedPressed:
                     return RadioButtonPadding;
-                case ContentKind.TextBox:
+                case (ContentModel2.ContentKind)45:
                     return TextBoxPadding;
-                case ContentKind.TrackBar:
+                case (ContentModel2.ContentKind)21:
                     return TrackBarPadding;
                 case ContentKind.Splitter:
                     return SplitterPadding;
-                case ContentKind.ToolTip:
+                case (ContentModel2.ContentKind)23:
                     return ToolTipPadding;
                 case ContentKind.Slider:
                     return SliderPadding;
-                case ContentKind.ComboBox:
+                case (ContentModel2.ContentKind)46:
                     // ComboBox is the only kind here read from the field zcarNpm4ry5 and not from
                     // a named padding property.
                     return zcarNpm4ry5;
-                case ContentKind.Footer:
+                case (ContentModel2.ContentKind)47:
                     return FooterPadding;
                 case ContentKind.GroupBox:
                     return GroupBoxPadding;
-                case ContentKind.ProgressBar:
+                case (ContentModel2.ContentKind)19:
                     return ProgressBarPadding;
                 case ContentKind.CaptionMinimizeButton:
                 case ContentKind.CaptionMaximizeButton:
@@ -224,7 +224,7 @@ namespace BorderColors
                     return ThumbPadding;
                 case ContentKind.ScrollArrow:
                     return ArrowPadding;
-                case ContentKind.Caption:
+                case (ContentModel2.ContentKind)4:
                     return CaptionPadding;
                 case ContentKind.FormBorderLeft:
                 case ContentKind.FormBorderTop:
@@ -269,7 +269,7 @@ namespace BorderColors
                 case ContentKind.TabItemHot:
                 case ContentKind.TabItemPressed:
                 case ContentKind.StatusBar:
-                case ContentKind.Caption:
+                case (ContentModel2.ContentKind)4:
                 case ContentKind.TabPage:
                 case ContentKind.TabItemSelected:
                 case ContentKind.ScrollThumb:
@@ -284,12 +284,12 @@ namespace BorderColors
                 case ContentKind.TabItemLeft:
                 case ContentKind.TabItemRight:
                 case ContentKind.TabItemBottom:
-                case ContentKind.ProgressBar:
+                case (ContentModel2.ContentKind)19:
                 case ContentKind.Slider:
-                case ContentKind.TrackBar:
+                case (ContentModel2.ContentKind)21:
                 case ContentKind.Splitter:
-                case ContentKind.ToolTip:
-                case ContentKind.MenuItem:
+                case (ContentModel2.ContentKind)23:
+                case (ContentModel2.ContentKind)24:
                 case ContentKind.MenuItemHot:
                 case ContentKind.MenuItemPressed:
                 case ContentKind.MenuItemDisabled:
@@ -302,16 +302,16 @@ namespace BorderColors
                 case ContentKind.ToolStrip:
                 case ContentKind.ToolStripDropDown:
                 case ContentKind.ToolStripDropDownItem:
-                case ContentKind.CheckBox:
-                case ContentKind.Button:
+                case (ContentModel2.ContentKind)37:
+                case (ContentModel2.ContentKind)38:
                 case ContentKind.MenuBar:
                 case ContentKind.MenuBarItem:
-                case ContentKind.RadioButton:
+                case (ContentModel2.ContentKind)41:
                 case ContentKind.RadioButtonHot:
                 case ContentKind.RadioButtonPressed:
                 case ContentKind.RadioButtonDisabled:
-                case ContentKind.TextBox:
-                case ContentKind.ComboBox:
+                case (ContentModel2.ContentKind)45:
+                case (ContentModel2.ContentKind)46:
                 case ContentKind.GroupBox:
                 case ContentKind.RadioButtonChecked:
                 case ContentKind.RadioButtonCheckedHot:
@@ -332,7 +332,7 @@ namespace BorderColors
 
                 // Footer is the only kind with a wider gap. Keep it outside the shared group
                 // above, or it drops to 1.
-                case ContentKind.Footer:
+                case (ContentModel2.ContentKind)47:
                     return 5;
             }
 

@@ -13,17 +13,17 @@ namespace RibbonRendering
             }
             switch (kind)
             {
-                case ContentModel2.ContentKind.Label:
-                case ContentModel2.ContentKind.Button:
+                case (ContentModel2.ContentKind)0:
+                case (ContentModel2.ContentKind)1:
                 case ContentModel2.ContentKind.DropDownButton:
                 case ContentModel2.ContentKind.SplitButton:
                 case ContentModel2.ContentKind.CheckBox:
                 case ContentModel2.ContentKind.RadioButton:
-                case ContentModel2.ContentKind.ComboBox:
-                case ContentModel2.ContentKind.TextBox:
+                case (ContentModel2.ContentKind)6:
+                case (ContentModel2.ContentKind)7:
                 case ContentModel2.ContentKind.Spinner:
                 case ContentModel2.ContentKind.Gallery:
-                case ContentModel2.ContentKind.GalleryItem:
+                case (ContentModel2.ContentKind)10:
                 case ContentModel2.ContentKind.ColorPicker:
                 case ContentModel2.ContentKind.FontPicker:
                 case ContentModel2.ContentKind.ProgressBar:
@@ -33,7 +33,7 @@ namespace RibbonRendering
                 case ContentModel2.ContentKind.ToolTipText:
                 case ContentModel2.ContentKind.KeyTip:
                 case ContentModel2.ContentKind.MenuItem:
-                case ContentModel2.ContentKind.MenuItemDescription:
+                case (ContentModel2.ContentKind)20:
                 case ContentModel2.ContentKind.MenuItemShortcut:
                 case ContentModel2.ContentKind.MenuHeader:
                 case ContentModel2.ContentKind.ContextMenuItem:
@@ -45,31 +45,31 @@ namespace RibbonRendering
                 case ContentModel2.ContentKind.TitleText:
                 case ContentModel2.ContentKind.SelectedTab:
                 case ContentModel2.ContentKind.PressedButton:
-                case ContentModel2.ContentKind.GroupCaption:
+                case (ContentModel2.ContentKind)32:
                 case ContentModel2.ContentKind.GroupSeparator:
                 case ContentModel2.ContentKind.GroupLauncher:
                 case ContentModel2.ContentKind.InactiveCaption:
                 case ContentModel2.ContentKind.ActiveCaption:
-                case ContentModel2.ContentKind.Separator:
+                case (ContentModel2.ContentKind)37:
                 case ContentModel2.ContentKind.MenuSeparator:
                 case ContentModel2.ContentKind.ToolbarSeparator:
                 case ContentModel2.ContentKind.GallerySeparator:
-                case ContentModel2.ContentKind.ListItem:
-                case ContentModel2.ContentKind.ListHeader:
+                case (ContentModel2.ContentKind)41:
+                case (ContentModel2.ContentKind)42:
                 case ContentModel2.ContentKind.TreeNode:
-                case ContentModel2.ContentKind.GridCell:
-                case ContentModel2.ContentKind.GridHeader:
+                case (ContentModel2.ContentKind)44:
+                case (ContentModel2.ContentKind)45:
                 case ContentModel2.ContentKind.CustomSeparator:
                 case ContentModel2.ContentKind.CustomSeparatorLight:
                 case ContentModel2.ContentKind.CustomSeparatorDark:
                 case ContentModel2.ContentKind.PanelTitle:
                 case ContentModel2.ContentKind.PanelText:
-                case ContentModel2.ContentKind.DialogText:
-                case ContentModel2.ContentKind.BackstageTab:
-                case ContentModel2.ContentKind.BackstageButton:
-                case ContentModel2.ContentKind.BackstageHeader:
-                case ContentModel2.ContentKind.BackstageText:
-                case ContentModel2.ContentKind.StatusBarItem:
+                case (ContentModel2.ContentKind)51:
+                case (ContentModel2.ContentKind)52:
+                case (ContentModel2.ContentKind)53:
+                case (ContentModel2.ContentKind)54:
+                case (ContentModel2.ContentKind)55:
+                case (ContentModel2.ContentKind)56:
                 case ContentModel2.ContentKind.DimmedText:
                 case ContentModel2.ContentKind.Hint:
                 case ContentModel2.ContentKind.Note:
@@ -106,7 +106,7 @@ namespace RibbonRendering
             }
             // Separator is checked before the Disabled test, so a disabled Separator still gets
             // ColorTable.SeparatorLight and never the grey disabled colour.
-            if (kind == ContentModel2.ContentKind.Separator)
+            if (kind == (ContentModel2.ContentKind)37)
             {
                 return ColorTable.SeparatorLight;
             }
@@ -137,17 +137,17 @@ namespace RibbonRendering
                     return System.Drawing.SystemColors.InactiveCaptionText;
                 case ContentModel2.ContentKind.ActiveCaption:
                     return System.Drawing.SystemColors.ActiveCaptionText;
-                case ContentModel2.ContentKind.Label:
-                case ContentModel2.ContentKind.Button:
+                case (ContentModel2.ContentKind)0:
+                case (ContentModel2.ContentKind)1:
                 case ContentModel2.ContentKind.DropDownButton:
                 case ContentModel2.ContentKind.SplitButton:
                 case ContentModel2.ContentKind.CheckBox:
                 case ContentModel2.ContentKind.RadioButton:
-                case ContentModel2.ContentKind.ComboBox:
-                case ContentModel2.ContentKind.TextBox:
+                case (ContentModel2.ContentKind)6:
+                case (ContentModel2.ContentKind)7:
                 case ContentModel2.ContentKind.Spinner:
                 case ContentModel2.ContentKind.Gallery:
-                case ContentModel2.ContentKind.GalleryItem:
+                case (ContentModel2.ContentKind)10:
                 case ContentModel2.ContentKind.ColorPicker:
                 case ContentModel2.ContentKind.FontPicker:
                 case ContentModel2.ContentKind.ProgressBar:
@@ -158,20 +158,20 @@ namespace RibbonRendering
                 case ContentModel2.ContentKind.KeyTip:
                 case ContentModel2.ContentKind.TabGroupCaption:
                 case ContentModel2.ContentKind.TitleText:
-                case ContentModel2.ContentKind.GroupCaption:
+                case (ContentModel2.ContentKind)32:
                 case ContentModel2.ContentKind.GroupLauncher:
-                case ContentModel2.ContentKind.ListItem:
-                case ContentModel2.ContentKind.ListHeader:
+                case (ContentModel2.ContentKind)41:
+                case (ContentModel2.ContentKind)42:
                 case ContentModel2.ContentKind.TreeNode:
-                case ContentModel2.ContentKind.GridCell:
-                case ContentModel2.ContentKind.GridHeader:
+                case (ContentModel2.ContentKind)44:
+                case (ContentModel2.ContentKind)45:
                 case ContentModel2.ContentKind.PanelTitle:
                 case ContentModel2.ContentKind.PanelText:
-                case ContentModel2.ContentKind.DialogText:
-                case ContentModel2.ContentKind.BackstageTab:
-                case ContentModel2.ContentKind.BackstageButton:
-                case ContentModel2.ContentKind.BackstageHeader:
-                case ContentModel2.ContentKind.BackstageText:
+                case (ContentModel2.ContentKind)51:
+                case (ContentModel2.ContentKind)52:
+                case (ContentModel2.ContentKind)53:
+                case (ContentModel2.ContentKind)54:
+                case (ContentModel2.ContentKind)55:
                 case ContentModel2.ContentKind.Hint:
                 case ContentModel2.ContentKind.Note:
                 case ContentModel2.ContentKind.Badge:
@@ -192,7 +192,7 @@ namespace RibbonRendering
                         return System.Drawing.SystemColors.HighlightText;
                     }
                     return GetTextColor();
-                case ContentModel2.ContentKind.StatusBarItem:
+                case (ContentModel2.ContentKind)56:
                     switch (context)
                     {
                         case Styling4.RenderContext.Hot:
@@ -214,7 +214,7 @@ namespace RibbonRendering
                     // table's.
                     return Rendering4.ColorTableBase.BlendColors(GetBackColor(), 0.3f, System.Drawing.SystemColors.ControlText, 0.7f);
                 case ContentModel2.ContentKind.MenuItem:
-                case ContentModel2.ContentKind.MenuItemDescription:
+                case (ContentModel2.ContentKind)20:
                 case ContentModel2.ContentKind.MenuItemShortcut:
                 case ContentModel2.ContentKind.MenuHeader:
                 case ContentModel2.ContentKind.ContextMenuItem:

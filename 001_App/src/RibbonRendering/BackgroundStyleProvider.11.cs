@@ -81,7 +81,7 @@ namespace RibbonRendering
 				case ContentKind.KeyTip:
 				case ContentKind.GalleryGroupCaption:
 				case ContentKind.ListHeader:
-				case ContentKind.PanelCaption:
+				case (ContentModel2.ContentKind)32:
 				case ContentKind.BackstageText:
 				case ContentKind.DialogText:
 				case ContentKind.DialogCaption:
@@ -211,7 +211,7 @@ namespace RibbonRendering
 				case ContentKind.ListHeader:
 				case ContentKind.TreeItem:
 				case ContentKind.TreeItemDetail:
-				case ContentKind.PanelCaption:
+				case (ContentModel2.ContentKind)32:
 				case ContentKind.BackstageTab:
 				case ContentKind.BackstageText:
 				case ContentKind.InactiveCaption:
@@ -301,7 +301,7 @@ namespace RibbonRendering
 				case ContentKind.ListHeader:
 				case ContentKind.TreeItem:
 				case ContentKind.TreeItemDetail:
-				case ContentKind.PanelCaption:
+				case (ContentModel2.ContentKind)32:
 				case ContentKind.BackstageTab:
 				case ContentKind.BackstageText:
 				case ContentKind.InactiveCaption:

@@ -33,19 +33,19 @@ namespace RibbonRendering
                 case ContentKind.LabelBold:
                 case ContentKind.LabelItalic:
                 case ContentKind.LabelTitle:
-                case ContentKind.LabelNormalPanel:
+                case (ContentModel2.ContentKind)4:
                 case ContentKind.LabelNote:
-                case ContentKind.LabelBoldPanel:
-                case ContentKind.LabelItalicPanel:
-                case ContentKind.LabelTitlePanel:
-                case ContentKind.LabelGroupBoxCaption:
-                case ContentKind.LabelToolTip:
-                case ContentKind.LabelSuperTip:
-                case ContentKind.LabelKeyTip:
-                case ContentKind.LabelCustom1:
-                case ContentKind.LabelCustom2:
+                case (ContentModel2.ContentKind)6:
+                case (ContentModel2.ContentKind)7:
+                case (ContentModel2.ContentKind)8:
+                case (ContentModel2.ContentKind)9:
+                case (ContentModel2.ContentKind)10:
+                case (ContentModel2.ContentKind)11:
+                case (ContentModel2.ContentKind)12:
+                case (ContentModel2.ContentKind)13:
+                case (ContentModel2.ContentKind)14:
                 case ContentKind.LabelButton:
-                case ContentKind.LabelCustom3:
+                case (ContentModel2.ContentKind)16:
                 case ContentKind.LabelAlternate:
                 case ContentKind.LabelCommand:
                 case ContentKind.GridHeaderColumn:
@@ -53,46 +53,46 @@ namespace RibbonRendering
                 case ContentKind.GridDataCell:
                 case ContentKind.GridHeaderCustom:
                 case ContentKind.GridDataCustom:
-                case ContentKind.HeaderPrimary:
-                case ContentKind.HeaderSecondary:
-                case ContentKind.HeaderDockActive:
-                case ContentKind.HeaderDockInactive:
-                case ContentKind.HeaderForm:
-                case ContentKind.HeaderCalendar:
-                case ContentKind.HeaderCustom1:
-                case ContentKind.HeaderCustom2:
+                case (ContentModel2.ContentKind)24:
+                case (ContentModel2.ContentKind)25:
+                case (ContentModel2.ContentKind)26:
+                case (ContentModel2.ContentKind)27:
+                case (ContentModel2.ContentKind)28:
+                case (ContentModel2.ContentKind)29:
+                case (ContentModel2.ContentKind)30:
+                case (ContentModel2.ContentKind)31:
                 case ContentKind.HeaderCustom3:
                 case ContentKind.ButtonStandalone:
-                case ContentKind.ButtonGallery:
+                case (ContentModel2.ContentKind)34:
                 case ContentKind.ButtonAlternate:
-                case ContentKind.ButtonLowProfile:
+                case (ContentModel2.ContentKind)36:
                 case ContentKind.HeaderCaption:
                 case ContentKind.HeaderSmall:
-                case ContentKind.ButtonCluster:
+                case (ContentModel2.ContentKind)39:
                 case ContentKind.ButtonNavigator:
-                case ContentKind.ButtonListItem:
-                case ContentKind.ButtonCommand:
-                case ContentKind.ButtonSpec:
-                case ContentKind.ButtonForm:
-                case ContentKind.ButtonCalendarDay:
-                case ContentKind.ButtonBreadCrumb:
+                case (ContentModel2.ContentKind)41:
+                case (ContentModel2.ContentKind)42:
+                case (ContentModel2.ContentKind)43:
+                case (ContentModel2.ContentKind)44:
+                case (ContentModel2.ContentKind)45:
+                case (ContentModel2.ContentKind)46:
                 case ContentKind.GridHeaderSheet:
-                case ContentKind.ButtonCustom1:
-                case ContentKind.ButtonCustom2:
-                case ContentKind.ButtonCustom3:
-                case ContentKind.ButtonInputControl:
-                case ContentKind.TabHighProfile:
-                case ContentKind.TabStandardProfile:
-                case ContentKind.TabLowProfile:
-                case ContentKind.TabOneNote:
-                case ContentKind.TabDock:
-                case ContentKind.TabDockAutoHidden:
-                case ContentKind.TabCustom1:
-                case ContentKind.TabCustom2:
-                case ContentKind.TabCustom3:
-                case ContentKind.InputControlStandalone:
-                case ContentKind.InputControlRibbon:
-                case ContentKind.InputControlCustom1:
+                case (ContentModel2.ContentKind)48:
+                case (ContentModel2.ContentKind)49:
+                case (ContentModel2.ContentKind)50:
+                case (ContentModel2.ContentKind)51:
+                case (ContentModel2.ContentKind)52:
+                case (ContentModel2.ContentKind)53:
+                case (ContentModel2.ContentKind)54:
+                case (ContentModel2.ContentKind)55:
+                case (ContentModel2.ContentKind)56:
+                case (ContentModel2.ContentKind)57:
+                case (ContentModel2.ContentKind)58:
+                case (ContentModel2.ContentKind)59:
+                case (ContentModel2.ContentKind)60:
+                case (ContentModel2.ContentKind)61:
+                case (ContentModel2.ContentKind)62:
+                case (ContentModel2.ContentKind)63:
                     {
                         // Every listed kind gets Color.Empty, so this theme sets no transparent
                         // image colour. The case list exists only so that unknown kinds are
@@ -126,19 +126,19 @@ namespace RibbonRendering
                 case ContentKind.LabelBold:
                 case ContentKind.LabelItalic:
                 case ContentKind.LabelTitle:
-                case ContentKind.LabelNormalPanel:
+                case (ContentModel2.ContentKind)4:
                 case ContentKind.LabelNote:
-                case ContentKind.LabelBoldPanel:
-                case ContentKind.LabelItalicPanel:
-                case ContentKind.LabelTitlePanel:
-                case ContentKind.LabelGroupBoxCaption:
-                case ContentKind.LabelToolTip:
-                case ContentKind.LabelSuperTip:
-                case ContentKind.LabelKeyTip:
-                case ContentKind.LabelCustom1:
-                case ContentKind.LabelCustom2:
+                case (ContentModel2.ContentKind)6:
+                case (ContentModel2.ContentKind)7:
+                case (ContentModel2.ContentKind)8:
+                case (ContentModel2.ContentKind)9:
+                case (ContentModel2.ContentKind)10:
+                case (ContentModel2.ContentKind)11:
+                case (ContentModel2.ContentKind)12:
+                case (ContentModel2.ContentKind)13:
+                case (ContentModel2.ContentKind)14:
                 case ContentKind.LabelButton:
-                case ContentKind.LabelCustom3:
+                case (ContentModel2.ContentKind)16:
                 case ContentKind.LabelAlternate:
                 case ContentKind.LabelCommand:
                 case ContentKind.GridHeaderColumn:
@@ -146,46 +146,46 @@ namespace RibbonRendering
                 case ContentKind.GridDataCell:
                 case ContentKind.GridHeaderCustom:
                 case ContentKind.GridDataCustom:
-                case ContentKind.HeaderPrimary:
-                case ContentKind.HeaderSecondary:
-                case ContentKind.HeaderDockActive:
-                case ContentKind.HeaderDockInactive:
-                case ContentKind.HeaderForm:
-                case ContentKind.HeaderCalendar:
-                case ContentKind.HeaderCustom1:
-                case ContentKind.HeaderCustom2:
+                case (ContentModel2.ContentKind)24:
+                case (ContentModel2.ContentKind)25:
+                case (ContentModel2.ContentKind)26:
+                case (ContentModel2.ContentKind)27:
+                case (ContentModel2.ContentKind)28:
+                case (ContentModel2.ContentKind)29:
+                case (ContentModel2.ContentKind)30:
+                case (ContentModel2.ContentKind)31:
                 case ContentKind.HeaderCustom3:
                 case ContentKind.ButtonStandalone:
-                case ContentKind.ButtonGallery:
+                case (ContentModel2.ContentKind)34:
                 case ContentKind.ButtonAlternate:
-                case ContentKind.ButtonLowProfile:
+                case (ContentModel2.ContentKind)36:
                 case ContentKind.HeaderCaption:
                 case ContentKind.HeaderSmall:
-                case ContentKind.ButtonCluster:
+                case (ContentModel2.ContentKind)39:
                 case ContentKind.ButtonNavigator:
-                case ContentKind.ButtonListItem:
-                case ContentKind.ButtonCommand:
-                case ContentKind.ButtonSpec:
-                case ContentKind.ButtonForm:
-                case ContentKind.ButtonCalendarDay:
-                case ContentKind.ButtonBreadCrumb:
+                case (ContentModel2.ContentKind)41:
+                case (ContentModel2.ContentKind)42:
+                case (ContentModel2.ContentKind)43:
+                case (ContentModel2.ContentKind)44:
+                case (ContentModel2.ContentKind)45:
+                case (ContentModel2.ContentKind)46:
                 case ContentKind.GridHeaderSheet:
-                case ContentKind.ButtonCustom1:
-                case ContentKind.ButtonCustom2:
-                case ContentKind.ButtonCustom3:
-                case ContentKind.ButtonInputControl:
-                case ContentKind.TabHighProfile:
-                case ContentKind.TabStandardProfile:
-                case ContentKind.TabLowProfile:
-                case ContentKind.TabOneNote:
-                case ContentKind.TabDock:
-                case ContentKind.TabDockAutoHidden:
-                case ContentKind.TabCustom1:
-                case ContentKind.TabCustom2:
-                case ContentKind.TabCustom3:
-                case ContentKind.InputControlStandalone:
-                case ContentKind.InputControlRibbon:
-                case ContentKind.InputControlCustom1:
+                case (ContentModel2.ContentKind)48:
+                case (ContentModel2.ContentKind)49:
+                case (ContentModel2.ContentKind)50:
+                case (ContentModel2.ContentKind)51:
+                case (ContentModel2.ContentKind)52:
+                case (ContentModel2.ContentKind)53:
+                case (ContentModel2.ContentKind)54:
+                case (ContentModel2.ContentKind)55:
+                case (ContentModel2.ContentKind)56:
+                case (ContentModel2.ContentKind)57:
+                case (ContentModel2.ContentKind)58:
+                case (ContentModel2.ContentKind)59:
+                case (ContentModel2.ContentKind)60:
+                case (ContentModel2.ContentKind)61:
+                case (ContentModel2.ContentKind)62:
+                case (ContentModel2.ContentKind)63:
                     {
                         // Every listed kind gets Color.Empty, so this theme sets no target image
                         // colour.
@@ -221,14 +221,14 @@ namespace RibbonRendering
             }
             switch (element)
             {
-                case ContentKind.HeaderPrimary:
-                case ContentKind.HeaderSecondary:
-                case ContentKind.HeaderDockActive:
-                case ContentKind.HeaderDockInactive:
-                case ContentKind.HeaderForm:
-                case ContentKind.HeaderCalendar:
-                case ContentKind.HeaderCustom1:
-                case ContentKind.HeaderCustom2:
+                case (ContentModel2.ContentKind)24:
+                case (ContentModel2.ContentKind)25:
+                case (ContentModel2.ContentKind)26:
+                case (ContentModel2.ContentKind)27:
+                case (ContentModel2.ContentKind)28:
+                case (ContentModel2.ContentKind)29:
+                case (ContentModel2.ContentKind)30:
+                case (ContentModel2.ContentKind)31:
                 case ContentKind.HeaderCustom3:
                 case ContentKind.HeaderSmall:
                     {
@@ -244,10 +244,10 @@ namespace RibbonRendering
                 // LabelFont.
                 case ContentKind.LabelButton:
                 case ContentKind.ButtonStandalone:
-                case ContentKind.ButtonCluster:
+                case (ContentModel2.ContentKind)39:
                 case ContentKind.ButtonNavigator:
-                case ContentKind.ButtonCommand:
-                case ContentKind.ButtonForm:
+                case (ContentModel2.ContentKind)42:
+                case (ContentModel2.ContentKind)44:
                     {
                         return ButtonFont;
                     }
@@ -261,20 +261,20 @@ namespace RibbonRendering
                 // BodyFont.
                 case ContentKind.GridDataCell:
                 case ContentKind.GridDataCustom:
-                case ContentKind.ButtonGallery:
+                case (ContentModel2.ContentKind)34:
                 case ContentKind.ButtonAlternate:
-                case ContentKind.ButtonLowProfile:
-                case ContentKind.ButtonListItem:
-                case ContentKind.ButtonSpec:
-                case ContentKind.ButtonCalendarDay:
-                case ContentKind.ButtonBreadCrumb:
-                case ContentKind.ButtonCustom1:
-                case ContentKind.ButtonCustom2:
-                case ContentKind.ButtonCustom3:
-                case ContentKind.ButtonInputControl:
-                case ContentKind.InputControlStandalone:
-                case ContentKind.InputControlRibbon:
-                case ContentKind.InputControlCustom1:
+                case (ContentModel2.ContentKind)36:
+                case (ContentModel2.ContentKind)41:
+                case (ContentModel2.ContentKind)43:
+                case (ContentModel2.ContentKind)45:
+                case (ContentModel2.ContentKind)46:
+                case (ContentModel2.ContentKind)48:
+                case (ContentModel2.ContentKind)49:
+                case (ContentModel2.ContentKind)50:
+                case (ContentModel2.ContentKind)51:
+                case (ContentModel2.ContentKind)61:
+                case (ContentModel2.ContentKind)62:
+                case (ContentModel2.ContentKind)63:
                     {
                         return BodyFont;
                     }
@@ -286,18 +286,18 @@ namespace RibbonRendering
                     }
                 // These tab kinds always get SmallFont, whatever the state, unlike the other tab
                 // kinds below.
-                case ContentKind.TabLowProfile:
-                case ContentKind.TabDock:
-                case ContentKind.TabDockAutoHidden:
+                case (ContentModel2.ContentKind)54:
+                case (ContentModel2.ContentKind)56:
+                case (ContentModel2.ContentKind)57:
                     {
                         return SmallFont;
                     }
-                case ContentKind.TabHighProfile:
-                case ContentKind.TabStandardProfile:
-                case ContentKind.TabOneNote:
-                case ContentKind.TabCustom1:
-                case ContentKind.TabCustom2:
-                case ContentKind.TabCustom3:
+                case (ContentModel2.ContentKind)52:
+                case (ContentModel2.ContentKind)53:
+                case (ContentModel2.ContentKind)55:
+                case (ContentModel2.ContentKind)58:
+                case (ContentModel2.ContentKind)59:
+                case (ContentModel2.ContentKind)60:
                     {
                         // Only the three checked states (normal, pressed, highlight) give
                         // ItalicFont for these tab kinds. Every other state, including unchecked
@@ -316,16 +316,16 @@ namespace RibbonRendering
                 case ContentKind.LabelBold:
                 case ContentKind.LabelItalic:
                 case ContentKind.LabelTitle:
-                case ContentKind.LabelNormalPanel:
-                case ContentKind.LabelBoldPanel:
-                case ContentKind.LabelItalicPanel:
-                case ContentKind.LabelTitlePanel:
-                case ContentKind.LabelGroupBoxCaption:
-                case ContentKind.LabelSuperTip:
-                case ContentKind.LabelKeyTip:
-                case ContentKind.LabelCustom1:
-                case ContentKind.LabelCustom2:
-                case ContentKind.LabelCustom3:
+                case (ContentModel2.ContentKind)4:
+                case (ContentModel2.ContentKind)6:
+                case (ContentModel2.ContentKind)7:
+                case (ContentModel2.ContentKind)8:
+                case (ContentModel2.ContentKind)9:
+                case (ContentModel2.ContentKind)11:
+                case (ContentModel2.ContentKind)12:
+                case (ContentModel2.ContentKind)13:
+                case (ContentModel2.ContentKind)14:
+                case (ContentModel2.ContentKind)16:
                 case ContentKind.LabelAlternate:
                 case ContentKind.LabelCommand:
                     {
@@ -333,7 +333,7 @@ namespace RibbonRendering
                     }
                 // LabelToolTip is kept apart from the other labels and gets TooltipFont instead of
                 // LabelFont.
-                case ContentKind.LabelToolTip:
+                case (ContentModel2.ContentKind)10:
                     {
                         return TooltipFont;
                     }

@@ -27,7 +27,7 @@ namespace RibbonRendering
       switch (kind)
       {
         case ContentKind.un:
-        case ContentKind.f:
+        case (ContentModel2.ContentKind)1:
         case ContentKind.@in:
         case ContentKind.in_high:
         case ContentKind.un_high:
@@ -143,7 +143,7 @@ namespace RibbonRendering
         case ContentKind.evout:
           return ShortTextResult.left;
         case ContentKind.un:
-        case ContentKind.f:
+        case (ContentModel2.ContentKind)1:
         case ContentKind.@in:
         case ContentKind.in_high:
         case ContentKind.un_high:
@@ -191,7 +191,7 @@ namespace RibbonRendering
       switch (kind)
       {
         case ContentKind.un:
-        case ContentKind.f:
+        case (ContentModel2.ContentKind)1:
         case ContentKind.@in:
         case ContentKind.in_high:
         case ContentKind.un_high:

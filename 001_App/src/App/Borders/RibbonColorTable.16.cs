@@ -31,7 +31,7 @@ namespace App.Borders
             // title and quick access text. For every other kind, such as TabTextTracking or
             // MenuHeading, their Disabled cases are never hit.
             if (state == RenderContext.Disabled
-                && kind != ContentKind.PanelText && kind != ContentKind.PanelTextInactive
+                && kind != (ContentModel2.ContentKind)31 && kind != ContentKind.PanelTextInactive
                 && kind != ContentKind.PanelHeading && kind != ContentKind.ContextTabText
                 && kind != ContentKind.ContextTabTextTracking && kind != ContentKind.ContextTitleText
                 && kind != ContentKind.QuickAccessText)
@@ -57,9 +57,9 @@ namespace App.Borders
                     // disabled rule above.
                     if (state == RenderContext.Disabled) return BorderColor01;
                     return BaseColor;
-                case ContentKind.MenuItemText:
-                case ContentKind.MenuItemShortcut:
-                case ContentKind.MenuItemDescription:
+                case (ContentModel2.ContentKind)9:
+                case (ContentModel2.ContentKind)10:
+                case (ContentModel2.ContentKind)11:
                 case ContentKind.MenuCheckText:
                 case ContentKind.MenuGroupText:
                 case ContentKind.MenuFooterText:
@@ -80,7 +80,7 @@ namespace App.Borders
                     return Palette[4];
                 case ContentKind.AppMenuItem:
                 case ContentKind.AppMenuRecent:
-                case ContentKind.TabText:
+                case (ContentModel2.ContentKind)19:
                 case ContentKind.TabTextSelected:
                 case ContentKind.TabTextContext:
                     // Only the two normal states use the base colour; tracking, pressed and
@@ -100,10 +100,10 @@ namespace App.Borders
                 case ContentKind.GroupTitleContext:
                 case ContentKind.StatusBarText:
                 case ContentKind.StatusBarTextInactive:
-                case ContentKind.PanelText:
+                case (ContentModel2.ContentKind)31:
                 case ContentKind.PanelTextInactive:
                 case ContentKind.PanelHeading:
-                case ContentKind.PanelCaption:
+                case (ContentModel2.ContentKind)34:
                 case ContentKind.PanelFooter:
                 case ContentKind.PanelHint:
                     return BaseColor;
@@ -125,7 +125,7 @@ namespace App.Borders
                     // Any state outside the eight listed ones, ContextDisabled for example, throws
                     // for tracking tab text instead of falling back to a colour.
                     throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
-                case ContentKind.MenuHeading:
+                case (ContentModel2.ContentKind)39:
                     switch (state)
                     {
                         case RenderContext.Disabled:
@@ -141,7 +141,7 @@ namespace App.Borders
                 case ContentKind.AppMenuFooter:
                 case ContentKind.TitleBarText:
                 case ContentKind.TitleBarContext:
-                case ContentKind.TitleBarInactive:
+                case (ContentModel2.ContentKind)45:
                 case ContentKind.CaptionButton:
                 case ContentKind.CaptionButtonInactive:
                 case ContentKind.TabStripText:
@@ -152,10 +152,10 @@ namespace App.Borders
                 case ContentKind.GalleryHeading:
                 case ContentKind.GalleryFooter:
                 case ContentKind.GalleryMenuText:
-                case ContentKind.ToolTipTitle:
+                case (ContentModel2.ContentKind)56:
                 case ContentKind.ToolTipBody:
                 case ContentKind.ToolTipFooter:
-                case ContentKind.BackstageText:
+                case (ContentModel2.ContentKind)59:
                 case ContentKind.BackstageHeading:
                 case ContentKind.BackstageFooter:
                     return accentColor;

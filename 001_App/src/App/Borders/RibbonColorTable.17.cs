@@ -35,10 +35,10 @@ public partial class RibbonColorTable : ColorTableBase
         {
             // Keep this list identical to the lists in the angle and image lookups, so that no
             // kind passes one query and is rejected by another.
-            case ContentKind.None:
+            case (ContentModel2.ContentKind)0:
             case ContentKind.Video:
             case ContentKind.Audio:
-            case ContentKind.Subtitle:
+            case (ContentModel2.ContentKind)3:
             case ContentKind.SubtitleN:
             case ContentKind.SubtitleW:
             case ContentKind.Chapter:
@@ -70,8 +70,8 @@ public partial class RibbonColorTable : ColorTableBase
             case ContentKind.VideoGV:
             case ContentKind.VideoGTV:
             case ContentKind.Comment:
-            case ContentKind.Title:
-            case ContentKind.Heading:
+            case (ContentModel2.ContentKind)35:
+            case (ContentModel2.ContentKind)36:
             case ContentKind.Index:
             case ContentKind.BgImage:
             case ContentKind.BgImage2:
@@ -87,7 +87,7 @@ public partial class RibbonColorTable : ColorTableBase
             case ContentKind.Video2:
             case ContentKind.MovingVideo:
             case ContentKind.MovingVideoU:
-            case ContentKind.Menu:
+            case (ContentModel2.ContentKind)52:
             case ContentKind.MenuFrame:
             case ContentKind.Linkage:
             case ContentKind.ImageLot:
@@ -124,10 +124,10 @@ public partial class RibbonColorTable : ColorTableBase
         // Same kind list as the alignment lookup; only the returned value differs.
         switch (item)
         {
-            case ContentKind.None:
+            case (ContentModel2.ContentKind)0:
             case ContentKind.Video:
             case ContentKind.Audio:
-            case ContentKind.Subtitle:
+            case (ContentModel2.ContentKind)3:
             case ContentKind.SubtitleN:
             case ContentKind.SubtitleW:
             case ContentKind.Chapter:
@@ -159,8 +159,8 @@ public partial class RibbonColorTable : ColorTableBase
             case ContentKind.VideoGV:
             case ContentKind.VideoGTV:
             case ContentKind.Comment:
-            case ContentKind.Title:
-            case ContentKind.Heading:
+            case (ContentModel2.ContentKind)35:
+            case (ContentModel2.ContentKind)36:
             case ContentKind.Index:
             case ContentKind.BgImage:
             case ContentKind.BgImage2:
@@ -176,7 +176,7 @@ public partial class RibbonColorTable : ColorTableBase
             case ContentKind.Video2:
             case ContentKind.MovingVideo:
             case ContentKind.MovingVideoU:
-            case ContentKind.Menu:
+            case (ContentModel2.ContentKind)52:
             case ContentKind.MenuFrame:
             case ContentKind.Linkage:
             case ContentKind.ImageLot:
@@ -213,10 +213,10 @@ public partial class RibbonColorTable : ColorTableBase
         // every listed kind gets no image.
         switch (item)
         {
-            case ContentKind.None:
+            case (ContentModel2.ContentKind)0:
             case ContentKind.Video:
             case ContentKind.Audio:
-            case ContentKind.Subtitle:
+            case (ContentModel2.ContentKind)3:
             case ContentKind.SubtitleN:
             case ContentKind.SubtitleW:
             case ContentKind.Chapter:
@@ -248,8 +248,8 @@ public partial class RibbonColorTable : ColorTableBase
             case ContentKind.VideoGV:
             case ContentKind.VideoGTV:
             case ContentKind.Comment:
-            case ContentKind.Title:
-            case ContentKind.Heading:
+            case (ContentModel2.ContentKind)35:
+            case (ContentModel2.ContentKind)36:
             case ContentKind.Index:
             case ContentKind.BgImage:
             case ContentKind.BgImage2:
@@ -265,7 +265,7 @@ public partial class RibbonColorTable : ColorTableBase
             case ContentKind.Video2:
             case ContentKind.MovingVideo:
             case ContentKind.MovingVideoU:
-            case ContentKind.Menu:
+            case (ContentModel2.ContentKind)52:
             case ContentKind.MenuFrame:
             case ContentKind.Linkage:
             case ContentKind.ImageLot:

@@ -49,7 +49,7 @@ namespace App.Borders {
                 default:
                     return Palette[4];
                 }
-            case ContentKind.Unknown:
+            case (ContentModel2.ContentKind)7:
                 switch (context) {
                 case RenderContext.FOREGROUND:
                     return AccentColor01;
@@ -61,27 +61,27 @@ namespace App.Borders {
                     return accentColor;
                 }
             case ContentKind.Undef:
-            case ContentKind.Text:
+            case (ContentModel2.ContentKind)9:
             case ContentKind.Bom:
             case ContentKind.PreviewText:
             case ContentKind.EndOfFile:
             case ContentKind.Delete:
             case ContentKind.Insert:
-            case ContentKind.Date:
+            case (ContentModel2.ContentKind)15:
             case ContentKind.Command:
             case ContentKind.EndOfLine:
             case ContentKind.EndOfLineInChangeMode:
             case ContentKind.EndOfLineWhenSelected:
             case ContentKind.UnimportantText:
-            case ContentKind.Directory:
+            case (ContentModel2.ContentKind)21:
             case ContentKind.Mail:
             case ContentKind.InsertLine:
             case ContentKind.DeleteLine:
-            case ContentKind.Comment:
-            case ContentKind.None:
+            case (ContentModel2.ContentKind)25:
+            case (ContentModel2.ContentKind)26:
             case ContentKind.MessageId:
             case ContentKind.MailTo:
-            case ContentKind.Header:
+            case (ContentModel2.ContentKind)29:
                 return accentColor;
             case ContentKind.String:
             case ContentKind.Character:
@@ -124,9 +124,9 @@ namespace App.Borders {
                 if (context == RenderContext.FOREGROUND)
                     return AccentColor01;
                 return Palette[4];
-            case ContentKind.Error:
-            case ContentKind.Separator:
-            case ContentKind.Backup:
+            case (ContentModel2.ContentKind)48:
+            case (ContentModel2.ContentKind)49:
+            case (ContentModel2.ContentKind)50:
             case ContentKind.Integer:
             case ContentKind.IntegerReference:
             case ContentKind.UserMacro:
@@ -134,7 +134,7 @@ namespace App.Borders {
             case ContentKind.EndOfLineWithDelete:
             case ContentKind.EndOfLineWithInsertAndDelete:
             case ContentKind.Shell:
-            case ContentKind.Script:
+            case (ContentModel2.ContentKind)58:
             case ContentKind.RuleFile:
                 return BaseColor;
             case ContentKind.Format:

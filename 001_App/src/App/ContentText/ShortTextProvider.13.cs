@@ -77,20 +77,20 @@ namespace App.ContentText
         case ContentKind.LabelCaptionAlt:
         case ContentKind.LabelHint:
         case ContentKind.LabelHintAlt:
-        case ContentKind.LabelBold:
-        case ContentKind.ToolTip:
+        case (ContentModel2.ContentKind)47:
+        case (ContentModel2.ContentKind)48:
         case ContentKind.ToolTipAlt:
         case ContentKind.StatusText:
         case ContentKind.StatusTextAlt:
-        case ContentKind.ButtonStandard:
-        case ContentKind.ButtonStandalone:
+        case (ContentModel2.ContentKind)52:
+        case (ContentModel2.ContentKind)53:
         case ContentKind.ButtonHeader:
-        case ContentKind.ButtonCommand:
+        case (ContentModel2.ContentKind)55:
         case ContentKind.ButtonHeaderAlt:
         case ContentKind.ButtonHeaderCustom:
-        case ContentKind.ButtonListItem:
-        case ContentKind.ButtonForm:
-        case ContentKind.ButtonFormClose:
+        case (ContentModel2.ContentKind)58:
+        case (ContentModel2.ContentKind)59:
+        case (ContentModel2.ContentKind)60:
         case ContentKind.ButtonNote:
         case ContentKind.ButtonNoteAlt:
         case ContentKind.ButtonNoteCustom:
@@ -162,20 +162,20 @@ namespace App.ContentText
         case ContentKind.LabelCaptionAlt:
         case ContentKind.LabelHint:
         case ContentKind.LabelHintAlt:
-        case ContentKind.LabelBold:
-        case ContentKind.ToolTip:
+        case (ContentModel2.ContentKind)47:
+        case (ContentModel2.ContentKind)48:
         case ContentKind.ToolTipAlt:
         case ContentKind.StatusText:
         case ContentKind.StatusTextAlt:
-        case ContentKind.ButtonStandard:
-        case ContentKind.ButtonStandalone:
+        case (ContentModel2.ContentKind)52:
+        case (ContentModel2.ContentKind)53:
         case ContentKind.ButtonHeader:
-        case ContentKind.ButtonCommand:
+        case (ContentModel2.ContentKind)55:
         case ContentKind.ButtonHeaderAlt:
         case ContentKind.ButtonHeaderCustom:
-        case ContentKind.ButtonListItem:
-        case ContentKind.ButtonForm:
-        case ContentKind.ButtonFormClose:
+        case (ContentModel2.ContentKind)58:
+        case (ContentModel2.ContentKind)59:
+        case (ContentModel2.ContentKind)60:
         case ContentKind.ButtonNote:
         case ContentKind.ButtonNoteAlt:
         case ContentKind.ButtonNoteCustom:
@@ -216,7 +216,7 @@ namespace App.ContentText
         case ContentKind.LabelCaptionAlt:
           return this.captionBoldFont;
         case ContentKind.ItemBold:
-        case ContentKind.LabelBold:
+        case (ContentModel2.ContentKind)47:
           return this.boldFont;
         case ContentKind.ItemSmall:
         case ContentKind.ItemSmallAlt:
@@ -228,7 +228,7 @@ namespace App.ContentText
         case ContentKind.LabelSmallAlt:
         case ContentKind.LabelHint:
         case ContentKind.LabelHintAlt:
-        case ContentKind.ToolTip:
+        case (ContentModel2.ContentKind)48:
         case ContentKind.ToolTipAlt:
         case ContentKind.StatusText:
         case ContentKind.StatusTextAlt:
@@ -244,12 +244,12 @@ namespace App.ContentText
         case ContentKind.ButtonHeaderAlt:
         case ContentKind.ButtonHeaderCustom:
           return this.boldFont2;
-        case ContentKind.ButtonStandard:
-        case ContentKind.ButtonStandalone:
-        case ContentKind.ButtonCommand:
-        case ContentKind.ButtonListItem:
-        case ContentKind.ButtonForm:
-        case ContentKind.ButtonFormClose:
+        case (ContentModel2.ContentKind)52:
+        case (ContentModel2.ContentKind)53:
+        case (ContentModel2.ContentKind)55:
+        case (ContentModel2.ContentKind)58:
+        case (ContentModel2.ContentKind)59:
+        case (ContentModel2.ContentKind)60:
           // Standard, standalone, command, list-item and form buttons switch font by state:
           // Normal, Pressed and CheckedHot use italicFont, and every other state falls to
           // boldFont2.

@@ -44,7 +44,7 @@ namespace App.ContentText
                 case ContentKind.Duration:
                 case ContentKind.CurrentPosition:
                 case ContentKind.ChapterTracks:
-                case ContentKind.Title:
+                case (ContentModel2.ContentKind)16:
                 case ContentKind.Album:
                 case ContentKind.Artist:
                 case ContentKind.Hostname:
@@ -223,7 +223,7 @@ namespace App.ContentText
                 case ContentKind.About:
                 case ContentKind.Path:
                 case ContentKind.PathFilename:
-                case ContentKind.Title:
+                case (ContentModel2.ContentKind)16:
                 case ContentKind.Album:
                 case ContentKind.Artist:
                 case ContentKind.Composer:

@@ -28,9 +28,9 @@ namespace App.ContentText
             // from this list throws instead of quietly getting the image style.
             switch (content)
             {
-                case ContentKind.None:
+                case (ContentModel2.ContentKind)0:
                 case ContentKind.Short:
-                case ContentKind.Title:
+                case (ContentModel2.ContentKind)2:
                 case ContentKind.LongTitle:
                 case ContentKind.Subtitle:
                 case ContentKind.Lyrics:
@@ -47,11 +47,11 @@ namespace App.ContentText
                 case ContentKind.PlaylistIndex:
                 case ContentKind.PlaylistCount:
                 case ContentKind.PlaylistIndexCount:
-                case ContentKind.Artist:
-                case ContentKind.Album:
+                case (ContentModel2.ContentKind)19:
+                case (ContentModel2.ContentKind)20:
                 case ContentKind.Year:
                 case ContentKind.Track:
-                case ContentKind.Genre:
+                case (ContentModel2.ContentKind)23:
                 case ContentKind.StatusMain:
                 case ContentKind.StatusRepeat:
                 case ContentKind.StatusVideo:
@@ -68,22 +68,22 @@ namespace App.ContentText
                 case ContentKind.Error:
                 case ContentKind.StatusSleep:
                 case ContentKind.Message:
-                case ContentKind.Hint:
+                case (ContentModel2.ContentKind)40:
                 case ContentKind.Size:
                 case ContentKind.Warning:
-                case ContentKind.Bitrate:
+                case (ContentModel2.ContentKind)43:
                 case ContentKind.Notice:
                 case ContentKind.Codec:
                 case ContentKind.AudioBitrate:
-                case ContentKind.Samplerate:
-                case ContentKind.Channels:
+                case (ContentModel2.ContentKind)47:
+                case (ContentModel2.ContentKind)48:
                 case ContentKind.VideoBitrate:
                 case ContentKind.VideoWidth:
                 case ContentKind.VideoHeight:
                 case ContentKind.DateTime:
-                case ContentKind.Date:
+                case (ContentModel2.ContentKind)53:
                 case ContentKind.Elapsed:
-                case ContentKind.Duration:
+                case (ContentModel2.ContentKind)55:
                 case ContentKind.Remaining:
                 case ContentKind.Rendered:
                 case ContentKind.Time:
@@ -112,9 +112,9 @@ namespace App.ContentText
 
             switch (content)
             {
-                case ContentKind.None:
+                case (ContentModel2.ContentKind)0:
                 case ContentKind.Short:
-                case ContentKind.Title:
+                case (ContentModel2.ContentKind)2:
                 case ContentKind.LongTitle:
                 case ContentKind.Subtitle:
                 case ContentKind.Lyrics:
@@ -131,11 +131,11 @@ namespace App.ContentText
                 case ContentKind.PlaylistIndex:
                 case ContentKind.PlaylistCount:
                 case ContentKind.PlaylistIndexCount:
-                case ContentKind.Artist:
-                case ContentKind.Album:
+                case (ContentModel2.ContentKind)19:
+                case (ContentModel2.ContentKind)20:
                 case ContentKind.Year:
                 case ContentKind.Track:
-                case ContentKind.Genre:
+                case (ContentModel2.ContentKind)23:
                 case ContentKind.StatusMain:
                 case ContentKind.StatusRepeat:
                 case ContentKind.StatusVideo:
@@ -152,22 +152,22 @@ namespace App.ContentText
                 case ContentKind.Error:
                 case ContentKind.StatusSleep:
                 case ContentKind.Message:
-                case ContentKind.Hint:
+                case (ContentModel2.ContentKind)40:
                 case ContentKind.Size:
                 case ContentKind.Warning:
-                case ContentKind.Bitrate:
+                case (ContentModel2.ContentKind)43:
                 case ContentKind.Notice:
                 case ContentKind.Codec:
                 case ContentKind.AudioBitrate:
-                case ContentKind.Samplerate:
-                case ContentKind.Channels:
+                case (ContentModel2.ContentKind)47:
+                case (ContentModel2.ContentKind)48:
                 case ContentKind.VideoBitrate:
                 case ContentKind.VideoWidth:
                 case ContentKind.VideoHeight:
                 case ContentKind.DateTime:
-                case ContentKind.Date:
+                case (ContentModel2.ContentKind)53:
                 case ContentKind.Elapsed:
-                case ContentKind.Duration:
+                case (ContentModel2.ContentKind)55:
                 case ContentKind.Remaining:
                 case ContentKind.Rendered:
                 case ContentKind.Time:
@@ -233,23 +233,23 @@ namespace App.ContentText
                 case ContentKind.Zoom:
                 case ContentKind.Error:
                 case ContentKind.Message:
-                case ContentKind.Hint:
+                case (ContentModel2.ContentKind)40:
                 case ContentKind.Warning:
                 case ContentKind.Notice:
                     return primaryFont;
 
-                case ContentKind.Artist:
-                case ContentKind.Album:
+                case (ContentModel2.ContentKind)19:
+                case (ContentModel2.ContentKind)20:
                 case ContentKind.Year:
                 case ContentKind.Track:
-                case ContentKind.Genre:
+                case (ContentModel2.ContentKind)23:
                 case ContentKind.Rating:
                 case ContentKind.Size:
-                case ContentKind.Bitrate:
+                case (ContentModel2.ContentKind)43:
                 case ContentKind.Codec:
                 case ContentKind.AudioBitrate:
-                case ContentKind.Samplerate:
-                case ContentKind.Channels:
+                case (ContentModel2.ContentKind)47:
+                case (ContentModel2.ContentKind)48:
                 case ContentKind.VideoBitrate:
                 case ContentKind.VideoWidth:
                 case ContentKind.VideoHeight:
@@ -267,8 +267,8 @@ namespace App.ContentText
                     return boldFont2;
 
                 case ContentKind.DateTime:
-                case ContentKind.Date:
-                case ContentKind.Duration:
+                case (ContentModel2.ContentKind)53:
+                case (ContentModel2.ContentKind)55:
                 case ContentKind.Time:
                 case ContentKind.StartTime:
                 case ContentKind.EndTime:
@@ -280,9 +280,9 @@ namespace App.ContentText
 
                 // The plain text kinds, including None, use the base font. These are the kinds
                 // that have no group of their own above.
-                case ContentKind.None:
+                case (ContentModel2.ContentKind)0:
                 case ContentKind.Short:
-                case ContentKind.Title:
+                case (ContentModel2.ContentKind)2:
                 case ContentKind.LongTitle:
                 case ContentKind.Subtitle:
                 case ContentKind.Chapter:

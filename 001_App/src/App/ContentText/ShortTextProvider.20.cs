@@ -40,26 +40,26 @@ namespace App.ContentText {
                 case ContentKind.Control:
                 case ContentKind.ControlText:
                 case ContentKind.ControlLight:
-                case ContentKind.Caption:
+                case (ContentModel2.ContentKind)3:
                 case ContentKind.CaptionText:
                 case ContentKind.Header:
                 case ContentKind.HeaderText:
                 case ContentKind.Title:
-                case ContentKind.Group:
+                case (ContentModel2.ContentKind)8:
                 case ContentKind.GroupText:
                 case ContentKind.Panel:
                 case ContentKind.Section:
                 case ContentKind.Heading:
-                case ContentKind.Tab:
+                case (ContentModel2.ContentKind)13:
                 case ContentKind.TabText:
-                case ContentKind.ListItem:
-                case ContentKind.ListHeader:
-                case ContentKind.GridCell:
-                case ContentKind.GridHeader:
-                case ContentKind.ToolTip:
+                case (ContentModel2.ContentKind)15:
+                case (ContentModel2.ContentKind)16:
+                case (ContentModel2.ContentKind)17:
+                case (ContentModel2.ContentKind)18:
+                case (ContentModel2.ContentKind)19:
                 case ContentKind.Info:
                 case ContentKind.StatusStrip:
-                case ContentKind.ToolStrip:
+                case (ContentModel2.ContentKind)22:
                 case ContentKind.MenuStrip:
                 case ContentKind.Hyper:
                 case ContentKind.ContentPublicCircuitLimitedNetworkWithAction:
@@ -71,19 +71,19 @@ namespace App.ContentText {
                 case ContentKind.ContentPrivateCircuitOpenNetworkWithAction:
                 case ContentKind.ContentPrivateCircuitOpenNetworkWithoutAction:
                 case ContentKind.Grip:
-                case ContentKind.Button:
+                case (ContentModel2.ContentKind)34:
                 case ContentKind.Edit:
-                case ContentKind.Text:
+                case (ContentModel2.ContentKind)36:
                 case ContentKind.ActiveCaptionText:
                 case ContentKind.LinkLabel:
                 case ContentKind.StatusStripBackColor:
                 case ContentKind.TabControlBackColor:
                 case ContentKind.MenuText:
                 case ContentKind.MenuHighlight:
-                case ContentKind.Menu:
-                case ContentKind.MenuItem:
-                case ContentKind.ActiveCaption:
-                case ContentKind.InactiveCaption:
+                case (ContentModel2.ContentKind)43:
+                case (ContentModel2.ContentKind)44:
+                case (ContentModel2.ContentKind)45:
+                case (ContentModel2.ContentKind)46:
                 case ContentKind.InactiveCaptionText:
                 case ContentKind.InactiveBorder:
                 case ContentKind.ScrollBar:
@@ -131,26 +131,26 @@ namespace App.ContentText {
                 case ContentKind.Control:
                 case ContentKind.ControlText:
                 case ContentKind.ControlLight:
-                case ContentKind.Caption:
+                case (ContentModel2.ContentKind)3:
                 case ContentKind.CaptionText:
                 case ContentKind.Header:
                 case ContentKind.HeaderText:
                 case ContentKind.Title:
-                case ContentKind.Group:
+                case (ContentModel2.ContentKind)8:
                 case ContentKind.GroupText:
                 case ContentKind.Panel:
                 case ContentKind.Section:
                 case ContentKind.Heading:
-                case ContentKind.Tab:
+                case (ContentModel2.ContentKind)13:
                 case ContentKind.TabText:
-                case ContentKind.ListItem:
-                case ContentKind.ListHeader:
-                case ContentKind.GridCell:
-                case ContentKind.GridHeader:
-                case ContentKind.ToolTip:
+                case (ContentModel2.ContentKind)15:
+                case (ContentModel2.ContentKind)16:
+                case (ContentModel2.ContentKind)17:
+                case (ContentModel2.ContentKind)18:
+                case (ContentModel2.ContentKind)19:
                 case ContentKind.Info:
                 case ContentKind.StatusStrip:
-                case ContentKind.ToolStrip:
+                case (ContentModel2.ContentKind)22:
                 case ContentKind.MenuStrip:
                 case ContentKind.Hyper:
                 case ContentKind.ContentPublicCircuitLimitedNetworkWithAction:
@@ -162,19 +162,19 @@ namespace App.ContentText {
                 case ContentKind.ContentPrivateCircuitOpenNetworkWithAction:
                 case ContentKind.ContentPrivateCircuitOpenNetworkWithoutAction:
                 case ContentKind.Grip:
-                case ContentKind.Button:
+                case (ContentModel2.ContentKind)34:
                 case ContentKind.Edit:
-                case ContentKind.Text:
+                case (ContentModel2.ContentKind)36:
                 case ContentKind.ActiveCaptionText:
                 case ContentKind.LinkLabel:
                 case ContentKind.StatusStripBackColor:
                 case ContentKind.TabControlBackColor:
                 case ContentKind.MenuText:
                 case ContentKind.MenuHighlight:
-                case ContentKind.Menu:
-                case ContentKind.MenuItem:
-                case ContentKind.ActiveCaption:
-                case ContentKind.InactiveCaption:
+                case (ContentModel2.ContentKind)43:
+                case (ContentModel2.ContentKind)44:
+                case (ContentModel2.ContentKind)45:
+                case (ContentModel2.ContentKind)46:
                 case ContentKind.InactiveCaptionText:
                 case ContentKind.InactiveBorder:
                 case ContentKind.ScrollBar:
@@ -237,37 +237,37 @@ namespace App.ContentText {
                 case ContentKind.TabControlBackColor:
                     return PaddingSlot02;
                 case ContentKind.Edit:
-                case ContentKind.Text:
+                case (ContentModel2.ContentKind)36:
                     return kDhry45flDg;
-                case ContentKind.Button:
+                case (ContentModel2.ContentKind)34:
                     return PaddingSlot03;
                 case ContentKind.LinkLabel:
                     return PaddingSlot05;
                 case ContentKind.MenuText:
                 case ContentKind.MenuHighlight:
-                case ContentKind.Menu:
-                case ContentKind.MenuItem:
+                case (ContentModel2.ContentKind)43:
+                case (ContentModel2.ContentKind)44:
                 case ContentKind.ScrollBar:
                 case ContentKind.AppWorkspace:
                 case ContentKind.Desktop:
                     return PaddingSlot07;
-                case ContentKind.ActiveCaption:
+                case (ContentModel2.ContentKind)45:
                     return PaddingSlot08;
                 case ContentKind.StatusStrip:
                     return PaddingSlot24;
-                case ContentKind.ToolStrip:
+                case (ContentModel2.ContentKind)22:
                     return PaddingSlot25;
                 case ContentKind.MenuStrip:
                     return PaddingSlot26;
                 case ContentKind.Info:
                     return PaddingSlot23;
-                case ContentKind.InactiveCaption:
+                case (ContentModel2.ContentKind)46:
                     return PaddingSlot19;
                 case ContentKind.InactiveCaptionText:
                     return PaddingSlot20;
                 case ContentKind.InactiveBorder:
                     return PaddingSlot21;
-                case ContentKind.ToolTip:
+                case (ContentModel2.ContentKind)19:
                     return PaddingSlot22;
                 case ContentKind.Custom1:
                 case ContentKind.Custom2:
@@ -282,22 +282,22 @@ namespace App.ContentText {
                 case ContentKind.ControlLight:
                 case ContentKind.HeaderText:
                 case ContentKind.Panel:
-                case ContentKind.ListItem:
-                case ContentKind.ListHeader:
-                case ContentKind.GridCell:
-                case ContentKind.GridHeader:
+                case (ContentModel2.ContentKind)15:
+                case (ContentModel2.ContentKind)16:
+                case (ContentModel2.ContentKind)17:
+                case (ContentModel2.ContentKind)18:
                     // Control, list and grid kinds share this member along with HeaderText and
                     // Panel, so a change here resizes all of them at once.
                     return UwarK01ouqx;
                 case ContentKind.Header:
                 case ContentKind.Section:
                     return pYfrKsuluEN;
-                case ContentKind.Caption:
+                case (ContentModel2.ContentKind)3:
                     return vkarK7WJI2C;
-                case ContentKind.Group:
+                case (ContentModel2.ContentKind)8:
                 case ContentKind.GroupText:
                     return PaddingSlot12;
-                case ContentKind.Tab:
+                case (ContentModel2.ContentKind)13:
                 case ContentKind.TabText:
                     return PaddingSlot16;
                 case ContentKind.Title:
