@@ -1,0 +1,60 @@
+using System.Windows.Forms;
+using icrNcucYkWaVfyUZ4nq;
+using iteCJVff48xQEtARXBEW;
+using Xunit;
+
+namespace App.Tests.MainWindow
+{
+    /// <summary>
+    /// J15 from the main window: the View menu takes the queue page out and puts it back, always on top,
+    /// full screen and compact switch on and back off, and a tab's double-click detaches its page into a
+    /// window of its own, whose closing puts it back.
+    /// </summary>
+    public class J15ViewTests
+    {
+        [Fact]
+        public void ViewMenuTogglesPagesAndWindowModesAndADetachedPageComesBack()
+        {
+            FreshStart.Run(typeof(J15ViewTests), nameof(ViewMenu));
+        }
+
+        private static void ViewMenu()
+        {
+            using (var host = new MainWindowHost())
+            {
+                Page2 queue = host.Get<Page2>("currentItem");
+                Assert.NotNull(queue.Parent);
+                host.Get<ToolStripMenuItem>("queueMenuItem").PerformClick();
+                Assert.Null(queue.Parent);
+                host.Get<ToolStripMenuItem>("queueMenuItem").PerformClick();
+                Assert.NotNull(queue.Parent);
+
+                host.Get<ToolStripMenuItem>("toolbarMenuItem").PerformClick();
+                Assert.True(host.Form.TopMost);
+
+                host.Get<ToolStripMenuItem>("layoutMenuItem").PerformClick();
+                Assert.Equal(FormBorderStyle.None, host.Form.FormBorderStyle);
+                // (Xvfb has no window manager to maximize the window: the border and menu show the mode.)
+                MenuStrip menu = host.Get<MenuStrip>("menuStrip");
+                Assert.False(menu.Visible);
+                host.Get<ToolStripMenuItem>("layoutMenuItem").PerformClick();
+                Assert.Equal(FormBorderStyle.Sizable, host.Form.FormBorderStyle);
+                Assert.True(menu.Visible);
+
+                host.Get<ToolStripMenuItem>("resetViewMenuItem").PerformClick();
+                Assert.False(menu.Visible);
+                host.Get<ToolStripMenuItem>("resetViewMenuItem").PerformClick();
+                Assert.True(menu.Visible);
+
+                host.Get<ControlOptions>("downloadQueue").OnPagesSelected(queue);
+                host.Pump(200);
+                Form window = queue.FindForm();
+                Assert.NotSame(host.Form, window);
+                Assert.True(window.Visible);
+                window.Close();
+                host.Pump(200);
+                Assert.Same(host.Form, queue.FindForm());
+            }
+        }
+    }
+}
