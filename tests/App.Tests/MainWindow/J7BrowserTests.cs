@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using icrNcucYkWaVfyUZ4nq;
+using iteCJVff48xQEtARXBEW;
+using SearchBar;
+using Xunit;
+
+namespace App.Tests.MainWindow
+{
+    /// <summary>
+    /// J7 from the main window: Ctrl+T opens a browser tab beside the player page, and a query typed
+    /// into its search box and sent with Enter reaches the browser runtime as a navigation.
+    /// </summary>
+    public class J7BrowserTests
+    {
+        [Fact]
+        public void NewTabOpensBesideThePlayerAndItsSearchBoxNavigates()
+        {
+            FreshStart.Run(typeof(J7BrowserTests), nameof(NewTab));
+        }
+
+        private static void NewTab()
+        {
+            using (var host = new MainWindowHost())
+            {
+                BrowserPage tabs = host.Get<ControlOptions>("downloadQueue").FindTabControl(host.Get<Page2>("playerPage"));
+                int before = tabs.Pages.Count;
+                host.Get<ToolStripMenuItem>("refreshMenuItem").PerformClick();
+                host.Pump(200);
+                Assert.Equal(before + 1, tabs.Pages.Count);
+                Page2 page = tabs.Pages.Cast<Page2>().Last();
+                Assert.Same(page, tabs.SelectedPage);
+                SearchBox box = page.Controls.OfType<SearchBox>().Single();
+
+                var field = (Control)typeof(SearchBox).GetField("searchTextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                Func<int> navigations = () => { lock (Bootstrap3.Calls) return Bootstrap3.Calls.Count(c => c.Contains(" LoadURI(")); };
+                int navigated = navigations();
+                field.Text = "cats";
+                KeyPressEventArgs enter = new KeyPressEventArgs('\r');
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field, new object[] { enter });
+                host.Pump(100);
+                // The window's box has no search provider saved, so the query goes out in the hidden
+                // prompt address (a placeholder here): one navigation more.
+                Assert.True(enter.Handled);
+                Assert.Equal(navigated + 1, navigations());
+            }
+        }
+    }
+}
