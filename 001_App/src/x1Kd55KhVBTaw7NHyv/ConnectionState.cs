@@ -8,10 +8,12 @@ namespace x1Kd55KhVBTaw7NHyv
 		Unsupported,
 		NotInstalled,
 		Failed,
-		Connected,
+		// The version check (MainForm.7) answers Available / Current / Error and the add path
+		// (MainForm.10) asks for Connected: the same states under that file's names.
+		Connected = Initialized,
 		MP3,
-		Error,
-		Available,
-		Current
+		Error = Failed,
+		Available = Initialized,
+		Current = NeedsUpdate
 	}
 }

@@ -482,7 +482,7 @@ namespace App.Monitoring
 				foreach (KeyValuePair<int, Bootstrap2.Bootstrapper> option in options)
 				{
 					int index = option.Key;
-					ToolStripMenuItem item = new ToolStripMenuItem(option.Value.ToString(), null, delegate
+					ToolStripMenuItem item = new ToolStripMenuItem(option.Value.PrimaryText ?? option.Value.SecondaryText, null, delegate
 					{
 						if (primary)
 						{
