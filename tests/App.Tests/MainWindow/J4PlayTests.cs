@@ -64,5 +64,46 @@ namespace App.Tests.MainWindow
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void DroppedImageShowsInTheViewerFittedAndTheWheelZoomsIn()
+        {
+            FreshStart.Run(typeof(J4PlayTests), nameof(ImageInTheViewer));
+        }
+
+        private static void ImageInTheViewer()
+        {
+            string folder = TestMedia.NewFolder();
+            try
+            {
+                string picture = Path.Combine(folder, "picture.png");
+                using (var bitmap = new System.Drawing.Bitmap(1600, 900))
+                {
+                    bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                using (var host = new MainWindowHost())
+                {
+                    host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
+                    host.Form.PlayFile(picture);
+                    Click(host.Get<Control>("statusIcon"));
+
+                    ViewerControls.ViewerPanel panel = host.Get<ViewerControls.ViewerPanel>("browserControl");
+                    ImageViewer.ZoomPanel viewer = panel.viewer;
+                    Assert.True(host.PumpUntil(() => viewer.GetHasImage() && viewer.Image != null), "no image: " + viewer.GetStatusText());
+                    Assert.Equal(new System.Drawing.Size(1600, 900), viewer.Image.Size);
+                    float fit = viewer.GetFitZoom();
+                    Assert.InRange(fit, 0.01f, 0.99f);
+                    Assert.Equal(fit, viewer.GetZoomFactor(), 3);
+
+                    typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.None, 0, panel.Width / 2, panel.Height / 2, 120) });
+                    Assert.Equal(fit * 1.3f, viewer.GetZoomFactor(), 3);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
