@@ -83,14 +83,18 @@ namespace App.Tests.MainWindow
 
         public void Dispose()
         {
-            dialogCloser.Stop();
-            dialogCloser.Dispose();
             if (!Form.IsDisposed)
             {
                 Form.Close();
                 Pump(200);
                 Form.Dispose();
             }
+            dialogCloser.Stop();
+            dialogCloser.Dispose();
+            // The process-wide objects the window registered with stay behind it: the update checker it subscribed
+            // to (a later check would call into the closed window) and the window reference the engine reads.
+            typeof(SelfUpdate.UpdateChecker).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            m3WLI2DVdb8bRBtVof0.DialogText.aIyAHdCnyk = null;
         }
     }
 
