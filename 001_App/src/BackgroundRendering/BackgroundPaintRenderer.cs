@@ -8,7 +8,6 @@ using doDbufffcqQ5ZwcELZ5s;
 using Resources2;
 using Chrome;
 using BackgroundProperties;
-using Panels;
 
 namespace BackgroundRendering
 {
@@ -31,6 +30,15 @@ namespace BackgroundRendering
         #endregion "Private Variables"
 
         /// <summary>
+        /// Paints the given background over its whole client area, laid out along the top.
+        /// </summary>
+        public BackgroundPaintRenderer(IBackgroundStyle renderer)
+        {
+            this.backgroundRenderer = renderer;
+            this.Orientation = BarOrientation.Top;
+        }
+
+        /// <summary>
         /// Cleans up the used resources of the drawing tools
         /// </summary>
         /// <param name="disposing">True to release the drawing resources</param>
@@ -51,7 +59,7 @@ namespace BackgroundRendering
         /// </summary>
         public override string ToString()
         {
-            return ResourceStrings.GetString2(273986) + VersionText;
+            return ResourceStrings.GetString2(273986) + Name;
         }
         /// <summary>
         /// Gets the flag that suppresses painting of the background
@@ -97,7 +105,7 @@ namespace BackgroundRendering
         /// </summary>
         public override bool EvalTransparentPaint(LayoutProvider GdiPlane)
         {
-            return GdiPlane.GetManualPaintSettings().EvalTransparentPaint(this.backgroundRenderer, this.State);
+            return GdiPlane.GetManualPaintSettings().EvalTransparentPaint(this.backgroundRenderer, this.ElementState);
         }
         /// <summary>
         /// Layouts the control
@@ -132,7 +140,7 @@ namespace BackgroundRendering
             }
             // Any draw mode other than Paint skips drawing. backgroundRenderer must already be set
             // by SetRenderer, as it is used here without a null check.
-            if (this.backgroundRenderer.GetBackDraw(this.State) != BackDrawMode.Paint)
+            if (this.backgroundRenderer.GetBackDraw(this.ElementState) != BackDrawMode.Paint)
             {
                 return;
             }
@@ -147,7 +155,7 @@ namespace BackgroundRendering
 
                 // The previous picture goes in and the result is stored, so DrawBack decides
                 // whether to reuse it; on an exception the stored picture stays as it was.
-                Picture = GdiPlane.GetManualPaintSettings().RenderStandardBack.DrawBack(GdiPlane, this.ClientRectangle, bg, this.backgroundRenderer, this.GetStyleInfo(), this.State, this.Picture);
+                Picture = GdiPlane.GetManualPaintSettings().RenderStandardBack.DrawBack(GdiPlane, this.ClientRectangle, bg, this.backgroundRenderer, this.GetStyleInfo(), this.ElementState, this.Picture);
             }
             finally
             {

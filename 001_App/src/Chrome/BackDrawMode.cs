@@ -18,7 +18,7 @@ namespace Chrome
         Enabled = 11,
         DoNotDraw = 12,
         DrawOnMouseOver = 13,
-        Paint = 14,
+        Paint = True,
         Normal = 15,
         Focused = 16,
         Off = 17,
