@@ -32,14 +32,27 @@ namespace Factories2
         public RendererKind RendererKind
         {
             get { return rendererKind; }
-            set { rendererKind = value; }
+            set { rendererKind = value; ApplyToolStrips(); }
         }
 
         /// <summary>The custom palette (used when RendererKind is Custom).</summary>
         public cfXpWF6ucnioe6drffP.BaseRenderer ooiIjoKJhgK
         {
             get { return palette; }
-            set { palette = value; }
+            set { palette = value; ApplyToolStrips(); }
+        }
+
+        /// <summary>
+        /// With the custom palette in force, the application's tool strips, menus and status strips
+        /// draw with the tool strip renderer the palette's renderer makes over the palette's colours.
+        /// </summary>
+        private void ApplyToolStrips()
+        {
+            if (rendererKind != RendererKind.Custom || palette == null)
+                return;
+            var paletteRenderer = palette.GetRenderer() as QrvZsovGEs6bvkP12AZ.RendererBase;
+            if (paletteRenderer != null)
+                System.Windows.Forms.ToolStripManager.Renderer = paletteRenderer.RenderToolStrip(palette);
         }
 
         /// <summary>The renderer every palette draws with; made once and shared.</summary>

@@ -1,4 +1,6 @@
+using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
 using PaletteComponents;
 using Xunit;
 
@@ -23,6 +25,33 @@ namespace App.Tests.Render4
             palette.ToolMenuStatus.Menu.ResetMenuBorder();
             Assert.Equal(inherited, palette.ColorTable.MenuBorder);
             Assert.True(palette.ToolMenuStatus.IsDefault);
+        }
+
+        // As MainForm does: the renderer factory on the form's container with the custom palette in
+        // force; the menus and strips then draw with the palette's colours, a colour set on the
+        // palette's tool/menu/status scheme included.
+        [Fact]
+        public void MenusDrawWithThePaletteOnceTheFactoryHasIt()
+        {
+            ToolStripRenderer before = ToolStripManager.Renderer;
+            try
+            {
+                using (var container = new Container())
+                {
+                    var factory = new Factories2.RendererFactory(container);
+                    factory.RendererKind = RendererKind.Custom;
+                    var palette = new PaletteComponent();
+                    factory.ooiIjoKJhgK = palette;
+
+                    var renderer = Assert.IsAssignableFrom<ToolStripProfessionalRenderer>(ToolStripManager.Renderer);
+                    palette.ToolMenuStatus.Menu.MenuItemSelected = Color.Lime;
+                    Assert.Equal(Color.Lime, renderer.ColorTable.MenuItemSelected);
+                }
+            }
+            finally
+            {
+                ToolStripManager.Renderer = before;
+            }
         }
 
         // Applying the appearance copies the colours the table draws with into the scheme: they stay
