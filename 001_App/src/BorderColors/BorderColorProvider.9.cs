@@ -26,7 +26,7 @@ namespace BorderColors
 			{
 				// EmphasisOverride on a command button is the only override combination that
 				// yields a visible border; every other override returns Color.Empty.
-				if (state == RenderContext.EmphasisOverride && part == BorderPart.ButtonCommand)
+				if (state == RenderContext.EmphasisOverride && part == (ControlModel.BorderPart)67)
 				{
 					return HoverColor;
 				}
@@ -34,7 +34,7 @@ namespace BorderColors
 			}
 			switch (part)
 			{
-			case BorderPart.HeaderCalendar:
+			case (ControlModel.BorderPart)0:
 				if (state == RenderContext.Disabled)
 				{
 					return PaletteColors[45];
@@ -44,12 +44,12 @@ namespace BorderColors
 			case BorderPart.ButtonAlternate:
 			case BorderPart.ButtonLowProfile:
 			case BorderPart.ButtonBreadcrumb:
-			case BorderPart.ButtonListItem:
+			case (ControlModel.BorderPart)5:
 			case BorderPart.ButtonCluster:
-			case BorderPart.ButtonStack:
-			case BorderPart.ButtonOverflow:
-			case BorderPart.ButtonMini:
-			case BorderPart.ButtonInput:
+			case (ControlModel.BorderPart)7:
+			case (ControlModel.BorderPart)8:
+			case (ControlModel.BorderPart)9:
+			case (ControlModel.BorderPart)10:
 			case BorderPart.ButtonCalendar:
 			case BorderPart.ButtonCustom1:
 			case BorderPart.ButtonCustom2:
@@ -94,9 +94,9 @@ namespace BorderColors
 				}
 			case BorderPart.ButtonEdge:
 				return ButtonBorderColor;
-			case BorderPart.GridHeaderColumn:
-			case BorderPart.GridHeaderRow:
-			case BorderPart.GridDataCell:
+			case (ControlModel.BorderPart)18:
+			case (ControlModel.BorderPart)19:
+			case (ControlModel.BorderPart)20:
 				if (state == RenderContext.Disabled)
 				{
 					return PaletteColors[179];
@@ -110,7 +110,7 @@ namespace BorderColors
 					return ActiveBorderColor;
 				}
 				return PaletteColors[174];
-			case BorderPart.ControlRibbon:
+			case (ControlModel.BorderPart)24:
 				if (state == RenderContext.Disabled)
 				{
 					return ActiveBorderColor;
@@ -126,21 +126,21 @@ namespace BorderColors
 				return FocusColor;
 			case BorderPart.DisabledOutline:
 				return DisabledColor;
-			case BorderPart.ControlToolTip:
+			case (ControlModel.BorderPart)28:
 				if (state == RenderContext.Disabled)
 				{
 					return ActiveBorderColor;
 				}
 				return HoverBorderColor;
-			case BorderPart.TabDockAutoHidden:
-			case BorderPart.TabCustom1:
+			case (ControlModel.BorderPart)29:
+			case (ControlModel.BorderPart)30:
 				if (state == RenderContext.Disabled)
 				{
 					return PaletteColors[39];
 				}
 				return PaletteColors[38];
-			case BorderPart.ButtonForm:
-			case BorderPart.ButtonFormClose:
+			case (ControlModel.BorderPart)31:
+			case (ControlModel.BorderPart)32:
 				// Form caption buttons draw no border at rest, so Disabled, Normal and
 				// NormalOverride all return Color.Empty.
 				switch (state)
@@ -160,32 +160,32 @@ namespace BorderColors
 				default:
 					throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
 				}
-			case BorderPart.ControlClient:
-			case BorderPart.ControlAlternate:
-			case BorderPart.ControlGroupBox:
-			case BorderPart.ControlCustom1:
+			case (ControlModel.BorderPart)33:
+			case (ControlModel.BorderPart)34:
+			case (ControlModel.BorderPart)35:
+			case (ControlModel.BorderPart)36:
 			case BorderPart.GridListHeaderColumn:
 			case BorderPart.GridListHeaderRow:
 			case BorderPart.GridSheetHeaderColumn:
 			case BorderPart.GridSheetHeaderRow:
 			case BorderPart.GridCustomHeaderColumn:
 			case BorderPart.GridCustomHeaderRow:
-			case BorderPart.HeaderPrimary:
-			case BorderPart.HeaderSecondary:
-			case BorderPart.HeaderDockInactive:
-			case BorderPart.HeaderDockActive:
-			case BorderPart.HeaderCustom1:
-			case BorderPart.HeaderCustom2:
+			case (ControlModel.BorderPart)43:
+			case (ControlModel.BorderPart)44:
+			case (ControlModel.BorderPart)45:
+			case (ControlModel.BorderPart)46:
+			case (ControlModel.BorderPart)47:
+			case (ControlModel.BorderPart)48:
 			case BorderPart.HeaderGroupPrimary:
 			case BorderPart.HeaderGroupSecondary:
-			case BorderPart.SeparatorLowProfile:
-			case BorderPart.SeparatorHighProfile:
+			case (ControlModel.BorderPart)51:
+			case (ControlModel.BorderPart)52:
 				if (state == RenderContext.Disabled)
 				{
 					return ActiveBorderColor;
 				}
 				return PaletteColors[13];
-			case BorderPart.HeaderForm:
+			case (ControlModel.BorderPart)53:
 				if (state == RenderContext.Disabled)
 				{
 					return PaletteColors[16];
@@ -194,8 +194,8 @@ namespace BorderColors
 			case BorderPart.ScrollBar:
 			case BorderPart.ScrollTrack:
 				return ScrollTrackColor;
-			case BorderPart.FormCustom1:
-			case BorderPart.FormCustom2:
+			case (ControlModel.BorderPart)56:
+			case (ControlModel.BorderPart)57:
 				// This inner switch has no throwing default: every state other than Disabled and
 				// Hot, including Pressed and the checked states, falls back to the scroll track
 				// color.
@@ -208,10 +208,10 @@ namespace BorderColors
 				default:
 					return ScrollTrackColor;
 				}
-			case BorderPart.InputControlStandalone:
-			case BorderPart.InputControlRibbon:
-			case BorderPart.InputControlCustom1:
-			case BorderPart.InputControlCustom2:
+			case (ControlModel.BorderPart)58:
+			case (ControlModel.BorderPart)59:
+			case (ControlModel.BorderPart)60:
+			case (ControlModel.BorderPart)61:
 			case BorderPart.TabLowProfile:
 			case BorderPart.TabOneNote:
 			case BorderPart.TabDock:
@@ -220,7 +220,7 @@ namespace BorderColors
 				case RenderContext.Disabled:
 					// Custom1 input controls have no border in the unchecked states, but once
 					// checked they take the same color as the rest of this group.
-					if (part == BorderPart.InputControlCustom1)
+					if (part == (ControlModel.BorderPart)60)
 					{
 						return Color.Empty;
 					}
@@ -228,7 +228,7 @@ namespace BorderColors
 				case RenderContext.Normal:
 				case RenderContext.Hot:
 				case RenderContext.Pressed:
-					if (part == BorderPart.InputControlCustom1)
+					if (part == (ControlModel.BorderPart)60)
 					{
 						return Color.Empty;
 					}
@@ -277,7 +277,7 @@ namespace BorderColors
 				default:
 					throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
 				}
-			case BorderPart.ButtonCommand:
+			case (ControlModel.BorderPart)67:
 				switch (state)
 				{
 				case RenderContext.Disabled:
@@ -300,7 +300,7 @@ namespace BorderColors
 				default:
 					throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
 				}
-			case BorderPart.ButtonGallery:
+			case (ControlModel.BorderPart)68:
 				switch (state)
 				{
 				case RenderContext.Disabled:

@@ -36,7 +36,7 @@ namespace RibbonRendering
             {
                 case BorderPart.Default:
                 case BorderPart.Separator:
-                case BorderPart.Frame:
+                case (ControlModel.BorderPart)2:
                 case BorderPart.Header:
                 case BorderPart.Footer:
                 case BorderPart.Caption:
@@ -105,7 +105,7 @@ namespace RibbonRendering
                             throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
                     }
 
-                case BorderPart.Button:
+                case (ControlModel.BorderPart)20:
                 case BorderPart.ButtonDropDown:
                 case BorderPart.ButtonSplit:
                 case BorderPart.LinkButton:
@@ -125,7 +125,7 @@ namespace RibbonRendering
                 case BorderPart.ScrollRightButton:
                 case BorderPart.SpinUpButton:
                 case BorderPart.SpinDownButton:
-                case BorderPart.ExpandButton:
+                case (ControlModel.BorderPart)40:
                 case BorderPart.CollapseButton:
                 case BorderPart.LauncherButton:
                     // Button parts have no state switch. Every state other than Normal, including
@@ -136,7 +136,7 @@ namespace RibbonRendering
                     }
                     return GetShadeColor(GetProfessionalTable(this));
 
-                case BorderPart.CheckButton:
+                case (ControlModel.BorderPart)43:
                     if (b == RenderContext.Normal)
                     {
                         return TintColor(ColorTable.ButtonSelectedBorder);
@@ -165,13 +165,13 @@ namespace RibbonRendering
 
                 // CheckBox and RadioButton ignore the state and never throw for any value of b.
                 case BorderPart.CheckBox:
-                case BorderPart.RadioButton:
+                case (ControlModel.BorderPart)47:
                     return GetShadeColor(ColorTable);
 
                 case BorderPart.Label:
                     return ColorTable.MenuBorder;
 
-                case BorderPart.TextBox:
+                case (ControlModel.BorderPart)49:
                 case BorderPart.ComboBox:
                     // Only Normal and Pressed are told apart. Every other state, including unknown
                     // ones, falls to MenuBorder instead of throwing.
@@ -185,7 +185,7 @@ namespace RibbonRendering
                             return ColorTable.MenuBorder;
                     }
 
-                case BorderPart.MenuItem:
+                case (ControlModel.BorderPart)51:
                     return ((ProfessionalColorTable)GetProfessionalTable(this)).MenuItemBorder;
 
                 case BorderPart.DropDown:
@@ -214,7 +214,7 @@ namespace RibbonRendering
 
                 case BorderPart.Menu:
                 case BorderPart.Popup:
-                case BorderPart.ToolTip:
+                case (ControlModel.BorderPart)58:
                     return ((ProfessionalColorTable)GetProfessionalTable(this)).MenuBorder;
 
                 case BorderPart.ContextMenu:
@@ -231,7 +231,7 @@ namespace RibbonRendering
                 case BorderPart.TreeNode:
                 case BorderPart.GridCell:
                 case BorderPart.GridHeader:
-                case BorderPart.ListHeader:
+                case (ControlModel.BorderPart)64:
                 case BorderPart.TreeHeader:
                 case BorderPart.GridRow:
                     switch (b)

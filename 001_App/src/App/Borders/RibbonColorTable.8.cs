@@ -22,7 +22,7 @@ namespace App.Borders
             // rather than throwing.
             if (Utilities.ContextChecks.fFRIPu7DcVj(context))
             {
-                if (context != RenderContext.Focused || part != BorderPart.Button)
+                if (context != RenderContext.Focused || part != (ControlModel.BorderPart)16)
                     return Color.Empty;
                 // This branch is reached only when context is Focused, so the Disabled comparison
                 // is always false here and Palette[2] is the value returned.
@@ -36,27 +36,27 @@ namespace App.Borders
             {
                 // These standard control parts all share one rule: AccentColor04 when disabled,
                 // otherwise BaseColor. The same pair is used by several later groups.
-                case BorderPart.Window:
-                case BorderPart.Panel:
-                case BorderPart.Label:
-                case BorderPart.TextBox:
-                case BorderPart.ComboBox:
-                case BorderPart.CheckBox:
-                case BorderPart.RadioButton:
-                case BorderPart.ListBox:
-                case BorderPart.ListView:
-                case BorderPart.TreeView:
-                case BorderPart.GroupBox:
-                case BorderPart.TabControl:
-                case BorderPart.TabPage:
-                case BorderPart.ScrollBar:
-                case BorderPart.TrackBar:
-                case BorderPart.ProgressBar:
+                case (ControlModel.BorderPart)0:
+                case (ControlModel.BorderPart)1:
+                case (ControlModel.BorderPart)2:
+                case (ControlModel.BorderPart)3:
+                case (ControlModel.BorderPart)4:
+                case (ControlModel.BorderPart)5:
+                case (ControlModel.BorderPart)6:
+                case (ControlModel.BorderPart)7:
+                case (ControlModel.BorderPart)8:
+                case (ControlModel.BorderPart)9:
+                case (ControlModel.BorderPart)10:
+                case (ControlModel.BorderPart)11:
+                case (ControlModel.BorderPart)12:
+                case (ControlModel.BorderPart)13:
+                case (ControlModel.BorderPart)14:
+                case (ControlModel.BorderPart)15:
                     if (context == RenderContext.Disabled)
                         return AccentColor04;
                     return BaseColor;
 
-                case BorderPart.Button:
+                case (ControlModel.BorderPart)16:
                     switch (context)
                     {
                         case RenderContext.Disabled:
@@ -82,8 +82,8 @@ namespace App.Borders
                             throw new ArgumentOutOfRangeException(Resources2.ResourceStrings.GetString2(252812));
                     }
 
-                case BorderPart.DropDownButton:
-                case BorderPart.SplitButton:
+                case (ControlModel.BorderPart)17:
+                case (ControlModel.BorderPart)18:
                     switch (context)
                     {
                         case RenderContext.Disabled:
@@ -107,7 +107,7 @@ namespace App.Borders
 
                 case BorderPart.ToolBarContentPanel:
                 case BorderPart.ToolStripContentPanel:
-                case BorderPart.Separator:
+                case (ControlModel.BorderPart)21:
                 case BorderPart.StatusStrip:
                 case BorderPart.ToolBarContentPanelGradientEnd:
                 case BorderPart.ToolStripContentPanelGradientBegin:
@@ -231,7 +231,7 @@ namespace App.Borders
                             throw new ArgumentOutOfRangeException(Resources2.ResourceStrings.GetString2(252812));
                     }
 
-                case BorderPart.Grip:
+                case (ControlModel.BorderPart)67:
                 case BorderPart.GripperGrip:
                     return Palette[4];
 

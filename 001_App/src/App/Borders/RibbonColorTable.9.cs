@@ -13,82 +13,82 @@ namespace App.Borders
 
             switch (part)
             {
-                case ControlModel.BorderPart.MenuItem:
+                case (ControlModel.BorderPart)46:
                 case ControlModel.BorderPart.MenuItemHot:
                 case ControlModel.BorderPart.MenuItemChecked:
                 case ControlModel.BorderPart.MenuSeparator:
-                case ControlModel.BorderPart.ScrollBar:
+                case (ControlModel.BorderPart)52:
                 case ControlModel.BorderPart.ScrollBarThumb:
                 case ControlModel.BorderPart.ScrollBarArrow:
                 case ControlModel.BorderPart.ScrollBarTrack:
-                case ControlModel.BorderPart.Slider:
-                case ControlModel.BorderPart.SliderThumb:
-                case ControlModel.BorderPart.TrackBar:
-                case ControlModel.BorderPart.ProgressBar:
-                case ControlModel.BorderPart.ProgressBarFill:
-                case ControlModel.BorderPart.Panel:
-                case ControlModel.BorderPart.PanelHeader:
-                case ControlModel.BorderPart.Window:
-                case ControlModel.BorderPart.WindowFrame:
-                case ControlModel.BorderPart.WindowCaption:
+                case (ControlModel.BorderPart)56:
+                case (ControlModel.BorderPart)57:
+                case (ControlModel.BorderPart)58:
+                case (ControlModel.BorderPart)59:
+                case (ControlModel.BorderPart)60:
+                case (ControlModel.BorderPart)61:
+                case (ControlModel.BorderPart)62:
+                case (ControlModel.BorderPart)63:
+                case (ControlModel.BorderPart)64:
+                case (ControlModel.BorderPart)65:
                 case ControlModel.BorderPart.WindowBorder:
                     return Styles3.BackColorStyle.Regular;
-                case ControlModel.BorderPart.Ribbon:
-                case ControlModel.BorderPart.Caption:
+                case (ControlModel.BorderPart)0:
+                case (ControlModel.BorderPart)1:
                 case ControlModel.BorderPart.QuickAccessToolbar:
-                case ControlModel.BorderPart.ApplicationButton:
+                case (ControlModel.BorderPart)3:
                 case ControlModel.BorderPart.ApplicationMenu:
-                case ControlModel.BorderPart.TabStrip:
-                case ControlModel.BorderPart.Tab:
+                case (ControlModel.BorderPart)5:
+                case (ControlModel.BorderPart)6:
                 case ControlModel.BorderPart.TabSelected:
                 case ControlModel.BorderPart.TabHot:
                 case ControlModel.BorderPart.ContextTab:
                 case ControlModel.BorderPart.ContextTabSelected:
                 case ControlModel.BorderPart.TabPanel:
-                case ControlModel.BorderPart.Group:
+                case (ControlModel.BorderPart)12:
                 case ControlModel.BorderPart.GroupCaption:
                 case ControlModel.BorderPart.GroupDialogLauncher:
                 case ControlModel.BorderPart.GroupCollapsed:
                 case ControlModel.BorderPart.GroupHot:
                 case ControlModel.BorderPart.GroupPopup:
-                case ControlModel.BorderPart.Gallery:
+                case (ControlModel.BorderPart)18:
                 case ControlModel.BorderPart.GalleryScrollUp:
                 case ControlModel.BorderPart.GalleryScrollDown:
                 case ControlModel.BorderPart.GalleryExpand:
-                case ControlModel.BorderPart.GalleryItem:
+                case (ControlModel.BorderPart)22:
                 case ControlModel.BorderPart.GalleryItemSelected:
                 case ControlModel.BorderPart.GalleryItemHot:
                 case ControlModel.BorderPart.GalleryPopup:
-                case ControlModel.BorderPart.Button:
+                case (ControlModel.BorderPart)26:
                 case ControlModel.BorderPart.ButtonHot:
-                case ControlModel.BorderPart.ButtonPressed:
-                case ControlModel.BorderPart.SplitButton:
+                case (ControlModel.BorderPart)28:
+                case (ControlModel.BorderPart)30:
                 case ControlModel.BorderPart.DropDownButton:
-                case ControlModel.BorderPart.CheckBox:
-                case ControlModel.BorderPart.RadioButton:
-                case ControlModel.BorderPart.Label:
-                case ControlModel.BorderPart.TextBox:
-                case ControlModel.BorderPart.ComboBox:
+                case (ControlModel.BorderPart)34:
+                case (ControlModel.BorderPart)35:
+                case (ControlModel.BorderPart)36:
+                case (ControlModel.BorderPart)37:
+                case (ControlModel.BorderPart)38:
                 case ControlModel.BorderPart.ComboBoxDropDown:
-                case ControlModel.BorderPart.NumericUpDown:
-                case ControlModel.BorderPart.Separator:
-                case ControlModel.BorderPart.ToolTip:
+                case (ControlModel.BorderPart)40:
+                case (ControlModel.BorderPart)41:
+                case (ControlModel.BorderPart)42:
                 case ControlModel.BorderPart.KeyTip:
-                case ControlModel.BorderPart.StatusBar:
-                case ControlModel.BorderPart.StatusBarPanel:
+                case (ControlModel.BorderPart)44:
+                case (ControlModel.BorderPart)45:
                 case ControlModel.BorderPart.MenuHeader:
                 case ControlModel.BorderPart.MenuFooter:
                 case ControlModel.BorderPart.MinimizedRibbon:
                 case ControlModel.BorderPart.MinimizedRibbonPopup:
                     return Styles3.BackColorStyle.Solid;
-                case ControlModel.BorderPart.ButtonChecked:
+                case (ControlModel.BorderPart)29:
                 case ControlModel.BorderPart.SplitButtonChecked:
                     // Only an exact Pressed context gets Regular. Any other context, including
                     // combined or selected states, falls through to Solid.
                     if (context == Styling4.RenderContext.Pressed)
                         return Styles3.BackColorStyle.Regular;
                     return Styles3.BackColorStyle.Solid;
-                case ControlModel.BorderPart.ToggleButton:
+                case (ControlModel.BorderPart)33:
                     // ToggleButton is the only part whose style depends on the context. Any
                     // context not listed here, Pressed among them, falls to the default and gets
                     // Regular.
@@ -134,72 +134,72 @@ namespace App.Borders
                 case ControlModel.BorderPart.GalleryScrollUp:
                 case ControlModel.BorderPart.GalleryScrollDown:
                 case ControlModel.BorderPart.GalleryExpand:
-                case ControlModel.BorderPart.GalleryItem:
+                case (ControlModel.BorderPart)22:
                 case ControlModel.BorderPart.GalleryItemSelected:
                 case ControlModel.BorderPart.GalleryItemHot:
                 case ControlModel.BorderPart.GalleryPopup:
-                case ControlModel.BorderPart.CheckBox:
-                case ControlModel.BorderPart.RadioButton:
-                case ControlModel.BorderPart.Label:
+                case (ControlModel.BorderPart)34:
+                case (ControlModel.BorderPart)35:
+                case (ControlModel.BorderPart)36:
                 case ControlModel.BorderPart.MinimizedRibbon:
                 case ControlModel.BorderPart.MinimizedRibbonPopup:
                     return Alignment.BorderImageAlign.Bottom;
-                case ControlModel.BorderPart.Ribbon:
-                case ControlModel.BorderPart.Caption:
+                case (ControlModel.BorderPart)0:
+                case (ControlModel.BorderPart)1:
                 case ControlModel.BorderPart.QuickAccessToolbar:
-                case ControlModel.BorderPart.ApplicationButton:
+                case (ControlModel.BorderPart)3:
                 case ControlModel.BorderPart.ApplicationMenu:
-                case ControlModel.BorderPart.TabStrip:
-                case ControlModel.BorderPart.Tab:
+                case (ControlModel.BorderPart)5:
+                case (ControlModel.BorderPart)6:
                 case ControlModel.BorderPart.TabSelected:
                 case ControlModel.BorderPart.TabHot:
                 case ControlModel.BorderPart.ContextTab:
                 case ControlModel.BorderPart.ContextTabSelected:
                 case ControlModel.BorderPart.TabPanel:
-                case ControlModel.BorderPart.Group:
+                case (ControlModel.BorderPart)12:
                 case ControlModel.BorderPart.GroupCaption:
                 case ControlModel.BorderPart.GroupDialogLauncher:
                 case ControlModel.BorderPart.GroupCollapsed:
                 case ControlModel.BorderPart.GroupHot:
                 case ControlModel.BorderPart.GroupPopup:
-                case ControlModel.BorderPart.Gallery:
-                case ControlModel.BorderPart.Button:
+                case (ControlModel.BorderPart)18:
+                case (ControlModel.BorderPart)26:
                 case ControlModel.BorderPart.ButtonHot:
-                case ControlModel.BorderPart.ButtonPressed:
-                case ControlModel.BorderPart.ButtonChecked:
-                case ControlModel.BorderPart.SplitButton:
+                case (ControlModel.BorderPart)28:
+                case (ControlModel.BorderPart)29:
+                case (ControlModel.BorderPart)30:
                 case ControlModel.BorderPart.SplitButtonChecked:
                 case ControlModel.BorderPart.DropDownButton:
-                case ControlModel.BorderPart.ToggleButton:
-                case ControlModel.BorderPart.TextBox:
-                case ControlModel.BorderPart.ComboBox:
+                case (ControlModel.BorderPart)33:
+                case (ControlModel.BorderPart)37:
+                case (ControlModel.BorderPart)38:
                 case ControlModel.BorderPart.ComboBoxDropDown:
-                case ControlModel.BorderPart.NumericUpDown:
-                case ControlModel.BorderPart.Separator:
-                case ControlModel.BorderPart.ToolTip:
+                case (ControlModel.BorderPart)40:
+                case (ControlModel.BorderPart)41:
+                case (ControlModel.BorderPart)42:
                 case ControlModel.BorderPart.KeyTip:
-                case ControlModel.BorderPart.StatusBar:
-                case ControlModel.BorderPart.StatusBarPanel:
-                case ControlModel.BorderPart.MenuItem:
+                case (ControlModel.BorderPart)44:
+                case (ControlModel.BorderPart)45:
+                case (ControlModel.BorderPart)46:
                 case ControlModel.BorderPart.MenuItemHot:
                 case ControlModel.BorderPart.MenuItemChecked:
                 case ControlModel.BorderPart.MenuSeparator:
                 case ControlModel.BorderPart.MenuHeader:
                 case ControlModel.BorderPart.MenuFooter:
-                case ControlModel.BorderPart.ScrollBar:
+                case (ControlModel.BorderPart)52:
                 case ControlModel.BorderPart.ScrollBarThumb:
                 case ControlModel.BorderPart.ScrollBarArrow:
                 case ControlModel.BorderPart.ScrollBarTrack:
-                case ControlModel.BorderPart.Slider:
-                case ControlModel.BorderPart.SliderThumb:
-                case ControlModel.BorderPart.TrackBar:
-                case ControlModel.BorderPart.ProgressBar:
-                case ControlModel.BorderPart.ProgressBarFill:
-                case ControlModel.BorderPart.Panel:
-                case ControlModel.BorderPart.PanelHeader:
-                case ControlModel.BorderPart.Window:
-                case ControlModel.BorderPart.WindowFrame:
-                case ControlModel.BorderPart.WindowCaption:
+                case (ControlModel.BorderPart)56:
+                case (ControlModel.BorderPart)57:
+                case (ControlModel.BorderPart)58:
+                case (ControlModel.BorderPart)59:
+                case (ControlModel.BorderPart)60:
+                case (ControlModel.BorderPart)61:
+                case (ControlModel.BorderPart)62:
+                case (ControlModel.BorderPart)63:
+                case (ControlModel.BorderPart)64:
+                case (ControlModel.BorderPart)65:
                 case ControlModel.BorderPart.WindowBorder:
                     return Alignment.BorderImageAlign.Left;
                 default:
@@ -222,72 +222,72 @@ namespace App.Borders
             // does not list.
             switch (part)
             {
-                case ControlModel.BorderPart.Ribbon:
-                case ControlModel.BorderPart.Caption:
+                case (ControlModel.BorderPart)0:
+                case (ControlModel.BorderPart)1:
                 case ControlModel.BorderPart.QuickAccessToolbar:
-                case ControlModel.BorderPart.ApplicationButton:
+                case (ControlModel.BorderPart)3:
                 case ControlModel.BorderPart.ApplicationMenu:
-                case ControlModel.BorderPart.TabStrip:
-                case ControlModel.BorderPart.Tab:
+                case (ControlModel.BorderPart)5:
+                case (ControlModel.BorderPart)6:
                 case ControlModel.BorderPart.TabSelected:
                 case ControlModel.BorderPart.TabHot:
                 case ControlModel.BorderPart.ContextTab:
                 case ControlModel.BorderPart.ContextTabSelected:
                 case ControlModel.BorderPart.TabPanel:
-                case ControlModel.BorderPart.Group:
+                case (ControlModel.BorderPart)12:
                 case ControlModel.BorderPart.GroupCaption:
                 case ControlModel.BorderPart.GroupDialogLauncher:
                 case ControlModel.BorderPart.GroupCollapsed:
                 case ControlModel.BorderPart.GroupHot:
                 case ControlModel.BorderPart.GroupPopup:
-                case ControlModel.BorderPart.Gallery:
+                case (ControlModel.BorderPart)18:
                 case ControlModel.BorderPart.GalleryScrollUp:
                 case ControlModel.BorderPart.GalleryScrollDown:
                 case ControlModel.BorderPart.GalleryExpand:
-                case ControlModel.BorderPart.GalleryItem:
+                case (ControlModel.BorderPart)22:
                 case ControlModel.BorderPart.GalleryItemSelected:
                 case ControlModel.BorderPart.GalleryItemHot:
                 case ControlModel.BorderPart.GalleryPopup:
-                case ControlModel.BorderPart.Button:
+                case (ControlModel.BorderPart)26:
                 case ControlModel.BorderPart.ButtonHot:
-                case ControlModel.BorderPart.ButtonPressed:
-                case ControlModel.BorderPart.ButtonChecked:
-                case ControlModel.BorderPart.SplitButton:
+                case (ControlModel.BorderPart)28:
+                case (ControlModel.BorderPart)29:
+                case (ControlModel.BorderPart)30:
                 case ControlModel.BorderPart.SplitButtonChecked:
                 case ControlModel.BorderPart.DropDownButton:
-                case ControlModel.BorderPart.ToggleButton:
-                case ControlModel.BorderPart.CheckBox:
-                case ControlModel.BorderPart.RadioButton:
-                case ControlModel.BorderPart.Label:
-                case ControlModel.BorderPart.TextBox:
-                case ControlModel.BorderPart.ComboBox:
+                case (ControlModel.BorderPart)33:
+                case (ControlModel.BorderPart)34:
+                case (ControlModel.BorderPart)35:
+                case (ControlModel.BorderPart)36:
+                case (ControlModel.BorderPart)37:
+                case (ControlModel.BorderPart)38:
                 case ControlModel.BorderPart.ComboBoxDropDown:
-                case ControlModel.BorderPart.NumericUpDown:
-                case ControlModel.BorderPart.Separator:
-                case ControlModel.BorderPart.ToolTip:
+                case (ControlModel.BorderPart)40:
+                case (ControlModel.BorderPart)41:
+                case (ControlModel.BorderPart)42:
                 case ControlModel.BorderPart.KeyTip:
-                case ControlModel.BorderPart.StatusBar:
-                case ControlModel.BorderPart.StatusBarPanel:
-                case ControlModel.BorderPart.MenuItem:
+                case (ControlModel.BorderPart)44:
+                case (ControlModel.BorderPart)45:
+                case (ControlModel.BorderPart)46:
                 case ControlModel.BorderPart.MenuItemHot:
                 case ControlModel.BorderPart.MenuItemChecked:
                 case ControlModel.BorderPart.MenuSeparator:
                 case ControlModel.BorderPart.MenuHeader:
                 case ControlModel.BorderPart.MenuFooter:
-                case ControlModel.BorderPart.ScrollBar:
+                case (ControlModel.BorderPart)52:
                 case ControlModel.BorderPart.ScrollBarThumb:
                 case ControlModel.BorderPart.ScrollBarArrow:
                 case ControlModel.BorderPart.ScrollBarTrack:
-                case ControlModel.BorderPart.Slider:
-                case ControlModel.BorderPart.SliderThumb:
-                case ControlModel.BorderPart.TrackBar:
-                case ControlModel.BorderPart.ProgressBar:
-                case ControlModel.BorderPart.ProgressBarFill:
-                case ControlModel.BorderPart.Panel:
-                case ControlModel.BorderPart.PanelHeader:
-                case ControlModel.BorderPart.Window:
-                case ControlModel.BorderPart.WindowFrame:
-                case ControlModel.BorderPart.WindowCaption:
+                case (ControlModel.BorderPart)56:
+                case (ControlModel.BorderPart)57:
+                case (ControlModel.BorderPart)58:
+                case (ControlModel.BorderPart)59:
+                case (ControlModel.BorderPart)60:
+                case (ControlModel.BorderPart)61:
+                case (ControlModel.BorderPart)62:
+                case (ControlModel.BorderPart)63:
+                case (ControlModel.BorderPart)64:
+                case (ControlModel.BorderPart)65:
                 case ControlModel.BorderPart.WindowBorder:
                 case ControlModel.BorderPart.MinimizedRibbon:
                 case ControlModel.BorderPart.MinimizedRibbonPopup:

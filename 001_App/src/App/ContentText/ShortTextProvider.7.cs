@@ -24,7 +24,7 @@ namespace App.ContentText
 			{
 				// Only this one state and part pair can return a border colour from the flagged
 				// branch. Every other flagged combination gets Color.Empty.
-				if (state == RenderContext.SelectedActive && part == BorderPart.Header)
+				if (state == RenderContext.SelectedActive && part == (ControlModel.BorderPart)28)
 				{
 					return state == RenderContext.Normal ? FocusedBorder : DisabledBorder;
 				}
@@ -81,13 +81,13 @@ namespace App.ContentText
 							throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
 					}
 
-				case BorderPart.Panel:
+				case (ControlModel.BorderPart)21:
 				case BorderPart.PanelCaption:
 					// Panel and its caption share one pair of colours: index 39 when Normal, 38
 					// otherwise.
 					return state == RenderContext.Normal ? colorTable[39] : colorTable[38];
 
-				case BorderPart.ToggleButton:
+				case (ControlModel.BorderPart)23:
 					switch (state)
 					{
 						case RenderContext.Normal:
@@ -111,7 +111,7 @@ namespace App.ContentText
 					// These parts return InactiveBorder whatever the state.
 					return InactiveBorder;
 
-				case BorderPart.Frame:
+				case (ControlModel.BorderPart)26:
 				case BorderPart.FrameInner:
 					switch (state)
 					{
@@ -125,7 +125,7 @@ namespace App.ContentText
 							return InactiveBorder;
 					}
 
-				case BorderPart.Header:
+				case (ControlModel.BorderPart)28:
 					switch (state)
 					{
 						case RenderContext.Normal:
@@ -147,10 +147,10 @@ namespace App.ContentText
 							throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
 					}
 
-				case BorderPart.Cell:
+				case (ControlModel.BorderPart)29:
 				case BorderPart.CellHeader:
 				case BorderPart.CellSeparator:
-				case BorderPart.CellSelected:
+				case (ControlModel.BorderPart)32:
 				case BorderPart.ColumnHeader:
 				case BorderPart.RowHeader:
 				case BorderPart.CornerHeader:
@@ -173,7 +173,7 @@ namespace App.ContentText
 							throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
 					}
 
-				case BorderPart.Tab:
+				case (ControlModel.BorderPart)36:
 					switch (state)
 					{
 						case RenderContext.Normal:
@@ -197,7 +197,7 @@ namespace App.ContentText
 				case BorderPart.RightHorizontal:
 					return FallbackColor;
 
-				case BorderPart.Splitter:
+				case (ControlModel.BorderPart)39:
 					return state == RenderContext.Normal ? FocusedBorder : kXCrC7gODYN;
 
 				case BorderPart.StatusIndicator:
@@ -219,7 +219,7 @@ namespace App.ContentText
 							throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
 					}
 
-				case BorderPart.Normal:
+				case (ControlModel.BorderPart)41:
 				case BorderPart.Pager:
 				case BorderPart.FirstPage:
 				case BorderPart.PreviousPage:
@@ -228,10 +228,10 @@ namespace App.ContentText
 				case BorderPart.Minus:
 				case BorderPart.Right:
 				case BorderPart.LastPage:
-				case BorderPart.Button:
-				case BorderPart.DropDown:
+				case (ControlModel.BorderPart)50:
+				case (ControlModel.BorderPart)51:
 				case BorderPart.Spinner:
-				case BorderPart.Toolbar:
+				case (ControlModel.BorderPart)53:
 					switch (state)
 					{
 						case RenderContext.Normal:
@@ -253,7 +253,7 @@ namespace App.ContentText
 							// rest of the group, such as Button, DropDown, Spinner, Plus, Minus
 							// and Pager, use colorTable[4].
 							if (part == BorderPart.FirstPage || part == BorderPart.Next || part == BorderPart.Right
-								|| part == BorderPart.LastPage || part == BorderPart.PreviousPage || part == BorderPart.Toolbar)
+								|| part == BorderPart.LastPage || part == BorderPart.PreviousPage || part == (ControlModel.BorderPart)53)
 							{
 								return Color.Empty;
 							}
@@ -279,7 +279,7 @@ namespace App.ContentText
 							throw new ArgumentOutOfRangeException(ResourceStrings.GetString2(252812));
 					}
 
-				case BorderPart.Thumb:
+				case (ControlModel.BorderPart)55:
 					return ErrorBorder;
 
 				case BorderPart.ThumbLeft:
@@ -297,7 +297,7 @@ namespace App.ContentText
 				case BorderPart.Centre:
 					return state == RenderContext.Normal ? FocusedBorder : colorTable[85];
 
-				case BorderPart.Separator:
+				case (ControlModel.BorderPart)63:
 					return state == RenderContext.Normal ? FocusedBorder : colorTable[192];
 
 				case BorderPart.Left:

@@ -21,7 +21,7 @@ namespace App.ContentText
 			// Color.Empty for every part except a Button in the Popup context.
 			if (IsDisabledContext(b))
 			{
-				if (b == RenderContext.Popup && a == BorderPart.Button)
+				if (b == RenderContext.Popup && a == (ControlModel.BorderPart)42)
 				{
 					return DisabledBorder;
 				}
@@ -48,7 +48,7 @@ namespace App.ContentText
 			case BorderPart.SideAreaCaption:
 			case BorderPart.SideAreaHighlight:
 				return b == RenderContext.Large ? colorTable[39] : colorTable[38];
-			case BorderPart.Menu:
+			case (ControlModel.BorderPart)10:
 				switch (b)
 				{
 				case RenderContext.Large:
@@ -158,7 +158,7 @@ namespace App.ContentText
 					return StateBorders[4];
 				}
 				break;
-			case BorderPart.Button:
+			case (ControlModel.BorderPart)42:
 				switch (b)
 				{
 				case RenderContext.Large:
@@ -239,11 +239,11 @@ namespace App.ContentText
 				}
 				break;
 			case BorderPart.Window:
-			case BorderPart.Panel:
+			case (ControlModel.BorderPart)54:
 			case BorderPart.GroupBox:
 			case BorderPart.ListBox:
-			case BorderPart.ComboBox:
-			case BorderPart.CheckBox:
+			case (ControlModel.BorderPart)57:
+			case (ControlModel.BorderPart)58:
 			case BorderPart.EditBox:
 			case BorderPart.Grid:
 			case BorderPart.TreeView:
@@ -275,7 +275,7 @@ namespace App.ContentText
 					return colorTable[4];
 				}
 				break;
-			case BorderPart.Separator:
+			case (ControlModel.BorderPart)66:
 			case BorderPart.SeparatorLight:
 			case BorderPart.SeparatorDark:
 				return colorTable[217];

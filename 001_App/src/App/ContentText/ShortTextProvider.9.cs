@@ -39,36 +39,36 @@ namespace App.ContentText
 			// ButtonDefault is grouped with the container parts for its color, although the
 			// alignment and angle methods group it with the other button states.
 			case BorderPart.ButtonDefault:
-			case BorderPart.Panel:
-			case BorderPart.GroupBox:
+			case (ControlModel.BorderPart)19:
+			case (ControlModel.BorderPart)20:
 			case BorderPart.TabPage:
-			case BorderPart.TabControl:
-			case BorderPart.Splitter:
-			case BorderPart.StatusBar:
+			case (ControlModel.BorderPart)22:
+			case (ControlModel.BorderPart)23:
+			case (ControlModel.BorderPart)24:
 			case BorderPart.ToolBar:
-			case BorderPart.ListBox:
-			case BorderPart.ListView:
-			case BorderPart.TreeView:
-			case BorderPart.ScrollBar:
+			case (ControlModel.BorderPart)26:
+			case (ControlModel.BorderPart)27:
+			case (ControlModel.BorderPart)28:
+			case (ControlModel.BorderPart)30:
 			case BorderPart.NumericUpDown:
 			case BorderPart.Form:
 			case BorderPart.FormCaption:
-			case BorderPart.Separator:
-			case BorderPart.Menu:
-			case BorderPart.MenuItem:
+			case (ControlModel.BorderPart)36:
+			case (ControlModel.BorderPart)37:
+			case (ControlModel.BorderPart)38:
 			case BorderPart.MenuItemHover:
-			case BorderPart.ContextMenu:
-			case BorderPart.ToolTip:
-			case BorderPart.Grid:
-			case BorderPart.GridHeader:
-			case BorderPart.GridCell:
+			case (ControlModel.BorderPart)40:
+			case (ControlModel.BorderPart)41:
+			case (ControlModel.BorderPart)42:
+			case (ControlModel.BorderPart)43:
+			case (ControlModel.BorderPart)44:
 			case BorderPart.GridSelection:
 			case BorderPart.Navigation:
 			case BorderPart.NavigationItem:
-			case BorderPart.Window:
+			case (ControlModel.BorderPart)67:
 			case BorderPart.WindowCaption:
 				return BackColorStyle.Contrast;
-			case BorderPart.TrackBar:
+			case (ControlModel.BorderPart)31:
 				// This is an exact comparison. Only plain Multiply gives Background, so Multiply |
 				// Translucent gives Contrast here, while SliderThumb maps that same context to
 				// Contrast for a different reason and Slider maps it to Background.
@@ -77,21 +77,21 @@ namespace App.ContentText
 					return BackColorStyle.Contrast;
 				}
 				return BackColorStyle.Background;
-			case BorderPart.ProgressBar:
+			case (ControlModel.BorderPart)29:
 				return BackColorStyle.Accent;
-			case BorderPart.Button:
+			case (ControlModel.BorderPart)0:
 			case BorderPart.ButtonHover:
 			case BorderPart.ButtonPressed:
 			case BorderPart.ButtonChecked:
 			case BorderPart.ButtonDisabled:
-			case BorderPart.CheckBox:
+			case (ControlModel.BorderPart)6:
 			case BorderPart.CheckBoxHover:
 			case BorderPart.CheckBoxPressed:
 			case BorderPart.CheckBoxChecked:
 			case BorderPart.CheckBoxDisabled:
-			case BorderPart.RadioButton:
+			case (ControlModel.BorderPart)11:
 			case BorderPart.RadioButtonDisabled:
-			case BorderPart.TextBox:
+			case (ControlModel.BorderPart)15:
 			case BorderPart.TextBoxHover:
 			case BorderPart.TextBoxFocused:
 			case BorderPart.TextBoxDisabled:
@@ -134,7 +134,7 @@ namespace App.ContentText
 					return BackColorStyle.Contrast;
 				}
 				return BackColorStyle.Background;
-			case BorderPart.ComboBox:
+			case (ControlModel.BorderPart)13:
 			case BorderPart.ComboBoxDisabled:
 				return BackColorStyle.Contrast;
 			default:
@@ -156,56 +156,56 @@ namespace App.ContentText
 			}
 			switch (part)
 			{
-			case BorderPart.Panel:
-			case BorderPart.GroupBox:
+			case (ControlModel.BorderPart)19:
+			case (ControlModel.BorderPart)20:
 			case BorderPart.TabPage:
-			case BorderPart.TabControl:
-			case BorderPart.Splitter:
-			case BorderPart.StatusBar:
+			case (ControlModel.BorderPart)22:
+			case (ControlModel.BorderPart)23:
+			case (ControlModel.BorderPart)24:
 			case BorderPart.ToolBar:
 			case BorderPart.Form:
 			case BorderPart.FormCaption:
-			case BorderPart.Separator:
-			case BorderPart.Window:
+			case (ControlModel.BorderPart)36:
+			case (ControlModel.BorderPart)67:
 			case BorderPart.WindowCaption:
 				// These parts have their border image aligned Outer. Every other listed part,
 				// below, is aligned Inner.
 				return BorderImageAlign.Outer;
-			case BorderPart.Button:
+			case (ControlModel.BorderPart)0:
 			case BorderPart.ButtonHover:
 			case BorderPart.ButtonPressed:
 			case BorderPart.ButtonChecked:
 			case BorderPart.ButtonDisabled:
 			case BorderPart.ButtonDefault:
-			case BorderPart.CheckBox:
+			case (ControlModel.BorderPart)6:
 			case BorderPart.CheckBoxHover:
 			case BorderPart.CheckBoxPressed:
 			case BorderPart.CheckBoxChecked:
 			case BorderPart.CheckBoxDisabled:
-			case BorderPart.RadioButton:
+			case (ControlModel.BorderPart)11:
 			case BorderPart.RadioButtonDisabled:
-			case BorderPart.ComboBox:
+			case (ControlModel.BorderPart)13:
 			case BorderPart.ComboBoxDisabled:
-			case BorderPart.TextBox:
+			case (ControlModel.BorderPart)15:
 			case BorderPart.TextBoxHover:
 			case BorderPart.TextBoxFocused:
 			case BorderPart.TextBoxDisabled:
-			case BorderPart.ListBox:
-			case BorderPart.ListView:
-			case BorderPart.TreeView:
-			case BorderPart.ProgressBar:
-			case BorderPart.ScrollBar:
-			case BorderPart.TrackBar:
+			case (ControlModel.BorderPart)26:
+			case (ControlModel.BorderPart)27:
+			case (ControlModel.BorderPart)28:
+			case (ControlModel.BorderPart)29:
+			case (ControlModel.BorderPart)30:
+			case (ControlModel.BorderPart)31:
 			case BorderPart.NumericUpDown:
 			case BorderPart.DateTimePicker:
-			case BorderPart.Menu:
-			case BorderPart.MenuItem:
+			case (ControlModel.BorderPart)37:
+			case (ControlModel.BorderPart)38:
 			case BorderPart.MenuItemHover:
-			case BorderPart.ContextMenu:
-			case BorderPart.ToolTip:
-			case BorderPart.Grid:
-			case BorderPart.GridHeader:
-			case BorderPart.GridCell:
+			case (ControlModel.BorderPart)40:
+			case (ControlModel.BorderPart)41:
+			case (ControlModel.BorderPart)42:
+			case (ControlModel.BorderPart)43:
+			case (ControlModel.BorderPart)44:
 			case BorderPart.GridSelection:
 			case BorderPart.Ribbon:
 			case BorderPart.RibbonTab:
@@ -245,51 +245,51 @@ namespace App.ContentText
 			}
 			switch (part)
 			{
-			case BorderPart.Button:
+			case (ControlModel.BorderPart)0:
 			case BorderPart.ButtonHover:
 			case BorderPart.ButtonPressed:
 			case BorderPart.ButtonChecked:
 			case BorderPart.ButtonDisabled:
 			case BorderPart.ButtonDefault:
-			case BorderPart.CheckBox:
+			case (ControlModel.BorderPart)6:
 			case BorderPart.CheckBoxHover:
 			case BorderPart.CheckBoxPressed:
 			case BorderPart.CheckBoxChecked:
 			case BorderPart.CheckBoxDisabled:
-			case BorderPart.RadioButton:
+			case (ControlModel.BorderPart)11:
 			case BorderPart.RadioButtonDisabled:
-			case BorderPart.ComboBox:
+			case (ControlModel.BorderPart)13:
 			case BorderPart.ComboBoxDisabled:
-			case BorderPart.TextBox:
+			case (ControlModel.BorderPart)15:
 			case BorderPart.TextBoxHover:
 			case BorderPart.TextBoxFocused:
 			case BorderPart.TextBoxDisabled:
-			case BorderPart.Panel:
-			case BorderPart.GroupBox:
+			case (ControlModel.BorderPart)19:
+			case (ControlModel.BorderPart)20:
 			case BorderPart.TabPage:
-			case BorderPart.TabControl:
-			case BorderPart.Splitter:
-			case BorderPart.StatusBar:
+			case (ControlModel.BorderPart)22:
+			case (ControlModel.BorderPart)23:
+			case (ControlModel.BorderPart)24:
 			case BorderPart.ToolBar:
-			case BorderPart.ListBox:
-			case BorderPart.ListView:
-			case BorderPart.TreeView:
-			case BorderPart.ProgressBar:
-			case BorderPart.ScrollBar:
-			case BorderPart.TrackBar:
+			case (ControlModel.BorderPart)26:
+			case (ControlModel.BorderPart)27:
+			case (ControlModel.BorderPart)28:
+			case (ControlModel.BorderPart)29:
+			case (ControlModel.BorderPart)30:
+			case (ControlModel.BorderPart)31:
 			case BorderPart.NumericUpDown:
 			case BorderPart.DateTimePicker:
 			case BorderPart.Form:
 			case BorderPart.FormCaption:
-			case BorderPart.Separator:
-			case BorderPart.Menu:
-			case BorderPart.MenuItem:
+			case (ControlModel.BorderPart)36:
+			case (ControlModel.BorderPart)37:
+			case (ControlModel.BorderPart)38:
 			case BorderPart.MenuItemHover:
-			case BorderPart.ContextMenu:
-			case BorderPart.ToolTip:
-			case BorderPart.Grid:
-			case BorderPart.GridHeader:
-			case BorderPart.GridCell:
+			case (ControlModel.BorderPart)40:
+			case (ControlModel.BorderPart)41:
+			case (ControlModel.BorderPart)42:
+			case (ControlModel.BorderPart)43:
+			case (ControlModel.BorderPart)44:
 			case BorderPart.GridSelection:
 			case BorderPart.Ribbon:
 			case BorderPart.RibbonTab:
@@ -312,7 +312,7 @@ namespace App.ContentText
 			case BorderPart.Dialog:
 			case BorderPart.DialogTitle:
 			case BorderPart.Snackbar:
-			case BorderPart.Window:
+			case (ControlModel.BorderPart)67:
 			case BorderPart.WindowCaption:
 				// Every listed part shares the same 90-degree angle. The switch only separates
 				// known parts from unknown ones, which throw.
