@@ -100,7 +100,7 @@ namespace Styling4
         DarkGray2013 = 134217806,
         HighContrast = 16384,
         Classic = 134217807,
-        NormalDefaultOverride = 134217808,
+        NormalDefaultOverride = DefaultNormal,
         ActiveHot = 134217809,
         ActiveSelected = 134217810,
         ActiveFocused = 134217811,

@@ -25,7 +25,6 @@ namespace Utilities
                 case RenderContext.NormalOverride:
                 case RenderContext.FocusOverride:
                 case RenderContext.BoldOverride:
-                case RenderContext.NormalDefaultOverride:
                 case RenderContext.SelectedOverride:
                 case RenderContext.PressedOverride:
                 case RenderContext.DisabledOverride:
