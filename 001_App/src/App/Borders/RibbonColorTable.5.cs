@@ -46,7 +46,7 @@ namespace App.Borders
                 case BackStyle.AnyToolStripButton:
                 case BackStyle.CaretWord:
                 case BackStyle.RichTextBox:
-                case BackStyle.ToolTip:
+                case (ElementKinds.BackStyle)19:
                 case BackStyle.BackToolStripButton:
                 case BackStyle.SourceForgeDotNetToolStripButton:
                 case BackStyle.ForwardToolStripButton:
@@ -149,7 +149,7 @@ namespace App.Borders
                 case BackStyle.AnyToolStripButton:
                 case BackStyle.CaretWord:
                 case BackStyle.RichTextBox:
-                case BackStyle.ToolTip:
+                case (ElementKinds.BackStyle)19:
                 case BackStyle.BackToolStripButton:
                 case BackStyle.SourceForgeDotNetToolStripButton:
                 case BackStyle.ForwardToolStripButton:
@@ -251,7 +251,7 @@ namespace App.Borders
                 case BackStyle.AnyToolStripButton:
                 case BackStyle.CaretWord:
                 case BackStyle.RichTextBox:
-                case BackStyle.ToolTip:
+                case (ElementKinds.BackStyle)19:
                 case BackStyle.BackToolStripButton:
                 case BackStyle.SourceForgeDotNetToolStripButton:
                 case BackStyle.ForwardToolStripButton:
