@@ -371,8 +371,8 @@ namespace RibbonRendering
             if (Utilities.ContextChecks.IsOverrideState(state))
                 return Hit.GraphicsHint.Inherit;
 
-            // Only styles from GridHeaderColumn to ControlRibbonAppMenu, inclusive, are accepted,
-            // so the check relies on the enum's declared order. Adding a style outside that span
+            // Only styles from 0 to ControlRibbonAppMenu (the last kind, 75), inclusive, are
+            // accepted, so the check relies on the enum's numbering. Adding a style outside that span
             // makes this method throw for it. The exception names "type" rather than the
             // parameter.
             if (style < 0
