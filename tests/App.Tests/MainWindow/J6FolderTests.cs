@@ -53,5 +53,33 @@ namespace App.Tests.MainWindow
                 Directory.Delete(folder, true);
             }
         }
+    
+        [Fact]
+        public void AFileDroppedTwiceIsListedOnceAndAVanishedOneNotAtAll()
+        {
+            FreshStart.Run(typeof(J6FolderTests), nameof(DroppedTwice));
+        }
+
+        private static void DroppedTwice()
+        {
+            string folder = TestMedia.NewFolder();
+            try
+            {
+                string wav = TestMedia.WriteWav(folder, "once.wav", 200);
+                using (var host = new MainWindowHost())
+                {
+                    host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
+                    host.Form.PlayFile(wav);
+                    host.Form.PlayFile(wav);
+                    host.Form.PlayFile(Path.Combine(folder, "gone.wav"));
+                    var player = host.Get<PlaylistManager>("player");
+                    Assert.Equal(new[] { wav }, player.Items.Select(i => i.Path));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
