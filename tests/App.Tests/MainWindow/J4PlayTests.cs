@@ -105,5 +105,38 @@ namespace App.Tests.MainWindow
                 Directory.Delete(folder, true);
             }
         }
+    
+        [Fact]
+        public void ActivatingARowOfThePlaylistListPlaysThatItem()
+        {
+            FreshStart.Run(typeof(J4PlayTests), nameof(RowActivation));
+        }
+
+        private static void RowActivation()
+        {
+            string folder = TestMedia.NewFolder();
+            try
+            {
+                using (var host = new MainWindowHost())
+                {
+                    host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "one.wav", 3000));
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "two.wav", 3000));
+                    var player = host.Get<PlaylistManager>("player");
+                    HotkeyManager list = host.Get<HotkeyManager>("nzbPlayer");
+                    Assert.Equal(2, list.Items.Count);
+
+                    list.Items[1].Selected = true;
+                    typeof(ListView).GetMethod("OnItemActivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 1 && MainForm.ActiveDrive.State == MediaChildList.Playing));
+                    Click(host.Get<Control>("refreshButton"));
+                    Assert.True(host.PumpUntil(() => MainForm.ActiveDrive.State == MediaChildList.Stopped));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
