@@ -22,12 +22,23 @@ namespace App.Tests.MainWindow
         {
             using (var host = new MainWindowHost())
             {
+                // Each View item and the page it shows (shell.md's designer key).
+                var pages = new[,]
+                {
+                    { "imageMenuItem", "imagePage" }, { "downloadMenuItem", "downloadPage" }, { "browserMenuItem", "anchorControl" },
+                    { "queueMenuItem", "currentItem" }, { "logMenuItem", "currentPage" }, { "speedMenuItem", "nextPage" },
+                };
+                for (int i = 0; i < pages.GetLength(0); i++)
+                {
+                    Page2 page = host.Get<Page2>(pages[i, 1]);
+                    ToolStripMenuItem item = host.Get<ToolStripMenuItem>(pages[i, 0]);
+                    bool shown = page.Parent != null;
+                    item.PerformClick();
+                    Assert.True(shown != (page.Parent != null), pages[i, 0] + " did not toggle its page");
+                    item.PerformClick();
+                    Assert.True(shown == (page.Parent != null), pages[i, 0] + " did not toggle back");
+                }
                 Page2 queue = host.Get<Page2>("currentItem");
-                Assert.NotNull(queue.Parent);
-                host.Get<ToolStripMenuItem>("queueMenuItem").PerformClick();
-                Assert.Null(queue.Parent);
-                host.Get<ToolStripMenuItem>("queueMenuItem").PerformClick();
-                Assert.NotNull(queue.Parent);
 
                 host.Get<ToolStripMenuItem>("toolbarMenuItem").PerformClick();
                 Assert.True(host.Form.TopMost);
