@@ -85,6 +85,8 @@ namespace App.Tests.MainWindow
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
                     host.Form.PlayFile(picture);
+                    // The viewer skips a resize that comes while it loads: the layout settles first.
+                    host.Pump(500);
                     Click(host.Get<Control>("statusIcon"));
 
                     ViewerControls.ViewerPanel panel = host.Get<ViewerControls.ViewerPanel>("browserControl");
