@@ -9,6 +9,12 @@ namespace App.Tests.MainWindow
         [Fact]
         public void MainWindowOpensWithItsPagesAndWarnsThatTheFileFilterIsMissing()
         {
+            // A window closed in the test process leaves its statics (the engine's main window, IsLocked) behind.
+            FreshStart.Run(typeof(StartTests), nameof(Opens));
+        }
+
+        private static void Opens()
+        {
             using (var host = new MainWindowHost())
             {
                 Assert.True(host.PumpUntil(() => host.Form.Visible && host.Dialogs.Count > 0));
