@@ -140,5 +140,47 @@ namespace App.Tests.MainWindow
                 Directory.Delete(folder, true);
             }
         }
+    
+        [Fact]
+        public void NextAndPreviousMoveOneItemAndTheEndOfTheLastStopsThePlaylist()
+        {
+            FreshStart.Run(typeof(J4PlayTests), nameof(NextAndPrevious));
+        }
+
+        private static void NextAndPrevious()
+        {
+            string folder = TestMedia.NewFolder();
+            try
+            {
+                using (var host = new MainWindowHost())
+                {
+                    host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "long.wav", 4000));
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "short.wav", 400));
+                    var player = host.Get<PlaylistManager>("player");
+                    DriveSource engine = MainForm.ActiveDrive;
+
+                    Click(host.Get<Control>("statusIcon"));
+                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 0 && engine.State == MediaChildList.Playing));
+                    Click(host.Get<Control>("nextButton"));
+                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 1 && engine.State == MediaChildList.Playing));
+                    // The last item's end stops the playlist where it is.
+                    Assert.True(host.PumpUntil(() => player.State == PlaybackState.Stopped && engine.State != MediaChildList.Playing), "state " + player.State + " " + engine.State);
+                    Assert.Equal(1, player.GetCurrentIndex());
+
+                    Click(host.Get<Control>("toggleButton"));
+                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 0 && engine.State == MediaChildList.Playing));
+                    Click(host.Get<Control>("toggleButton"));
+                    host.Pump(300);
+                    Assert.Equal(0, player.GetCurrentIndex());
+                    Click(host.Get<Control>("refreshButton"));
+                    Assert.True(host.PumpUntil(() => engine.State == MediaChildList.Stopped));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
