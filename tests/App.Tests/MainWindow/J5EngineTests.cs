@@ -86,5 +86,27 @@ namespace App.Tests.MainWindow
                 Directory.Delete(folder, true);
             }
         }
+    
+        [Fact]
+        public void EngineVersionCheckEnablesTheTrackMenusOnlyForARecentEnoughEngine()
+        {
+            FreshStart.Run(typeof(J5EngineTests), nameof(VersionCheck));
+        }
+
+        private static void VersionCheck()
+        {
+            using (var host = new MainWindowHost(false))
+            {
+                // The version check's answers are read by the start's engine check under its own names.
+                Assert.Equal(x1Kd55KhVBTaw7NHyv.ConnectionState.Initialized, host.Call("CheckVersion", "3.0.21"));
+                Assert.Equal(x1Kd55KhVBTaw7NHyv.ConnectionState.Initialized, host.Call("CheckVersion", AppInfo.AppSettings.BackupPath));
+                Assert.Equal(x1Kd55KhVBTaw7NHyv.ConnectionState.NeedsUpdate, host.Call("CheckVersion", "1.9.9"));
+                Assert.Equal(x1Kd55KhVBTaw7NHyv.ConnectionState.Failed, host.Call("CheckVersion", "3.0"));
+
+                host.Call("RefreshConnectionState");
+                Assert.True(host.Get<ToolStripMenuItem>("driveListMenu").Enabled);
+                Assert.True(host.Get<ToolStripMenuItem>("modeMenu").Enabled);
+            }
+        }
     }
 }
