@@ -23,6 +23,9 @@ namespace App.Tests.MainWindow
             // The first box (no file filter) comes from the constructor, so the closer runs before it.
             dialogCloser.Tick += (s, e) => AnswerDialogs();
             dialogCloser.Start();
+            // A window starts in a process whose shut-down flag is clear; an earlier test's window set it on closing.
+            // (IsLocked only ends the window's loops; the licence check is activationChecked, which stays untouched.)
+            MainForm.IsLocked = false;
             Form = new MainForm();
             Form.startupArgs = new string[0];
             if (show)
