@@ -148,6 +148,10 @@ namespace DownloadManager
                     queue.QueuProcessingComplete();
                 }
             }
+            if (next != null)
+            {
+                StartIfQueued(next);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

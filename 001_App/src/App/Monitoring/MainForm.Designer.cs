@@ -91,6 +91,7 @@ namespace App.Monitoring {
                 handled = true;
             }
 
+            a = args.GetPaths();
             for (int i = 0; i < a.Length; i++) {
                 if (MatchesText(a[i], Resources2.ResourceStrings.GetString2(59544))) {
                     continue;
