@@ -8,7 +8,8 @@ namespace SizeFormatting
             bps,
             KB,
             MB,
-            bits
+            // the window's name for megabits per second (its third display-unit item), which the formatter calls bps
+            bits = bps
         }
     }
 }
