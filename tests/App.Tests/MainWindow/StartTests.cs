@@ -9,12 +9,12 @@ namespace App.Tests.MainWindow
         [Fact]
         public void MainWindowOpensWithItsPagesAndWarnsThatTheFileFilterIsMissing()
         {
-            using (var host = new MainWindowHost())
+            WindowSession.Run(host =>
             {
                 Assert.True(host.PumpUntil(() => host.Form.Visible && host.Dialogs.Count > 0));
                 Assert.NotNull(host.Get<DownloadListControl>("downloader").Parent);
                 Assert.NotNull(host.Get<PlaylistPanel>("downloadPanel").Parent);
-            }
+            });
         }
     }
 }

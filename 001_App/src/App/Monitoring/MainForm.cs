@@ -144,7 +144,7 @@ namespace App.Monitoring
 		private daXvD1ffC3BRLVKjvcRS.BindingSource childComponents;
 		private daXvD1ffC3BRLVKjvcRS.BindingSource pageTreeItems;
 		private ManualResetEvent scanDone;
-		private static object syncLock;
+		private static object syncLock = new object();
 		private PasswordChangedHandler changedHandler;
 		private int selectedIndex;
 		private DateTime launchTime;
