@@ -14,7 +14,7 @@ public class DialogService
 	/// <summary>The caption.</summary>
 	public string zuS1ZGOywY3;
 
-	/// <summary>The check box's text; no check box without one.</summary>
+	/// <summary>The check box's text (null: no check box).</summary>
 	public string CheckText;
 
 	/// <summary>The buttons.</summary>
@@ -59,7 +59,7 @@ public class DialogService
 			form.Controls.Add(label);
 
 			CheckBox checkBox = null;
-			if (!string.IsNullOrEmpty(CheckText))
+			if (CheckText != null)
 			{
 				checkBox = new CheckBox { Text = CheckText, Checked = Checked, Bounds = new Rectangle(left, 74, 388 - left, 20) };
 				form.Controls.Add(checkBox);
@@ -120,7 +120,7 @@ public class DialogService
 		DialogService dialog = new DialogService();
 		dialog.SMu1ZWcmykC = text;
 		dialog.zuS1ZGOywY3 = caption;
-		dialog.CheckText = showCheckBox ? checkText : null;
+		dialog.CheckText = showCheckBox ? checkText ?? "" : null;
 		dialog.tGV15j4PS6x = buttons;
 		dialog.Icon = icon;
 		dialog.Timeout = timeoutSeconds;

@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+using StandIns.WebServices;
+using Xunit;
+
+namespace App.Tests.MainWindow
+{
+    public class J11UpdateCheckTests
+    {
+        /// <summary>Help > check for updates against the stand-in service answering <paramref name="version"/>.</summary>
+        private static MessageBoxButtons CheckFromHelp(MainWindowHost host, string version, DialogResult answer)
+        {
+            string saved = MPlayer.com.norrinia.update.Service.DefaultUrl;
+            MessageBoxButtons buttons = 0;
+            using (var service = new UpdateServiceStandIn(version))
+            {
+                MPlayer.com.norrinia.update.Service.DefaultUrl = service.Url;
+                try
+                {
+                    WindowSession.WithBoxAnswered(host, WindowSession.IsMessageBox, box =>
+                    {
+                        buttons = WindowSession.ButtonsOf(box);
+                        box.DialogResult = answer;
+                    }, () => host.Get<ToolStripMenuItem>("loadMenuItem").PerformClick());
+                }
+                finally
+                {
+                    MPlayer.com.norrinia.update.Service.DefaultUrl = saved;
+                }
+                Assert.Equal(new[] { "VersionBasic" }, service.Calls.ToArray());
+            }
+            return buttons;
+        }
+
+        [Fact]
+        public void CheckFromHelpSaysUpToDateOrOffersTheNewerVersionAndClosesForIt()
+        {
+            Version current = AppInfo.AppSettings.AssemblyVersion;
+            string newer = new Version(current.Major, current.Minor, current.Build + 1, 0).ToString();
+            WindowSession.Run(host =>
+            {
+                // The same version: a notice, and the window stays.
+                Assert.Equal(MessageBoxButtons.OK, CheckFromHelp(host, current.ToString(), DialogResult.OK));
+                Assert.True(host.Form.Visible);
+
+                // A newer one: asked, No keeps the window; Yes closes it for the installer.
+                Assert.Equal(MessageBoxButtons.YesNo, CheckFromHelp(host, newer, DialogResult.No));
+                Assert.True(host.Form.Visible);
+                Assert.Equal(MessageBoxButtons.YesNo, CheckFromHelp(host, newer, DialogResult.Yes));
+                Assert.True(host.PumpUntil(() => host.Form.IsDisposed));
+            });
+        }
+    }
+}
