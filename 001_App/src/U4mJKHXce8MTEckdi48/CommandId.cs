@@ -14,8 +14,9 @@ namespace U4mJKHXce8MTEckdi48
 		FlashingStarted,
 		FlashingStopped,
 		PlayWithStatus,
-		TitleItemSelected,
 		TrayIconHiding,
-		TrayIconShowing
+		TrayIconShowing,
+		/// <summary>The tray menu's last item: the window takes it as its Exit (the same command as OpenSettings).</summary>
+		TitleItemSelected = OpenSettings
 	}
 }
