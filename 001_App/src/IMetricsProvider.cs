@@ -1,5 +1,7 @@
 using Chrome;
 using Styling4;
+using Core3;
+using Resources2;
 using System.Windows.Forms;
 
 /// <summary>

@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using Styling4;
 using Chrome;
-using L6j0sL5ieiJno3jo2A5;
+using Resources2;
 
 namespace MetricCallbacks;
 

@@ -68,7 +68,7 @@ namespace Ranking
         /// </summary>
         public int CompareTo(SortableItem other)
         {
-            return Comparer<int>.Default.Compare(this.GetSource().GetSegments()[0].zwAYj1Wrv3(), other.GetSource().GetSegments()[0].zwAYj1Wrv3());
+            return Comparer<int>.Default.Compare(this.GetSource().GetSegments()[0].GetIndex(), other.GetSource().GetSegments()[0].GetIndex());
         }
     }
 }

@@ -114,6 +114,13 @@ namespace Sizing
             starSize = Utilities.ContextChecks.gMsI1ILGnmW(parts[2]);
         }
 
+        /// <summary>
+        /// The base constructor call the start-up hook was put before; the base has already run.
+        /// </summary>
+        internal static void PrepareInstance(object instance)
+        {
+        }
+
         internal static void Initialize()
         {
             Diagnostics2.Startup2.Log();

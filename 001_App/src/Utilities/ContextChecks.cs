@@ -196,5 +196,16 @@ namespace Utilities
         {
             return System.Threading.Interlocked.Increment(ref lastInstanceId);
         }
+
+        /// <summary>A share (a star size) as text, read back by gMsI1ILGnmW whatever the culture.</summary>
+        public static string M3bI1rhcdyw(double value)
+        {
+            return value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static double gMsI1ILGnmW(string text)
+        {
+            return double.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }

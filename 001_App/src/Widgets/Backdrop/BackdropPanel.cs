@@ -7,7 +7,7 @@ namespace Widgets.Backdrop
 	/// Panel that takes the whole area it is given and paints it a flat grey before anything else
 	/// is drawn.
 	/// </summary>
-	public class BackdropPanel : H3x8FtzqpCN25mBWUQI.PanelBase
+	public class BackdropPanel : Resources2.PanelBase
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString() {
