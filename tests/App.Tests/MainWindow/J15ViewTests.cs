@@ -15,12 +15,7 @@ namespace App.Tests.MainWindow
         [Fact]
         public void ViewMenuTogglesPagesAndWindowModesAndADetachedPageComesBack()
         {
-            FreshStart.Run(typeof(J15ViewTests), nameof(ViewMenu));
-        }
-
-        private static void ViewMenu()
-        {
-            using (var host = new MainWindowHost())
+            WindowSession.Run(host =>
             {
                 // Each View item and the page it shows (shell.md's designer key).
                 var pages = new[,]
@@ -65,7 +60,7 @@ namespace App.Tests.MainWindow
                 window.Close();
                 host.Pump(200);
                 Assert.Same(host.Form, queue.FindForm());
-            }
+            });
         }
     }
 }

@@ -14,7 +14,7 @@ namespace App.Tests.MainWindow
     /// <summary>
     /// J4 from the main window: media files dropped on the window go on the playlist, the play button
     /// plays the first, the engine's end of it moves on to the second, and pause, volume and stop reach
-    /// the engine. Each body runs as a fresh start (FreshStart).
+    /// the engine. 
     /// </summary>
     public class J4PlayTests
     {
@@ -26,15 +26,10 @@ namespace App.Tests.MainWindow
         [Fact]
         public void PlaylistOfTwoPlaysTheFirstAdvancesOnItsEndAndTheButtonsReachTheEngine()
         {
-            FreshStart.Run(typeof(J4PlayTests), nameof(PlaylistOfTwo));
-        }
-
-        private static void PlaylistOfTwo()
-        {
             string folder = TestMedia.NewFolder();
             try
             {
-                using (var host = new MainWindowHost())
+                WindowSession.Run(host =>
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
                     host.Form.PlayFile(TestMedia.WriteWav(folder, "first.wav", 1500));
@@ -57,7 +52,7 @@ namespace App.Tests.MainWindow
                     Click(host.Get<Control>("refreshButton"));
                     Assert.True(host.PumpUntil(() => engine.State == MediaChildList.Stopped), "no stop: " + engine.State);
                     Assert.Equal(PlaybackState.Stopped, player.State);
-                }
+                });
             }
             finally
             {
@@ -68,11 +63,6 @@ namespace App.Tests.MainWindow
         [Fact]
         public void DroppedImageShowsInTheViewerFittedAndTheWheelZoomsIn()
         {
-            FreshStart.Run(typeof(J4PlayTests), nameof(ImageInTheViewer));
-        }
-
-        private static void ImageInTheViewer()
-        {
             string folder = TestMedia.NewFolder();
             try
             {
@@ -81,17 +71,20 @@ namespace App.Tests.MainWindow
                 {
                     bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
                 }
-                using (var host = new MainWindowHost())
+                WindowSession.Run(host =>
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
                     host.Form.PlayFile(picture);
                     // The viewer skips a resize that comes while it loads: the layout settles first.
                     host.Pump(500);
+                    // The playlist tells when the image is handed to the viewer (the first image is loaded twice).
+                    bool loaded = false;
+                    host.Get<PlaylistManager>("player").ItemSelected += () => loaded = true;
                     Click(host.Get<Control>("statusIcon"));
 
                     ViewerControls.ViewerPanel panel = host.Get<ViewerControls.ViewerPanel>("browserControl");
                     ImageViewer.ZoomPanel viewer = panel.viewer;
-                    Assert.True(host.PumpUntil(() => viewer.GetHasImage() && viewer.Image != null), "no image: " + viewer.GetStatusText());
+                    Assert.True(host.PumpUntil(() => loaded && viewer.GetHasImage() && viewer.Image != null), "no image: " + viewer.GetStatusText());
                     Assert.Equal(new System.Drawing.Size(1600, 900), viewer.Image.Size);
                     float fit = viewer.GetFitZoom();
                     Assert.InRange(fit, 0.01f, 0.99f);
@@ -100,7 +93,7 @@ namespace App.Tests.MainWindow
                     typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.None, 0, panel.Width / 2, panel.Height / 2, 120) });
                     Assert.Equal(fit * 1.3f, viewer.GetZoomFactor(), 3);
-                }
+                });
             }
             finally
             {
@@ -111,15 +104,10 @@ namespace App.Tests.MainWindow
         [Fact]
         public void ActivatingARowOfThePlaylistListPlaysThatItem()
         {
-            FreshStart.Run(typeof(J4PlayTests), nameof(RowActivation));
-        }
-
-        private static void RowActivation()
-        {
             string folder = TestMedia.NewFolder();
             try
             {
-                using (var host = new MainWindowHost())
+                WindowSession.Run(host =>
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
                     host.Form.PlayFile(TestMedia.WriteWav(folder, "one.wav", 3000));
@@ -133,7 +121,7 @@ namespace App.Tests.MainWindow
                     Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 1 && MainForm.ActiveDrive.State == MediaChildList.Playing));
                     Click(host.Get<Control>("refreshButton"));
                     Assert.True(host.PumpUntil(() => MainForm.ActiveDrive.State == MediaChildList.Stopped));
-                }
+                });
             }
             finally
             {
@@ -144,15 +132,10 @@ namespace App.Tests.MainWindow
         [Fact]
         public void NextAndPreviousMoveOneItemAndTheEndOfTheLastStopsThePlaylist()
         {
-            FreshStart.Run(typeof(J4PlayTests), nameof(NextAndPrevious));
-        }
-
-        private static void NextAndPrevious()
-        {
             string folder = TestMedia.NewFolder();
             try
             {
-                using (var host = new MainWindowHost())
+                WindowSession.Run(host =>
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
                     host.Form.PlayFile(TestMedia.WriteWav(folder, "long.wav", 4000));
@@ -175,7 +158,7 @@ namespace App.Tests.MainWindow
                     Assert.Equal(0, player.GetCurrentIndex());
                     Click(host.Get<Control>("refreshButton"));
                     Assert.True(host.PumpUntil(() => engine.State == MediaChildList.Stopped));
-                }
+                });
             }
             finally
             {

@@ -18,15 +18,8 @@ namespace App.Tests.MainWindow
     /// under stubs/player), which then plays a dropped file; the Audio menu lists its tracks and choosing
     /// one sends the track command to the player.
     /// </summary>
-    [Collection("working folder")]
     public class J5EngineTests
     {
-        [Fact]
-        public void ExternalEngineChosenFromTheMenuPlaysAndTakesATrackChoice()
-        {
-            FreshStart.Run(typeof(J5EngineTests), nameof(ExternalEngine));
-        }
-
         private static string PlayerFolder()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
@@ -37,7 +30,8 @@ namespace App.Tests.MainWindow
             return Path.Combine(folder, "stubs", "player");
         }
 
-        private static void ExternalEngine()
+        [Fact]
+        public void ExternalEngineChosenFromTheMenuPlaysAndTakesATrackChoice()
         {
             string previousFolder = Environment.CurrentDirectory;
             string previousPath = Environment.GetEnvironmentVariable("PATH");
@@ -50,7 +44,7 @@ namespace App.Tests.MainWindow
                 Environment.CurrentDirectory = player;
                 Environment.SetEnvironmentVariable("PATH", player + Path.PathSeparator + previousPath);
                 Environment.SetEnvironmentVariable("PLAYER_JOURNAL", journal);
-                using (var host = new MainWindowHost())
+                WindowSession.Run(host =>
                 {
                     var settings = host.Get<Configuration2.AppSettings>("settings");
                     settings.PL_Auto_Play_Downloads = false;
@@ -75,7 +69,7 @@ namespace App.Tests.MainWindow
                     Assert.Contains(host.Get<ToolStripMenuItem>("alertToggleItem"), audio.DropDownItems.OfType<ToolStripMenuItem>());
                     track.PerformClick();
                     Assert.True(host.PumpUntil(() => File.ReadAllText(journal).Contains(Resources2.ResourceStrings.GetString2(102314))), "no track command");
-                }
+                });
             }
             finally
             {
@@ -90,12 +84,7 @@ namespace App.Tests.MainWindow
         [Fact]
         public void EngineVersionCheckEnablesTheTrackMenusOnlyForARecentEnoughEngine()
         {
-            FreshStart.Run(typeof(J5EngineTests), nameof(VersionCheck));
-        }
-
-        private static void VersionCheck()
-        {
-            using (var host = new MainWindowHost(false))
+            WindowSession.Run(host =>
             {
                 // The version check's answers are read by the start's engine check under its own names.
                 Assert.Equal(x1Kd55KhVBTaw7NHyv.ConnectionState.Initialized, host.Call("CheckVersion", "3.0.21"));
@@ -106,7 +95,7 @@ namespace App.Tests.MainWindow
                 host.Call("RefreshConnectionState");
                 Assert.True(host.Get<ToolStripMenuItem>("driveListMenu").Enabled);
                 Assert.True(host.Get<ToolStripMenuItem>("modeMenu").Enabled);
-            }
+            }, false);
         }
     }
 }

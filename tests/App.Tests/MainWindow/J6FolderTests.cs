@@ -17,11 +17,6 @@ namespace App.Tests.MainWindow
         [Fact]
         public void RecentFolderScansItsTreeOntoThePlaylist()
         {
-            FreshStart.Run(typeof(J6FolderTests), nameof(RecentFolder));
-        }
-
-        private static void RecentFolder()
-        {
             string folder = TestMedia.NewFolder();
             try
             {
@@ -29,7 +24,7 @@ namespace App.Tests.MainWindow
                 string top = TestMedia.WriteWav(folder, "top.wav", 200);
                 string deep = TestMedia.WriteWav(sub, "deep.wav", 200);
                 File.WriteAllText(Path.Combine(sub, "notes.txt"), "not media");
-                using (var host = new MainWindowHost())
+                WindowSession.Run(host =>
                 {
                     var settings = host.Get<Configuration2.AppSettings>("settings");
                     settings.PL_Auto_Play_Downloads = false;
@@ -46,7 +41,7 @@ namespace App.Tests.MainWindow
                     host.Pump(200);
                     Assert.Equal(new[] { deep, top }.OrderBy(p => p), player.Items.Select(i => i.Path).OrderBy(p => p));
                     Assert.Equal(folder, settings.main_MRU_Folders[0]);
-                }
+                });
             }
             finally
             {
@@ -57,16 +52,11 @@ namespace App.Tests.MainWindow
         [Fact]
         public void AFileDroppedTwiceIsListedOnceAndAVanishedOneNotAtAll()
         {
-            FreshStart.Run(typeof(J6FolderTests), nameof(DroppedTwice));
-        }
-
-        private static void DroppedTwice()
-        {
             string folder = TestMedia.NewFolder();
             try
             {
                 string wav = TestMedia.WriteWav(folder, "once.wav", 200);
-                using (var host = new MainWindowHost())
+                WindowSession.Run(host =>
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
                     host.Form.PlayFile(wav);
@@ -74,7 +64,7 @@ namespace App.Tests.MainWindow
                     host.Form.PlayFile(Path.Combine(folder, "gone.wav"));
                     var player = host.Get<PlaylistManager>("player");
                     Assert.Equal(new[] { wav }, player.Items.Select(i => i.Path));
-                }
+                });
             }
             finally
             {

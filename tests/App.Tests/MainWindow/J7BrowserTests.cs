@@ -18,12 +18,7 @@ namespace App.Tests.MainWindow
         [Fact]
         public void NewTabOpensBesideThePlayerAndItsSearchBoxNavigates()
         {
-            FreshStart.Run(typeof(J7BrowserTests), nameof(NewTab));
-        }
-
-        private static void NewTab()
-        {
-            using (var host = new MainWindowHost())
+            WindowSession.Run(host =>
             {
                 BrowserPage tabs = host.Get<ControlOptions>("downloadQueue").FindTabControl(host.Get<Page2>("playerPage"));
                 int before = tabs.Pages.Count;
@@ -45,7 +40,7 @@ namespace App.Tests.MainWindow
                 // prompt address (a placeholder here): one navigation more.
                 Assert.True(enter.Handled);
                 Assert.Equal(navigated + 1, navigations());
-            }
+            });
         }
     }
 }
