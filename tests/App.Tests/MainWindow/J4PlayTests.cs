@@ -13,7 +13,7 @@ namespace App.Tests.MainWindow
 {
     /// <summary>
     /// J4 from the main window: media files dropped on the window go on the playlist, the play button
-    /// plays the first, the engine's end of it moves on to the second, and pause, volume and stop reach
+    /// plays the first, the engine's end of it moves on to the second, and pause, volume, mute and stop reach
     /// the engine. 
     /// </summary>
     public class J4PlayTests
@@ -48,6 +48,8 @@ namespace App.Tests.MainWindow
 
                     host.Get<SliderControl>("progressSlider").Value = 60;
                     Assert.True(host.PumpUntil(() => engine.GetEngineVolume() == 60), "volume " + engine.GetEngineVolume());
+                    Click(host.Get<Control>("helpButton"));
+                    Assert.True(host.PumpUntil(() => Native2.NativeMethods.GetMute(engine.Handle) == 1), "not muted");
 
                     Click(host.Get<Control>("refreshButton"));
                     Assert.True(host.PumpUntil(() => engine.State == MediaChildList.Stopped), "no stop: " + engine.State);
