@@ -1,4 +1,7 @@
 using System.ComponentModel;
+using d0DeqWQqiaeRAOq88p2;
+using QrvZsovGEs6bvkP12AZ;
+using vtHUGrWpoR4V2O0KKfn;
 
 namespace Workflow.Transitions;
 
