@@ -23,6 +23,9 @@ namespace App.Tests.MainWindow
             // The first box (no file filter) comes from the constructor, so the closer runs before it.
             dialogCloser.Tick += (s, e) => AnswerDialogs();
             dialogCloser.Start();
+            // A window starts in a process whose shut-down flag is clear; an earlier test's window set it on closing.
+            // (IsLocked only ends the window's loops; the licence check is activationChecked, which stays untouched.)
+            MainForm.IsLocked = false;
             Form = new MainForm();
             Form.startupArgs = new string[0];
             if (show)
@@ -83,14 +86,18 @@ namespace App.Tests.MainWindow
 
         public void Dispose()
         {
-            dialogCloser.Stop();
-            dialogCloser.Dispose();
             if (!Form.IsDisposed)
             {
                 Form.Close();
                 Pump(200);
                 Form.Dispose();
             }
+            dialogCloser.Stop();
+            dialogCloser.Dispose();
+            // The process-wide objects the window registered with stay behind it: the update checker it subscribed
+            // to (a later check would call into the closed window) and the window reference the engine reads.
+            typeof(SelfUpdate.UpdateChecker).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            m3WLI2DVdb8bRBtVof0.DialogText.aIyAHdCnyk = null;
         }
     }
 
