@@ -37,6 +37,13 @@ namespace DragDropOverlay
         }
 		#endregion
 
+        /// <summary>
+        /// The base constructor call the start-up hook was put before; the base has already run.
+        /// </summary>
+        internal static void T5G64inrTDVnY0W13umj(object instance)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {

@@ -6,5 +6,12 @@ namespace Drawing2
     /// </summary>
     public abstract class GlyphRenderer
     {
+        /// <summary>
+        /// The part of the renderer that draws glyphs: the renderer itself.
+        /// </summary>
+        public QrvZsovGEs6bvkP12AZ.RendererBase RenderGlyph
+        {
+            get { return (QrvZsovGEs6bvkP12AZ.RendererBase)this; }
+        }
     }
 }
