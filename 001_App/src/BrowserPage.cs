@@ -220,6 +220,19 @@ public class BrowserPage : Control
             if (show)
                 page.Bounds = area;
             page.Visible = show;
+            // The page's own buttons (close or detach) stand at the right of the strip while it is selected.
+            int right = Width - (button.CloseButtonDisplay != ButtonDisplayMode.Hidden ? CloseWidth : 0);
+            foreach (kGHnB06snAFZCQJZ5Ov.ActionButton pageButton in page.Buttons)
+            {
+                if (pageButton.Parent != this)
+                    Controls.Add(pageButton);
+                pageButton.Visible = show && tabBar.Visible;
+                if (pageButton.Visible)
+                {
+                    right -= StripHeight;
+                    pageButton.Bounds = new Rectangle(right, 0, StripHeight, StripHeight);
+                }
+            }
         }
     }
 

@@ -138,5 +138,37 @@ namespace App.Tests.Controls
                 Assert.Same(b, reported);
             }
         }
+
+        // J15: the close button the main window gives a page (AddActionButton) stands on its cell's strip while the
+        // page is selected, and a click on it reaches the window's handler.
+        [Fact]
+        public void PageButtonShowsOnTheStripOfTheSelectedPageAndClicks()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(400, 300) })
+            {
+                var cell = new BrowserPage { Dock = DockStyle.Fill };
+                var first = new Page2();
+                var second = new Page2();
+                int pressed = 0;
+                var close = new kGHnB06snAFZCQJZ5Ov.ActionButton();
+                close.Pressed += (s, e) => pressed++;
+                second.Buttons.Add(close);
+                cell.Pages.Add(first);
+                cell.Pages.Add(second);
+                form.Controls.Add(cell);
+                form.Show();
+
+                cell.PerformLayout();
+                Assert.False(close.Visible);
+
+                cell.SelectedPage = second;
+                Assert.True(close.Visible);
+                Assert.Same(cell, close.Parent);
+                Assert.True(close.Bounds.Bottom <= second.Top && close.Right <= cell.Width);
+
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(close, new object[] { System.EventArgs.Empty });
+                Assert.Equal(1, pressed);
+            }
+        }
     }
 }
