@@ -64,7 +64,7 @@ namespace App.Tests.MainWindow
     /// <summary>
     /// The main window as a fresh start opens it. The file filter's host disables itself for the whole process once
     /// the filter is found missing (the first window), and then hands out null, on which a later window's start
-    /// fails; the download queue is made once per process, for the first window's list. Each window here finds both
+    /// fails; the download queue and the update checker are made once per process, for the first window. Each window here finds them
     /// as a new process would.
     /// </summary>
     internal static class FreshWindow
@@ -84,6 +84,8 @@ namespace App.Tests.MainWindow
                 instance.Disabled = false;
             // the queue is the process's one: a new window's engine makes it anew, with its own list
             typeof(DownloadManager.DownloadQueue).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            // so is the update checker, which keeps calling a closed window's update boxes (modal, and nobody answers)
+            typeof(SelfUpdate.UpdateChecker).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
         }
     }
 

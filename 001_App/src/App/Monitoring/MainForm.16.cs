@@ -930,6 +930,8 @@ namespace App.Monitoring
 
 		private void OnFileStateChanged(object sender, FileEventArgs e)
 		{
+			// the engine's and the player's messages (their error events) go to the status line and the log
+			ShowStatus(e.Message, e.Icon);
 			RefreshCoverImage();
 		}
 
