@@ -25,7 +25,6 @@ namespace Utilities
                 case RenderContext.NormalOverride:
                 case RenderContext.FocusOverride:
                 case RenderContext.BoldOverride:
-                case RenderContext.NormalDefaultOverride:
                 case RenderContext.SelectedOverride:
                 case RenderContext.PressedOverride:
                 case RenderContext.DisabledOverride:
@@ -195,6 +194,17 @@ namespace Utilities
         public static int VxsI1htR25K()
         {
             return System.Threading.Interlocked.Increment(ref lastInstanceId);
+        }
+
+        /// <summary>A share (a star size) as text, read back by gMsI1ILGnmW whatever the culture.</summary>
+        public static string M3bI1rhcdyw(double value)
+        {
+            return value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static double gMsI1ILGnmW(string text)
+        {
+            return double.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }
