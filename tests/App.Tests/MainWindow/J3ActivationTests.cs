@@ -1,5 +1,6 @@
 using App.Tasks.Views;
 using Catalog;
+using icrNcucYkWaVfyUZ4nq;
 using StateFlags;
 using StandIns.WebServices;
 using Xunit;
@@ -37,8 +38,12 @@ namespace App.Tests.MainWindow
             using (var service = new ActivationServiceStandIn())
             using (var host = FreshWindow.Open())
             {
+                var pages = host.Get<iteCJVff48xQEtARXBEW.ControlOptions>("downloadQueue").FindTabControl(host.Get<Page2>("playerPage")).Pages;
+                int open = pages.Count;
                 JobDispatcher job = QueueNzb(host, nzb, service.Url);
                 Assert.Contains("MessageBoxForm:Error Registration", host.Dialogs);
+                // and the registration page opens beside the player
+                Assert.True(host.PumpUntil(() => pages.Count == open + 1));
                 Assert.False(job.HasFlag(DownloadFlags.Started));
                 Assert.True(job.HasFlag(DownloadFlags.Queued));
                 Assert.False(host.Get<bool>("activationChecked"));
