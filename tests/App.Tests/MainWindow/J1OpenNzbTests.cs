@@ -62,10 +62,8 @@ namespace App.Tests.MainWindow
     }
 
     /// <summary>
-    /// The main window as a fresh start opens it. The file filter's host disables itself for the whole process once
-    /// the filter is found missing (the first window), and then hands out null, on which a later window's start
-    /// fails; the download queue and the update checker are made once per process, for the first window. Each window here finds them
-    /// as a new process would.
+    /// The main window as a fresh start opens it: the process-wide objects made for the first window (file filter,
+    /// update checker, download queue) are found as a new process would find them.
     /// </summary>
     internal static class FreshWindow
     {
@@ -75,17 +73,12 @@ namespace App.Tests.MainWindow
             return new MainWindowHost();
         }
 
-        /// <summary>Leaves the filter's host as a new process finds it (after the window, for the tests that follow).</summary>
+        /// <summary>Leaves the process as a new one finds it (after the window, for the tests that follow).</summary>
         public static void Reset()
         {
-            var instance = (FileShield.FilterHost)typeof(FileShield.FilterHost)
-                .GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-            if (instance != null)
-                instance.Disabled = false;
+            MainWindowHost.ForgetProcessState();
             // the queue is the process's one: a new window's engine makes it anew, with its own list
             typeof(DownloadManager.DownloadQueue).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
-            // so is the update checker, which keeps calling a closed window's update boxes (modal, and nobody answers)
-            typeof(SelfUpdate.UpdateChecker).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
         }
     }
 

@@ -33,7 +33,7 @@ namespace App.Tests.MainWindow
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
                     host.Form.PlayFile(TestMedia.WriteWav(folder, "first.wav", 1500));
-                    host.Form.PlayFile(TestMedia.WriteWav(folder, "second.wav", 4000));
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "second.wav", 8000));
                     var player = host.Get<PlaylistManager>("player");
                     DriveSource engine = MainForm.ActiveDrive;
                     Assert.Equal(2, player.GetItemCount());

@@ -94,9 +94,23 @@ namespace App.Tests.MainWindow
             }
             dialogCloser.Stop();
             dialogCloser.Dispose();
-            // The process-wide objects the window registered with stay behind it: the update checker it subscribed
-            // to (a later check would call into the closed window) and the window reference the engine reads.
-            typeof(SelfUpdate.UpdateChecker).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            ForgetProcessState();
+        }
+
+        /// <summary>
+        /// The process-wide objects a window registers with stay behind it: the file filter is looked for anew by the
+        /// next window (a disabled one is handed out as null), the next window gets an update checker of its own (the
+        /// old one, whose periodic check stops, would call into the closed window), and the window reference the
+        /// engine reads is dropped.
+        /// </summary>
+        public static void ForgetProcessState()
+        {
+            typeof(FileShield.FilterHost).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            FieldInfo checker = typeof(SelfUpdate.UpdateChecker).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
+            var old = (SelfUpdate.UpdateChecker)checker.GetValue(null);
+            if (old != null)
+                old.Enabled = false;
+            checker.SetValue(null, null);
             m3WLI2DVdb8bRBtVof0.DialogText.aIyAHdCnyk = null;
         }
     }

@@ -23,7 +23,7 @@ namespace App.Tests.MainWindow
             FieldInfo queueManager = typeof(DownloadManager.DownloadQueue).GetField("manager", BindingFlags.Static | BindingFlags.NonPublic);
             object engineQueue = queue.GetValue(null), engineManager = queueManager.GetValue(null);
             queue.SetValue(null, null);
-            ForgetProcessState();
+            MainWindowHost.ForgetProcessState();
             try
             {
                 using (var host = new MainWindowHost(show))
@@ -31,7 +31,7 @@ namespace App.Tests.MainWindow
             }
             finally
             {
-                ForgetProcessState();
+                MainWindowHost.ForgetProcessState();
                 queue.SetValue(null, engineQueue);
                 queueManager.SetValue(null, engineManager);
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
@@ -57,21 +57,6 @@ namespace App.Tests.MainWindow
                 }
             }
             return values;
-        }
-
-        /// <summary>
-        /// The filter is looked for anew by the next window (a disabled one is handed out as null), and the next
-        /// window gets an update checker of its own (the old one's periodic check stops).
-        /// </summary>
-        private static void ForgetProcessState()
-        {
-            typeof(FileShield.FilterHost).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            FieldInfo checker = typeof(SelfUpdate.UpdateChecker).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
-            var old = (SelfUpdate.UpdateChecker)checker.GetValue(null);
-            if (old != null)
-                old.Enabled = false;
-            checker.SetValue(null, null);
-            m3WLI2DVdb8bRBtVof0.DialogText.aIyAHdCnyk = null;
         }
 
         /// <summary>
