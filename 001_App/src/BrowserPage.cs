@@ -210,6 +210,29 @@ public class BrowserPage : Control
         return Rectangle.Empty;
     }
 
+    /// <summary>
+    /// The strip's place for a button spec of the cell (the new-tab button): after the tabs, one strip-high square
+    /// each, in the order of ButtonSpecs; an empty rectangle for a hidden one.
+    /// </summary>
+    public Rectangle GetSpecRect(SortOrder2 spec)
+    {
+        int x = 0;
+        foreach (Page2 p in pages)
+        {
+            if (p.LookVisible)
+                x += GetTabRect(p).Width;
+        }
+        foreach (SortOrder2 s in button.ButtonSpecs)
+        {
+            if (!s.Visible)
+                continue;
+            if (s == spec)
+                return new Rectangle(x, 0, StripHeight, StripHeight);
+            x += StripHeight;
+        }
+        return Rectangle.Empty;
+    }
+
     protected override void OnLayout(LayoutEventArgs e)
     {
         base.OnLayout(e);
@@ -246,6 +269,14 @@ public class BrowserPage : Control
             CloseSelectedPage();
             return;
         }
+        foreach (SortOrder2 spec in button.ButtonSpecs)
+        {
+            if (GetSpecRect(spec).Contains(e.Location))
+            {
+                spec.PerformClick();
+                return;
+            }
+        }
         foreach (Page2 page in pages)
         {
             if (GetTabRect(page).Contains(e.Location))
@@ -274,6 +305,15 @@ public class BrowserPage : Control
                 g.FillRectangle(SystemBrushes.Window, tab);
             ControlPaint.DrawBorder(g, tab, SystemColors.ControlDark, ButtonBorderStyle.Solid);
             TextRenderer.DrawText(g, page.Text, Font, tab, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+        foreach (SortOrder2 spec in button.ButtonSpecs)
+        {
+            Rectangle r = GetSpecRect(spec);
+            if (r.IsEmpty)
+                continue;
+            if (spec.Image != null)
+                g.DrawImage(spec.Image, r.X + (r.Width - spec.Image.Width) / 2, r.Y + (r.Height - spec.Image.Height) / 2, spec.Image.Width, spec.Image.Height);
+            ControlPaint.DrawBorder(g, r, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
         if (button.CloseButtonDisplay != ButtonDisplayMode.Hidden && selectedPage != null)
         {

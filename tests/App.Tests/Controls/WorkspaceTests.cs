@@ -139,10 +139,11 @@ namespace App.Tests.Controls
             }
         }
 
-        // J15: the close button the main window gives a page (AddActionButton) stands on its cell's strip while the
-        // page is selected, and a click on it reaches the window's handler.
+        // J15/J7: the close button the main window gives a page (AddActionButton) stands on its cell's strip while the
+        // page is selected, and the browser cell's new-tab button stands after the tabs; a click on either reaches the
+        // window's handler.
         [Fact]
-        public void PageButtonShowsOnTheStripOfTheSelectedPageAndClicks()
+        public void PageAndCellButtonsShowOnTheStripAndClick()
         {
             using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(400, 300) })
             {
@@ -168,6 +169,18 @@ namespace App.Tests.Controls
 
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(close, new object[] { System.EventArgs.Empty });
                 Assert.Equal(1, pressed);
+
+                // The cell's own button spec (the browser cell's new-tab button) stands after the tabs and clicks.
+                int newTab = 0;
+                var spec = new SortOrder2();
+                spec.Click += (s, e) => newTab++;
+                cell.Button.ButtonSpecs.Add(spec);
+                Rectangle at = cell.GetSpecRect(spec);
+                Assert.True(at.Left >= cell.GetTabRect(second).Right && !at.IsEmpty);
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(cell, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + 2, at.Y + 2, 0) });
+                Assert.Equal(1, newTab);
+                Assert.Same(second, cell.SelectedPage);
             }
         }
     }
