@@ -8,7 +8,7 @@ namespace App.Tests.MainWindow
 {
     public class J10ShutdownTests : IDisposable
     {
-        public void Dispose() { FreshWindow.Reset(); }
+        public void Dispose() { MainWindowHost.ForgetProcessState(); }
 
         // Settings > shut down when done, then the queue runs empty; the timed confirmation is answered with
         // the given button (the host's own closer, which cancels, is held off meanwhile).
@@ -51,7 +51,7 @@ namespace App.Tests.MainWindow
         [Fact]
         public void ConfirmedShutdownAfterTheQueueEndsAsksThePowerStandInOnce()
         {
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 lock (UgwGLisdiwafdiOf5f1.Requests)
                     UgwGLisdiwafdiOf5f1.Requests.Clear();
@@ -65,7 +65,7 @@ namespace App.Tests.MainWindow
         [Fact]
         public void CancelledConfirmationLeavesThePowerAlone()
         {
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 lock (UgwGLisdiwafdiOf5f1.Requests)
                     UgwGLisdiwafdiOf5f1.Requests.Clear();

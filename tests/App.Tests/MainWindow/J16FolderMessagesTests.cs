@@ -12,7 +12,7 @@ namespace App.Tests.MainWindow
 
         public void Dispose()
         {
-            FreshWindow.Reset();
+            MainWindowHost.ForgetProcessState();
             try { Directory.Delete(folder, true); } catch { }
         }
 
@@ -20,7 +20,7 @@ namespace App.Tests.MainWindow
         public void EngineMessagesReachTheMessagesLogAndTheFreeSpaceOfTheDownloadFolderIsShown()
         {
             Directory.CreateDirectory(folder);
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 var settings = host.Get<Configuration2.AppSettings>("settings");
                 string savedFolder = settings.DL_Folder;
@@ -51,7 +51,7 @@ namespace App.Tests.MainWindow
         [Fact]
         public void OpeningAMissingDownloadFolderShowsOneErrorAndStartsNothing()
         {
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 var settings = host.Get<Configuration2.AppSettings>("settings");
                 string savedFolder = settings.DL_Folder;

@@ -61,37 +61,16 @@ namespace App.Tests.MainWindow
         }
     }
 
-    /// <summary>
-    /// The main window as a fresh start opens it: the process-wide objects made for the first window (file filter,
-    /// update checker, download queue) are found as a new process would find them.
-    /// </summary>
-    internal static class FreshWindow
-    {
-        public static MainWindowHost Open()
-        {
-            Reset();
-            return new MainWindowHost();
-        }
-
-        /// <summary>Leaves the process as a new one finds it (after the window, for the tests that follow).</summary>
-        public static void Reset()
-        {
-            MainWindowHost.ForgetProcessState();
-            // the queue is the process's one: a new window's engine makes it anew, with its own list
-            typeof(DownloadManager.DownloadQueue).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
-        }
-    }
-
     public class J1OpenNzbTests : System.IDisposable
     {
-        public void Dispose() { FreshWindow.Reset(); }
+        public void Dispose() { MainWindowHost.ForgetProcessState(); }
 
         [Fact]
         public void NzbFromTheCommandLineIsQueuedAndItsJobAsksTheLicenceCheck()
         {
             using (var nzb = new NzbWebHost())
             using (var service = new ActivationServiceStandIn())
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 string savedUrl = MPlayer.com.norrinia.activation.activation.DefaultUrl;
                 MPlayer.com.norrinia.activation.activation.DefaultUrl = service.Url;

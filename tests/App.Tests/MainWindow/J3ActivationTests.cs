@@ -10,7 +10,7 @@ namespace App.Tests.MainWindow
 {
     public class J3ActivationTests : System.IDisposable
     {
-        public void Dispose() { FreshWindow.Reset(); }
+        public void Dispose() { MainWindowHost.ForgetProcessState(); }
 
         // Queues an NZB the way a second start does and returns its job once the licence check has run.
         private static JobDispatcher QueueNzb(MainWindowHost host, NzbWebHost nzb, string activationUrl)
@@ -36,7 +36,7 @@ namespace App.Tests.MainWindow
         {
             using (var nzb = new NzbWebHost())
             using (var service = new ActivationServiceStandIn())
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 var pages = host.Get<iteCJVff48xQEtARXBEW.ControlOptions>("downloadQueue").FindTabControl(host.Get<Page2>("playerPage")).Pages;
                 int open = pages.Count;
@@ -54,7 +54,7 @@ namespace App.Tests.MainWindow
         public void UnreachableActivationServiceAlsoStopsTheJob()
         {
             using (var nzb = new NzbWebHost())
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 int boxes = host.Dialogs.Count;
                 JobDispatcher job = QueueNzb(host, nzb, "http://127.0.0.1:1/activation.asmx");

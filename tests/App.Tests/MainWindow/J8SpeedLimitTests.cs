@@ -10,7 +10,7 @@ namespace App.Tests.MainWindow
 {
     public class J8SpeedLimitTests : IDisposable
     {
-        public void Dispose() { FreshWindow.Reset(); }
+        public void Dispose() { MainWindowHost.ForgetProcessState(); }
 
         // The Settings > speed submenu as the user opens it (the Settings menu fills it as it opens).
         private static ToolStripMenuItem SpeedMenu(MainWindowHost host)
@@ -29,7 +29,7 @@ namespace App.Tests.MainWindow
         [Fact]
         public void CustomLimitFromTheSpeedMenuSetsTheWorkersBudgetUntilUnlimitedIsChosen()
         {
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 var settings = host.Get<Configuration2.AppSettings>("settings");
                 // the custom-limit dialog is answered with 2.5 MB/s (the host's own closer would cancel it)
@@ -68,7 +68,7 @@ namespace App.Tests.MainWindow
         public void DisplayUnitItemRelabelsTheSpeedMenuAndIsCheckedWhenTheMenuOpens()
         {
             ByteSizeFormatter.SizeUnit saved = App.Monitoring.MainForm.SpeedFormat;
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 var settings = host.Get<Configuration2.AppSettings>("settings");
                 try

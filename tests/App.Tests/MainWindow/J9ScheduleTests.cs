@@ -22,7 +22,7 @@ namespace App.Tests.MainWindow
 
         public void Dispose()
         {
-            FreshWindow.Reset();
+            MainWindowHost.ForgetProcessState();
             if (saved != null)
                 File.WriteAllBytes(path, saved);
             else
@@ -32,7 +32,7 @@ namespace App.Tests.MainWindow
         [Fact]
         public void ScheduleEditedFromTheMenuSetsTheLimitOfTheHourOnceScheduledIsChosen()
         {
-            using (var host = FreshWindow.Open())
+            using (var host = new MainWindowHost())
             {
                 // Settings > schedule: this hour and the next of today get 1.5 MB/s, then OK
                 var closer = (Timer)typeof(MainWindowHost).GetField("dialogCloser", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(host);

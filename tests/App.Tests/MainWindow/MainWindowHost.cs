@@ -26,6 +26,7 @@ namespace App.Tests.MainWindow
             // A window starts in a process whose shut-down flag is clear; an earlier test's window set it on closing.
             // (IsLocked only ends the window's loops; the licence check is activationChecked, which stays untouched.)
             MainForm.IsLocked = false;
+            ForgetProcessState();
             Form = new MainForm();
             Form.startupArgs = new string[0];
             if (show)
@@ -100,8 +101,9 @@ namespace App.Tests.MainWindow
         /// <summary>
         /// The process-wide objects a window registers with stay behind it: the file filter is looked for anew by the
         /// next window (a disabled one is handed out as null), the next window gets an update checker of its own (the
-        /// old one, whose periodic check stops, would call into the closed window), and the window reference the
-        /// engine reads is dropped.
+        /// old one, whose periodic check stops, would call into the closed window) and a download queue of its own (the
+        /// old one reports to the closed window's list), and the window reference the engine reads is dropped. Each
+        /// window here starts and ends with it, as a run of the program would.
         /// </summary>
         public static void ForgetProcessState()
         {
@@ -112,6 +114,7 @@ namespace App.Tests.MainWindow
                 old.Enabled = false;
             checker.SetValue(null, null);
             m3WLI2DVdb8bRBtVof0.DialogText.aIyAHdCnyk = null;
+            typeof(DownloadManager.DownloadQueue).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         }
     }
 

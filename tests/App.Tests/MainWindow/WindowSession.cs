@@ -22,8 +22,6 @@ namespace App.Tests.MainWindow
             FieldInfo queue = typeof(DownloadManager.DownloadQueue).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
             FieldInfo queueManager = typeof(DownloadManager.DownloadQueue).GetField("manager", BindingFlags.Static | BindingFlags.NonPublic);
             object engineQueue = queue.GetValue(null), engineManager = queueManager.GetValue(null);
-            queue.SetValue(null, null);
-            MainWindowHost.ForgetProcessState();
             try
             {
                 using (var host = new MainWindowHost(show))
@@ -31,7 +29,6 @@ namespace App.Tests.MainWindow
             }
             finally
             {
-                MainWindowHost.ForgetProcessState();
                 queue.SetValue(null, engineQueue);
                 queueManager.SetValue(null, engineManager);
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
