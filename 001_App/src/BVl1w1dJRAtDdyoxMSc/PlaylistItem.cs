@@ -1,3 +1,4 @@
+using System;
 using Downloads;
 using juuolqdKOx3wtwxoC6I;
 
@@ -103,8 +104,27 @@ namespace BVl1w1dJRAtDdyoxMSc
             return download;
         }
 
+        /// <summary>The audio file's tags (album, artist, title, first picture), read when first asked; null without tags.</summary>
         public TrackInfo GetTrackInfo()
         {
+            if (trackInfo == null && Kind == FileKind.Audio && System.IO.File.Exists(Path))
+            {
+                try
+                {
+                    using (TagLib.File file = TagLib.File.Create(Path))
+                    {
+                        TagLib.Tag tag = file.Tag;
+                        if (!tag.IsEmpty)
+                        {
+                            trackInfo = new TrackInfo(tag.Album, tag.FirstPerformer, tag.Title, tag.Pictures.Length == 0 ? null : System.Drawing.Image.FromStream(new System.IO.MemoryStream(tag.Pictures[0].Data.Data)));
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    // An unreadable or still incomplete file has no tags yet; they are asked again next time.
+                }
+            }
             return trackInfo;
         }
 

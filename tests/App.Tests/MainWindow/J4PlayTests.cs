@@ -63,6 +63,47 @@ namespace App.Tests.MainWindow
         }
 
         [Fact]
+        public void TaggedAudioShowsItsCoverInTheViewerAndEnablesTheLyricsButton()
+        {
+            string folder = TestMedia.NewFolder();
+            try
+            {
+                string song = TestMedia.WriteWav(folder, "song.wav", 3000);
+                using (var cover = new System.Drawing.Bitmap(64, 48))
+                using (var png = new MemoryStream())
+                using (TagLib.File file = TagLib.File.Create(song))
+                {
+                    cover.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                    TagLib.Tag tag = file.GetTag(TagLib.TagTypes.Id3v2, true);
+                    tag.Album = "An Album";
+                    tag.Performers = new[] { "An Artist" };
+                    tag.Title = "A Title";
+                    tag.Pictures = new TagLib.IPicture[] { new TagLib.Picture(new TagLib.ByteVector(png.ToArray())) };
+                    file.Save();
+                }
+                WindowSession.Run(host =>
+                {
+                    host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
+                    host.Form.PlayFile(song);
+                    var player = host.Get<PlaylistManager>("player");
+                    ImageViewer.ZoomPanel viewer = host.Get<ViewerControls.ViewerPanel>("browserControl").viewer;
+                    Click(host.Get<Control>("statusIcon"));
+                    Assert.True(host.PumpUntil(() => MainForm.ActiveDrive.State == MediaChildList.Playing && viewer.Image != null), "no cover: " + MainForm.ActiveDrive.State);
+                    Assert.Equal(new System.Drawing.Size(64, 48), viewer.Image.Size);
+                    var info = player.GetCurrentItem().GetTrackInfo();
+                    Assert.Equal(new[] { "An Album", "An Artist", "A Title" }, new[] { info.GetAlbum(), info.Artist, info.Title });
+                    Assert.True(host.Get<Control>("openButton").Enabled);
+                    Click(host.Get<Control>("refreshButton"));
+                    Assert.True(host.PumpUntil(() => MainForm.ActiveDrive.State == MediaChildList.Stopped));
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void DroppedImageShowsInTheViewerFittedAndTheWheelZoomsIn()
         {
             string folder = TestMedia.NewFolder();
