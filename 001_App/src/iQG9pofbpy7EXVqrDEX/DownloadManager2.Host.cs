@@ -130,6 +130,19 @@ namespace iQG9pofbpy7EXVqrDEX
             }
         }
 
+        partial void OnPasswordRequest(string path, PasswordRequestEventArgs args)
+        {
+            PlaylistChangedHandler handler = DM2FGZFkrf;
+            if (handler != null)
+            {
+                using (UnrarWrapper.RarArchive archive = new UnrarWrapper.RarArchive())
+                {
+                    archive.SetArchiveName(path);
+                    handler(archive, args);
+                }
+            }
+        }
+
         partial void OnBytesReceived(int count, hvMcRINGoafuDvl5wDV.ChunkBuffer counters)
         {
             if (host != null)

@@ -184,6 +184,19 @@ namespace iQG9pofbpy7EXVqrDEX
                 job.AddFlags(StateFlags.DownloadFlags.Extracting);
                 try
                 {
+                    bool isMultiVolume, isEncrypted;
+                    if (string.IsNullOrEmpty(job.Password) && UnrarWrapper.RarArchive.TryInspect(item.GetTargetPath(), out isMultiVolume, out isEncrypted) && isEncrypted)
+                    {
+                        // The host asks for the password; without an answer the archive is left.
+                        PasswordRequestEventArgs args = new PasswordRequestEventArgs(job);
+                        OnPasswordRequest(item.GetTargetPath(), args);
+                        if (!args.Continue)
+                        {
+                            job.RemoveFlags(StateFlags.DownloadFlags.Extracting);
+                            continue;
+                        }
+                        job.ApplyPassword(args.Password);
+                    }
                     foreach (string path in UnrarWrapper.RarArchive.ExtractAll(item.GetTargetPath(), job.FolderPath, job.Password))
                     {
                         OnFileReady(true, path, new FileInfo(path).Length, item);
@@ -336,5 +349,7 @@ namespace iQG9pofbpy7EXVqrDEX
         partial void OnItemChanged(DownloadItem item);
 
         partial void OnBytesReceived(int count, hvMcRINGoafuDvl5wDV.ChunkBuffer counters);
+
+        partial void OnPasswordRequest(string path, PasswordRequestEventArgs args);
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using Xunit;
 
@@ -36,16 +38,55 @@ namespace App.Tests.Download
             output.Write(new byte[] { 0x52, 0x61, 0x72, 0x21, 0x1A, 0x07, 0x00 }, 0, 7);
             Block(output, 0x73, mainFlags, new byte[6]);
             foreach (var (name, data, fileFlags) in entries)
+                Entry(output, name, data, data, fileFlags, new byte[0]);
+            Block(output, 0x7B, 0x4000, new byte[0]);
+            return output.ToArray();
+        }
+
+        // A stored file block: its header (the salt after the name) and its packed data.
+        private static void Entry(Stream output, string name, byte[] data, byte[] packed, ushort fileFlags, byte[] salt)
+        {
+            var body = new MemoryStream();
+            var w = new BinaryWriter(body);
+            byte[] nameBytes = Encoding.ASCII.GetBytes(name);
+            w.Write((uint)packed.Length); w.Write((uint)data.Length); w.Write((byte)2);
+            w.Write(Crc(data, 0, data.Length)); w.Write((uint)0x5A210000); w.Write((byte)29); w.Write((byte)0x30);
+            w.Write((ushort)nameBytes.Length); w.Write((uint)0x20); w.Write(nameBytes); w.Write(salt);
+            Block(output, 0x74, (ushort)(0x8000 | fileFlags), body.ToArray());
+            output.Write(packed, 0, packed.Length);
+        }
+
+        // A RAR 3 archive holding one entry stored and encrypted (flags password 0x04, salt 0x400), as "rar a -m0 -p"
+        // writes it: AES-128 in CBC over the data padded to 16 bytes, with the key and IV of 0x40000 SHA-1 rounds over
+        // the password (UTF-16LE), the salt and the round number.
+        internal static byte[] EncryptedRar(string name, byte[] data, string password)
+        {
+            byte[] salt = { 1, 2, 3, 4, 5, 6, 7, 8 };
+            byte[] seed = Encoding.Unicode.GetBytes(password).Concat(salt).ToArray();
+            var rounds = new MemoryStream();
+            byte[] iv = new byte[16], key = new byte[16];
+            using (var sha = SHA1.Create())
             {
-                var body = new MemoryStream();
-                var w = new BinaryWriter(body);
-                byte[] nameBytes = Encoding.ASCII.GetBytes(name);
-                w.Write((uint)data.Length); w.Write((uint)data.Length); w.Write((byte)2);
-                w.Write(Crc(data, 0, data.Length)); w.Write((uint)0x5A210000); w.Write((byte)29); w.Write((byte)0x30);
-                w.Write((ushort)nameBytes.Length); w.Write((uint)0x20); w.Write(nameBytes);
-                Block(output, 0x74, (ushort)(0x8000 | fileFlags), body.ToArray());
-                output.Write(data, 0, data.Length);
+                for (int i = 0; i < 0x40000; i++)
+                {
+                    rounds.Write(seed, 0, seed.Length);
+                    rounds.Write(new[] { (byte)i, (byte)(i >> 8), (byte)(i >> 16) }, 0, 3);
+                    if (i % 0x4000 == 0) iv[i / 0x4000] = sha.ComputeHash(rounds.GetBuffer(), 0, (int)rounds.Length)[19];
+                }
+                byte[] digest = sha.ComputeHash(rounds.GetBuffer(), 0, (int)rounds.Length);
+                for (int i = 0; i < 16; i++) key[i] = digest[i / 4 * 4 + 3 - i % 4];
             }
+            byte[] packed = new byte[(data.Length + 15) / 16 * 16];
+            Array.Copy(data, packed, data.Length);
+            using (var aes = Aes.Create())
+            {
+                aes.Mode = CipherMode.CBC; aes.Padding = PaddingMode.None;
+                packed = aes.CreateEncryptor(key, iv).TransformFinalBlock(packed, 0, packed.Length);
+            }
+            var output = new MemoryStream();
+            output.Write(new byte[] { 0x52, 0x61, 0x72, 0x21, 0x1A, 0x07, 0x00 }, 0, 7);
+            Block(output, 0x73, 0, new byte[6]);
+            Entry(output, name, data, packed, 0x0004 | 0x0400, salt);
             Block(output, 0x7B, 0x4000, new byte[0]);
             return output.ToArray();
         }

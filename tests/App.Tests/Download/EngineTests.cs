@@ -43,7 +43,7 @@ namespace App.Tests.Download
 
         // An NZB in the element and attribute names LoadManifest reads (hidden strings, so their
         // placeholders): one file, its group, its segments with bytes and number.
-        private string Nzb(string name, string subject, IList<(string id, long bytes)> segments)
+        internal static string Nzb(string folder, string name, string subject, IList<(string id, long bytes)> segments)
         {
             var xml = new StringBuilder();
             xml.Append($"<{R.GetString2(49026)}>");
@@ -58,7 +58,7 @@ namespace App.Tests.Download
         }
 
         // Posts file in parts of partSize; the part numbers in skip are left unposted.
-        private List<(string id, long bytes)> PostFile(byte[] file, string name, int partSize, params int[] skip)
+        internal static List<(string id, long bytes)> PostFile(byte[] file, string name, int partSize, params int[] skip)
         {
             var segments = new List<(string, long)>();
             int total = (file.Length + partSize - 1) / partSize;
@@ -87,7 +87,7 @@ namespace App.Tests.Download
             var file = new byte[130000];
             new Random(11).NextBytes(file);
             var segments = PostFile(file, "data.bin", 40000);
-            Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb("job1", "\"data.bin\" yEnc (1/4)", segments));
+            Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb(folder, "job1", "\"data.bin\" yEnc (1/4)", segments));
             Assert.NotNull(job);
             Assert.Equal(4, job.Segments.Count);
 
@@ -105,7 +105,7 @@ namespace App.Tests.Download
             var file = new byte[100000];
             new Random(12).NextBytes(file);
             var segments = PostFile(file, "gap.bin", 40000, 2);
-            Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb("job2", "\"gap.bin\" yEnc (1/3)", segments));
+            Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb(folder, "job2", "\"gap.bin\" yEnc (1/3)", segments));
 
             job.Start();
             WaitFor(() => job.HasFlag(StateFlags.DownloadFlags.Completed));
@@ -126,7 +126,7 @@ namespace App.Tests.Download
             new Random(13).NextBytes(movie);
             byte[] rar = ArchiveTests.StoredRar(0, ("movie.bin", movie, 0));
             var segments = PostFile(rar, "set.rar", 262144);
-            Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb("job3", "\"set.rar\" yEnc (1/7)", segments));
+            Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb(folder, "job3", "\"set.rar\" yEnc (1/7)", segments));
 
             job.Start();
             WaitFor(() => job.HasFlag(StateFlags.DownloadFlags.Extracted) && job.HasFlag(StateFlags.DownloadFlags.Completed));
@@ -138,11 +138,50 @@ namespace App.Tests.Download
             Assert.False(job.Encrypted);
         }
 
+        [Fact]
+        public void EncryptedRarAsksTheHostForItsPasswordAndIsUnpackedWithTheAnswerOrLeft()
+        {
+            var movie = new byte[100003];
+            new Random(15).NextBytes(movie);
+            byte[] rar = ArchiveTests.EncryptedRar("movie.bin", movie, "secret");
+            var asked = new List<string>();
+            bool answered = false;
+            // the window's prompt (MainForm.OpenDatabaseFile) answers so: the archive is the sender
+            iQG9pofbpy7EXVqrDEX.DownloadManager2.PlaylistChangedHandler prompt = (sender, args) =>
+            {
+                lock (asked) asked.Add(((UnrarWrapper.RarArchive)sender).FileName);
+                args.Password = "secret";
+                args.Continue = answered;
+            };
+            manager.DM2FGZFkrf += prompt;
+            try
+            {
+                foreach (bool answer in new[] { false, true })
+                {
+                    answered = answer;
+                    Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb(folder, "locked" + answer, "\"set.rar\" yEnc (1/1)", PostFile(rar, "set.rar", 262144)));
+                    job.Start();
+                    WaitFor(() => { lock (asked) return asked.Contains(Path.Combine(job.FolderPath, "set.rar")); });
+                    WaitFor(() => job.HasFlag(StateFlags.DownloadFlags.Completed) && !job.HasFlag(StateFlags.DownloadFlags.Extracting));
+                    Assert.Equal(answer, job.HasFlag(StateFlags.DownloadFlags.Extracted));
+                    if (answer)
+                        Assert.Equal(movie, File.ReadAllBytes(Path.Combine(job.FolderPath, "movie.bin")));
+                    else
+                        Assert.False(File.Exists(Path.Combine(job.FolderPath, "movie.bin")));
+                }
+                Assert.Equal(2, asked.Count);
+            }
+            finally
+            {
+                manager.DM2FGZFkrf -= prompt;
+            }
+        }
+
         // Feeds a stored RAR into its file in 256 KiB chunks the way the writer appends decoded
         // segments; returns the job whose folder the extractor writes to.
         private Catalog.JobDispatcher Stream(string name, byte[] rar)
         {
-            string nzb = Nzb(name, $"\"{name}.rar\" yEnc (1/1)", new List<(string, long)> { ("unused@test", rar.Length) });
+            string nzb = Nzb(folder, name, $"\"{name}.rar\" yEnc (1/1)", new List<(string, long)> { ("unused@test", rar.Length) });
             var job = new Catalog.JobDispatcher(nzb, manager, false);
             Directory.CreateDirectory(job.FolderPath);
             Downloads.DownloadItem item = job.Entries[0];
@@ -183,7 +222,7 @@ namespace App.Tests.Download
         {
             var ids = new List<(string, long)>();
             for (int i = 0; i < 5; i++) ids.Add(($"q{i}-{Guid.NewGuid():N}@test", 1000L));
-            var job = new Catalog.JobDispatcher(Nzb("queue", "\"q.bin\" yEnc (1/5)", ids), manager, false);
+            var job = new Catalog.JobDispatcher(Nzb(folder, "queue", "\"q.bin\" yEnc (1/5)", ids), manager, false);
             var mode = Catalog.JobDispatcher.SelectionMode.Sequential;
 
             Spans.Dependency first = job.TakeNext(mode);
