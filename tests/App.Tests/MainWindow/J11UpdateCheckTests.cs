@@ -50,5 +50,46 @@ namespace App.Tests.MainWindow
                 Assert.True(host.PumpUntil(() => host.Form.IsDisposed));
             });
         }
+
+        [Fact]
+        public void YesAtTheStartsOwnCheckClosesTheWindowWhileItStartsAndTheStartEndsQuietly()
+        {
+            Version current = AppInfo.AppSettings.AssemblyVersion;
+            string saved = MPlayer.com.norrinia.update.Service.DefaultUrl;
+            // No check yet: the periodic check (on in the settings) asks as the window starts.
+            using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Resources2.ResourceStrings.GetString2(94368)))
+                key.DeleteValue(Resources2.ResourceStrings.GetString2(213898), false);
+            using (var service = new UpdateServiceStandIn(new Version(current.Major, current.Minor, current.Build + 1, 0).ToString()))
+            {
+                MPlayer.com.norrinia.update.Service.DefaultUrl = service.Url;
+                try
+                {
+                    WindowSession.Run(host =>
+                    {
+                        // Shown, the window starts its start thread; Yes to the question closes it meanwhile.
+                        WindowSession.WithBoxAnswered(host, box => WindowSession.IsMessageBox(box) && WindowSession.ButtonsOf(box) == MessageBoxButtons.YesNo,
+                            box => box.DialogResult = DialogResult.Yes,
+                            () => { host.Form.Show(); Assert.True(host.PumpUntil(() => host.Form.IsDisposed)); });
+
+                        // The start thread meets the closed window and reports it (its catch): that ends quietly.
+                        // (The test host swallows a background thread's exception, the program dies of it.)
+                        Exception thrown = null;
+                        var start = new System.Threading.Thread(() =>
+                        {
+                            try { host.Call("UpdateStatus", "closed", BalloonIcon.IconKind.Error, true); }
+                            catch (Exception e) { thrown = e.InnerException; }
+                        });
+                        start.Start();
+                        start.Join();
+                        Assert.Null(thrown);
+                    }, false);
+                }
+                finally
+                {
+                    MPlayer.com.norrinia.update.Service.DefaultUrl = saved;
+                }
+                Assert.Equal(new[] { "VersionBasic" }, service.Calls.ToArray());
+            }
+        }
     }
 }

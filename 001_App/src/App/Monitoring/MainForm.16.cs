@@ -362,7 +362,8 @@ namespace App.Monitoring
 		{
 			if (InvokeRequired)
 			{
-				BeginInvoke(new Action<string, BalloonIcon.IconKind, bool>(UpdateStatus), text, icon, statusOnly);
+				if (IsHandleCreated)
+					BeginInvoke(new Action<string, BalloonIcon.IconKind, bool>(UpdateStatus), text, icon, statusOnly);
 				return;
 			}
 			if (string.IsNullOrEmpty(text))
