@@ -363,7 +363,9 @@ namespace App.Monitoring
 			if (InvokeRequired)
 			{
 				if (IsHandleCreated)
+				{
 					BeginInvoke(new Action<string, BalloonIcon.IconKind, bool>(UpdateStatus), text, icon, statusOnly);
+				}
 				return;
 			}
 			if (string.IsNullOrEmpty(text))
