@@ -59,7 +59,7 @@ namespace App.Tests.MainWindow
         /// <summary>
         /// Opens a box from the window the way a user does and answers it with <paramref name="answer"/>; other boxes
         /// that come up meanwhile are closed and recorded as the host does (its own closer, which would cancel this
-        /// box too, is held meanwhile).
+        /// box too, is held meanwhile); a box already open (the one a box opened from) is left to its own answer.
         /// </summary>
         public static void WithBoxAnswered<T>(MainWindowHost host, Action<T> answer, Action open) where T : Form
         {
@@ -71,11 +71,12 @@ namespace App.Tests.MainWindow
         {
             Timer closer = (Timer)typeof(MainWindowHost).GetField("dialogCloser", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(host);
             closer.Stop();
+            List<Form> before = Application.OpenForms.Cast().ToList();
             bool answered = false;
             var answerer = new Timer { Interval = 50 };
             answerer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast().Where(f => f.Modal).ToList())
+                foreach (Form box in Application.OpenForms.Cast().Where(f => f.Modal && !before.Contains(f)).ToList())
                 {
                     if (!answered && which(box))
                     {

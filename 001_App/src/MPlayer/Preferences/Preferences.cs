@@ -75,7 +75,7 @@ namespace MPlayer.Preferences
 			periodicUpdateCheck = AddCheck("Gen_PeriodicUpdateCheck", settings.Gen_PeriodicUpdateCheck);
 			storePasswords = AddCheck("mainStorePwds", settings.mainStorePwds);
 
-			serverEntry = new ConfigEntry(settings.Usenet_Addr, null, settings.Usenet_Port, !string.IsNullOrEmpty(settings.Usenet_BTUser), settings.Usenet_BTUser, settings.Usenet_BTPwd, settings.Usenet_Conn, settings.Usenet_SSL, true, 0, settings.Usenet_Addr, settings.Usenet_BTDlBytes, false);
+			serverEntry = new ConfigEntry(settings.Usenet_Addr, null, settings.Usenet_Port, !string.IsNullOrEmpty(settings.Usenet_BTUser), settings.Usenet_BTUser, settings.Usenet_BTPwd, settings.Usenet_Conn, settings.Usenet_SSL, true, 1, settings.Usenet_Addr, settings.Usenet_BTDlBytes, false);
 			server = new Label { AutoSize = true };
 			Button serverButton = new Button { Text = "...", Width = 40 };
 			serverButton.Click += delegate { EditServer(); };
