@@ -8,7 +8,7 @@ namespace kGHnB06snAFZCQJZ5Ov
     /// <summary>
     /// The toolkit's image button: it shows Values.Image (or the image for its current state) and
     /// Values.Text, lights up while the mouse is over it and raises Click. TargetPage is the page a
-    /// page button acts on.
+    /// page button acts on, kept in Tag.
     /// </summary>
     public class ActionButton : SearchBar.BalloonLabel
     {
@@ -72,7 +72,7 @@ namespace kGHnB06snAFZCQJZ5Ov
 
         public Component Palette { get; set; }
 
-        public object TargetPage { get; set; }
+        public object TargetPage { get { return Tag; } set { Tag = value; } }
 
         /// <summary>A toggle button's state: drawn as pressed while set.</summary>
         public bool Checked

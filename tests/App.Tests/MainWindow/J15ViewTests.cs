@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using icrNcucYkWaVfyUZ4nq;
 using iteCJVff48xQEtARXBEW;
@@ -8,7 +11,7 @@ namespace App.Tests.MainWindow
     /// <summary>
     /// J15 from the main window: the View menu takes the queue page out and puts it back, always on top,
     /// full screen and compact switch on and back off, and a tab's double-click detaches its page into a
-    /// window of its own, whose closing puts it back.
+    /// window of its own, whose closing puts it back; a page's own button closes it.
     /// </summary>
     public class J15ViewTests
     {
@@ -60,6 +63,15 @@ namespace App.Tests.MainWindow
                 window.Close();
                 host.Pump(200);
                 Assert.Same(host.Form, queue.FindForm());
+
+                // The queue page's own button on its cell's strip closes it.
+                BrowserPage cell = host.Get<ControlOptions>("downloadQueue").FindOwner(queue);
+                cell.SelectedPage = queue;
+                var close = queue.Buttons.Single();
+                Assert.True(close.Visible);
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(close, new object[] { EventArgs.Empty });
+                Assert.DoesNotContain(queue, cell.Pages.Cast<Page2>());
+                Assert.Null(queue.Parent);
             });
         }
     }

@@ -11,7 +11,7 @@ namespace App.Tests.MainWindow
 {
     /// <summary>
     /// J7 from the main window: Ctrl+T opens a browser tab beside the player page, and a query typed
-    /// into its search box and sent with Enter reaches the browser runtime as a navigation.
+    /// into its search box and sent with Enter reaches the browser runtime as a navigation; the tab's own button detaches it.
     /// </summary>
     public class J7BrowserTests
     {
@@ -40,6 +40,17 @@ namespace App.Tests.MainWindow
                 // prompt address (a placeholder here): one navigation more.
                 Assert.True(enter.Handled);
                 Assert.Equal(navigated + 1, navigations());
+
+                // The tab's own button on the strip detaches it into a window of its own.
+                var detach = page.Buttons.Single();
+                Assert.True(detach.Visible);
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(detach, new object[] { EventArgs.Empty });
+                host.Pump(200);
+                Assert.DoesNotContain(page, tabs.Pages.Cast<Page2>());
+                Form window = page.FindForm();
+                Assert.NotSame(host.Form, window);
+                Assert.True(window.Visible);
+                window.Close();
             });
         }
     }
