@@ -127,6 +127,8 @@ public class BrowserPage : Control
         if (page.OwnerControl == this)
             page.OwnerControl = null;
         Controls.Remove(page);
+        foreach (kGHnB06snAFZCQJZ5Ov.ActionButton pageButton in page.Buttons)
+            Controls.Remove(pageButton);
         if (selectedPage == page)
         {
             selectedPage = null;

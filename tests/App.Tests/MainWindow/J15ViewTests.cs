@@ -64,7 +64,7 @@ namespace App.Tests.MainWindow
                 host.Pump(200);
                 Assert.Same(host.Form, queue.FindForm());
 
-                // The queue page's own button on its cell's strip closes it.
+                // The queue page's own button on its cell's strip closes it, and the button leaves the strip with it.
                 BrowserPage cell = host.Get<ControlOptions>("downloadQueue").FindOwner(queue);
                 cell.SelectedPage = queue;
                 var close = queue.Buttons.Single();
@@ -72,6 +72,7 @@ namespace App.Tests.MainWindow
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(close, new object[] { EventArgs.Empty });
                 Assert.DoesNotContain(queue, cell.Pages.Cast<Page2>());
                 Assert.Null(queue.Parent);
+                Assert.Null(close.Parent);
             });
         }
     }
