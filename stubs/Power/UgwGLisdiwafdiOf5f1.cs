@@ -1,7 +1,6 @@
 // Stand-in for the operating system's power control (shut down, restart, log off), an outside host: it logs
-// the request and never powers the machine off.
+// the request on the console and never powers the machine off.
 using System;
-using System.Diagnostics;
 
 public static class UgwGLisdiwafdiOf5f1
 {
@@ -13,7 +12,7 @@ public static class UgwGLisdiwafdiOf5f1
     {
         lock (Requests)
             Requests.Add(action);
-        Trace.WriteLine(string.Format("power request {0} (force {1}) ignored by the stand-in", action, force));
+        Console.WriteLine(string.Format("power request {0} (force {1}) ignored by the stand-in", action, force));
         return true;
     }
 }

@@ -4,8 +4,8 @@ namespace StandIns.WebServices
 {
     public sealed class ActivationServiceStandIn : SoapStandIn
     {
-        public ActivationServiceStandIn()
-            : base("activation.asmx")
+        public ActivationServiceStandIn(int port = 0)
+            : base("activation.asmx", port)
         {
         }
 

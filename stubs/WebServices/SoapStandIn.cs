@@ -1,6 +1,6 @@
 // Stand-in for the program's web services (update and activation), which are outside hosts that cannot be
 // had here. A plain HTTP listener on this machine (127.0.0.1) answering each SOAP call of the program's own
-// clients with a fixed reply; it is started by whoever needs it (the tests).
+// clients with a fixed reply; it is started by whoever needs it (the tests on a free port, Program on the clients' one).
 using System;
 using System.IO;
 using System.Net;
@@ -16,11 +16,11 @@ namespace StandIns.WebServices
         private readonly HttpListener listener = new HttpListener();
         private readonly Thread thread;
 
-        protected SoapStandIn(string path)
+        protected SoapStandIn(string path, int port)
         {
-            Port = FreePort();
+            Port = port == 0 ? FreePort() : port;
             Url = "http://127.0.0.1:" + Port + "/" + path;
-            listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+            listener.Prefixes.Add(Url + "/");
             listener.Start();
             thread = new Thread(Serve) { IsBackground = true, Name = GetType().Name };
             thread.Start();

@@ -6,8 +6,8 @@ namespace StandIns.WebServices
     {
         private readonly string version;
 
-        public UpdateServiceStandIn(string version)
-            : base("update.asmx")
+        public UpdateServiceStandIn(string version, int port = 0)
+            : base("update.asmx", port)
         {
             this.version = version;
         }
