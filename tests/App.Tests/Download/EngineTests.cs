@@ -153,28 +153,29 @@ namespace App.Tests.Download
                 args.Password = "secret";
                 args.Continue = answered;
             };
-            manager.DM2FGZFkrf += prompt;
-            try
+            foreach (bool answer in new[] { false, true })
             {
-                foreach (bool answer in new[] { false, true })
+                answered = answer;
+                Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb(folder, "locked" + answer, "\"set.rar\" yEnc (1/1)", PostFile(rar, "set.rar", 262144)));
+                // the job's engine asks (the queue's, the first one this process made)
+                job.Host.DM2FGZFkrf += prompt;
+                try
                 {
-                    answered = answer;
-                    Catalog.JobDispatcher job = manager.GetImporter().Import(Nzb(folder, "locked" + answer, "\"set.rar\" yEnc (1/1)", PostFile(rar, "set.rar", 262144)));
                     job.Start();
                     WaitFor(() => { lock (asked) return asked.Contains(Path.Combine(job.FolderPath, "set.rar")); });
                     WaitFor(() => job.HasFlag(StateFlags.DownloadFlags.Completed) && !job.HasFlag(StateFlags.DownloadFlags.Extracting));
-                    Assert.Equal(answer, job.HasFlag(StateFlags.DownloadFlags.Extracted));
-                    if (answer)
-                        Assert.Equal(movie, File.ReadAllBytes(Path.Combine(job.FolderPath, "movie.bin")));
-                    else
-                        Assert.False(File.Exists(Path.Combine(job.FolderPath, "movie.bin")));
                 }
-                Assert.Equal(2, asked.Count);
+                finally
+                {
+                    job.Host.DM2FGZFkrf -= prompt;
+                }
+                Assert.Equal(answer, job.HasFlag(StateFlags.DownloadFlags.Extracted));
+                if (answer)
+                    Assert.Equal(movie, File.ReadAllBytes(Path.Combine(job.FolderPath, "movie.bin")));
+                else
+                    Assert.False(File.Exists(Path.Combine(job.FolderPath, "movie.bin")));
             }
-            finally
-            {
-                manager.DM2FGZFkrf -= prompt;
-            }
+            Assert.Equal(2, asked.Count);
         }
 
         // Feeds a stored RAR into its file in 256 KiB chunks the way the writer appends decoded
