@@ -59,6 +59,11 @@ namespace App.Tests.MainWindow
             // No check yet: the periodic check (on in the settings) asks as the window starts.
             using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Resources2.ResourceStrings.GetString2(94368)))
                 key.DeleteValue(Resources2.ResourceStrings.GetString2(213898), false);
+            // The start's association prompt stays away: a question shown inside its modal loop (as the check's timing
+            // may have it) leaves the window open under Mono.
+            Configuration2.AppSettings settings = Configuration2.AppSettings.Load();
+            bool ask = settings.PR_Check_NZB_Association;
+            settings.PR_Check_NZB_Association = false;
             using (var service = new UpdateServiceStandIn(new Version(current.Major, current.Minor, current.Build + 1, 0).ToString()))
             {
                 MPlayer.com.norrinia.update.Service.DefaultUrl = service.Url;
@@ -87,6 +92,7 @@ namespace App.Tests.MainWindow
                 finally
                 {
                     MPlayer.com.norrinia.update.Service.DefaultUrl = saved;
+                    settings.PR_Check_NZB_Association = ask;
                 }
                 Assert.Equal(new[] { "VersionBasic" }, service.Calls.ToArray());
             }
