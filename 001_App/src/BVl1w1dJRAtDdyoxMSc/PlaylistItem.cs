@@ -114,9 +114,9 @@ namespace BVl1w1dJRAtDdyoxMSc
                     using (TagLib.File file = TagLib.File.Create(Path))
                     {
                         TagLib.Tag tag = file.Tag;
-                        if (!tag.IsEmpty)
+                        if (!string.IsNullOrEmpty(tag.Album + tag.FirstPerformer + tag.Title) || tag.Pictures.Length != 0)
                         {
-                            trackInfo = new TrackInfo(tag.Album, tag.FirstPerformer, tag.Title, tag.Pictures.Length == 0 ? null : System.Drawing.Image.FromStream(new System.IO.MemoryStream(tag.Pictures[0].Data.Data)));
+                            trackInfo = new TrackInfo(tag.Album, tag.FirstPerformer, tag.Title, tag.Pictures.Length == 0 ? null : tag.Pictures[0].Data.Data);
                         }
                     }
                 }

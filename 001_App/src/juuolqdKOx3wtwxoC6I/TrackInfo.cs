@@ -10,15 +10,21 @@ namespace juuolqdKOx3wtwxoC6I
     {
         private readonly string album;
 
-        public TrackInfo(string album, string artist, string title, Image image)
+        private readonly byte[] picture;
+
+        public TrackInfo(string album, string artist, string title, byte[] picture)
         {
             this.album = album;
             Artist = artist;
             Title = title;
-            Image = image;
+            this.picture = picture;
         }
 
-        public Image Image { get; private set; }
+        /// <summary>A new image of the cover at each call (the viewer disposes what it shows); null without a picture.</summary>
+        public Image Image
+        {
+            get { return picture == null ? null : Image.FromStream(new System.IO.MemoryStream(picture)); }
+        }
 
         public string Artist { get; private set; }
 

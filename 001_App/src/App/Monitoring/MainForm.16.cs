@@ -907,7 +907,10 @@ namespace App.Monitoring
 		{
 			if (InvokeRequired)
 			{
-				BeginInvoke(new PlaylistManager.SimpleHandler(LoadSelectedFile));
+				if (IsHandleCreated)
+				{
+					BeginInvoke(new PlaylistManager.SimpleHandler(LoadSelectedFile));
+				}
 				return;
 			}
 			PlaylistItem item = player.GetCurrentItem();
@@ -917,6 +920,7 @@ namespace App.Monitoring
 				ShowPlayer(item.Kind);
 			}
 			EnableControls(true);
+			RefreshCoverImage();
 		}
 
 		private void UpdateDisplay()
