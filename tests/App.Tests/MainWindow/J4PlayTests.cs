@@ -41,7 +41,8 @@ namespace App.Tests.MainWindow
 
                     Click(host.Get<Control>("statusIcon"));
                     Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 0 && engine.State == MediaChildList.Playing), "no play: " + player.GetCurrentIndex() + " " + engine.State + " " + player.State + " " + player.GetRepeatMode());
-                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 1 && engine.State == MediaChildList.Playing), "no advance: " + player.GetCurrentIndex() + " " + engine.State);
+                    // The engine reports playing before it has an audio output (volume -1), and a volume set without one is lost.
+                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 1 && engine.State == MediaChildList.Playing && engine.GetEngineVolume() >= 0), "no advance: " + player.GetCurrentIndex() + " " + engine.State + " " + engine.GetEngineVolume());
 
                     Click(host.Get<Control>("statusIcon"));
                     Assert.True(host.PumpUntil(() => engine.State == MediaChildList.Paused), "no pause: " + engine.State);
@@ -140,14 +141,16 @@ namespace App.Tests.MainWindow
                     host.Form.PlayFile(picture);
                     // The viewer skips a resize that comes while it loads: the layout settles first.
                     host.Pump(500);
-                    // The playlist tells when the image is handed to the viewer (the first image is loaded twice).
+                    // The playlist tells when the image is handed to the viewer (the first image is loaded twice: the wait lets both end), after the window's own handler.
                     bool loaded = false;
-                    host.Get<PlaylistManager>("player").ItemSelected += () => loaded = true;
+                    host.Get<PlaylistManager>("player").ItemSelected += () => host.Form.BeginInvoke((MethodInvoker)(() => loaded = true));
                     Click(host.Get<Control>("statusIcon"));
 
                     ViewerControls.ViewerPanel panel = host.Get<ViewerControls.ViewerPanel>("browserControl");
                     ImageViewer.ZoomPanel viewer = panel.viewer;
-                    Assert.True(host.PumpUntil(() => loaded && viewer.GetHasImage() && viewer.Image != null), "no image: " + viewer.GetStatusText());
+                    FieldInfo busy = typeof(ImageViewer.ZoomPanel).GetField("loadInProgress", BindingFlags.Instance | BindingFlags.NonPublic);
+                    object loadLock = typeof(ImageViewer.ZoomPanel).GetField("loadLock", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(viewer);
+                    Assert.True(host.PumpUntil(() => { lock (loadLock) return loaded && !(bool)busy.GetValue(viewer) && viewer.GetHasImage() && viewer.Image != null; }), "no image: " + viewer.GetStatusText());
                     Assert.Equal(new System.Drawing.Size(1600, 900), viewer.Image.Size);
                     float fit = viewer.GetFitZoom();
                     Assert.InRange(fit, 0.01f, 0.99f);
