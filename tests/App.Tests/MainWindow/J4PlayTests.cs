@@ -205,7 +205,7 @@ namespace App.Tests.MainWindow
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
                     host.Form.PlayFile(TestMedia.WriteWav(folder, "long.wav", 4000));
-                    host.Form.PlayFile(TestMedia.WriteWav(folder, "short.wav", 400));
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "short.wav", 1500));
                     var player = host.Get<PlaylistManager>("player");
                     DriveSource engine = MainForm.ActiveDrive;
 
