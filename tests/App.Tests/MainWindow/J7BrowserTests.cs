@@ -30,8 +30,8 @@ namespace App.Tests.MainWindow
                 SearchBox box = page.Controls.OfType<SearchBox>().Single();
 
                 var field = (Control)typeof(SearchBox).GetField("searchTextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                // The new tab's own start-up loads end on the blank page; the search then navigates its browser.
-                Assert.True(host.PumpUntil(() => box.browser.Url != null && box.browser.Url.OriginalString == "about:blank"), "start page not loaded");
+                // The new tab's own start-up loads end on the home page (blank); the search then navigates its browser.
+                Assert.True(host.PumpUntil(() => box.browser.Url != null && box.browser.Url.OriginalString == AppInfo.AppSettings.ResourceText), "start page not loaded");
                 field.Text = "cats";
                 KeyPressEventArgs enter = new KeyPressEventArgs('\r');
                 typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field, new object[] { enter });
@@ -39,7 +39,7 @@ namespace App.Tests.MainWindow
                 // The window's box has no search provider saved, so the query goes out in the hidden
                 // prompt address (a placeholder here): the tab's browser goes there.
                 Assert.True(enter.Handled);
-                Assert.NotEqual("about:blank", box.browser.Url.OriginalString);
+                Assert.NotEqual(AppInfo.AppSettings.ResourceText, box.browser.Url.OriginalString);
 
                 // The tab's own button on the strip detaches it into a window of its own.
                 var detach = page.Buttons.Single();
