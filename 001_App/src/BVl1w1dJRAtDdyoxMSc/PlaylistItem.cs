@@ -114,9 +114,18 @@ namespace BVl1w1dJRAtDdyoxMSc
                     using (TagLib.File file = TagLib.File.Create(Path))
                     {
                         TagLib.Tag tag = file.Tag;
-                        if (!string.IsNullOrEmpty(tag.Album + tag.FirstPerformer + tag.Title) || tag.Pictures.Length != 0)
+                        byte[] picture = tag.Pictures.Length == 0 ? null : tag.Pictures[0].Data.Data;
+                        try
                         {
-                            trackInfo = new TrackInfo(tag.Album, tag.FirstPerformer, tag.Title, tag.Pictures.Length == 0 ? null : tag.Pictures[0].Data.Data);
+                            System.Drawing.Image.FromStream(new System.IO.MemoryStream(picture)).Dispose();
+                        }
+                        catch (Exception)
+                        {
+                            picture = null; // none, or bytes that are no image
+                        }
+                        if (!string.IsNullOrEmpty(tag.Album + tag.FirstPerformer + tag.Title) || picture != null)
+                        {
+                            trackInfo = new TrackInfo(tag.Album, tag.FirstPerformer, tag.Title, picture);
                         }
                     }
                 }

@@ -82,6 +82,16 @@ namespace App.Tests.MainWindow
                     tag.Pictures = new TagLib.IPicture[] { new TagLib.Picture(new TagLib.ByteVector(png.ToArray())) };
                     file.Save();
                 }
+                // A damaged cover: tagged, with a "picture" whose bytes are text.
+                string damaged = TestMedia.WriteWav(folder, "damaged.wav", 3000);
+                using (TagLib.File file = TagLib.File.Create(damaged))
+                {
+                    TagLib.Tag tag = file.GetTag(TagLib.TagTypes.Id3v2, true);
+                    tag.Performers = new[] { "Damaged Artist" };
+                    tag.Title = "Damaged Title";
+                    tag.Pictures = new TagLib.IPicture[] { new TagLib.Picture(new TagLib.ByteVector(System.Text.Encoding.ASCII.GetBytes("not an image"))) };
+                    file.Save();
+                }
                 // A WAV tagged only in its RIFF INFO block.
                 string infoSong = TestMedia.WriteWav(folder, "info.wav", 1000);
                 using (TagLib.File file = TagLib.File.Create(infoSong))
@@ -94,25 +104,32 @@ namespace App.Tests.MainWindow
                 WindowSession.Run(host =>
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
+                    host.Form.PlayFile(damaged);
                     host.Form.PlayFile(song);
                     host.Form.PlayFile(TestMedia.WriteWav(folder, "plain.wav", 4000));
                     host.Form.PlayFile(infoSong);
                     var player = host.Get<PlaylistManager>("player");
                     ImageViewer.ZoomPanel viewer = host.Get<ViewerControls.ViewerPanel>("browserControl").viewer;
+                    // The damaged cover counts as none: the song plays with its artist and the program goes on to the next.
                     Click(host.Get<Control>("statusIcon"));
-                    Assert.True(host.PumpUntil(() => MainForm.ActiveDrive.State == MediaChildList.Playing && viewer.Image != null), "no cover: " + MainForm.ActiveDrive.State);
+                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 0 && MainForm.ActiveDrive.State == MediaChildList.Playing), "damaged song not playing: " + MainForm.ActiveDrive.State);
+                    var damagedTags = player.GetCurrentItem().GetTrackInfo();
+                    Assert.Equal("Damaged Artist", damagedTags.Artist);
+                    Assert.Null(damagedTags.Image);
+                    Click(host.Get<Control>("nextButton"));
+                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 1 && MainForm.ActiveDrive.State == MediaChildList.Playing && viewer.Image != null), "no cover: " + MainForm.ActiveDrive.State);
                     Assert.Equal(new System.Drawing.Size(64, 48), viewer.Image.Size);
                     var info = player.GetCurrentItem().GetTrackInfo();
                     Assert.Equal(new[] { "An Album", "An Artist", "A Title" }, new[] { info.GetAlbum(), info.Artist, info.Title });
                     Assert.True(host.Get<Control>("openButton").Enabled);
-                    var infoTags = player.GetItem(2).GetTrackInfo();
+                    var infoTags = player.GetItem(3).GetTrackInfo();
                     Assert.Equal(new[] { "Info Artist", "Info Title" }, new[] { infoTags.Artist, infoTags.Title });
 
                     // An untagged item turns the lyrics button off; the covered song played again shows its cover again.
                     Click(host.Get<Control>("nextButton"));
-                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 1 && MainForm.ActiveDrive.State == MediaChildList.Playing && !host.Get<Control>("openButton").Enabled), "lyrics button on: " + player.GetCurrentIndex());
+                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 2 && MainForm.ActiveDrive.State == MediaChildList.Playing && !host.Get<Control>("openButton").Enabled), "lyrics button on: " + player.GetCurrentIndex());
                     Click(host.Get<Control>("toggleButton"));
-                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 0 && MainForm.ActiveDrive.State == MediaChildList.Playing && viewer.Image != null), "no cover again: " + player.GetCurrentIndex());
+                    Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 1 && MainForm.ActiveDrive.State == MediaChildList.Playing && viewer.Image != null), "no cover again: " + player.GetCurrentIndex());
                     Assert.Equal(new System.Drawing.Size(64, 48), viewer.Image.Size);
                     Click(host.Get<Control>("refreshButton"));
                     Assert.True(host.PumpUntil(() => MainForm.ActiveDrive.State == MediaChildList.Stopped));
