@@ -222,7 +222,7 @@ namespace App.Tests.MainWindow
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
                     host.Form.PlayFile(TestMedia.WriteWav(folder, "long.wav", 4000));
-                    host.Form.PlayFile(TestMedia.WriteWav(folder, "short.wav", 1500));
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "short.wav", 3000));
                     var player = host.Get<PlaylistManager>("player");
                     DriveSource engine = MainForm.ActiveDrive;
 
