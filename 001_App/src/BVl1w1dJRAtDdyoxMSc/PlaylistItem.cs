@@ -115,13 +115,16 @@ namespace BVl1w1dJRAtDdyoxMSc
                     {
                         TagLib.Tag tag = file.Tag;
                         byte[] picture = tag.Pictures.Length == 0 ? null : tag.Pictures[0].Data.Data;
-                        try
+                        if (picture != null)
                         {
-                            System.Drawing.Image.FromStream(new System.IO.MemoryStream(picture)).Dispose();
-                        }
-                        catch (Exception)
-                        {
-                            picture = null; // none, or bytes that are no image
+                            try
+                            {
+                                System.Drawing.Image.FromStream(new System.IO.MemoryStream(picture)).Dispose();
+                            }
+                            catch (Exception)
+                            {
+                                picture = null; // bytes that are no image count as no picture
+                            }
                         }
                         if (!string.IsNullOrEmpty(tag.Album + tag.FirstPerformer + tag.Title) || picture != null)
                         {

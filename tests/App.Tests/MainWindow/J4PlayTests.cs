@@ -72,35 +72,16 @@ namespace App.Tests.MainWindow
                 string song = TestMedia.WriteWav(folder, "song.wav", 3000);
                 using (var cover = new System.Drawing.Bitmap(64, 48))
                 using (var png = new MemoryStream())
-                using (TagLib.File file = TagLib.File.Create(song))
                 {
                     cover.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-                    TagLib.Tag tag = file.GetTag(TagLib.TagTypes.Id3v2, true);
-                    tag.Album = "An Album";
-                    tag.Performers = new[] { "An Artist" };
-                    tag.Title = "A Title";
-                    tag.Pictures = new TagLib.IPicture[] { new TagLib.Picture(new TagLib.ByteVector(png.ToArray())) };
-                    file.Save();
+                    Tag(song, TagLib.TagTypes.Id3v2, "An Album", "An Artist", "A Title", png.ToArray());
                 }
                 // A damaged cover: tagged, with a "picture" whose bytes are text.
                 string damaged = TestMedia.WriteWav(folder, "damaged.wav", 3000);
-                using (TagLib.File file = TagLib.File.Create(damaged))
-                {
-                    TagLib.Tag tag = file.GetTag(TagLib.TagTypes.Id3v2, true);
-                    tag.Performers = new[] { "Damaged Artist" };
-                    tag.Title = "Damaged Title";
-                    tag.Pictures = new TagLib.IPicture[] { new TagLib.Picture(new TagLib.ByteVector(System.Text.Encoding.ASCII.GetBytes("not an image"))) };
-                    file.Save();
-                }
+                Tag(damaged, TagLib.TagTypes.Id3v2, null, "Damaged Artist", "Damaged Title", System.Text.Encoding.ASCII.GetBytes("not an image"));
                 // A WAV tagged only in its RIFF INFO block.
                 string infoSong = TestMedia.WriteWav(folder, "info.wav", 1000);
-                using (TagLib.File file = TagLib.File.Create(infoSong))
-                {
-                    TagLib.Tag tag = file.GetTag(TagLib.TagTypes.RiffInfo, true);
-                    tag.Performers = new[] { "Info Artist" };
-                    tag.Title = "Info Title";
-                    file.Save();
-                }
+                Tag(infoSong, TagLib.TagTypes.RiffInfo, null, "Info Artist", "Info Title", null);
                 WindowSession.Run(host =>
                 {
                     host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
@@ -138,6 +119,21 @@ namespace App.Tests.MainWindow
             finally
             {
                 Directory.Delete(folder, true);
+            }
+        }
+
+        // Writes album, artist, title and a picture (none when null) into the file's tag of the given type.
+        private static void Tag(string path, TagLib.TagTypes type, string album, string artist, string title, byte[] picture)
+        {
+            using (TagLib.File file = TagLib.File.Create(path))
+            {
+                TagLib.Tag tag = file.GetTag(type, true);
+                tag.Album = album;
+                tag.Performers = new[] { artist };
+                tag.Title = title;
+                if (picture != null)
+                    tag.Pictures = new TagLib.IPicture[] { new TagLib.Picture(new TagLib.ByteVector(picture)) };
+                file.Save();
             }
         }
 
