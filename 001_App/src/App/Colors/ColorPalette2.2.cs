@@ -334,7 +334,11 @@ namespace App.Colors
 			[MethodImpl( MethodImplOptions.NoInlining)]
 			private void CommitSelection ( object sender , EventArgs e )
 			{
-				// Unboxes SelectedItem, so the list must have a selected item when this runs.
+				// Unboxes SelectedItem; nothing happens when the list has no selected item.
+				if ( ( ( ListBox ) sender ) . SelectedItem == null )
+				{
+					return ;
+				}
 				Color color=( Color ) ( ( ListBox ) sender ) . SelectedItem ;
 				// The event is raised only when the value actually changes, so repeated commits of
 				// the same item stay silent.
