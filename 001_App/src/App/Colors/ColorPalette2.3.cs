@@ -115,7 +115,7 @@ namespace App.Colors
 							for (int i = 0; i < text.Length; i++)
 							{
 								char ch = text[i];
-								if (!char.IsNumber(ch) && (ch < 'A' || ch > 'F'))
+								if ((ch < '0' || ch > '9') && (ch < 'A' || ch > 'F'))
 								{
 									invalid = true;
 									break;

@@ -35,7 +35,7 @@ namespace App.Colors
                             {
                                 // Any non-numeric character rejects the whole entry before
                                 // parsing, which also rejects a minus sign.
-                                if (!char.IsNumber(text[x]))
+                                if (text[x] < '0' || text[x] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -49,7 +49,8 @@ namespace App.Colors
                             RefreshFields();
                             return;
                         }
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, out value)) value = int.MaxValue;
                         if (value < 0) {
                             MessageBox.Show(Resources2.ResourceStrings.GetString2(224140));
                             // The box is rewritten with the clamped value as well as the color, so
@@ -93,7 +94,7 @@ namespace App.Colors
                         {
                             for (int x = 0; x < text.Length; x++)
                             {
-                                if (!char.IsNumber(text[x]))
+                                if (text[x] < '0' || text[x] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -105,7 +106,8 @@ namespace App.Colors
                             RefreshFields();
                             return;
                         }
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, out value)) value = int.MaxValue;
                         // Unlike the other handlers this one leaves the box text alone on
                         // clamping; the final RefreshFields rewrites it from the clamped value.
                         if (value < 0) {
@@ -143,7 +145,7 @@ namespace App.Colors
                         {
                             for (int x = 0; x < text.Length; x++)
                             {
-                                if (!char.IsNumber(text[x]))
+                                if (text[x] < '0' || text[x] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -155,7 +157,8 @@ namespace App.Colors
                             RefreshFields();
                             return;
                         }
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, out value)) value = int.MaxValue;
                         if (value < 0) {
                             MessageBox.Show(Resources2.ResourceStrings.GetString2(223808));
                             brightnessTextBox.Text = Resources2.ResourceStrings.GetString2(50082);
@@ -193,7 +196,7 @@ namespace App.Colors
                         {
                             for (int x = 0; x < text.Length; x++)
                             {
-                                if (!char.IsNumber(text[x]))
+                                if (text[x] < '0' || text[x] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -205,7 +208,8 @@ namespace App.Colors
                             RefreshFields();
                             return;
                         }
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, out value)) value = int.MaxValue;
                         if (value < 0) {
                             MessageBox.Show(Resources2.ResourceStrings.GetString2(223808));
                             hueTextBox.Text = Resources2.ResourceStrings.GetString2(50082);
@@ -241,7 +245,7 @@ namespace App.Colors
                         {
                             for (int x = 0; x < text.Length; x++)
                             {
-                                if (!char.IsNumber(text[x]))
+                                if (text[x] < '0' || text[x] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -253,7 +257,8 @@ namespace App.Colors
                             RefreshFields();
                             return;
                         }
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, out value)) value = int.MaxValue;
                         if (value < 0) {
                             MessageBox.Show(Resources2.ResourceStrings.GetString2(223808));
                             luminanceTextBox.Text = Resources2.ResourceStrings.GetString2(50082);
