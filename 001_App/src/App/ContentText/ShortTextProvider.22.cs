@@ -161,7 +161,7 @@ namespace App.ContentText
             }
             else
             {
-                changed = fOOO5yIaX7OrZOR6xnoI(lk3rCLOrOut);
+                changed = !string.Equals(value, lk3rCLOrOut);
             }
 
             if (!changed)
