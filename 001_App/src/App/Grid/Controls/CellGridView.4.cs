@@ -30,7 +30,7 @@ namespace App.Grid.Controls
             if(IsSameCell(EditingCell, address))
                return;
 
-            CurrentEditor.EndDraw();
+            EndCellEdit();
          }
 
          Cells2.GridCell cell = Cells.GetCell(address);
