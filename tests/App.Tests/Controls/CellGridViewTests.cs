@@ -21,6 +21,11 @@ namespace App.Tests.Controls
             {
                 OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
             }
+
+            public void Release(Point p)
+            {
+                OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            }
         }
 
         // A column's cell behaviour; the grid raises cell events only for columns that have one.
@@ -172,6 +177,20 @@ namespace App.Tests.Controls
                 Assert.Equal(30, grid.FocusedCell.GetRow());
                 Rectangle row = grid.GetRowBounds(30);
                 Assert.True(grid.CellsArea.Contains(row));
+            }
+        }
+
+        // A header press released over the header right of the last column neither clicks nor sorts.
+        [Fact]
+        public void HeaderReleasePastLastColumnDoesNothing()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 3);
+                int y = grid.HeaderRect.Y + grid.HeaderHeight / 2;
+                grid.Click(new Point(10, y));
+                grid.Release(new Point(grid.HeaderRect.Right - 5, y));
+                Assert.Equal("a0", grid.TableModel.Rows[0].Cells.GetCell(0).Text);
             }
         }
     }

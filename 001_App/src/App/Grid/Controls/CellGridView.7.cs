@@ -289,7 +289,7 @@ namespace App.Grid.Controls
 				}
 				R5ePedexI8j = -1;
 				// Sorting needs a sortable column, a table model and at least one row.
-				if (((CollectionItem)ColumnAt(GetColumns(ColumnModel), column)).Sortable && TableModel != null && ((System.Collections.CollectionBase)GetRows(TableModel)).Count > 0)
+				if (column != -1 && ((CollectionItem)ColumnAt(GetColumns(ColumnModel), column)).Sortable && TableModel != null && ((System.Collections.CollectionBase)GetRows(TableModel)).Count > 0)
 				{
 					Sort(column);
 				}
