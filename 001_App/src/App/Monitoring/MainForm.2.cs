@@ -189,9 +189,15 @@ namespace App.Monitoring
                         // The stream is held open with FileShare.Read during the copy so the copy
                         // can still read the file while other writers are kept out; it is closed
                         // before the delete, which would otherwise fail on the open handle.
-                        FileStream lockStream = File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-                        File.Copy(file, target, true);
-                        lockStream.Close();
+                        FileStream lockStream = File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read);
+                        try
+                        {
+                            File.Copy(file, target, true);
+                        }
+                        finally
+                        {
+                            lockStream.Close();
+                        }
                         File.Delete(file);
                     }
                     catch (Exception error)
@@ -213,9 +219,15 @@ namespace App.Monitoring
                             {
                                 break;
                             }
-                            FileStream stream = File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-                            File.Copy(file, target, true);
-                            stream.Close();
+                            FileStream stream = File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read);
+                            try
+                            {
+                                File.Copy(file, target, true);
+                            }
+                            finally
+                            {
+                                stream.Close();
+                            }
                             File.Delete(file);
                             // The processed copy, not the original, is handed to
                             // ProcessFileRequest through an asynchronous delegate call, so this
