@@ -103,7 +103,7 @@ namespace App.Monitoring
 				}
 				else
 				{
-					((IItemDescription)this.folderDialog.CurrentItem).Description = "";
+					((IItemDescription)this.folderDialog.CurrentItem).Description = args.Description;
 				}
 			}
 			catch
