@@ -154,6 +154,7 @@ namespace App.Monitoring {
 
                     downloadedBytes = 0;
                     item = ServerPool.GetServers()[0];
+                    downloadedBytes = Interlocked.Read(ref item.DownloadedBytes);
                     item.Disconnect();
 
                     ServerPool.GetServers()[0] = new ConfigEntry(ServerLimits.GetAddress((ServerRegion) settings.Usenet_Region), ServerLimits.GetMaxConnections((ServerRegion) settings.Usenet_Region), settings.Usenet_BTPort, true, settings.Usenet_BTUser, settings.Usenet_BTPwd, settings.Usenet_BTConn, 
