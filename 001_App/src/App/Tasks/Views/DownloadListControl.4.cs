@@ -79,7 +79,7 @@ namespace App.Tasks.Views
 				{
 					FileEntry tag = (FileEntry)srcitem.Tag;
 
-					if( tag.taskProperty == null )
+					if( tag == null || tag.taskProperty == null )
 					{
 						continue;
 					}
@@ -225,7 +225,7 @@ namespace App.Tasks.Views
 				taskProperty = (FileEntry[])cellRenderer.Tag;
 			}
 
-			if (taskProperty != null && taskProperty.Length == 1)
+			if (taskProperty != null && taskProperty.Length == 1 && taskProperty[0].taskProperty != null)
 			{
 				// Pausing is offered only when the task is not already paused, and the password
 				// field only when none is set.
