@@ -138,10 +138,7 @@ namespace ArchiveVolumes {
 			{
 				partNumber++;
 
-				if(partNumber<10)
-					fileName.Append('0');
-
-				fileName.Append(partNumber);
+				fileName.Append(partNumber.ToString().PadLeft(partText.Length, '0'));
 			}
 
 			fileName.Append(Resources2.ResourceStrings.GetString2(46586));
