@@ -295,9 +295,8 @@ namespace BorderColors
 			case RibbonElement.StatusBar:
 				return PaletteColors[152];
 			}
-			// Unlisted pairs end here with Color.Red rather than a default, unlike
-			// GetRibbonBackColor1, so a missing case shows up plainly on screen.
-			return Color.Red;
+			// Unlisted pairs end here with the default colour, as in GetRibbonBackColor1.
+			return GetDefaultRibbonColor();
 		}
 	}
 }
