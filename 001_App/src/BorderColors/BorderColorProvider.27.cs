@@ -211,7 +211,7 @@ namespace BorderColors
 		public virtual void SetFontFamilyName(string a)
 		{
 			// The name is stored only when a blank value arrives while a name is set, or a
-			// non-blank value arrives while the current name is blank. Any other call returns
+			// non-blank value arrives that differs from the current name. Any other call returns
 			// without reloading fonts or raising the event.
 			if (IsBlank(a))
 			{
@@ -220,7 +220,7 @@ namespace BorderColors
 					return;
 				}
 			}
-			else if (!IsBlank(ThemeName))
+			else if (a == ThemeName)
 			{
 				return;
 			}

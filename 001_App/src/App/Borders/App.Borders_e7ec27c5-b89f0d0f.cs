@@ -209,11 +209,10 @@ namespace App.Borders
 		public virtual void SetThemeName(string name)
 		{
 			// The name changes in only two cases: an empty name clears a stored name that is not
-			// blank, or a name that is not blank fills an empty slot. Replacing one non-empty name
-			// with another returns without any change, so it has to be cleared first.
+			// blank, or a name that is not blank differs from the stored one.
 			if (!string.IsNullOrEmpty(name) || IsBlank(themeName))
 			{
-				if (IsBlank(name) || !string.IsNullOrEmpty(themeName))
+				if (IsBlank(name) || name == themeName)
 				{
 					return;
 				}
