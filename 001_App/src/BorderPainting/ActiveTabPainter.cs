@@ -36,6 +36,12 @@ namespace BorderPainting
     /// <param name="context">The render context.</param>
     public void PaintBorder(Rectangle bounds, Styling4.RenderContext context)
     {
+      if (TopEdgePath != null) TopEdgePath.Dispose();
+      if (OuterPath != null) OuterPath.Dispose();
+      if (HighlightBrush != null) HighlightBrush.Dispose();
+      if (EllipsePath != null) EllipsePath.Dispose();
+      if (InnerPath != null) InnerPath.Dispose();
+
       // Each path ends two pixels above the bottom, so it stops short of the bottom edge; the
       // corners are cut diagonally, one pixel across and 1.75 pixels down.
       TopEdgePath = new GraphicsPath();
