@@ -126,6 +126,7 @@ namespace Catalog
 							if (segment.Number > 1L)
 							{
 								long leading = segment.Number - 1L;
+								seen += leading;
 								if (isArchive)
 								{
 									missingArchive += leading;
