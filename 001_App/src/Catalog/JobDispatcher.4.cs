@@ -85,7 +85,7 @@ namespace Catalog
                 if (Spans.Contains(segment))
                 {
                     Spans.Remove(segment);
-                    offsetMap.Remove(Spans.Count - 1);
+                    offsetMap.Remove(segment.GetIndex());
                     aZOlepUqtR -= segment.Length;
                 }
             }
@@ -292,7 +292,7 @@ namespace Catalog
                     // Rotate the pending order so the requested piece comes first and the earlier
                     // ones wrap to the back. For example, with ids [2, 5, 7, 9] and the piece at
                     // 7, start is 2, so the new order is 7, 9, 2, 5.
-                    for (position = start; position < count; position++)
+                    for (position = start; position < ids.Count; position++)
                     {
                         offsetMap.Add(ids[position], ids[position]);
                     }

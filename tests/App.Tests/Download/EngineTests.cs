@@ -241,5 +241,22 @@ namespace App.Tests.Download
             Assert.True(job.IsExhausted(mode));
             Assert.False(job.TryMoveToFront(job.Segments[1]));
         }
+
+        [Fact]
+        public void RotatingToASegmentKeepsAGivenBackSegmentAndAllAfterIt()
+        {
+            var ids = new List<(string, long)>();
+            for (int i = 0; i < 5; i++) ids.Add(($"r{i}-{Guid.NewGuid():N}@test", 1000L));
+            var job = new Catalog.JobDispatcher(Nzb(folder, "rotate", "\"r.bin\" yEnc (1/5)", ids), manager, false);
+            var mode = Catalog.JobDispatcher.SelectionMode.Sequential;
+
+            // 0 is given back and waits to be retried when a seek asks for 3
+            job.AssignToGroup(job.TakeNext(mode), mode, false);
+            Assert.True(job.TryMoveToFront(job.Segments[3]));
+            var order = new List<int>();
+            Spans.Dependency next;
+            while ((next = job.TakeNext(mode)) != null) order.Add(next.GetIndex());
+            Assert.Equal(new[] { 3, 4, 0, 1, 2 }, order);
+        }
     }
 }
