@@ -34,10 +34,10 @@ namespace Catalog
 
         public void EnqueueFirst(Spans.Dependency args)
         {
-            lock (QueueLock)
+            lock (SyncLock)
             {
                 QueuedItems.Insert(0, args.job);//The newly queued job should play first.
-                if (mainThread == null)
+                if (mainThread == null || !mainThread.IsAlive)
                     StartWorker();
             }
         }
@@ -55,8 +55,11 @@ namespace Catalog
 
         public void MarkActive(DownloadItem item)
         {
-            QueuedItems.Remove(item);
-            ActiveItems.Add(item);
+            lock (SyncLock)
+            {
+                QueuedItems.Remove(item);
+                ActiveItems.Add(item);
+            }
             CanAdvance(ChainPhase.Initial);
             NotifyChanged();
         }
@@ -123,6 +126,7 @@ namespace Catalog
                 // can still reach zero.
                 if (!File.Exists(path))
                 {
+                    RemoveFlags(StateFlags.DownloadFlags.Repairing);
                     System.Threading.Interlocked.Decrement(ref PendingWorkers);
                     return;
                 }
@@ -148,7 +152,6 @@ namespace Catalog
         private void OnCompleted(RepairJob job)
         {
             FinishTransfer(job);
-            System.Threading.Interlocked.Decrement(ref PendingWorkers);
         }
 
         private void MergeParts()
@@ -200,8 +203,10 @@ namespace Catalog
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                WriteLog(ex.Message, BalloonIcon.IconKind.Error);
+                throw;
             }
         }
 
@@ -231,7 +236,16 @@ namespace Catalog
                 return;
             }
 
-            MergeParts();
+            try
+            {
+                MergeParts();
+            }
+            catch (Exception)
+            {
+                AddFlags(StateFlags.DownloadFlags.RepairFailed);
+                SetFinished(true);
+                return;
+            }
             resumed = false;
 
             // Items flagged for repair are resumed, and any resume keeps the job from being marked
