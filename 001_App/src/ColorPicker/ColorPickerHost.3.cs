@@ -137,10 +137,7 @@ namespace ColorPicker
 						for (int i = 0; i < hex.Length; i++)
 						{
 							char ch = hex[i];
-							// char.IsNumber also accepts non-ASCII digits such as other scripts'
-							// numerals and fraction characters, so these pass the check and reach
-							// ParseHexColor.
-							if (char.IsNumber(ch))
+							if (ch >= '0' && ch <= '9')
 							{
 								continue;
 							}

@@ -27,7 +27,7 @@ namespace ColorPicker
                         {
                             for (int i = 0; i < text.Length; i++)
                             {
-                                if (!char.IsNumber(text[i]))
+                                if (text[i] < '0' || text[i] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -42,7 +42,11 @@ namespace ColorPicker
                             return;
                         }
 
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                        {
+                            value = int.MaxValue;
+                        }
                         if (value < 0)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(190792));
@@ -81,7 +85,7 @@ namespace ColorPicker
                         {
                             for (int i = 0; i < text.Length; i++)
                             {
-                                if (!char.IsNumber(text[i]))
+                                if (text[i] < '0' || text[i] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -96,7 +100,11 @@ namespace ColorPicker
                             return;
                         }
 
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                        {
+                            value = int.MaxValue;
+                        }
                         if (value < 0)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(190460));
@@ -133,7 +141,7 @@ namespace ColorPicker
                         {
                             for (int i = 0; i < text.Length; i++)
                             {
-                                if (!char.IsNumber(text[i]))
+                                if (text[i] < '0' || text[i] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -148,7 +156,11 @@ namespace ColorPicker
                             return;
                         }
 
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                        {
+                            value = int.MaxValue;
+                        }
                         if (value < 0)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(190460));
@@ -187,7 +199,7 @@ namespace ColorPicker
                         {
                             for (int i = 0; i < text.Length; i++)
                             {
-                                if (!char.IsNumber(text[i]))
+                                if (text[i] < '0' || text[i] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -202,7 +214,11 @@ namespace ColorPicker
                             return;
                         }
 
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                        {
+                            value = int.MaxValue;
+                        }
                         if (value < 0)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(190460));
@@ -241,7 +257,7 @@ namespace ColorPicker
                         {
                             for (int i = 0; i < text.Length; i++)
                             {
-                                if (!char.IsNumber(text[i]))
+                                if (text[i] < '0' || text[i] > '9')
                                 {
                                     invalid = true;
                                     break;
@@ -256,7 +272,11 @@ namespace ColorPicker
                             return;
                         }
 
-                        int value = int.Parse(text);
+                        int value;
+                        if (!int.TryParse(text, NumberStyles.None, CultureInfo.InvariantCulture, out value))
+                        {
+                            value = int.MaxValue;
+                        }
                         if (value < 0)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(190460));
