@@ -80,6 +80,10 @@ namespace ColorRendering
 			{
 				return false;
 			}
+			if (!(base.Target is ControlElement))
+			{
+				return false;
+			}
 			ItemHandle style = this.hitInfo.GetStyle((ControlElement)base.Target);
 			return style == ItemHandle.InPopup;
 		}
