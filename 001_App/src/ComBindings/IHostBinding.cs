@@ -40,6 +40,5 @@ public interface IHostBinding
 	[return: MarshalAs(UnmanagedType.LPStr)]
 	string GetName(ref Guid classId);
 
-	[PreserveSig]
 	void Lookup([MarshalAs(UnmanagedType.LPStr)] string contractId, out Guid classId);
 }
