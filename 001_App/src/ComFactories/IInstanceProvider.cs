@@ -22,10 +22,10 @@ public interface IInstanceProvider
 	object ResolveObject(ref Guid classId, ref Guid iid);
 
 	/// <summary>
-	/// Without MarshalAs this string goes as a BSTR, unlike the LPStr contract ids elsewhere.
+	/// This string goes as an LPStr, like the contract ids elsewhere.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.IUnknown)]
-	object ResolveNamedObject(string contractId, ref Guid iid);
+	object ResolveNamedObject([MarshalAs(UnmanagedType.LPStr)] string contractId, ref Guid iid);
 
 	[return: MarshalAs(UnmanagedType.IUnknown)]
 	object CreateInstance(ref Guid classId, BindContext outer, ref Guid iid);
