@@ -132,9 +132,11 @@ namespace ControlBinding
         private void ApplyPadding() {
             BarPadding padding = GetHost().Settings.Padding;
 
-            foreach (IButtonControl value in Items.Values) {
-                LayoutItem item = (LayoutItem)value;
-                item.SetPadding(padding);
+            if (Items != null) {
+                foreach (IButtonControl value in Items.Values) {
+                    LayoutItem item = (LayoutItem)value;
+                    item.SetPadding(padding);
+                }
             }
 
             // The root bar takes the same padding as its items.
