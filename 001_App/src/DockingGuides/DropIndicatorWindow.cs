@@ -168,6 +168,8 @@ namespace DockingGuides
                 NativeInterop2.NativeWindow.DeleteObject(hBitmap);
                 NativeInterop2.NativeWindow.DeleteDC(memDc);
             }
+
+            bitmap.Dispose();
         }
 
         #region IDisposable Members
