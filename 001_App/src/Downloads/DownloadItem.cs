@@ -856,8 +856,9 @@ namespace Downloads
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                activityLog.ShowMessage(ex.Message, BalloonIcon.IconKind.Warning);
             }
         }
 
@@ -980,8 +981,9 @@ namespace Downloads
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                activityLog.ShowMessage(ex.Message, BalloonIcon.IconKind.Warning);
             }
         }
 
