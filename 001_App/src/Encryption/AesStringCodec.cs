@@ -43,7 +43,9 @@ namespace Encryption
             MemoryStream o = new MemoryStream(buffer2);
             CryptoStream stream = new CryptoStream(o, transform, CryptoStreamMode.Read);
             byte[] buffer5 = new byte[buffer2.Length];
-            int num2 = ReadStream(stream, buffer5, 0, buffer5.Length);
+            int num2 = 0, num3;
+            while ((num3 = ReadStream(stream, buffer5, num2, buffer5.Length - num2)) > 0)
+                num2 += num3;
             o.Close();
             CloseStream(stream);
             return (string)GetStringFromBytes(System.Text.Encoding.UTF8, buffer5, 0, num2);
