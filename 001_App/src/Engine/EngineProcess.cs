@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using Bootstrap2;
 using khgsyVN3tQf6xF4HQcp;
@@ -122,7 +123,7 @@ namespace Engine
                 {
                     return;
                 }
-                GetInputWriter().Write(string.Format(Resources2.ResourceStrings.GetString2(102244), factor));
+                GetInputWriter().Write(string.Format(CultureInfo.InvariantCulture, Resources2.ResourceStrings.GetString2(102244), factor));
             }
         }
 
@@ -213,6 +214,13 @@ namespace Engine
         /// <param name="path"></param>
         public void Start(string path)
         {
+            if (_process != null)
+            {
+                _process.ErrorDataReceived -= OnErrorDataReceived;
+                _process.OutputDataReceived -= OnOutputDataReceived;
+                _process.Exited -= OnProcessExited;
+            }
+            Shutdown();
             ResetOptions();
             _process = new Process();
             _process.StartInfo.FileName = Resources2.ResourceStrings.GetString2(101734);
@@ -434,7 +442,7 @@ namespace Engine
                 // If parsing fails, volume stays 0. The fraction is truncated, so 42.9 becomes 42.
                 // Only the cached value changes; no command is written back to the engine.
                 float volume = 0f;
-                float.TryParse(e.Data.Substring(Resources2.ResourceStrings.GetString2(101698).Length), out volume);
+                float.TryParse(e.Data.Substring(Resources2.ResourceStrings.GetString2(101698).Length), NumberStyles.Float, CultureInfo.InvariantCulture, out volume);
                 _volume = (int)volume;
                 return;
             }
