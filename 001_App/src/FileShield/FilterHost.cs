@@ -118,9 +118,9 @@ namespace FileShield
             if (String.IsNullOrEmpty(sourcePath)) { throw new ArgumentNullException(sourcePath); }
             extension = System.IO.Path.GetExtension(sourcePath);
             // The name is a random file name with one string removed, plus the marker and the
-            // source extension without its dot. A source path with no extension makes Remove
-            // throw.
-            tempPath = System.IO.Path.Combine(Configuration2.AppSettings.jhfPogXAcbk().DL_TEMP_Folder, System.IO.Path.GetRandomFileName().Replace(Resources2.ResourceStrings.GetString2(61858), "") + Resources2.ResourceStrings.GetString2(215528) + extension.Remove(0, 1));
+            // source extension without its dot. A source path with no extension adds nothing
+            // after the marker.
+            tempPath = System.IO.Path.Combine(Configuration2.AppSettings.jhfPogXAcbk().DL_TEMP_Folder, System.IO.Path.GetRandomFileName().Replace(Resources2.ResourceStrings.GetString2(61858), "") + Resources2.ResourceStrings.GetString2(215528) + (extension.Length > 0 ? extension.Remove(0, 1) : extension));
 
             return tempPath;
         }
@@ -561,12 +561,19 @@ namespace FileShield
                 else
                 {
                     entry = FindEntry(fileName);
-                    // When no entry is found, a handle to null is allocated. The trace below then
-                    // calls a method on a null entry and throws.
-                    onDiskObjPtr = GCHandle.ToIntPtr(GCHandle.Alloc(entry));
+                    // When no entry is found, no handle is attached and the pointer stays zero.
+                    if (entry != null)
+                    {
+                        onDiskObjPtr = GCHandle.ToIntPtr(GCHandle.Alloc(entry));
+                    }
                 }
 
-                Trace(String.Format(Resources2.ResourceStrings.GetString2(217062), fileName, entry.i1V1z3DxUgU(), onDiskObjPtr, openStatus));
+                if (entry != null)
+                {
+                    // Counted like a post-open, so the close callback's dSc1zRJsoTZ is paired.
+                    entry.Smv1zfuTtki();
+                    Trace(String.Format(Resources2.ResourceStrings.GetString2(217062), fileName, entry.i1V1z3DxUgU(), onDiskObjPtr, openStatus));
+                }
             }
             else
             {
