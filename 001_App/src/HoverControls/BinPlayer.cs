@@ -123,15 +123,14 @@ namespace HoverControls
         #region " Public properties "
 
         /// <summary>
-        /// Values in milliseconds. Negative values become 1; a value of 0 is passed to the timer
-        /// unchanged.
+        /// Values in milliseconds. Values below 1, including 0, become 1.
         /// </summary>
         public int HoverDelay
         {
             get { return GetTimerInterval(hoverTimer); }
             set 
             {
-                if (value < 0)
+                if (value < 1)
                     value = 1;
                 SetTimerInterval(hoverTimer, value); 
             }
@@ -141,7 +140,7 @@ namespace HoverControls
             get { return dismissTimer.Interval; }
             set 
             {
-                if (value < 0)
+                if (value < 1)
                     value = 1;
                 SetTimerInterval(dismissTimer, value);
             }
