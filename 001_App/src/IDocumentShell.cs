@@ -32,7 +32,7 @@ internal interface IDocumentShell
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
-    int InternalLoad([MarshalAs(UnmanagedType.Interface)] IDocumentRange aURI, [MarshalAs(UnmanagedType.Interface)] IDocumentRange aReferrer, [MarshalAs(UnmanagedType.Interface)] nint aOwner, uint aFlags, [MarshalAs(UnmanagedType.LPWStr)] string aWindowTarget, [MarshalAs(UnmanagedType.LPStr)] string aTypeHint, [MarshalAs(UnmanagedType.Interface)] ComByteStream.IByteStream aPostDataStream, [MarshalAs(UnmanagedType.Interface)] ComByteStream.IByteStream aHeadersStream, uint aLoadFlags, [MarshalAs(UnmanagedType.Interface)] nint aSHEntry, bool firstParty, [MarshalAs(UnmanagedType.Interface)] out IDocumentShell aDocShell, [MarshalAs(UnmanagedType.Interface)] out IChannel aRequest);
+    int InternalLoad([MarshalAs(UnmanagedType.Interface)] IDocumentRange aURI, [MarshalAs(UnmanagedType.Interface)] IDocumentRange aReferrer, nint aOwner, uint aFlags, [MarshalAs(UnmanagedType.LPWStr)] string aWindowTarget, [MarshalAs(UnmanagedType.LPStr)] string aTypeHint, [MarshalAs(UnmanagedType.Interface)] ComByteStream.IByteStream aPostDataStream, [MarshalAs(UnmanagedType.Interface)] ComByteStream.IByteStream aHeadersStream, uint aLoadFlags, nint aSHEntry, bool firstParty, [MarshalAs(UnmanagedType.Interface)] out IDocumentShell aDocShell, [MarshalAs(UnmanagedType.Interface)] out IChannel aRequest);
 
     /// <summary>
     /// The returned load info is meant to be filled in and passed to LoadURI or LoadStream as their
@@ -60,7 +60,7 @@ internal interface IDocumentShell
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
-    int GetPresContext([MarshalAs(UnmanagedType.Interface)] out nint ret);
+    int GetPresContext(out nint ret);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
@@ -84,11 +84,11 @@ internal interface IDocumentShell
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
-    int GetDocumentCharsetInfo([MarshalAs(UnmanagedType.Interface)] out nint ret);
+    int GetDocumentCharsetInfo(out nint ret);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
-    int SetDocumentCharsetInfo([MarshalAs(UnmanagedType.Interface)] nint value);
+    int SetDocumentCharsetInfo(nint value);
 
     /// <summary>
     /// Each permission is a Get/Set pair over one boolean; the getter reports whatever the last
@@ -292,7 +292,7 @@ internal interface IDocumentShell
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
-    int AddSessionStorage(HandleRef aDomain, [MarshalAs(UnmanagedType.Interface)] nint storage);
+    int AddSessionStorage(HandleRef aDomain, nint storage);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
