@@ -17,11 +17,11 @@ internal interface ILoadInfo
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
-    int GetOwner([MarshalAs(UnmanagedType.Interface)] out nint ret);
+    int GetOwner(out nint ret);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
-    int SetOwner([MarshalAs(UnmanagedType.Interface)] nint value);
+    int SetOwner(nint value);
 
     /// <summary>
     /// InheritOwner and OwnerIsExplicit are separate flags, so setting one never changes the other.
