@@ -487,7 +487,11 @@ namespace ImagePreview.Controls
                     {
                         Stream stream = response.GetResponseStream();
 
-                        image = Image.FromStream(stream);
+                        MemoryStream buffer = new MemoryStream();
+                        stream.CopyTo(buffer);
+                        buffer.Position = 0;
+
+                        image = Image.FromStream(buffer);
 
                         stream.Dispose();
                     }
