@@ -702,9 +702,12 @@ namespace ImageViewer
                                 try
                                 {
                                     // The stream is disposed right after decoding. A bitmap from
-                                    // FromStream can need its stream later, which is why
-                                    // renderBitmap is a clone.
-                                    sourceBitmap = (Bitmap)System.Drawing.Image.FromStream(fileStream);
+                                    // FromStream can need its stream later, so the decoded image
+                                    // is copied into a bitmap that does not depend on it.
+                                    using (Image decoded = System.Drawing.Image.FromStream(fileStream))
+                                    {
+                                        sourceBitmap = new Bitmap(decoded);
+                                    }
                                 }
                                 finally
                                 {
