@@ -31,17 +31,20 @@ return string.Concat(Resources2.ResourceStrings.GetString2(276456), eBq0y6nH1qM)
             SetChildBounds(this, r);
 
             // The cast in foreach throws InvalidCastException if any child is not a HostControl.
+            int offset = 0;
             foreach (Hosting2.HostControl r2 in this) {
                 // Hidden children get no bounds and no Layout call.
                 if (r2.Visible) {
                     Size s = r2.GetPreferredSize(a);
 
                     if (mOrientation == Orientation.Vertical) {
-                        a.cjlqD3LeZFS(new Rectangle(ClientRectangle.X, ClientRectangle.Y, s.Width, ClientRectangle.Height));
+                        a.cjlqD3LeZFS(new Rectangle(ClientRectangle.X, ClientRectangle.Y + offset, ClientRectangle.Width, s.Height));
+                        offset += s.Height;
                     }
                     else
                     {
-                        a.cjlqD3LeZFS(new Rectangle(ClientRectangle.X, ClientRectangle.Y, s.Width, ClientRectangle.Height));
+                        a.cjlqD3LeZFS(new Rectangle(ClientRectangle.X + offset, ClientRectangle.Y, s.Width, ClientRectangle.Height));
+                        offset += s.Width;
                     }
 
                     // The child must run after the context has been set, because it lays out into
