@@ -237,9 +237,9 @@ namespace PageNavigation {
 					continue;
 				}
 
-				// For panels, the navigation test here uses IsTracking instead of
-				// ShowInNavigation.
-				if (!this.IsTracking(summary.Page) || !this.IsEnabled(summary.Page)) {
+				// For panels, the navigation test here uses ShowInNavigation, as for
+				// page buttons.
+				if (!((icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(summary)).ShowInNavigation || !this.IsEnabled(summary.Page)) {
 					continue;
 				}
 
