@@ -87,8 +87,8 @@ namespace PageNavigation
 							continue;
 						}
 						SetPageHint(page, WBgUjeHveCeLbxXDk2c.HintFlags.Collapsed);
-						// This returns before the refresh, so the refresh at the end runs only
-						// when nothing was collapsed.
+						// The layout is refreshed before returning, so the collapse is shown.
+						RefreshLayout(true);
 						return;
 					}
 				}
