@@ -144,12 +144,12 @@ namespace PageNavigation {
             // changes.
             bool vertical = GetOwner().Column.Orientation == Orientation.Vertical;
 
-            // The distance from the drag start to the edge of the content.
+            // The distance from the drag position to the edge of the content.
             int space;
             if (vertical)
-                space = start.Y - GetClientRectangle(contentPanel).Bottom;
+                space = pos.Y - GetClientRectangle(contentPanel).Bottom;
             else
-                space = start.X - GetClientRectangle(contentPanel).Right;
+                space = pos.X - GetClientRectangle(contentPanel).Right;
 
             // Pages are walked from last to first, so the buttons at the far end move to the
             // overflow first. A page is skipped when its width or height, label included, is
@@ -191,10 +191,10 @@ namespace PageNavigation {
                 int position;
                 int edge;
                 if (vertical) {
-                    position = start.Y;
+                    position = pos.Y;
                     edge = GetClientLocation(contentPanel).Y;
                 } else {
-                    position = start.X;
+                    position = pos.X;
                     edge = GetClientLocation(contentPanel).X;
                 }
 
