@@ -77,9 +77,10 @@ namespace Par2Runner
 			this.process = new Process();
 			string exePath = string.Format(Resources2.ResourceStrings.GetString2(56274), this.par2Path);
 			// The path is checked before Start so a missing tool gives a clear exception. Callers
-			// have already taken both semaphores, and nothing here releases them on this throw.
+			// have already taken both semaphores, and they are released before this throw.
 			if (!File.Exists(exePath))
 			{
+				this.OnProcessExited(this, EventArgs.Empty);
 				throw new Exception(Resources2.ResourceStrings.GetString2(56310));
 			}
 			this.process.StartInfo.FileName = exePath;
@@ -95,7 +96,15 @@ namespace Par2Runner
 			// The file path is wrapped in quotes so paths with spaces stay one argument. A path
 			// that itself contains a quote is not escaped.
 			this.process.StartInfo.Arguments = command + Resources2.ResourceStrings.GetString2(56354) + '"' + @file + '"';
-			this.process.Start();
+			try
+			{
+				this.process.Start();
+			}
+			catch
+			{
+				this.OnProcessExited(this, EventArgs.Empty);
+				throw;
+			}
 			// Priority and stream setup run after Start. InvalidOperationException is ignored
 			// because the process may already have exited by now. BeginOutputReadLine must run
 			// before any output is handled.
