@@ -201,6 +201,7 @@ namespace Playlist
 					    }
 					    else
 					    {
+						    pendingChange = false;
 						    playerState = PlaybackState.Stopped;
 						    OnStateChanged(playerState);
 					    }
@@ -602,6 +603,10 @@ namespace Playlist
 				// answers with the first item.
 				currentIndex--;
 			}
+			else if (items.IndexOf(item) >= 0 && items.IndexOf(item) < currentIndex)
+			{
+				currentIndex--;
+			}
 
 			if (itemsByPath.ContainsKey(item.Path))
 			{
@@ -710,7 +715,7 @@ namespace Playlist
 			{
 				result = null;
 			}
-			else if (currentIndex == 0)
+			else if (currentIndex <= 0)
 			{
 				result = null;
 			}
@@ -772,7 +777,7 @@ namespace Playlist
 
             // Resuming on an image moves straight on to the next item, because a slideshow has no
             // paused position to return to.
-            if (playbackState == PlaybackState.Playing && GetCurrentItem().Kind == FileKind.Image)
+            if (playbackState == PlaybackState.Playing && GetCurrentItem() != null && GetCurrentItem().Kind == FileKind.Image)
             {
                 PlayCurrent(false);
                 RaiseStateChanged();
@@ -858,7 +863,7 @@ namespace Playlist
         [MethodImpl (MethodImplOptions.NoInlining)]
 		public void Resume()
 		{
-			playbackState = PlaybackState.Paused;
+			playbackState = PlaybackState.Playing;
             RaiseStateChanged();
 		}
 
