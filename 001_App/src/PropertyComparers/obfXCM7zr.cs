@@ -197,8 +197,8 @@ namespace PropertyComparers
 
                     int index = localsByType[propertyInfo.PropertyType].LocalIndex;
 
-                    iLGenerator.Emit(System.Reflection.Emit.OpCodes.Stloc, index);
-                    iLGenerator.Emit(System.Reflection.Emit.OpCodes.Ldloca_S, index);
+                    iLGenerator.Emit(System.Reflection.Emit.OpCodes.Stloc, (short)index);
+                    iLGenerator.Emit(System.Reflection.Emit.OpCodes.Ldloca_S, (byte)index);
                 }
 
                 iLGenerator.Emit(System.Reflection.Emit.OpCodes.Ldarg_1);
