@@ -132,8 +132,8 @@ namespace PropertyComparison
                         dictionary.Add(pt.PropertyType, iLGenerator.DeclareLocal(pt.PropertyType));
                     }
                     int localIndex = dictionary[(pt.PropertyType)].LocalIndex;
-                    iLGenerator.Emit(OpCodes.Stloc, localIndex);
-                    iLGenerator.Emit(OpCodes.Ldloca_S, localIndex);
+                    iLGenerator.Emit(OpCodes.Stloc, dictionary[(pt.PropertyType)]);
+                    iLGenerator.Emit(OpCodes.Ldloca, dictionary[(pt.PropertyType)]);
                 }
                 iLGenerator.Emit(OpCodes.Ldarg_1);
                 iLGenerator.EmitCall(OpCodes.Callvirt, pt.GetGetMethod(), null);
