@@ -286,9 +286,9 @@ namespace Ribbon.Rendering {
             borderPath.AddLine(r.Left, r.Top + 3, r.Left + 1.5f, r.Top + 1);
             borderPath.AddLine(r.Left + 1.5f, r.Top + 1, r.Right - 2, r.Top + 1);
 
-            // For a side tab the shading band runs across the width instead, its depth still a
-            // quarter of the height.
-            int width = r.Height / 4;
+            // For a side tab the shading band runs across the width instead, its depth a quarter
+            // of the width.
+            int width = r.Width / 4;
 
             outerFill.AddLine(r.Left + 1, r.Bottom - 2, r.Left + 2, r.Bottom - 1);
             outerFill.AddLine(r.Left + 2, r.Bottom - 1, r.Left + 2 + width, r.Bottom - 1);

@@ -21,9 +21,9 @@ namespace Ribbon.Rendering
 			trackPath.AddLine(bounds.Right - 1, bounds.Top + 3, bounds.Right - 2.5f, bounds.Top + 1);
 			trackPath.AddLine(bounds.Right - 2.5f, bounds.Top + 1, bounds.Left + 1, bounds.Top + 1);
 
-			// The glow strip is a quarter of the height, e.g. 20 px high gives a 5 px strip;
+			// The glow strip is a quarter of the width, e.g. 20 px wide gives a 5 px strip;
 			// integer division drops any remainder.
-			int glowWidth = bounds.Height / 4;
+			int glowWidth = bounds.Width / 4;
 
 			thumbPath.AddLine(bounds.Right - 1, bounds.Bottom - 2, bounds.Right - 2, bounds.Bottom - 1);
 			thumbPath.AddLine(bounds.Right - 2, bounds.Bottom - 1, bounds.Right - 2 - glowWidth, bounds.Bottom - 1);
