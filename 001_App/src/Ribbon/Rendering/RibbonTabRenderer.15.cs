@@ -206,6 +206,24 @@ namespace Ribbon.Rendering
             Color endColor = scheme.GetRibbonBackColor4(renderContext);
             Color tintColor = scheme.GetRibbonBackColor5(renderContext);
 
+            // Color.Empty means the scheme supplies no tint, and the plain scheme colours are
+            // used.
+            if (tintColor != Color.Empty)
+            {
+                if (!isActive)
+                {
+                    // Inactive tabs are washed toward white at 65/35, so for a tint of (200,
+                    // 0, 0) the result is about (219, 89, 89).
+                    tintColor = ContextChecks.BlendColors(tintColor, 0.65f, Color.White, 0.35f);
+                }
+
+                borderColor = tintColor;
+                // The fill takes 20% of a lightened tint, for example fill (100, 100, 100)
+                // with a light tint of (250, 150, 150) gives (130, 110, 110).
+                fillColor = ContextChecks.BlendColors(fillColor, 0.8f, ControlPaint.Light(tintColor), 0.2f);
+                startColor = ContextChecks.BlendColors(startColor, 0.7f, tintColor, 0.3f);
+            }
+
             // Rebuild defaults to true so a freshly created frame always gets its paths and
             // brushes built before the first draw.
             bool rebuild = true;
@@ -213,8 +231,8 @@ namespace Ribbon.Rendering
             if (cache is FrameRenderer)
             {
                 frame = (FrameRenderer)cache;
-                // The match is checked against the scheme colours before tinting, so a change in
-                // tint colour or active state alone does not trigger a rebuild.
+                // The match is checked against the tinted colours, so a change in tint colour or
+                // active state triggers a rebuild.
                 rebuild = !frame.ShouldRedraw(bounds, borderColor, fillColor, startColor, endColor, orientation);
             }
             else
@@ -234,24 +252,6 @@ namespace Ribbon.Rendering
                 // brushes are assigned to the same frame.
                 frame.Dispose();
 
-                // Color.Empty means the scheme supplies no tint, and the plain scheme colours are
-                // used.
-                if (tintColor != Color.Empty)
-                {
-                    if (!isActive)
-                    {
-                        // Inactive tabs are washed toward white at 65/35, so for a tint of (200,
-                        // 0, 0) the result is about (219, 89, 89).
-                        tintColor = ContextChecks.BlendColors(tintColor, 0.65f, Color.White, 0.35f);
-                    }
-
-                    borderColor = tintColor;
-                    // The fill takes 20% of a lightened tint, for example fill (100, 100, 100)
-                    // with a light tint of (250, 150, 150) gives (130, 110, 110).
-                    fillColor = ContextChecks.BlendColors(fillColor, 0.8f, ControlPaint.Light(tintColor), 0.2f);
-                    startColor = ContextChecks.BlendColors(startColor, 0.7f, tintColor, 0.3f);
-                }
-
                 // An orientation outside these four cases leaves the frame without paths or a
                 // gradient brush, and the draw calls below depend on them.
                 switch (orientation)
@@ -270,8 +270,8 @@ namespace Ribbon.Rendering
                         break;
                 }
 
-                // The pen and brush are created after the outline builder, so they use the
-                // possibly tinted colours rather than the cached originals.
+                // The pen and brush are created after the outline builder, from the possibly
+                // tinted colours.
                 frame.BorderPen = new Pen(borderColor);
                 frame.FillBrush = new SolidBrush(fillColor);
             }

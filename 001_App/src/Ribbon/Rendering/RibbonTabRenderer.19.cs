@@ -142,6 +142,10 @@ namespace Ribbon.Rendering
       Color color3 = colors.GetRibbonBackColor3(renderContext);
       Color color4 = colors.GetRibbonBackColor4(renderContext);
       Color color5 = colors.GetRibbonBackColor5(renderContext);
+      // An inactive header darkens the accent to 65% of its colour and 35% black before it is
+      // matched against the cache and used for the outline and accent brush.
+      if (color5 != Color.Empty && !active)
+        color5 = ContextChecks.BlendColors(color5, 0.65f, Color.Black, 0.35f);
       bool rebuild = true;
       HeaderRenderer header;
       // A cached HeaderRenderer is reused only when its size, five colours and orientation all
@@ -167,10 +171,6 @@ namespace Ribbon.Rendering
         // gives it and the accent fill is skipped when painting.
         if (color5 != Color.Empty)
         {
-          // An inactive header darkens the accent to 65% of its colour and 35% black before it is
-          // used for the outline and accent brush.
-          if (!active)
-            color5 = ContextChecks.BlendColors(color5, 0.65f, Color.Black, 0.35f);
           // With an accent, the outline takes the accent colour at alpha 196 in place of the first
           // scheme colour.
           color1 = Color.FromArgb(196, color5);
