@@ -165,7 +165,7 @@ namespace Ribbon.Rendering
         // The bottom three pixel rows are kept for the three blended lines drawn after the fills.
         // For a height of 23, rect.Height is 20 and half is 10, so the top band gets rows 0 to 9
         // and the bottom band rows 10 to 19.
-        rect.Height -= 3;
+        rect.Height = Math.Max(0, rect.Height - 3);
         int half = rect.Height / 2;
         panel.BoundsRect = rect;
         // The points go up from the bottom on the left side and back down on the right; the first
