@@ -116,14 +116,11 @@ namespace RibbonRendering
         public override ShortTextResult GetContentLongTextV(ContentKind a, RenderContext b)
         {
             var c = IsPrimaryStyleActive();
-            // Stays at the enum's zero value whenever the secondary style is active, so the switch
-            // below then classifies that zero value instead of the caller's kind. The outcome
-            // depends on which member has value zero, or the method throws if no case lists it.
+            // Set to the caller's kind below once the style and context checks pass.
             var kind = default(ContentKind);
-            // Gated on the secondary style, unlike the horizontal method, which requires the
-            // primary style. The suppression check runs only inside this branch, so a suppressed
-            // context still reaches the switch when the secondary style is active.
-            if (IsSecondaryStyleActive() == false)
+            // Gated on the primary style, as in the horizontal method. If the primary style is off
+            // or the context is suppressed, the caller gets NotSet.
+            if (c)
             {
                 if (ContextChecks.IsSuppressed(b))
                 {
@@ -131,6 +128,10 @@ namespace RibbonRendering
                 }
                 // Only this path lets the caller's kind drive the result.
                 kind = a;
+            }
+            else
+            {
+                return ShortTextResult.NotSet;
             }
             // Every listed kind gives Less here except L40M, L41A and L41C. L41B has its own case
             // but the same Less result, so moving it into the large group would not change
@@ -211,8 +212,7 @@ namespace RibbonRendering
                         return ShortTextResult.Less;
                     }
             }
-            // Reached for any kind not listed above, including the zero value when the secondary
-            // style is active and that value has no case. New enum members must be added to the
+            // Reached for any kind not listed above. New enum members must be added to the
             // switch or they throw.
             throw new ArgumentOutOfRangeException(MS.GetString2(252798));
         }
