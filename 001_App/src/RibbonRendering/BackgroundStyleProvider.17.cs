@@ -140,10 +140,10 @@ namespace RibbonRendering
                 case RibbonElement.GroupNormalTitle:
                     return BackColorStyle.Rounded;
                 case RibbonElement.GroupCollapsedFrame:
-                    // Only CheckedNormal gets the normal frame style, yet the colour methods key
-                    // on Normal; CheckedNormal therefore pairs the normal frame style with palette
-                    // entries 141 and 142, while Normal pairs the other style with 136 and 137.
-                    if (state != RenderContext.CheckedNormal)
+                    // Only Normal gets the normal frame style, as the colour methods key on
+                    // Normal; Normal pairs the normal frame style with palette entries 136 and
+                    // 137, while every other state pairs the other style with 141 and 142.
+                    if (state != RenderContext.Normal)
                     {
                         return BackColorStyle.GroupCollapsedFrame;
                     }
