@@ -53,13 +53,13 @@ namespace RibbonRendering
 				// ones are assigned. Skipping this would leak handles each time the size, a colour
 				// or the side changes.
 				elementCache.Dispose();
-				// The side and the background shape do not match by name: Right uses
-				// PrepareLeftBackground. The path and gradient come from one of these helpers, so
+				// Each side builds its background shape with its own helper, so Right uses
+				// PrepareRightBackground. The path and gradient come from one of these helpers, so
 				// a side with no case leaves them unset.
 				switch (side)
 				{
 					case BorderSide.Right:
-						PrepareLeftBackground(bounds, backColor4, backColor5, elementCache);
+						PrepareRightBackground(bounds, backColor4, backColor5, elementCache);
 						break;
 					case BorderSide.Top:
 						Dkfn5Pn1mfGGwF5pCJM4(this, bounds, backColor4, backColor5, elementCache);
