@@ -403,14 +403,14 @@ namespace SearchBar
 				{
 					// With no provider, the query is formatted into a localized prompt string and
 					// that string is passed to the browser.
-					SearchBox.NavigateBrowser(this.browser, string.Format((string)SearchBox.GetErrorPrompt(), this.searchTextBox.Text));
+					SearchBox.NavigateBrowser(this.browser, string.Format((string)SearchBox.GetErrorPrompt(), Uri.EscapeDataString(this.searchTextBox.Text)));
 				}
 				else
 				{
-					// The provider URL holds a placeholder token, which is replaced by the raw
+					// The provider URL holds a placeholder token, which is replaced by the
 					// search text. For example, a URL of the form ...q=TOKEN with text "cats"
-					// becomes ...q=cats. The text is not escaped here.
-					SearchBox.NavigateBrowser(this.browser, ((string)SearchBox.GetProviderUrl(this.currentProvider)).Replace(ResourceStrings.GetString2(40152), (string)SearchBox.GetControlText(this.searchTextBox)));
+					// becomes ...q=cats. The text is escaped before it is inserted.
+					SearchBox.NavigateBrowser(this.browser, ((string)SearchBox.GetProviderUrl(this.currentProvider)).Replace(ResourceStrings.GetString2(40152), Uri.EscapeDataString((string)SearchBox.GetControlText(this.searchTextBox))));
 				}
 			}
 			catch (Exception ex)
