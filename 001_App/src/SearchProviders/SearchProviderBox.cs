@@ -123,12 +123,12 @@ namespace SearchProviders
                 if (mainForm == null)
                     mainForm = (App.Monitoring.MainForm)this.ParentForm;
 
-                // The provider URL holds a placeholder token that is replaced with the raw query
-                // text, without URL encoding.
+                // The provider URL holds a placeholder token that is replaced with the URL-encoded
+                // query text.
                 if (selectedProvider != null)
-                    mainForm.OpenURL(selectedProvider.GetUrl().Replace(Resources2.ResourceStrings.GetString2(40152), searchTextBox.Text));
+                    mainForm.OpenURL(selectedProvider.GetUrl().Replace(Resources2.ResourceStrings.GetString2(40152), Uri.EscapeDataString(searchTextBox.Text)));
                 else
-                    mainForm.OpenURL(string.Format(Resources.LocalizedStrings.DefaultSearchUrl(), searchTextBox.Text));
+                    mainForm.OpenURL(string.Format(Resources.LocalizedStrings.DefaultSearchUrl(), Uri.EscapeDataString(searchTextBox.Text)));
             }
             catch (Exception ex)
             {
@@ -235,13 +235,13 @@ namespace SearchProviders
             ItemCollection providers = new ItemCollection();
             try
             {
-                // If building the list fails, the menu stays cleared and the previous selection is
-                // kept, since the fallback below is skipped too.
+                // If building the list fails, the error is shown and the menu is built from the
+                // providers added so far, with the manage entry still appended.
                 AddDefaultProviders(providers);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return;
+                MessageBox.Show(ex.Message, AppInfo.AppSettings.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             foreach (SearchProvider item in providers)
