@@ -58,7 +58,7 @@ namespace SizeFormatting
                         else
                         {
                             // Example: 3145728 bytes gives 3145728 / 1024 / 1024, shown as "3.00".
-                            return (string)FormatText("{0:0.00} Mb/s", value / 1024d / 1024d);
+                            return (string)FormatText("{0:0.00} MB/s", value / 1024d / 1024d);
                         }
                     }
                 default:
