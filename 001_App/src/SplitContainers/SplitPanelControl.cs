@@ -518,12 +518,15 @@ namespace SplitContainers
 			}
 			if (!IsFixed && Checked)
 			{
-				// When suppress-layout is off, a checked control always shows CheckedNormal,
-				// whatever the pressed or focused state. Only when it is on do Focused and Pressed
-				// keep their checked variants.
+				// When suppress-layout is off, a checked control shows CheckedNormal unless it is
+				// disabled, whatever the pressed or focused state. Only when it is on do Focused
+				// and Pressed keep their checked variants.
 				if (!GetSuppressLayout())
 				{
-					state = Styling4.RenderContext.CheckedNormal;
+					if (state != Styling4.RenderContext.Disabled)
+					{
+						state = Styling4.RenderContext.CheckedNormal;
+					}
 				}
 				else
 				{
