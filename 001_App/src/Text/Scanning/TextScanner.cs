@@ -107,9 +107,8 @@ namespace Text.Scanning
                         // UriBuilder throws on a base it cannot parse, including an empty one. In
                         // that case the target is only given the prefix.
                         UriBuilder urlBuilder = new UriBuilder(szBase);
-                        urlBuilder.Path = szCurPageName;
 
-                        strNewURL = urlBuilder.Uri.ToString();
+                        strNewURL = new Uri(urlBuilder.Uri, szCurPageName).ToString();
                     }
                     catch (Exception)
                     {
@@ -153,9 +152,8 @@ namespace Text.Scanning
                     try
                     {
                         UriBuilder urlBuilder = new UriBuilder(szBase);
-                        urlBuilder.Path = szCurPageName;
 
-                        strNewURL = urlBuilder.Uri.ToString();
+                        strNewURL = new Uri(urlBuilder.Uri, szCurPageName).ToString();
                     }
                     catch (Exception)
                     {
