@@ -212,17 +212,16 @@ namespace UnrarWrapper {
             // Close is idempotent. After the first call the handle is zero and nothing runs again.
             if (handle != IntPtr.Zero) {
                 int result = RARCloseArchive(handle);
-                if (result != 0) {
-                    ProcessError(result);
-                }
-                // The handle is cleared even when closing fails, but a failure throws before this
-                // line is reached, which leaves the handle set.
+                // The handle is cleared even when closing fails, before any error is reported.
                 handle = IntPtr.Zero;
 
                 if (deleteTempFile) {
                     if (tempFileName != null) {
                         DeleteFile(tempFileName);
                     }
+                }
+                if (result != 0) {
+                    ProcessError(result);
                 }
             }
         }
@@ -262,14 +261,15 @@ namespace UnrarWrapper {
 
             result = RAROpenArchiveEx(ref openData);
 
-            // Only four open results are turned into exceptions. Any other nonzero result goes on
-            // and stores the returned handle as if the open had worked.
+            // Four open results get their own messages. Any other nonzero result is reported
+            // through ThrowError.
             if (openData.OpenResult != 0) {
                 switch ((RarErrorCode)openData.OpenResult) {
                     case RarErrorCode.ERAR_NO_MEMORY: throw (new OutOfMemoryException(Resources2.ResourceStrings.GetString2(57798)));
                     case RarErrorCode.ERAR_BAD_DATA: throw (new IOException(Resources2.ResourceStrings.GetString2(57884)));
                     case RarErrorCode.ERAR_BAD_ARCHIVE: throw (new IOException(Resources2.ResourceStrings.GetString2(57930)));
                     case RarErrorCode.ERAR_EOPEN: throw (new IOException(Resources2.ResourceStrings.GetString2(57990)));
+                    default: ThrowError((int)openData.OpenResult); break;
                 }
             }
 
@@ -443,8 +443,8 @@ namespace UnrarWrapper {
             currentFile = null;
             hresult = RARReadHeaderEx(handle, ref header);
             // Code 10 marks the end of the archive and is the normal way the read loop stops.
-            // Codes 24 and 12 get their own messages, and every other nonzero code falls through
-            // and is treated as a header.
+            // Codes 24 and 12 get their own messages, and every other nonzero code is reported
+            // through ProcessError.
             if (hresult == 10) {
                 return false;
             }
@@ -453,6 +453,9 @@ namespace UnrarWrapper {
             }
             if (hresult == 12) {
                 throw (new IOException(Resources2.ResourceStrings.GetString2(58152)));
+            }
+            if (hresult != 0) {
+                ProcessError(hresult);
             }
 
             currentFile = new TransferMetrics();
