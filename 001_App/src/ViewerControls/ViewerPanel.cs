@@ -173,6 +173,7 @@ namespace ViewerControls
 			}
 
 			viewer.SetHasImage(true);
+			OpenFile(Filename);
 		}
 
 		protected override void WndProc(ref Message m)
