@@ -21,12 +21,12 @@ namespace WindowInterop2
 
             // Index -4 selects the window procedure slot. The returned previous procedure is kept
             // so messages can be forwarded to it and Detach can put it back.
-            previousWndProc = SetWindowLong(a, -4, hookProc);
+            previousWndProc = IntPtr.Size == 8 ? SetWindowLongPtr(a, -4, hookProc) : SetWindowLong(a, -4, hookProc);
         }
         public void Detach()
         {
             // This restores the saved procedure before the fields are cleared.
-            SetWindowLong(handle, -4, previousWndProc);
+            if (IntPtr.Size == 8) SetWindowLongPtr(handle, -4, previousWndProc); else SetWindowLong(handle, -4, previousWndProc);
             handle = IntPtr.Zero;
             previousWndProc = IntPtr.Zero;
         }
@@ -44,6 +44,8 @@ namespace WindowInterop2
         }
         [DllImport("user32.dll", EntryPoint = "SetWindowLong", CharSet = CharSet.Auto, SetLastError = true)] private static extern IntPtr SetWindowLong(IntPtr p0, int p1, WindowProcDelegate p2);
         [DllImport("user32.dll", EntryPoint = "SetWindowLong", CharSet = CharSet.Auto, SetLastError = true)] private static extern IntPtr SetWindowLong(IntPtr p0, int p1, IntPtr p2);
+        [DllImport("user32.dll", EntryPoint = "SetWindowLongPtr", CharSet = CharSet.Auto, SetLastError = true)] private static extern IntPtr SetWindowLongPtr(IntPtr p0, int p1, WindowProcDelegate p2);
+        [DllImport("user32.dll", EntryPoint = "SetWindowLongPtr", CharSet = CharSet.Auto, SetLastError = true)] private static extern IntPtr SetWindowLongPtr(IntPtr p0, int p1, IntPtr p2);
         [DllImport("user32.dll", EntryPoint = "CallWindowProc", CharSet = CharSet.Auto, SetLastError = true)] private static extern IntPtr CallWindowProc(IntPtr p0, IntPtr p1, int p2, IntPtr p3, IntPtr p4);
         private IntPtr HookWindowProc(IntPtr a, int b, IntPtr c, IntPtr d)
         {
