@@ -91,7 +91,7 @@ namespace XNOENEHcBJxKTNoVcEp
 		protected override void ClearItems()
 		{
 			this.backgroundRenderer.Clear();
-			base.BuildItems();
+			base.ClearItems();
 		}
 
 		/// <summary>
