@@ -88,15 +88,14 @@ namespace urjvOF3eITYZBliExs3 {
           continue;
         }
 
-        // Values with either prefix are kept as they are. Any other value becomes the path of a
+        // Values with either prefix are kept as they are. Any other value is resolved against a
         // UriBuilder on the base. If that throws, for instance because the base is empty or not a
         // valid URI, the first prefix is put in front of the value instead.
         if(!url.StartsWith(Resources2.ResourceStrings.GetString2(59846))) {
           if(!url.StartsWith(Resources2.ResourceStrings.GetString2(59864))) {
             try {
               UriBuilder builder = new UriBuilder(baseAddress);
-              builder.Path = url;
-              url = builder.Uri.ToString();
+              url = new Uri(builder.Uri, url).ToString();
             } catch(Exception) {
               url = Resources2.ResourceStrings.GetString2(59846) + url;
             }
@@ -127,8 +126,7 @@ namespace urjvOF3eITYZBliExs3 {
           if(!url.StartsWith(Resources2.ResourceStrings.GetString2(59864))) {
             try {
               UriBuilder builder = new UriBuilder(baseAddress);
-              builder.Path = url;
-              url = builder.Uri.ToString();
+              url = new Uri(builder.Uri, url).ToString();
             } catch(Exception) {
               url = Resources2.ResourceStrings.GetString2(59846) + url;
             }
@@ -192,7 +190,7 @@ namespace urjvOF3eITYZBliExs3 {
       start++;
       end = lower.LastIndexOf(Resources2.ResourceStrings.GetString2(59946));
         
-      if(end == -1) {
+      if(end == -1 || end < start) {
         return text;
       }
   
