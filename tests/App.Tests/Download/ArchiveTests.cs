@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace App.Tests.Download
@@ -164,6 +165,18 @@ namespace App.Tests.Download
             File.WriteAllBytes(file, damaged);
             Par2("repair -q set.par2", folder);
             Assert.Equal(data, File.ReadAllBytes(file));
+        }
+
+        // A repair whose par2 tool is not there fails at once and gives its slots back, so the
+        // next repair fails the same way instead of waiting forever.
+        [Fact]
+        public void Par2RepairWithoutTheToolFailsAndLeavesTheNextRepairFree()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                var worker = new Par2Runner.Par2Worker(folder);
+                Assert.Throws<AggregateException>(() => Task.Run(() => worker.Repair(Path.Combine(folder, "set.par2"))).Wait(5000));
+            }
         }
     }
 }
