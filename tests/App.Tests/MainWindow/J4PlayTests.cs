@@ -244,5 +244,29 @@ namespace App.Tests.MainWindow
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void PreviousBeforeAnythingPlayedLeavesThePlaylistAsItIs()
+        {
+            string folder = TestMedia.NewFolder();
+            try
+            {
+                WindowSession.Run(host =>
+                {
+                    host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "one.wav", 1000));
+                    var player = host.Get<PlaylistManager>("player");
+
+                    Click(host.Get<Control>("toggleButton"));
+                    host.Pump(300);
+                    Assert.Equal(-1, player.GetCurrentIndex());
+                    Assert.Equal(PlaybackState.Stopped, player.State);
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
