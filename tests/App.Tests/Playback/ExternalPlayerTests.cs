@@ -110,5 +110,19 @@ namespace App.Tests.Playback
 
             Assert.DoesNotContain(Resources2.ResourceStrings.GetString2(102214), File.ReadAllText(journal));
         }
+
+        // The next item starts the player again: the player of the item before ends.
+        [Fact]
+        public void StartingTheNextItemEndsThePlayerBefore()
+        {
+            engine.Start("/media/one.avi");
+            WaitFor(NotificationKind.Status);
+            int first = ((System.Diagnostics.Process)typeof(EngineProcess).GetField("_process", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(engine)).Id;
+
+            engine.Start("/media/two.avi");
+
+            Assert.StartsWith("playing /media/two.avi", WaitFor(NotificationKind.Status).Text);
+            Assert.Throws<ArgumentException>(() => System.Diagnostics.Process.GetProcessById(first));
+        }
     }
 }
