@@ -27,7 +27,7 @@ namespace mK9McgBR4cLeddXypHa
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, Color e, Color l, gQqbOUWhRxOlrU4nNxr.BarOrientation o)
+        public bool MatchesRectColorsAndOrientation(Rectangle a, Color b, Color c, Color d, Color e, Color l, gQqbOUWhRxOlrU4nNxr.BarOrientation o)
         {
             // The orientation is stored after the match, so the next call compares against it.
             bool x = MatchesRectAndFiveColors(a, b, c, d, e, l) && o == CurrentState;

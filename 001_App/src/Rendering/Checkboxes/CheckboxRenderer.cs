@@ -31,7 +31,7 @@ namespace Rendering.Checkboxes
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool HasStateChanged(Rectangle a, Color b, Color c, gQqbOUWhRxOlrU4nNxr.BarOrientation d)
+        public bool MatchesRectColorsAndOrientation(Rectangle a, Color b, Color c, gQqbOUWhRxOlrU4nNxr.BarOrientation d)
         {
             // Only the orientation is stored here; the rectangle and colour matching happens in
             // MatchesRectAndTwoColors.

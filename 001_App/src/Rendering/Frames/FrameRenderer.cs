@@ -27,7 +27,7 @@ namespace Rendering.Frames
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool ShouldRedraw(Rectangle a, Color b, Color c, Color d, Color e, gQqbOUWhRxOlrU4nNxr.BarOrientation l)
+        public bool MatchesRectColorsAndOrientation(Rectangle a, Color b, Color c, Color d, Color e, gQqbOUWhRxOlrU4nNxr.BarOrientation l)
         {
             // True only when all six inputs equal the stored ones; the first call compares against
             // default values.

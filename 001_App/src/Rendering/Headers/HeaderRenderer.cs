@@ -25,7 +25,7 @@ namespace Rendering.Headers
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, Color e, Color l, gQqbOUWhRxOlrU4nNxr.BarOrientation o)
+        public bool MatchesRectColorsAndOrientation(Rectangle a, Color b, Color c, Color d, Color e, Color l, gQqbOUWhRxOlrU4nNxr.BarOrientation o)
         {
             // Returns true only if rectangle, colours and orientation all match the previous call;
             // orientation is then overwritten.

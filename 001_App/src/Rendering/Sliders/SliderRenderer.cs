@@ -30,7 +30,7 @@ namespace Rendering.Sliders
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, gQqbOUWhRxOlrU4nNxr.BarOrientation e)
+        public bool MatchesRectColorsAndOrientation(Rectangle a, Color b, Color c, Color d, gQqbOUWhRxOlrU4nNxr.BarOrientation e)
         {
             // True only when all inputs match the previous call; the orientation is then replaced
             // by this call's value.

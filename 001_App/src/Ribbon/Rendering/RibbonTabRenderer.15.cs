@@ -233,7 +233,7 @@ namespace Ribbon.Rendering
                 frame = (FrameRenderer)cache;
                 // The match is checked against the tinted colours, so a change in tint colour or
                 // active state triggers a rebuild.
-                rebuild = !frame.ShouldRedraw(bounds, borderColor, fillColor, startColor, endColor, orientation);
+                rebuild = !frame.MatchesRectColorsAndOrientation(bounds, borderColor, fillColor, startColor, endColor, orientation);
             }
             else
             {

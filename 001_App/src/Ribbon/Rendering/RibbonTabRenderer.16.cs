@@ -175,10 +175,10 @@ namespace Ribbon.Rendering
 			if (cache is FrameRenderer)
 			{
 				renderer = (FrameRenderer)cache;
-				// ShouldRedraw compares the size, the four scheme colours and the orientation, so
+				// MatchesRectColorsAndOrientation compares the size, the four scheme colours and the orientation, so
 				// the paths and brushes are rebuilt only when one of them changes. A freshly
 				// created renderer keeps rebuild true.
-				rebuild = !renderer.ShouldRedraw(rectangle, borderColor, fillColor, gradientStart, gradientEnd, orientation);
+				rebuild = !renderer.MatchesRectColorsAndOrientation(rectangle, borderColor, fillColor, gradientStart, gradientEnd, orientation);
 			}
 			else
 			{

@@ -140,7 +140,7 @@ namespace Ribbon.Rendering {
             if ( cookie is SliderRenderer )
             {
                 slider = (SliderRenderer)cookie;
-                invalid = !slider.HasStateChanged(r, c1, c2, c3, orientation);
+                invalid = !slider.MatchesRectColorsAndOrientation(r, c1, c2, c3, orientation);
             }
             else
             {

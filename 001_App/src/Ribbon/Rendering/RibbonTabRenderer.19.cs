@@ -153,7 +153,7 @@ namespace Ribbon.Rendering
       if (cache != null && cache is HeaderRenderer)
       {
         header = (HeaderRenderer) cache;
-        rebuild = !header.HasStateChanged(bounds, color1, color2, color3, color4, color5, orientation);
+        rebuild = !header.MatchesRectColorsAndOrientation(bounds, color1, color2, color3, color4, color5, orientation);
       }
       else
       {

@@ -339,7 +339,7 @@ namespace Ribbon.Rendering
 					odDef = (CheckboxRenderer)state;
 					// The cached definition is reused only when this check says the rectangle,
 					// both back colors and the orientation still match what it was built for.
-					definitionChanged = !odDef.HasStateChanged(rect, backFrom, backTo, orientation);
+					definitionChanged = !odDef.MatchesRectColorsAndOrientation(rect, backFrom, backTo, orientation);
 				}
 				else
 				{

@@ -42,7 +42,7 @@ namespace Ribbon.Rendering
 			if (previous != null && previous is ScrollbarRenderer)
 			{
 				renderer = previous as ScrollbarRenderer;
-				refresh = !renderer.HasStateChanged(bounds, color1, color2, color3, color4, color5, orientation);
+				refresh = !renderer.MatchesRectColorsAndOrientation(bounds, color1, color2, color3, color4, color5, orientation);
 			}
 			else
 			{

@@ -22,7 +22,7 @@ namespace Ribbon.Rendering
         private static void DOyUANIGqqEn841h2wDL(object graphics, Brush brush, GraphicsPath path) { ((Graphics)graphics).FillPath(brush, path); }
         private static void jNYAdTIGf7aJsfxaigTt(Graphics graphics, Pen pen, GraphicsPath path) { graphics.DrawPath(pen, path); }
         private static void x1uOkbIGrITBqZBl7RRu(Graphics graphics, Brush brush, Rectangle bounds) { graphics.FillRectangle(brush, bounds); }
-        private static bool cdTcINI3OAAlM1RxZamE(mK9McgBR4cLeddXypHa.TabRenderer tab, Rectangle bounds, Color c1, Color c2, Color c3, Color c4, Color c5, BarOrientation orientation) { return tab.HasStateChanged(bounds, c1, c2, c3, c4, c5, orientation); }
+        private static bool cdTcINI3OAAlM1RxZamE(mK9McgBR4cLeddXypHa.TabRenderer tab, Rectangle bounds, Color c1, Color c2, Color c3, Color c4, Color c5, BarOrientation orientation) { return tab.MatchesRectColorsAndOrientation(bounds, c1, c2, c3, c4, c5, orientation); }
         private static void X67hATI34xSFLIQTupB6(IDisposable item) { item.Dispose(); }
         private static void c71xb3I3jX4GDisgDiTe(RibbonTabRenderer r, Rectangle bounds, Color start, Color end, mK9McgBR4cLeddXypHa.TabRenderer tab) { r.BuildButtonPath(bounds, start, end, tab); }
         private static void EpQN7WI38QZUSMp6JHky(RibbonTabRenderer r, Rectangle bounds, Color start, Color end, mK9McgBR4cLeddXypHa.TabRenderer tab) { r.BuildBottomGradientPath(bounds, start, end, tab); }
