@@ -320,7 +320,7 @@ namespace SearchBar
 			// The choice is written to settings, so the next LoadProviders reselects this
 			// provider.
 			this.settings.main_Search_Provider = this.currentProvider.qDtPjywgpZY();
-			SearchBox.IsQueryEmpty(this.searchTextBox);
+			SearchBox.FocusTextBox(this.searchTextBox);
 			// Picking a provider runs the search straight away with the current text.
 			this.PerformSearch();
 		}
@@ -1007,7 +1007,7 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsQueryEmpty(object textBox)
+		internal static bool FocusTextBox(object textBox)
 		{
 			return ((SearchTextBox)textBox).yUd7m7Pt0Ri();
 		}
