@@ -117,6 +117,6 @@ public class HotkeyManager : ListView
     private static bool IsOf(ListViewItem row, JobDispatcher job)
     {
         PlaylistItem item = (PlaylistItem)row.Tag;
-        return item.GetDownload() != null && item.GetDownload().activityLog == job;
+        return item.GetDownload() != null && item.GetDownload().dispatcher == job;
     }
 }

@@ -291,8 +291,8 @@ namespace Catalog
 								// loading, so its byte and count totals start out full.
 								if (flag)
 								{
-									Interlocked.Add(ref item.activityLog.TotalBytes, attribute6);
-									Interlocked.Increment(ref item.activityLog.ItemCount);
+									Interlocked.Add(ref item.dispatcher.TotalBytes, attribute6);
+									Interlocked.Increment(ref item.dispatcher.ItemCount);
 									Interlocked.Increment(ref item.bytesDownloaded);
 									Interlocked.Increment(ref item.completedSegmentCount);
 									dependency.State = EntryState.Completed;

@@ -29,7 +29,7 @@ namespace Downloads
     public partial class DownloadItem : IDisposable
     {
         private object syncRoot;
-        internal JobDispatcher activityLog;
+        internal JobDispatcher dispatcher;
         internal object context;
         internal object fileLock;
         internal object pauseLock;
@@ -101,7 +101,7 @@ namespace Downloads
             fileLock = new object();
             pauseLock = new object();
             context = new object();
-            activityLog = job;
+            dispatcher = job;
             manager = job != null ? job.Host : null;
             title = subject ?? string.Empty;
             parts = new List<BranchGuards>();
@@ -241,14 +241,14 @@ namespace Downloads
             if (path.Length > 260)
             {
                 string name = Path.GetFileNameWithoutExtension(path);
-                path = Path.Combine(activityLog.FolderPath, name.Substring(0, Math.Min(90, name.Length)) + Path.GetExtension(path));
+                path = Path.Combine(dispatcher.FolderPath, name.Substring(0, Math.Min(90, name.Length)) + Path.GetExtension(path));
             }
             targetPath = path.Trim();
             // The host is told about a path change only when the item is already downloading or
             // completed, so the displayed path follows renames made during writing.
             if (state == DownloadState.Completed || state == DownloadState.Downloading)
             {
-                activityLog.Host.UpdateItem(true, "", targetPath, this);
+                dispatcher.Host.UpdateItem(true, "", targetPath, this);
             }
         }
 
@@ -278,7 +278,7 @@ namespace Downloads
                     // The target path is rewritten through the pattern before the move, so the
                     // existence check and the delete below act on the rewritten name, not the
                     // original one.
-                    SetTargetPath(activityLog.options.ApplyPattern(Resources2.ResourceStrings.GetString2(55228), GetTargetPath()));
+                    SetTargetPath(dispatcher.options.ApplyPattern(Resources2.ResourceStrings.GetString2(55228), GetTargetPath()));
                     if (File.Exists(GetTargetPath()))
                     {
                         try
@@ -373,7 +373,7 @@ namespace Downloads
                     // appears after the first character. This leaves one occurrence of each
                     // repeated separator, and the trimmed text becomes the status message as a
                     // side effect of reading the priority.
-                    int count = activityLog.WordCounts[separator];
+                    int count = dispatcher.WordCounts[separator];
                     while (count > 1 && text.IndexOf(separator, StringComparison.InvariantCultureIgnoreCase) > 0)
                     {
                         text = text.Remove(text.IndexOf(separator, StringComparison.InvariantCultureIgnoreCase), separator.Length);
@@ -396,7 +396,7 @@ namespace Downloads
                 // reading SortPriority can change state.
                 if (text.Contains(Resources2.ResourceStrings.GetString2(53198)))
                 {
-                    activityLog.isAutoRetry = true;
+                    dispatcher.isAutoRetry = true;
                     return 3;
                 }
 
@@ -504,10 +504,10 @@ namespace Downloads
                 // and shows the warning only once for the lifetime of this item.
                 if (segmentIds.ContainsKey(segment.Index))
                 {
-                    activityLog.isConnected = true;
+                    dispatcher.isConnected = true;
                     if (!duplicateReported)
                     {
-                        activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55352), activityLog.Name), BalloonIcon.IconKind.Warning);
+                        dispatcher.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55352), dispatcher.Name), BalloonIcon.IconKind.Warning);
                         duplicateReported = true;
                     }
                     return;
@@ -520,7 +520,7 @@ namespace Downloads
                 {
                     // Segments of items whose title carries both archive markers are kept only
                     // here and are not forwarded to the log.
-                    activityLog.AddSegment(segment);
+                    dispatcher.AddSegment(segment);
                 }
             }
         }
@@ -561,7 +561,7 @@ namespace Downloads
             return segments.Count <= Interlocked.Read(ref completedSegmentCount);
         }
 
-        public JobDispatcher Dispatcher { get { return activityLog; } }
+        public JobDispatcher Dispatcher { get { return dispatcher; } }
 
         public int GetCompletedParts() { return (int)Interlocked.Read(ref completedSegmentCount); }
 
@@ -586,7 +586,7 @@ namespace Downloads
                     {
                         if (CommitFile())
                         {
-                            activityLog.Host.UpdateItem(true, "", GetTargetPath(), GetDownloadedBytes(), this);
+                            dispatcher.Host.UpdateItem(true, "", GetTargetPath(), GetDownloadedBytes(), this);
                             hasFailed = true;
                         }
                         return;
@@ -602,7 +602,7 @@ namespace Downloads
                         || (archiveType == ArchiveType.None && GetDownloadedBytes() >= 5242880L)
                         || (archiveType == ArchiveType.Rar && GetDownloadedBytes() >= 12582912L))
                     {
-                        activityLog.Host.UpdateItem(true, "", GetTargetPath(), this);
+                        dispatcher.Host.UpdateItem(true, "", GetTargetPath(), this);
                         hasFailed = true;
                     }
                 }
@@ -630,7 +630,7 @@ namespace Downloads
         {
             renamed = false;
             DownloadItem.ResultFlags result = DownloadItem.ResultFlags.Unknown;
-            if (activityLog.Records.Count == 0)
+            if (dispatcher.Records.Count == 0)
             {
                 return result;
             }
@@ -648,11 +648,11 @@ namespace Downloads
                 }
             }
             string hash = Hasher.ComputeHash(header);
-            if (!activityLog.Records.ContainsKey(hash))
+            if (!dispatcher.Records.ContainsKey(hash))
             {
                 return result;
             }
-            DownloadRecord record = activityLog.Records[hash];
+            DownloadRecord record = dispatcher.Records[hash];
             if (record.GetHash() == hash)
             {
                 result = DownloadItem.ResultFlags.NameMatches;
@@ -674,7 +674,7 @@ namespace Downloads
                 string directory = Path.GetDirectoryName(GetTargetPath());
                 string newPath = Path.Combine(directory, record.FileName);
                 File.Move(GetTargetPath(), newPath);
-                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55442), GetFileName(), record.FileName), BalloonIcon.IconKind.Info);
+                dispatcher.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55442), GetFileName(), record.FileName), BalloonIcon.IconKind.Info);
                 SetTargetPath(newPath);
                 renamed = true;
             }
@@ -699,23 +699,23 @@ namespace Downloads
             {
                 if ((result & DownloadItem.ResultFlags.RenameFailed) == DownloadItem.ResultFlags.RenameFailed)
                 {
-                    activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55506), GetFileName()), BalloonIcon.IconKind.None);
+                    dispatcher.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55506), GetFileName()), BalloonIcon.IconKind.None);
                     return;
                 }
-                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55558), GetFileName()), BalloonIcon.IconKind.None);
+                dispatcher.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55558), GetFileName()), BalloonIcon.IconKind.None);
             }
             else if ((result & DownloadItem.ResultFlags.NameDiffers) == DownloadItem.ResultFlags.NameDiffers)
             {
                 if ((result & DownloadItem.ResultFlags.RenameFailed) == DownloadItem.ResultFlags.RenameFailed)
                 {
-                    activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55584), GetFileName()), BalloonIcon.IconKind.None);
+                    dispatcher.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55584), GetFileName()), BalloonIcon.IconKind.None);
                     return;
                 }
-                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55662), GetFileName()), BalloonIcon.IconKind.None);
+                dispatcher.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55662), GetFileName()), BalloonIcon.IconKind.None);
             }
             else
             {
-                activityLog.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55708), GetFileName()), BalloonIcon.IconKind.None);
+                dispatcher.ShowMessage(string.Format(Resources2.ResourceStrings.GetString2(55708), GetFileName()), BalloonIcon.IconKind.None);
             }
         }
 
@@ -734,7 +734,7 @@ namespace Downloads
                 {
                     // The abort flag is checked inside fileLock, so no segment is written after an
                     // abort has been seen here.
-                    if (activityLog.HasFlag(DownloadFlags.Aborted))
+                    if (dispatcher.HasFlag(DownloadFlags.Aborted))
                     {
                         return;
                     }
@@ -744,7 +744,7 @@ namespace Downloads
                         // The temporary name comes from the object's hash code inside the log's
                         // folder. If such a file exists, it is moved onto the target before
                         // writing, which throws when the target already exists.
-                        tempPath = Path.Combine(activityLog.hashValue, GetHashCode().ToString());
+                        tempPath = Path.Combine(dispatcher.hashValue, GetHashCode().ToString());
                     }
                     if (string.IsNullOrEmpty(path))
                     {
@@ -775,9 +775,9 @@ namespace Downloads
                                 string trimmed;
                                 SetTargetPath(trimmed = path.Substring(0, path.Length - 4));
                                 path = trimmed;
-                                if (!activityLog.NamedSections.ContainsKey(path))
+                                if (!dispatcher.NamedSections.ContainsKey(path))
                                 {
-                                    activityLog.NamedSections.Add(path, this);
+                                    dispatcher.NamedSections.Add(path, this);
                                 }
                             }
                         }
@@ -826,7 +826,7 @@ namespace Downloads
                         // reads it without holding fileLock.
                         Interlocked.Increment(ref completedSegmentCount);
                         SetDownloadedBytes(GetDownloadedBytes() + written);
-                        activityLog.Host.RefreshItem(this);
+                        dispatcher.Host.RefreshItem(this);
                         segment.State = EntryState.Written;
                         if (segment.Index == 1L)
                         {
@@ -858,7 +858,7 @@ namespace Downloads
             }
             catch (Exception ex)
             {
-                activityLog.ShowMessage(ex.Message, BalloonIcon.IconKind.Warning);
+                dispatcher.ShowMessage(ex.Message, BalloonIcon.IconKind.Warning);
             }
         }
 
@@ -877,14 +877,14 @@ namespace Downloads
                 long written;
                 lock (fileLock)
                 {
-                    if (activityLog.HasFlag(DownloadFlags.Aborted))
+                    if (dispatcher.HasFlag(DownloadFlags.Aborted))
                     {
                         return;
                     }
                     path = GetTargetPath();
                     if (tempPath == null)
                     {
-                        tempPath = Path.Combine(activityLog.hashValue, GetHashCode().ToString());
+                        tempPath = Path.Combine(dispatcher.hashValue, GetHashCode().ToString());
                     }
                     if (string.IsNullOrEmpty(path))
                     {
@@ -912,9 +912,9 @@ namespace Downloads
                                 string trimmed = path.Substring(0, path.Length - 4);
                                 SetTargetPath(trimmed);
                                 path = trimmed;
-                                if (!activityLog.NamedSections.ContainsKey(path))
+                                if (!dispatcher.NamedSections.ContainsKey(path))
                                 {
-                                    activityLog.NamedSections.Add(path, this);
+                                    dispatcher.NamedSections.Add(path, this);
                                 }
                             }
                         }
@@ -953,7 +953,7 @@ namespace Downloads
                         lastSegmentId = segment.Index;
                         Interlocked.Increment(ref completedSegmentCount);
                         SetDownloadedBytes(GetDownloadedBytes() + written);
-                        activityLog.Host.RefreshItem(this);
+                        dispatcher.Host.RefreshItem(this);
                         segment.State = EntryState.Written;
                         if (segment.Index == 1L)
                         {
@@ -983,7 +983,7 @@ namespace Downloads
             }
             catch (Exception ex)
             {
-                activityLog.ShowMessage(ex.Message, BalloonIcon.IconKind.Warning);
+                dispatcher.ShowMessage(ex.Message, BalloonIcon.IconKind.Warning);
             }
         }
 

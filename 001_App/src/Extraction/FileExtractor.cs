@@ -58,9 +58,9 @@ namespace Extraction
                 {
                     if ((flags & RarArchive.RarArchiveFlags.Encrypted) == RarArchive.RarArchiveFlags.Encrypted)
                     {
-                        LogMessage(downloadItem.activityLog.Host, FormatText(Resources2.ResourceStrings.GetString2(46508), ReplaceText(Path.GetFileName(a.DisplayName), Resources2.ResourceStrings.GetString2(46494), "")), BalloonIcon.IconKind.None);
+                        LogMessage(downloadItem.dispatcher.Host, FormatText(Resources2.ResourceStrings.GetString2(46508), ReplaceText(Path.GetFileName(a.DisplayName), Resources2.ResourceStrings.GetString2(46494), "")), BalloonIcon.IconKind.None);
                         downloadItem.IsEnabled = true;
-                        SetEncrypted(downloadItem.activityLog, true);
+                        SetEncrypted(downloadItem.dispatcher, true);
                     }
                     return FailExtraction();
                 }
@@ -73,9 +73,9 @@ namespace Extraction
                     // bytes can be copied straight across.
                     if (header.Method != 48u)
                     {
-                        LogMessage(downloadItem.activityLog.Host, string.Format(Resources2.ResourceStrings.GetString2(46546), header.FileName), BalloonIcon.IconKind.None);
-                        downloadItem.activityLog.Host.AddMessage(string.Format(Resources2.ResourceStrings.GetString2(46546), ReplaceText(GetFileName(a.DisplayName), Resources2.ResourceStrings.GetString2(46494), "")), BalloonIcon.IconKind.None);
-                        SetCompressed(downloadItem.activityLog, true);
+                        LogMessage(downloadItem.dispatcher.Host, string.Format(Resources2.ResourceStrings.GetString2(46546), header.FileName), BalloonIcon.IconKind.None);
+                        downloadItem.dispatcher.Host.AddMessage(string.Format(Resources2.ResourceStrings.GetString2(46546), ReplaceText(GetFileName(a.DisplayName), Resources2.ResourceStrings.GetString2(46494), "")), BalloonIcon.IconKind.None);
+                        SetCompressed(downloadItem.dispatcher, true);
                         downloadItem.IsEnabled = true;
                         return FailExtraction();
                     }
@@ -83,9 +83,9 @@ namespace Extraction
                     // as plain bytes.
                     if ((header.Flags & 4u) != 0U)
                     {
-                        downloadItem.activityLog.Host.AddMessage(string.Format(Resources2.ResourceStrings.GetString2(46508), header.FileName), BalloonIcon.IconKind.None);
-                        LogMessage(downloadItem.activityLog.Host, string.Format(Resources2.ResourceStrings.GetString2(46508), Path.GetFileName(a.DisplayName).Replace(Resources2.ResourceStrings.GetString2(46494), "")), BalloonIcon.IconKind.None);
-                        downloadItem.activityLog.Encrypted = true;
+                        downloadItem.dispatcher.Host.AddMessage(string.Format(Resources2.ResourceStrings.GetString2(46508), header.FileName), BalloonIcon.IconKind.None);
+                        LogMessage(downloadItem.dispatcher.Host, string.Format(Resources2.ResourceStrings.GetString2(46508), Path.GetFileName(a.DisplayName).Replace(Resources2.ResourceStrings.GetString2(46494), "")), BalloonIcon.IconKind.None);
+                        downloadItem.dispatcher.Encrypted = true;
                         downloadItem.IsEnabled = true;
                         return FailExtraction();
                     }
@@ -109,20 +109,20 @@ namespace Extraction
                     if (archivePosition == CombineWords(header.DataOffsetLow, header.DataOffsetHigh))
                     {
                         isFirstPart = true;
-                        targetPath = (string)CombinePath(downloadItem.activityLog.FolderPath, header.FileName);
+                        targetPath = (string)CombinePath(downloadItem.dispatcher.FolderPath, header.FileName);
                         // Paths over 260 characters exceed the classic Windows MAX_PATH limit, so
                         // the archive's folder structure is dropped.
                         if (GetPathLength(targetPath) > 260)
                         {
-                            targetPath = (string)CombinePath(downloadItem.activityLog.FolderPath, Path.GetFileName(header.FileName));
+                            targetPath = (string)CombinePath(downloadItem.dispatcher.FolderPath, Path.GetFileName(header.FileName));
                         }
                         // Entry names containing ".." or rooted paths could resolve outside the
                         // job folder; the name is cut to its file name, and the entry is refused
                         // if it still lands outside.
-                        if (!IsInsideFolder(downloadItem.activityLog.FolderPath, targetPath))
+                        if (!IsInsideFolder(downloadItem.dispatcher.FolderPath, targetPath))
                         {
-                            targetPath = (string)CombinePath(downloadItem.activityLog.FolderPath, Path.GetFileName(header.FileName));
-                            if (!IsInsideFolder(downloadItem.activityLog.FolderPath, targetPath))
+                            targetPath = (string)CombinePath(downloadItem.dispatcher.FolderPath, Path.GetFileName(header.FileName));
+                            if (!IsInsideFolder(downloadItem.dispatcher.FolderPath, targetPath))
                             {
                                 return FailExtraction();
                             }
@@ -174,11 +174,11 @@ namespace Extraction
                         {
                             // The first chunk hands the file to the player along with its full
                             // unpacked size; later chunks only report progress.
-                            QueueFile(downloadItem.activityLog.Host, true, "", targetPath, RarArchive.MakeLong(header.UnpSizeLow, header.UnpSizeHigh), downloadItem);
+                            QueueFile(downloadItem.dispatcher.Host, true, "", targetPath, RarArchive.MakeLong(header.UnpSizeLow, header.UnpSizeHigh), downloadItem);
                         }
                         else
                         {
-                            downloadItem.activityLog.Host.UpdateProgress(targetPath, archivePosition - dataStart, packedSize);
+                            downloadItem.dispatcher.Host.UpdateProgress(targetPath, archivePosition - dataStart, packedSize);
                         }
                     }
                 }

@@ -242,9 +242,9 @@ namespace Playlist
 						    // belongs to a download, that download allows caching, and the
 						    // download is not finished yet. A finished download, or any failure
 						    // here, opens the original path instead.
-						    if (Configuration2.AppSettings.GetInstance().AdvStreaming && item.GetDownload() != null && !item.GetDownload().activityLog.GetNoCache())
+						    if (Configuration2.AppSettings.GetInstance().AdvStreaming && item.GetDownload() != null && !item.GetDownload().dispatcher.GetNoCache())
 						    {
-							    if (!item.GetDownload().activityLog.IsFinished())
+							    if (!item.GetDownload().dispatcher.IsFinished())
 							    {
 								    mainForm.UpdateInfo(Resources.LocalizedStrings.ResourceText33());
 								    var cachedPath = FileShield.FilterHost.CreateCachedCopy(item.Path, item.CachedPath, item.GetDownload());
@@ -909,7 +909,7 @@ namespace Playlist
 
 					// Only the current item whose download matches this dispatcher is cleaned up.
 					// Every other item is skipped.
-					if (c.GetDownload().activityLog != dispatcher || c != current)
+					if (c.GetDownload().dispatcher != dispatcher || c != current)
 					{
 						continue;
 					}
@@ -970,7 +970,7 @@ namespace Playlist
 
 				// Streaming downloads report no progress. The received byte count is still
 				// recorded as the item's length.
-				if (item.GetDownload() != null && item.GetDownload().activityLog.HasFlag(StateFlags.DownloadFlags.Streaming))
+				if (item.GetDownload() != null && item.GetDownload().dispatcher.HasFlag(StateFlags.DownloadFlags.Streaming))
 				{
 					item.Progress = 0L;
 				}
@@ -1229,7 +1229,7 @@ namespace Playlist
         {
             foreach (PlaylistItem item in items.ToArray())
             {
-                if (item.GetDownload() != null && item.GetDownload().activityLog == dispatcher)
+                if (item.GetDownload() != null && item.GetDownload().dispatcher == dispatcher)
                 {
                     RemoveItem(item);
                 }

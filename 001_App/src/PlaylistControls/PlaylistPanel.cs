@@ -174,10 +174,10 @@ namespace PlaylistControls
                 for (int num = 0; num < itemListView.Items.Count; num++)
                 {
                     object tag = itemListView.Items[num].Tag;
-                    // Rows are matched by reference on the tag's activityLog, so every row whose
+                    // Rows are matched by reference on the tag's dispatcher, so every row whose
                     // item points at this dispatcher is removed, not just the first one. Rows
                     // without a tag are skipped.
-                    if (tag != null && (object)((DownloadItem)tag).activityLog == (object)dispatcher)
+                    if (tag != null && (object)((DownloadItem)tag).dispatcher == (object)dispatcher)
                     {
                         itemListView.Items.Remove(itemListView.Items[num]);
                         // Removing shifts the following rows down by one, so the index is stepped

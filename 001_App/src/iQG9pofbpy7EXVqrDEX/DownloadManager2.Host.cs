@@ -126,7 +126,7 @@ namespace iQG9pofbpy7EXVqrDEX
         {
             if (list != null)
             {
-                list.UpdateDownloadStatus(item.activityLog);
+                list.UpdateDownloadStatus(item.dispatcher);
             }
         }
 

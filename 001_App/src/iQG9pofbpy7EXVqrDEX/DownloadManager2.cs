@@ -150,12 +150,12 @@ namespace iQG9pofbpy7EXVqrDEX
                 item.SetStatus(DownloadItem.DownloadStatus.Completed);
                 if (item.HasTargetExtension())
                 {
-                    item.activityLog.Register(item);
+                    item.dispatcher.Register(item);
                     return;
                 }
                 if (item.IsFileReady())
                 {
-                    item.activityLog.AddItem(item);
+                    item.dispatcher.AddItem(item);
                 }
             }
             OnFileReady(done, path, size, item);

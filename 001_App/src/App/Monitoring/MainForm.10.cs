@@ -227,8 +227,8 @@ namespace App.Monitoring
                 // with a note in its activity log.
                 if (download != null && options == AddOptions.Download)
                 {
-                    download.activityLog.Append(this.GetAlreadyQueuedText());
-                    download.activityLog.MarkComplete(true);
+                    download.dispatcher.Append(this.GetAlreadyQueuedText());
+                    download.dispatcher.MarkComplete(true);
                 }
             }
             else if (key == Resources2.ResourceStrings.GetString2(53198))
