@@ -119,7 +119,6 @@ namespace App.ContentText
         private Color GetDefaultTextColor() { return colorTable[1]; }
         private Color cxRC9MIauZsmjamWPG6u() { return colorTable[2]; }
         private static System.Windows.Forms.Padding HZe5uGIahNIQKUHj30JK(ShortTextProvider provider) { return PaddingSlot01; }
-        private static bool fOOO5yIaX7OrZOR6xnoI(string name) { return string.IsNullOrEmpty(name) || name.Trim().Length == 0; }
         private static void FnoW53YTmV0(ShortTextProvider provider, EventArgs e) { provider.OnBasePaletteChanged(e); }
         private static float aGY4goIaKxb5GVas6SSL(ShortTextProvider provider) { return SystemFonts.DefaultFont.SizeInPoints; }
         private static object tSZSyVIazchcP5Lgjnv9(ShortTextProvider provider) { return provider.GetFontFamilyName(); }
