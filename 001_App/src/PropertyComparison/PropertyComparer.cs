@@ -131,7 +131,6 @@ namespace PropertyComparison
                     {
                         dictionary.Add(pt.PropertyType, iLGenerator.DeclareLocal(pt.PropertyType));
                     }
-                    int localIndex = dictionary[(pt.PropertyType)].LocalIndex;
                     iLGenerator.Emit(OpCodes.Stloc, dictionary[(pt.PropertyType)]);
                     iLGenerator.Emit(OpCodes.Ldloca, dictionary[(pt.PropertyType)]);
                 }
