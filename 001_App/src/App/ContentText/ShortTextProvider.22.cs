@@ -143,11 +143,11 @@ namespace App.ContentText
         {
             // A null or empty stored name falls back to the resource string, so callers always get
             // a family name.
-            if (string.IsNullOrEmpty(lk3rCLOrOut))
+            if (string.IsNullOrEmpty(fontFamilyName))
             {
                 return Resources2.ResourceStrings.GetString2(92890);
             }
-            return lk3rCLOrOut;
+            return fontFamilyName;
         }
 
         public virtual void SetFontFamilyName(string value)
@@ -157,11 +157,11 @@ namespace App.ContentText
             // already empty name does not rebuild fonts or raise the event.
             if (string.IsNullOrEmpty(value))
             {
-                changed = !string.IsNullOrEmpty(lk3rCLOrOut);
+                changed = !string.IsNullOrEmpty(fontFamilyName);
             }
             else
             {
-                changed = !string.Equals(value, lk3rCLOrOut);
+                changed = !string.Equals(value, fontFamilyName);
             }
 
             if (!changed)
@@ -171,7 +171,7 @@ namespace App.ContentText
 
             // The name is stored before DefineFonts runs because the family used there is read
             // back through this instance.
-            lk3rCLOrOut = value;
+            fontFamilyName = value;
             DefineFonts();
             // Raised only after the fonts are rebuilt, so handlers that measure text see the new
             // family.
