@@ -268,7 +268,6 @@ namespace Catalog
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool TryMoveToFront(Dependency segment)
         {
-            int count;
             List<int> ids;
             int start, position, index;
             bool moved;
@@ -279,7 +278,6 @@ namespace Catalog
             {
                 if (offsetMap.ContainsKey(segment.GetIndex()))
                 {
-                    count = offsetMap.Count;
                     ids = new List<int>(offsetMap.Values);
                     ids.AddRange(rangeMap.Values);
                     // Sort by index so the rotation starts from file order, whatever priority
