@@ -242,7 +242,6 @@ namespace Catalog
 		{
 			SyncLock = new object();
 			lockObject = new object();
-			QueueLock = new object();
 			queueLock = new object();
 			completedLock = new object();
 			fileLock = new object();
@@ -751,7 +750,6 @@ namespace Catalog
 		internal Dictionary<string, DownloadRecord> records;
 		internal List<DownloadItem> peers;
 		private bool disposed;
-		private object QueueLock;
 		private Thread mainThread;
 		private Thread[] workerThreads;
 		private Thread[] listenerThreads;
