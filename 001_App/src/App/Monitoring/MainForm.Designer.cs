@@ -152,7 +152,6 @@ namespace App.Monitoring {
                         settings.Usenet_BTConn = 10;
                     }
 
-                    downloadedBytes = 0;
                     item = ServerPool.GetServers()[0];
                     downloadedBytes = Interlocked.Read(ref item.DownloadedBytes);
                     item.Disconnect();
