@@ -44,7 +44,7 @@ namespace Catalog
                 Spans.Clear();
                 offsetMap.Clear();
                 rangeMap.Clear();
-                aZOlepUqtR = 0L;
+                SegmentBytes = 0L;
             }
             finally
             {
@@ -65,8 +65,8 @@ namespace Catalog
                 segment.SetIndex(Spans.Count);
                 Spans.Add(segment);
                 offsetMap.Add(Spans.Count - 1, Spans.Count - 1);
-                // aZOlepUqtR keeps the running sum of the lengths of all added pieces.
-                aZOlepUqtR += segment.Length;
+                // SegmentBytes keeps the running sum of the lengths of all added pieces.
+                SegmentBytes += segment.Length;
             }
             finally
             {
@@ -86,7 +86,7 @@ namespace Catalog
                 {
                     Spans.Remove(segment);
                     offsetMap.Remove(segment.GetIndex());
-                    aZOlepUqtR -= segment.Length;
+                    SegmentBytes -= segment.Length;
                 }
             }
             finally

@@ -278,13 +278,13 @@ namespace Catalog
             {
                 if (applyEnabled)
                 {
-                    R6mM5D5IC6(isEnabled);
+                    ApplyEnabled(isEnabled);
                 }
                 StartListeners();
                 StartDefaultWorkers();
                 if (!keepActive)
                 {
-                    CYTpZN803v(false);
+                    SetActive(false);
                 }
                 IsShutdown = true;
             }
@@ -379,17 +379,17 @@ namespace Catalog
                 if (!O5a2IkitJx.ContainsKey(key) && item.GetStatus() != Downloads.DownloadItem.DownloadStatus.Completed)
                 {
                     O5a2IkitJx.Add(key, item);
-                    qgbpeLYAAF(item);
+                    QueueItem(item);
                 }
                 else if (isMultipart)
                 {
-                    qgbpeLYAAF(item);
+                    QueueItem(item);
                 }
                 else if (tQd5e4iZrpFOentmpHJ(item) && item.GetStatus() == Downloads.DownloadItem.DownloadStatus.Queued)
                 {
                     if (!j1xq4XiqtYlNFwPB8DX(item) || !O5a2IkitJx.ContainsKey(key))
                     {
-                        qgbpeLYAAF(item);
+                        QueueItem(item);
                     }
                 }
             }
@@ -399,7 +399,7 @@ namespace Catalog
         public void RemoveItem(Downloads.DownloadItem item)
         {
             piCfvAiLFyNCvyL8w4D(scheduler, I14YPwfJnx9qUmAIVI2.TraceSink.Info2.Settings, ihqPY1iIWDJ02Z7npqI(item));
-            TP5pYjC2br(item);
+            RemoveFromQueues(item);
         }
     }
 }

@@ -371,7 +371,7 @@ namespace Catalog
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public long GetTotalSize()
 		{
-			return aZOlepUqtR + TotalSize;
+			return SegmentBytes + TotalSize;
 		}
 		/// <summary>
 		/// Starts the download: the folders are made, the segment list is checked with the user
@@ -692,15 +692,15 @@ namespace Catalog
 		{
 			get { return records; }
 		}
-		private long aZOlepUqtR
+		private long SegmentBytes
 		{
 			get { return totalSize; }
 			set { totalSize = value; }
 		}
-		private void qgbpeLYAAF(DownloadItem item) { Enqueue(item); }
-		private void R6mM5D5IC6(bool enabled) { SetEnabled(enabled); }
-		private void CYTpZN803v(bool active) { isActive = active; }
-		private void TP5pYjC2br(DownloadItem item)
+		private void QueueItem(DownloadItem item) { Enqueue(item); }
+		private void ApplyEnabled(bool enabled) { SetEnabled(enabled); }
+		private void SetActive(bool active) { isActive = active; }
+		private void RemoveFromQueues(DownloadItem item)
 		{
 			lock (SyncLock)
 			{
