@@ -22,7 +22,7 @@ namespace iQG9pofbpy7EXVqrDEX
     public partial class DownloadManager2
     {
         /// <summary>Gate around the repair tool: one par2 run at a time.</summary>
-        public static Semaphore vRmFprBfF4 = new Semaphore(1, 1);
+        public static Semaphore Par2Semaphore = new Semaphore(1, 1);
 
         private readonly string startupPath;
         private CultureInfo culture;
