@@ -38,7 +38,7 @@ namespace ColorPicker
                         if (invalid)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(191032));
-                            s4B7cIqo2hN();
+                            RefreshFields();
                             return;
                         }
 
@@ -69,7 +69,7 @@ namespace ColorPicker
                         colorService.ic47FWD4fMw(colorModel);
                         sliderBar.rSB7FZZgM6p(colorModel);
                         colorPreview.BackColor = selectedColor;
-                        s4B7cIqo2hN();
+                        RefreshFields();
                     }
 
                     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -96,7 +96,7 @@ namespace ColorPicker
                         if (invalid)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(191126));
-                            s4B7cIqo2hN();
+                            RefreshFields();
                             return;
                         }
 
@@ -125,7 +125,7 @@ namespace ColorPicker
                         colorService.ic47FWD4fMw(colorModel);
                         sliderBar.rSB7FZZgM6p(colorModel);
                         colorPreview.BackColor = selectedColor;
-                        s4B7cIqo2hN();
+                        RefreshFields();
                     }
 
                     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -152,7 +152,7 @@ namespace ColorPicker
                         if (invalid)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(191220));
-                            s4B7cIqo2hN();
+                            RefreshFields();
                             return;
                         }
 
@@ -183,7 +183,7 @@ namespace ColorPicker
                         colorService.ic47FWD4fMw(colorModel);
                         sliderBar.rSB7FZZgM6p(colorModel);
                         colorPreview.BackColor = selectedColor;
-                        s4B7cIqo2hN();
+                        RefreshFields();
                     }
 
                     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -210,7 +210,7 @@ namespace ColorPicker
                         if (invalid)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(191320));
-                            s4B7cIqo2hN();
+                            RefreshFields();
                             return;
                         }
 
@@ -241,7 +241,7 @@ namespace ColorPicker
                         colorService.ic47FWD4fMw(colorModel);
                         sliderBar.rSB7FZZgM6p(colorModel);
                         colorPreview.BackColor = selectedColor;
-                        s4B7cIqo2hN();
+                        RefreshFields();
                     }
 
                     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -268,7 +268,7 @@ namespace ColorPicker
                         if (invalid)
                         {
                             MessageBox.Show(StringTable.CFrA7zMD9sS(191418));
-                            s4B7cIqo2hN();
+                            RefreshFields();
                             return;
                         }
 
@@ -299,7 +299,7 @@ namespace ColorPicker
                         colorService.ic47FWD4fMw(colorModel);
                         sliderBar.rSB7FZZgM6p(colorModel);
                         colorPreview.BackColor = selectedColor;
-                        s4B7cIqo2hN();
+                        RefreshFields();
                     }
 
                     [MethodImpl(MethodImplOptions.NoInlining)]
