@@ -249,26 +249,26 @@ namespace App.Grid.Controls
 
          // Nesting counter: only the first SuspendRedraw sends the message, so nested calls need
          // matching ResumeRedraw calls before painting returns.
-         if(emiPirgJAk0 == 0)
+         if(redrawSuspendCount == 0)
          {
             Native2.NativeMethods.SendMessage(Handle, 0x000B, 0, 0);
          }
 
-         emiPirgJAk0++;
+         redrawSuspendCount++;
       }
 
       [MethodImplAttribute(MethodImplOptions.NoInlining)]
       public void ResumeRedraw()
       {
          // Extra ResumeRedraw calls return here, so the counter never goes below zero.
-         if(emiPirgJAk0 <= 0)
+         if(redrawSuspendCount <= 0)
             return;
 
-         emiPirgJAk0--;
+         redrawSuspendCount--;
 
          // Painting comes back only when the outermost suspend is released; for example, two
          // suspends followed by one resume keep the counter at 1 and return here.
-         if(emiPirgJAk0 != 0)
+         if(redrawSuspendCount != 0)
             return;
 
          // The message is sent with -1 here and with 0 in SuspendRedraw; the control is then
@@ -282,13 +282,13 @@ namespace App.Grid.Controls
       [MethodImplAttribute(MethodImplOptions.NoInlining)]
       public void BeginInit()
       {
-         hY5Pi7LKSUG = true;
+         initializing = true;
       }
 
       [MethodImplAttribute(MethodImplOptions.NoInlining)]
       public void EndInit()
       {
-         hY5Pi7LKSUG = false;
+         initializing = false;
 
          // Layout is deferred while initializing; one PerformLayout applies everything set between
          // BeginInit and EndInit.
@@ -301,7 +301,7 @@ namespace App.Grid.Controls
          [MethodImplAttribute(MethodImplOptions.NoInlining)]
          get
          {
-            return hY5Pi7LKSUG;
+            return initializing;
          }
       }
 

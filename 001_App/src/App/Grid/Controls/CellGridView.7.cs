@@ -77,15 +77,15 @@ namespace App.Grid.Controls
 							int firstRow = 0;
 							pageCell = FindNextCell(new Styles2.CellAddress(firstRow, FocusedCell.Column), true, true, true, false);
 						}
-						else if (FocusedCell.GetRow() > GetScrollValue(CHsPeUw2OZ1) && IsCellEnabled(GetCellAt(TableModel, CHsPeUw2OZ1.Value, FocusedCell.Column)))
+						else if (FocusedCell.GetRow() > GetScrollValue(VerticalScrollBar) && IsCellEnabled(GetCellAt(TableModel, VerticalScrollBar.Value, FocusedCell.Column)))
 						{
-							pageCell = FindNextCell(new Styles2.CellAddress(GetScrollValue(CHsPeUw2OZ1), FocusedCell.Column), true, true, true, false);
+							pageCell = FindNextCell(new Styles2.CellAddress(GetScrollValue(VerticalScrollBar), FocusedCell.Column), true, true, true, false);
 						}
 						else
 						{
 							// The start row is clamped at -1. For example, Value 3 and LargeChange
 							// 10 give 3 - 9 = -6, which becomes -1.
-							pageCell = FindNextCell(new Styles2.CellAddress(Math.Max(-1, CHsPeUw2OZ1.Value - (CHsPeUw2OZ1.LargeChange - 1)), FocusedCell.Column), true, true, true, false);
+							pageCell = FindNextCell(new Styles2.CellAddress(Math.Max(-1, VerticalScrollBar.Value - (VerticalScrollBar.LargeChange - 1)), FocusedCell.Column), true, true, true, false);
 						}
 						if (pageCell != Styles2.CellAddress.Empty)
 						{
@@ -105,21 +105,21 @@ namespace App.Grid.Controls
 						{
 							pageCell = FindNextCell(new Styles2.CellAddress(RowCount - 1, FocusedCell.Column), true, false, true, false);
 						}
-						else if (FocusedCell.GetRow() >= GetScrollValue(CHsPeUw2OZ1) + GetScrollLargeChange(CHsPeUw2OZ1))
+						else if (FocusedCell.GetRow() >= GetScrollValue(VerticalScrollBar) + GetScrollLargeChange(VerticalScrollBar))
 						{
 							// The target is clamped to the last row. For example, RowCount 50,
 							// focused row 45 and LargeChange 10 give 55, which becomes 49.
-							pageCell = FindNextCell(new Styles2.CellAddress(MinOf(RowCount - 1, FocusedCell.GetRow() + CHsPeUw2OZ1.LargeChange), FocusedCell.Column), true, false, true, false);
+							pageCell = FindNextCell(new Styles2.CellAddress(MinOf(RowCount - 1, FocusedCell.GetRow() + VerticalScrollBar.LargeChange), FocusedCell.Column), true, false, true, false);
 						}
-						else if (FocusedCell.GetRow() == GetScrollValue(CHsPeUw2OZ1) + CHsPeUw2OZ1.LargeChange - 1 && RowRect(GetScrollValue(CHsPeUw2OZ1) + GetScrollLargeChange(CHsPeUw2OZ1)).Bottom > CellDataRect.Bottom)
+						else if (FocusedCell.GetRow() == GetScrollValue(VerticalScrollBar) + VerticalScrollBar.LargeChange - 1 && RowRect(GetScrollValue(VerticalScrollBar) + GetScrollLargeChange(VerticalScrollBar)).Bottom > CellDataRect.Bottom)
 						{
-							pageCell = FindNextCell(new Styles2.CellAddress(MinOf(RowCount - 1, FocusedCell.GetRow() - 1 + CHsPeUw2OZ1.LargeChange), FocusedCell.Column), true, false, true, false);
+							pageCell = FindNextCell(new Styles2.CellAddress(MinOf(RowCount - 1, FocusedCell.GetRow() - 1 + VerticalScrollBar.LargeChange), FocusedCell.Column), true, false, true, false);
 						}
 						else
 						{
 							// This targets the bottom row of the current page: Value 20 and
 							// LargeChange 10 give row 29.
-							pageCell = FindNextCell(new Styles2.CellAddress(GetScrollValue(CHsPeUw2OZ1) + CHsPeUw2OZ1.LargeChange - 1, FocusedCell.Column), true, false, true, false);
+							pageCell = FindNextCell(new Styles2.CellAddress(GetScrollValue(VerticalScrollBar) + VerticalScrollBar.LargeChange - 1, FocusedCell.Column), true, false, true, false);
 						}
 						if (pageCell != Styles2.CellAddress.Empty)
 						{
@@ -214,8 +214,8 @@ namespace App.Grid.Controls
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
-			// Layout is skipped until the handle exists and while hY5Pi7LKSUG is set.
-			if (!IsHandleCreated || hY5Pi7LKSUG)
+			// Layout is skipped until the handle exists and while initializing is set.
+			if (!IsHandleCreated || initializing)
 			{
 				return;
 			}
@@ -253,18 +253,18 @@ namespace App.Grid.Controls
 			}
 			// A value of -1 means no column resize is pending. A new width is applied only if it
 			// is above zero, and both fields return to -1.
-			if (SqjPejG2etW != -1)
+			if (resizingColumnIndex != -1)
 			{
-				if (rDJPe6O7k6R != -1)
+				if (resizingColumnWidth != -1)
 				{
-					FinishResizeLine(ColumnHeaderRect(SqjPejG2etW).Left + rDJPe6O7k6R);
+					FinishResizeLine(ColumnHeaderRect(resizingColumnIndex).Left + resizingColumnWidth);
 				}
-				if (rDJPe6O7k6R > 0)
+				if (resizingColumnWidth > 0)
 				{
-					ColumnModel.Columns.GetColumn(SqjPejG2etW).Width = rDJPe6O7k6R;
+					ColumnModel.Columns.GetColumn(resizingColumnIndex).Width = resizingColumnWidth;
 				}
-				SqjPejG2etW = -1;
-				rDJPe6O7k6R = -1;
+				resizingColumnIndex = -1;
+				resizingColumnWidth = -1;
 				LayoutScrollBars();
 				Invalidate(PseudoClientRect, true);
 			}
@@ -272,22 +272,22 @@ namespace App.Grid.Controls
 			{
 				int column = ColumnIndexAt(e.X, GetMouseY(e));
 				// If no header press is pending, this returns before the header is repainted.
-				if (R5ePedexI8j == -1)
+				if (pressedColumn == -1)
 				{
 					return;
 				}
 				// The click fires only when the press and release fall on the same column. A
 				// different hot column is reset to Normal first.
-				if (R5ePedexI8j == column)
+				if (pressedColumn == column)
 				{
-					if (XZwPemDJn7U != -1 && XZwPemDJn7U != column)
+					if (hotColumn != -1 && hotColumn != column)
 					{
-						ColumnModel.Columns.GetColumn(XZwPemDJn7U).SetState(XPTable.Models.ColumnState.Normal);
+						ColumnModel.Columns.GetColumn(hotColumn).SetState(XPTable.Models.ColumnState.Normal);
 					}
-					ApplyColumnState(ColumnAt(ColumnModel.Columns, R5ePedexI8j), XPTable.Models.ColumnState.Hot);
+					ApplyColumnState(ColumnAt(ColumnModel.Columns, pressedColumn), XPTable.Models.ColumnState.Hot);
 					OnHeaderClick(column, e);
 				}
-				R5ePedexI8j = -1;
+				pressedColumn = -1;
 				// Sorting needs a sortable column, a table model and at least one row.
 				if (column != -1 && ((CollectionItem)ColumnAt(GetColumns(ColumnModel), column)).Sortable && TableModel != null && ((System.Collections.CollectionBase)GetRows(TableModel)).Count > 0)
 				{
@@ -295,10 +295,10 @@ namespace App.Grid.Controls
 				}
 				Invalidate(HeaderRect, false);
 			}
-			else if (R5ePedexI8j != -1)
+			else if (pressedColumn != -1)
 			{
 				// Releasing outside the header clears the pending press and repaints the header.
-				R5ePedexI8j = -1;
+				pressedColumn = -1;
 				InvalidateRect(this, HeaderRect, false);
 			}
 		}

@@ -430,12 +430,12 @@ namespace App.Grid.Controls
         private HScrollBar horizontalScrollBar;
         private VScrollBar verticalScrollBar;
         private ToolTipState toolTip;
-        private int emiPirgJAk0;
-        private bool hY5Pi7LKSUG;
-        private int SqjPejG2etW = -1;
-        private int rDJPe6O7k6R = -1;
-        private int R5ePedexI8j = -1;
-        private int XZwPemDJn7U = -1;
+        private int redrawSuspendCount;
+        private bool initializing;
+        private int resizingColumnIndex = -1;
+        private int resizingColumnWidth = -1;
+        private int pressedColumn = -1;
+        private int hotColumn = -1;
         private int sortIndex = -1;
         private SortOrder sortOrder = SortOrder.None;
         private bool multiSelect;
@@ -635,7 +635,7 @@ namespace App.Grid.Controls
             set { lastMouseCell = value; }
         }
 
-        private ScrollBar CHsPeUw2OZ1
+        private ScrollBar VerticalScrollBar
         {
             get { return verticalScrollBar; }
         }
@@ -689,7 +689,7 @@ namespace App.Grid.Controls
 
         private bool IsLayoutReady
         {
-            get { return IsHandleCreated && !hY5Pi7LKSUG; }
+            get { return IsHandleCreated && !initializing; }
         }
 
         public int GetBorderSize()
@@ -1007,7 +1007,7 @@ namespace App.Grid.Controls
 
         private bool EventsEnabled()
         {
-            return eventsEnabled && !hY5Pi7LKSUG;
+            return eventsEnabled && !initializing;
         }
 
         private bool t8gPlp1itbs()
@@ -1333,8 +1333,8 @@ namespace App.Grid.Controls
                 Focus();
             if (HitTestRegion(e.X, e.Y) == XPTable.Models.TableRegion.ColumnHeader)
             {
-                R5ePedexI8j = ColumnIndexAt(e.X, e.Y);
-                RaiseHeaderMouseDown(R5ePedexI8j, e);
+                pressedColumn = ColumnIndexAt(e.X, e.Y);
+                RaiseHeaderMouseDown(pressedColumn, e);
                 return;
             }
             Styles2.CellAddress cell = CellAt(e.X, e.Y);
