@@ -189,10 +189,10 @@ namespace SearchBar
 					{
 						// Icon data carrying the expected prefix is decoded after the prefix is
 						// stripped. Any other non-empty value gets the default image.
-						if (provider.F6lPjq1a5PP().StartsWith(ResourceStrings.GetString2(350)))
+						if (provider.GetFavIconUrl().StartsWith(ResourceStrings.GetString2(350)))
 						{
-							string iconText = (string)SearchBox.GetSubstring(provider.F6lPjq1a5PP(), SearchBox.GetTextLength(ResourceStrings.GetString2(350)));
-							Icon icon = SearchProvider.MHPPjPADiUI(iconText);
+							string iconText = (string)SearchBox.GetSubstring(provider.GetFavIconUrl(), SearchBox.GetTextLength(ResourceStrings.GetString2(350)));
+							Icon icon = SearchProvider.IconFromBase64(iconText);
 							menuItem.Image = (Image)icon.ToBitmap();
 							SearchBox.SetItemImage(item, icon.ToBitmap());
 						}
@@ -211,7 +211,7 @@ namespace SearchBar
 				ProviderGroup group = new ProviderGroup();
 				// Providers for which this returns true are placed at the top of the menu. All
 				// others are appended in list order.
-				if (provider.Oy6Pj1dTLii())
+				if (provider.IsFavourite())
 				{
 					group.Items.Insert(0, (ListEntry)item);
 					this.providerMenu.Items.Insert(0, (ListEntry)group);
@@ -223,7 +223,7 @@ namespace SearchBar
 				}
 				// The provider whose key matches the saved setting becomes current. If several
 				// match, the last one in the list wins.
-				if (this.settings.main_Search_Provider == provider.qDtPjywgpZY())
+				if (this.settings.main_Search_Provider == provider.GetName())
 				{
 					this.currentProvider = provider;
 					this.providerIconButton.Image = (Image)SearchBox.GetItemImage(item);
@@ -266,7 +266,7 @@ namespace SearchBar
 			defaultProvider.ShortName = ResourceStrings.GetString2(404);
 			SearchBox.SetProviderShortName(defaultProvider, ResourceStrings.GetString2(422));
 			SearchBox.SetProviderUrl(defaultProvider, "");
-			defaultProvider.s8wPjFARmlw(iconData);
+			defaultProvider.SetFavIconUrl(iconData);
 			providers.Add(defaultProvider);
 			if (SearchBox.IsNullOrEmpty(this.settings.main_Search_Provider))
 			{
@@ -282,14 +282,14 @@ namespace SearchBar
 			SearchProvider provider = new SearchProvider();
 			provider.ShortName = ResourceStrings.GetString2(536);
 			SearchBox.SetProviderShortName(provider, ResourceStrings.GetString2(566));
-			provider.YGLPjKjlE74((string)SearchBox.CombinePath(providers.YAdPjmGtiln(), ResourceStrings.GetString2(678)));
-			provider.s8wPjFARmlw(SearchForm.DownloadIcon(ResourceStrings.GetString2(704)));
+			provider.SetFilePath((string)SearchBox.CombinePath(providers.GetFolderPath(), ResourceStrings.GetString2(678)));
+			provider.SetFavIconUrl(SearchForm.DownloadIcon(ResourceStrings.GetString2(704)));
 			providers.Add(provider);
 			provider = new SearchProvider();
 			SearchBox.SetProviderName(provider, ResourceStrings.GetString2(750));
-			provider.lfJPjXvI5Xp(ResourceStrings.GetString2(772));
-			provider.YGLPjKjlE74(Path.Combine(providers.YAdPjmGtiln(), ResourceStrings.GetString2(908)));
-			provider.s8wPjFARmlw(ResourceStrings.GetString2(938));
+			provider.SetUrl(ResourceStrings.GetString2(772));
+			provider.SetFilePath(Path.Combine(providers.GetFolderPath(), ResourceStrings.GetString2(908)));
+			provider.SetFavIconUrl(ResourceStrings.GetString2(938));
 			providers.Add(provider);
 			provider = new SearchProvider();
 			provider.ShortName = ResourceStrings.GetString2(4064);
@@ -299,8 +299,8 @@ namespace SearchBar
 			providers.Add(provider);
 			provider = new SearchProvider();
 			SearchBox.SetProviderName(provider, ResourceStrings.GetString2(36858));
-			provider.lfJPjXvI5Xp(ResourceStrings.GetString2(36878));
-			provider.YGLPjKjlE74(Path.Combine((string)SearchBox.GetSettingsFolder(providers), ResourceStrings.GetString2(36974)));
+			provider.SetUrl(ResourceStrings.GetString2(36878));
+			provider.SetFilePath(Path.Combine((string)SearchBox.GetSettingsFolder(providers), ResourceStrings.GetString2(36974)));
 			SearchBox.SetProviderPath(provider, ResourceStrings.GetString2(37002));
 			providers.Add(provider);
 			// The list is loaded only on the path that added the built-in providers. The early
@@ -319,7 +319,7 @@ namespace SearchBar
 			SearchBox.SetToolTipBody(this.providerIconButton, string.Format(LocalizedStrings.ResourceText35(), this.currentProvider.ShortName));
 			// The choice is written to settings, so the next LoadProviders reselects this
 			// provider.
-			this.settings.main_Search_Provider = this.currentProvider.qDtPjywgpZY();
+			this.settings.main_Search_Provider = this.currentProvider.GetName();
 			SearchBox.FocusTextBox(this.searchTextBox);
 			// Picking a provider runs the search straight away with the current text.
 			this.PerformSearch();
@@ -866,7 +866,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetProviderIcon(object provider)
 		{
-			return ((SearchProvider)provider).F6lPjq1a5PP();
+			return ((SearchProvider)provider).GetFavIconUrl();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -931,7 +931,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetProviderShortName(object provider, object value)
 		{
-			((SearchProvider)provider).lfJPjXvI5Xp((string)value);
+			((SearchProvider)provider).SetUrl((string)value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -961,19 +961,19 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ToProviderIcon(object icon)
 		{
-			return SearchProvider.K7rPjHurZ5L((Icon)icon);
+			return SearchProvider.IconToBase64((Icon)icon);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetProviderEnabled(object provider, bool value)
 		{
-			((SearchProvider)provider).TmiPjsfCpi2(value);
+			((SearchProvider)provider).SetFavourite(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetProviderUrl(object provider, object value)
 		{
-			((SearchProvider)provider).YGLPjKjlE74((string)value);
+			((SearchProvider)provider).SetFilePath((string)value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -991,19 +991,19 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSettingsFolder(object providers)
 		{
-			return ((WyNcTgdNebXZJSnXibV.ItemCollection)providers).YAdPjmGtiln();
+			return ((WyNcTgdNebXZJSnXibV.ItemCollection)providers).GetFolderPath();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetProviderPath(object provider, object value)
 		{
-			((SearchProvider)provider).s8wPjFARmlw((string)value);
+			((SearchProvider)provider).SetFavIconUrl((string)value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LoadProviderList(object providers)
 		{
-			((WyNcTgdNebXZJSnXibV.ItemCollection)providers).F2GPj6U0ivV();
+			((WyNcTgdNebXZJSnXibV.ItemCollection)providers).Save();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1040,7 +1040,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetProviderUrl(object provider)
 		{
-			return ((SearchProvider)provider).iLSPjWkntNs();
+			return ((SearchProvider)provider).GetUrl();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

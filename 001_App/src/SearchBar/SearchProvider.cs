@@ -18,40 +18,31 @@ namespace SearchBar
 
         public string ShortName { get; set; }
 
-        // SetUrl
-        public void lfJPjXvI5Xp(string value) { url = value; }
+        public void SetUrl(string value) { url = value; }
 
-        // GetUrl
-        public string iLSPjWkntNs() { return url; }
+        public string GetUrl() { return url; }
 
-        // SetFilePath
-        public void YGLPjKjlE74(string value) { filePath = value; }
+        public void SetFilePath(string value) { filePath = value; }
 
-        // SetFavIconUrl
-        public void s8wPjFARmlw(string value) { favIconUrl = value; }
+        public void SetFavIconUrl(string value) { favIconUrl = value; }
 
-        // GetFavIconUrl
-        public string F6lPjq1a5PP() { return favIconUrl; }
+        public string GetFavIconUrl() { return favIconUrl; }
 
-        // SetFavourite
-        public void TmiPjsfCpi2(bool value) { favourite = value; }
+        public void SetFavourite(bool value) { favourite = value; }
 
-        // IsFavourite
-        public bool Oy6Pj1dTLii() { return favourite; }
+        public bool IsFavourite() { return favourite; }
 
-        // GetName: the key the selected provider is saved under (settings.main_Search_Provider)
-        public string qDtPjywgpZY() { return ShortName; }
+        // The key the selected provider is saved under (settings.main_Search_Provider)
+        public string GetName() { return ShortName; }
 
         public string GetFilePath() { return filePath; }
 
-        // IconFromBase64
-        public static Icon MHPPjPADiUI(string base64)
+        public static Icon IconFromBase64(string base64)
         {
             return new Icon(new MemoryStream(Convert.FromBase64String(base64)));
         }
 
-        // IconToBase64
-        public static string K7rPjHurZ5L(Icon icon)
+        public static string IconToBase64(Icon icon)
         {
             using (MemoryStream stream = new MemoryStream())
             {

@@ -29,14 +29,14 @@ namespace WyNcTgdNebXZJSnXibV
             return items.GetEnumerator();
         }
 
-        // GetFolderPath: the providers folder in the user's application data.
-        public string YAdPjmGtiln()
+        // The providers folder in the user's application data.
+        public string GetFolderPath()
         {
             return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), AppInfo.AppSettings.AppName);
         }
 
-        // Save: writes each provider that has a file to it (name, URL, favicon, one a line).
-        public void F2GPj6U0ivV()
+        // Writes each provider that has a file to it (name, URL, favicon, one a line).
+        public void Save()
         {
             foreach (SearchProvider provider in items)
             {
@@ -44,7 +44,7 @@ namespace WyNcTgdNebXZJSnXibV
                 if (string.IsNullOrEmpty(path))
                     continue;
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.WriteAllLines(path, new string[] { provider.ShortName, provider.iLSPjWkntNs(), provider.F6lPjq1a5PP() });
+                File.WriteAllLines(path, new string[] { provider.ShortName, provider.GetUrl(), provider.GetFavIconUrl() });
             }
         }
     }

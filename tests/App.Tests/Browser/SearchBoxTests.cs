@@ -19,7 +19,7 @@ namespace App.Tests.Browser
             {
                 SearchProvider provider = new SearchProvider();
                 provider.ShortName = "p";
-                provider.lfJPjXvI5Xp("http://127.0.0.1:1/search?q=" + ResourceStrings.GetString2(40152));
+                provider.SetUrl("http://127.0.0.1:1/search?q=" + ResourceStrings.GetString2(40152));
                 typeof(SearchBox).GetField("currentProvider", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(box, provider);
                 SearchTextBox field = (SearchTextBox)typeof(SearchBox).GetField("searchTextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 
