@@ -29,19 +29,17 @@ namespace SearchBar
             set { image = value; Invalidate(); }
         }
 
-        // DropDownMenu
-        public ProviderMenu OkJ0CnrP9uI { get; set; }
+        public ProviderMenu DropDownMenu { get; set; }
 
         public ItemStyle Style { get; set; }
 
-        // UniqueName
-        public string kuw0KfjYLTT { get; set; }
+        public string UniqueName { get; set; }
 
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (OkJ0CnrP9uI != null)
-                OkJ0CnrP9uI.Popup(PointToScreen(new Point(0, Height)));
+            if (DropDownMenu != null)
+                DropDownMenu.Popup(PointToScreen(new Point(0, Height)));
             if (Mhp0Ca5l7M7 != null)
                 Mhp0Ca5l7M7(this, e);
         }

@@ -143,7 +143,7 @@ namespace SearchBar
 					// restore the placeholder marker.
 					SearchBox.SetText(this.searchTextBox, this.currentProvider.ShortName);
 					SearchBox.SetToolTipBody(this.providerIconButton, LocalizedStrings.ResourceText332());
-					this.searchTextBox.N1f7QEA4dtD.Content.Color1 = SystemColors.GrayText;
+					this.searchTextBox.StateCommon.Content.Color1 = SystemColors.GrayText;
 				}
 				// The Tag is set even when no provider exists, so an empty box still counts as
 				// placeholder state on the next Enter.
@@ -251,7 +251,7 @@ namespace SearchBar
 			this.providerMenu.Items.Add((ListEntry)manageGroup);
 			SearchBox.SetMenu(this.providerMenuButton, this.providerMenu);
 			// Both the arrow button and the icon button open the same menu.
-			this.providerIconButton.OkJ0CnrP9uI = this.providerMenu;
+			this.providerIconButton.DropDownMenu = this.providerMenu;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -346,7 +346,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnSearchBoxEnter(object sender, EventArgs e)
 		{
-			SearchBox.SetTextColor(this.searchTextBox.N1f7QEA4dtD.Content, SearchBox.GetControlTextColor());
+			SearchBox.SetTextColor(this.searchTextBox.StateCommon.Content, SearchBox.GetControlTextColor());
 			// Only placeholder text is cleared on entry. Text the user typed survives leaving and
 			// re-entering the box.
 			if ((string)this.searchTextBox.Tag == ResourceStrings.GetString2(336))
@@ -459,21 +459,21 @@ namespace SearchBar
 			{
 				SearchBox.SetImage(this.securityButton, MPlayer.Properties.Resources.NNDPcjSGe8x());
 				this.securityButton.ToolTipBody = ResourceStrings.GetString2(40312);
-				((global::BackgroundStyle)SearchBox.GetItemBack(this.addressBox.N1f7QEA4dtD)).Color1 = SearchBox.GetWhiteColor();
+				((global::BackgroundStyle)SearchBox.GetItemBack(this.addressBox.StateCommon)).Color1 = SearchBox.GetWhiteColor();
 				return;
 			}
 			if ((this.browser.eMjgWYTr6R & YfdVCuqgKIhDGDvLaU9.Mixed) == YfdVCuqgKIhDGDvLaU9.Mixed)
 			{
 				this.securityButton.Image = (Image)SearchBox.GetDefaultFavicon();
 				SearchBox.SetToolTipBody(this.securityButton, ResourceStrings.GetString2(40402));
-				this.addressBox.N1f7QEA4dtD.Back.Color1 = Color.White;
+				this.addressBox.StateCommon.Back.Color1 = Color.White;
 				return;
 			}
 			// No security flag is set, so the icon and tooltip are cleared and the address box
 			// background is reset to white.
 			SearchBox.SetToolTipBody(this.securityButton, "");
 			this.securityButton.Image = null;
-			this.addressBox.N1f7QEA4dtD.Back.Color1 = SearchBox.GetWhiteColor();
+			this.addressBox.StateCommon.Back.Color1 = SearchBox.GetWhiteColor();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -644,7 +644,7 @@ namespace SearchBar
 			this.providerMenuButton.Edge = V0pfhf501uaQmgSsnJn.Off;
 			SearchBox.SetButtonStyle(this.providerMenuButton, ItemStyle.Alone);
 			this.providerMenuButton.Type = ItemKind.WithDropdown;
-			this.providerMenuButton.kuw0KfjYLTT = ResourceStrings.GetString2(40532);
+			this.providerMenuButton.UniqueName = ResourceStrings.GetString2(40532);
 			this.providerIconButton.Edge = V0pfhf501uaQmgSsnJn.Off;
 			SearchBox.SetImage(this.providerIconButton, MPlayer.Properties.Resources.yGwPRQ0oUB4());
 			this.providerIconButton.Style = ItemStyle.Alone;
@@ -707,18 +707,18 @@ namespace SearchBar
 			SearchBox.SetIconImage(this.homeButton.vOA06z7ANHC, MPlayer.Properties.Resources.jQHPcGdTD93());
 			this.homeButton.vOA06z7ANHC.Text = "";
 			this.homeButton.Click += new EventHandler(this.OnHomeClick);
-			this.addressBox.V0v7Qcc64RF = true;
+			this.addressBox.AlwaysActive = true;
 			SearchBox.SetAnchor(this.addressBox, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.addressBox.eId7QmRvXxf = AutoCompleteMode.SuggestAppend;
-			this.addressBox.WA77QZfkDwY = AutoCompleteSource.AllUrl;
-			this.addressBox.N1Z7QOCnV74.tDJ08hoBGg9(new kGHnB06snAFZCQJZ5Ov.ActionButton[]
+			this.addressBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+			this.addressBox.AutoCompleteSource = AutoCompleteSource.AllUrl;
+			this.addressBox.ButtonSpecs.tDJ08hoBGg9(new kGHnB06snAFZCQJZ5Ov.ActionButton[]
 			{
 				this.securityButton,
 				this.dividerButton,
 				this.refreshButton,
 				this.stopButton
 			});
-			this.addressBox.YT27Q80ykSR = ImageLayout2.Default;
+			this.addressBox.HintImageLayout = ImageLayout2.Default;
 			SearchBox.SetLocation(this.addressBox, new Point(93, 4));
 			this.addressBox.Name = ResourceStrings.GetString2(40740);
 			SearchBox.SetPalette(this.addressBox, this.palette);
@@ -732,16 +732,16 @@ namespace SearchBar
 			this.dividerButton.Edge = V0pfhf501uaQmgSsnJn.Off;
 			this.dividerButton.Image = (Image)SearchBox.GetDividerIcon();
 			this.dividerButton.Style = ItemStyle.Alone;
-			this.dividerButton.kuw0KfjYLTT = ResourceStrings.GetString2(40824);
+			this.dividerButton.UniqueName = ResourceStrings.GetString2(40824);
 			this.refreshButton.Image = MPlayer.Properties.Resources.VdVPLoP0YiH();
 			this.refreshButton.Style = ItemStyle.Alone;
 			SearchBox.SetToolTipBody(this.refreshButton, ResourceStrings.GetString2(40892));
-			this.refreshButton.kuw0KfjYLTT = ResourceStrings.GetString2(40910);
+			this.refreshButton.UniqueName = ResourceStrings.GetString2(40910);
 			this.refreshButton.Mhp0Ca5l7M7 += new EventHandler(this.OnRefreshClick);
 			SearchBox.SetImage(this.stopButton, MPlayer.Properties.Resources.mmXPOWIn3Hv());
 			SearchBox.SetButtonStyle(this.stopButton, ItemStyle.Alone);
 			SearchBox.SetToolTipBody(this.stopButton, ResourceStrings.GetString2(40978));
-			this.stopButton.kuw0KfjYLTT = ResourceStrings.GetString2(40990);
+			this.stopButton.UniqueName = ResourceStrings.GetString2(40990);
 			SearchBox.AddCursorHandler(this.stopButton, new EventHandler(this.OnStopClick));
 			SearchBox.SetAutoScaleDimensions(this, new SizeF(96f, 96f));
 			SearchBox.SetAutoScaleMode(this, AutoScaleMode.Dpi);
@@ -955,7 +955,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetMenu(object target, object menu)
 		{
-			((BalloonLabel)target).OkJ0CnrP9uI = (ProviderMenu)menu;
+			((BalloonLabel)target).DropDownMenu = (ProviderMenu)menu;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1009,7 +1009,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool FocusTextBox(object textBox)
 		{
-			return ((SearchTextBox)textBox).yUd7m7Pt0Ri();
+			return ((SearchTextBox)textBox).FocusTextBox();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1102,7 +1102,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetPickerBack(object textBox)
 		{
-			return ((SearchTextBox)textBox).N1f7QEA4dtD;
+			return ((SearchTextBox)textBox).StateCommon;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1174,7 +1174,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetHasFocus(object textBox, bool value)
 		{
-			((SearchTextBox)textBox).V0v7Qcc64RF = value;
+			((SearchTextBox)textBox).AlwaysActive = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1186,7 +1186,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetPickerItems(object textBox)
 		{
-			return ((SearchTextBox)textBox).N1Z7QOCnV74;
+			return ((SearchTextBox)textBox).ButtonSpecs;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1216,7 +1216,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetToolTip(object target, object value)
 		{
-			((BalloonLabel)target).kuw0KfjYLTT = (string)value;
+			((BalloonLabel)target).UniqueName = (string)value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

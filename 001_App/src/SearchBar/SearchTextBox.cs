@@ -31,40 +31,34 @@ namespace SearchBar
             set { textBox.Text = value; }
         }
 
-        // ButtonSpecs
-        public ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton> N1Z7QOCnV74
+        public ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton> ButtonSpecs
         {
             get { return buttons; }
         }
 
-        // StateCommon
-        public InputState N1f7QEA4dtD
+        public InputState StateCommon
         {
             get { return stateCommon; }
         }
 
-        // AlwaysActive
-        public bool V0v7Qcc64RF { get; set; }
+        public bool AlwaysActive { get; set; }
 
-        // AutoCompleteMode
-        public AutoCompleteMode eId7QmRvXxf
+        public AutoCompleteMode AutoCompleteMode
         {
             get { return textBox.AutoCompleteMode; }
             set { textBox.AutoCompleteMode = value; }
         }
 
-        // AutoCompleteSource
-        public AutoCompleteSource WA77QZfkDwY
+        public AutoCompleteSource AutoCompleteSource
         {
             get { return textBox.AutoCompleteSource; }
             set { textBox.AutoCompleteSource = value; }
         }
 
-        // HintImageLayout
-        public ImageLayout2 YT27Q80ykSR { get; set; }
+        public ImageLayout2 HintImageLayout { get; set; }
 
-        // Focus
-        public bool yUd7m7Pt0Ri()
+        // Focuses the inner text box.
+        public bool FocusTextBox()
         {
             return textBox.Focus();
         }
