@@ -237,7 +237,7 @@ namespace SearchBar
 			{
 				SearchProvider defaultProvider = new SearchProvider();
 				defaultProvider.ShortName = ResourceStrings.GetString2(404);
-				SearchBox.SetProviderShortName(defaultProvider, ResourceStrings.GetString2(422));
+				SearchBox.SetProviderUrl(defaultProvider, ResourceStrings.GetString2(422));
 				SearchBox.SetImage(this.providerIconButton, MPlayer.Properties.Resources.DoIPckh92QK().ToBitmap());
 				SearchBox.SetToolTipBody(this.providerIconButton, string.Format(LocalizedStrings.ResourceText35(), defaultProvider.ShortName));
 				this.currentProvider = defaultProvider;
@@ -262,10 +262,10 @@ namespace SearchBar
 			bool isEmpty = providers.Count == 0;
 			string iconData = string.Concat(ResourceStrings.GetString2(350), (string)SearchBox.ToProviderIcon(MPlayer.Properties.Resources.DoIPckh92QK()));
 			SearchProvider defaultProvider = new SearchProvider();
-			SearchBox.SetProviderEnabled(defaultProvider, true);
+			SearchBox.SetProviderFavourite(defaultProvider, true);
 			defaultProvider.ShortName = ResourceStrings.GetString2(404);
-			SearchBox.SetProviderShortName(defaultProvider, ResourceStrings.GetString2(422));
-			SearchBox.SetProviderUrl(defaultProvider, "");
+			SearchBox.SetProviderUrl(defaultProvider, ResourceStrings.GetString2(422));
+			SearchBox.SetProviderFilePath(defaultProvider, "");
 			defaultProvider.SetFavIconUrl(iconData);
 			providers.Add(defaultProvider);
 			if (SearchBox.IsNullOrEmpty(this.settings.main_Search_Provider))
@@ -281,7 +281,7 @@ namespace SearchBar
 			}
 			SearchProvider provider = new SearchProvider();
 			provider.ShortName = ResourceStrings.GetString2(536);
-			SearchBox.SetProviderShortName(provider, ResourceStrings.GetString2(566));
+			SearchBox.SetProviderUrl(provider, ResourceStrings.GetString2(566));
 			provider.SetFilePath((string)SearchBox.CombinePath(providers.GetFolderPath(), ResourceStrings.GetString2(678)));
 			provider.SetFavIconUrl(SearchForm.DownloadIcon(ResourceStrings.GetString2(704)));
 			providers.Add(provider);
@@ -293,19 +293,19 @@ namespace SearchBar
 			providers.Add(provider);
 			provider = new SearchProvider();
 			provider.ShortName = ResourceStrings.GetString2(4064);
-			SearchBox.SetProviderShortName(provider, ResourceStrings.GetString2(4100));
-			SearchBox.SetProviderUrl(provider, Path.Combine((string)SearchBox.GetSettingsFolder(providers), ResourceStrings.GetString2(4224)));
-			SearchBox.SetProviderPath(provider, ResourceStrings.GetString2(4252));
+			SearchBox.SetProviderUrl(provider, ResourceStrings.GetString2(4100));
+			SearchBox.SetProviderFilePath(provider, Path.Combine((string)SearchBox.GetSettingsFolder(providers), ResourceStrings.GetString2(4224)));
+			SearchBox.SetProviderFavIconUrl(provider, ResourceStrings.GetString2(4252));
 			providers.Add(provider);
 			provider = new SearchProvider();
 			SearchBox.SetProviderName(provider, ResourceStrings.GetString2(36858));
 			provider.SetUrl(ResourceStrings.GetString2(36878));
 			provider.SetFilePath(Path.Combine((string)SearchBox.GetSettingsFolder(providers), ResourceStrings.GetString2(36974)));
-			SearchBox.SetProviderPath(provider, ResourceStrings.GetString2(37002));
+			SearchBox.SetProviderFavIconUrl(provider, ResourceStrings.GetString2(37002));
 			providers.Add(provider);
-			// The list is loaded only on the path that added the built-in providers. The early
+			// The list is saved only on the path that added the built-in providers. The early
 			// return above skips this call.
-			SearchBox.LoadProviderList(providers);
+			SearchBox.SaveProviderList(providers);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -623,7 +623,7 @@ namespace SearchBar
 			this.toolbarPanel.PanelBackStyle = BackStyle.Gainsboro;
 			this.toolbarPanel.Size = new Size(708, 30);
 			SearchBox.SetTabIndex(this.toolbarPanel, 1);
-			SearchBox.SetHasFocus(this.searchTextBox, true);
+			SearchBox.SetAlwaysActive(this.searchTextBox, true);
 			SearchBox.SetAnchor(this.searchTextBox, AnchorStyles.Top | AnchorStyles.Right);
 			((ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton>)SearchBox.GetPickerItems(this.searchTextBox)).tDJ08hoBGg9(new kGHnB06snAFZCQJZ5Ov.ActionButton[]
 			{
@@ -649,7 +649,7 @@ namespace SearchBar
 			SearchBox.SetImage(this.providerIconButton, MPlayer.Properties.Resources.yGwPRQ0oUB4());
 			this.providerIconButton.Style = ItemStyle.Alone;
 			SearchBox.SetIconType(this.providerIconButton, ItemKind.WithDropdown);
-			SearchBox.SetToolTip(this.providerIconButton, ResourceStrings.GetString2(40600));
+			SearchBox.SetUniqueName(this.providerIconButton, ResourceStrings.GetString2(40600));
 			SearchBox.SetPaletteMode(this.palette, MenuPoint.Global);
 			SearchBox.SetDrawStyle(((LayoutMetrics)SearchBox.GetPalettePanel(this.palette)).oyuIa2bqcZA.jiQIJSdsYG4.Back, BackDrawMode.False);
 			((OffsetSpec)SearchBox.GetPanelBack(this.palette.MF6IVHWhOxR)).jiQIJSdsYG4.BorderStyle.Draw = BackDrawMode.False;
@@ -728,7 +728,7 @@ namespace SearchBar
 			this.addressBox.KeyUp += new KeyEventHandler(this.OnAddressKeyUp);
 			this.securityButton.Image = (Image)SearchBox.GetSearchIcon();
 			this.securityButton.Style = ItemStyle.Alone;
-			SearchBox.SetToolTip(this.securityButton, ResourceStrings.GetString2(40756));
+			SearchBox.SetUniqueName(this.securityButton, ResourceStrings.GetString2(40756));
 			this.dividerButton.Edge = V0pfhf501uaQmgSsnJn.Off;
 			this.dividerButton.Image = (Image)SearchBox.GetDividerIcon();
 			this.dividerButton.Style = ItemStyle.Alone;
@@ -929,7 +929,7 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetProviderShortName(object provider, object value)
+		internal static void SetProviderUrl(object provider, object value)
 		{
 			((SearchProvider)provider).SetUrl((string)value);
 		}
@@ -965,13 +965,13 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetProviderEnabled(object provider, bool value)
+		internal static void SetProviderFavourite(object provider, bool value)
 		{
 			((SearchProvider)provider).SetFavourite(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetProviderUrl(object provider, object value)
+		internal static void SetProviderFilePath(object provider, object value)
 		{
 			((SearchProvider)provider).SetFilePath((string)value);
 		}
@@ -995,13 +995,13 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetProviderPath(object provider, object value)
+		internal static void SetProviderFavIconUrl(object provider, object value)
 		{
 			((SearchProvider)provider).SetFavIconUrl((string)value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void LoadProviderList(object providers)
+		internal static void SaveProviderList(object providers)
 		{
 			((WyNcTgdNebXZJSnXibV.ItemCollection)providers).Save();
 		}
@@ -1172,7 +1172,7 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetHasFocus(object textBox, bool value)
+		internal static void SetAlwaysActive(object textBox, bool value)
 		{
 			((SearchTextBox)textBox).AlwaysActive = value;
 		}
@@ -1214,7 +1214,7 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetToolTip(object target, object value)
+		internal static void SetUniqueName(object target, object value)
 		{
 			((BalloonLabel)target).UniqueName = (string)value;
 		}
