@@ -542,7 +542,7 @@ namespace SearchBar
 				return;
 			}
 			// Navigation runs before the key is marked handled and focus moves to the browser.
-			this.browser.ShowMessage(this.addressBox.Text);
+			this.browser.LoadUrl(this.addressBox.Text);
 			SearchBox.SetKeyUpHandled(e, true);
 			SearchBox.FocusControl(this.browser);
 		}
@@ -1052,7 +1052,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void NavigateBrowser(object target, object url)
 		{
-			((ImagePreviewBox)target).ShowMessage((string)url);
+			((ImagePreviewBox)target).LoadUrl((string)url);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -382,7 +382,7 @@ namespace App.Monitoring
 			}
 			else
 			{
-				preview.ShowMessage(AppInfo.AppSettings.ResourceText);
+				preview.LoadUrl(AppInfo.AppSettings.ResourceText);
 			}
 			// Hooked after loading so the browser control is released when the tab is disposed or
 			// hidden.

@@ -189,7 +189,7 @@ namespace ImagePreview.Controls
             // once the host window is visible. Setting that bit suppresses it.
             if ((stateFlags & int.MinValue) == 0)
             {
-                ShowMessage(Resources2.ResourceStrings.GetString2(63984));
+                LoadUrl(Resources2.ResourceStrings.GetString2(63984));
             }
 
             hGbgnOOViN.dOgZQpUxGS("");
@@ -444,13 +444,13 @@ namespace ImagePreview.Controls
         }
 
         /// <summary>
-        /// The message goes through the same loader as TryLoadUrl, with the default mode and no
+        /// The address goes through the same loader as TryLoadUrl, with the default mode and no
         /// extra arguments.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void ShowMessage(string message)
+        public void LoadUrl(string url)
         {
-            YRBLtABnfc(message, default(i7WKBTLzBmRpHWlxHBb.LNMxcLLxk5pGbLwxBy4), null, null, null);
+            YRBLtABnfc(url, default(i7WKBTLzBmRpHWlxHBb.LNMxcLLxk5pGbLwxBy4), null, null, null);
         }
 
         /// <summary>
