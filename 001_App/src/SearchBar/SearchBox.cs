@@ -124,7 +124,7 @@ namespace SearchBar
 			// null and the browser reports it can navigate.
 			if (SearchBox.GetNavigationFlags(e) == 8U && ((ListItem)SearchBox.GetHostObject(e)).KoP52nAibp() == null && SearchBox.GetBrowserCanGoForward(this.browser))
 			{
-				this.browser.N3uL4Pbmmf();
+				this.browser.GoBack();
 			}
 		}
 
@@ -448,21 +448,21 @@ namespace SearchBar
 		{
 			// The flags are tested in order Verified, then Secure, then Mixed. When several are
 			// set, the first match decides the icon, tooltip and colour.
-			if ((this.browser.eMjgWYTr6R & YfdVCuqgKIhDGDvLaU9.Verified) == YfdVCuqgKIhDGDvLaU9.Verified)
+			if ((this.browser.SecurityState & YfdVCuqgKIhDGDvLaU9.Verified) == YfdVCuqgKIhDGDvLaU9.Verified)
 			{
 				SearchBox.SetImage(this.securityButton, MPlayer.Properties.Resources.NNDPcjSGe8x());
 				this.securityButton.ToolTipBody = ResourceStrings.GetString2(40182);
 				SearchBox.SetBackColor(((Rendering.Borders.BorderStyle2)SearchBox.GetPickerBack(this.addressBox)).Back, Color.PaleGreen);
 				return;
 			}
-			if ((this.browser.eMjgWYTr6R & YfdVCuqgKIhDGDvLaU9.Secure) == YfdVCuqgKIhDGDvLaU9.Secure)
+			if ((this.browser.SecurityState & YfdVCuqgKIhDGDvLaU9.Secure) == YfdVCuqgKIhDGDvLaU9.Secure)
 			{
 				SearchBox.SetImage(this.securityButton, MPlayer.Properties.Resources.NNDPcjSGe8x());
 				this.securityButton.ToolTipBody = ResourceStrings.GetString2(40312);
 				((global::BackgroundStyle)SearchBox.GetItemBack(this.addressBox.StateCommon)).Color1 = SearchBox.GetWhiteColor();
 				return;
 			}
-			if ((this.browser.eMjgWYTr6R & YfdVCuqgKIhDGDvLaU9.Mixed) == YfdVCuqgKIhDGDvLaU9.Mixed)
+			if ((this.browser.SecurityState & YfdVCuqgKIhDGDvLaU9.Mixed) == YfdVCuqgKIhDGDvLaU9.Mixed)
 			{
 				this.securityButton.Image = (Image)SearchBox.GetDefaultFavicon();
 				SearchBox.SetToolTipBody(this.securityButton, ResourceStrings.GetString2(40402));
@@ -481,13 +481,13 @@ namespace SearchBar
 		{
 			// The Enabled states of the back and forward buttons follow browser properties. Both
 			// buttons start disabled in InitializeComponent.
-			this.forwardButton.Enabled = this.browser.v1UOZfDe8W;
+			this.forwardButton.Enabled = this.browser.CanGoForward;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCanGoBackChanged(object sender, EventArgs e)
 		{
-			this.backButton.Enabled = this.browser.mVNOQIRJpM;
+			this.backButton.Enabled = this.browser.CanGoBack;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -500,7 +500,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnForwardClick(object sender, EventArgs e)
 		{
-			this.browser.yVBLzqW37l();
+			this.browser.GoForward();
 			this.browser.Focus();
 		}
 
@@ -774,7 +774,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddBrowserNavigatedHandler(object target, object handler)
 		{
-			((ImagePreviewBox)target).WMNEJmIenQ += (EventHandler)handler;
+			((ImagePreviewBox)target).DocumentCompleted += (EventHandler)handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -804,7 +804,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GetBrowserCanGoForward(object target)
 		{
-			return ((ImagePreviewBox)target).mVNOQIRJpM;
+			return ((ImagePreviewBox)target).CanGoBack;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1132,7 +1132,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GoBackBrowser(object target)
 		{
-			return ((ImagePreviewBox)target).N3uL4Pbmmf();
+			return ((ImagePreviewBox)target).GoBack();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

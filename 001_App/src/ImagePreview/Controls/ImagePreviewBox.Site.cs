@@ -246,22 +246,22 @@ namespace ImagePreview.Controls
 
         /// <summary>Whether the history holds a page before the one shown.</summary>
         [Browsable(false)]
-        public bool mVNOQIRJpM
+        public bool CanGoBack
         {
             get { return mediaPlayer != null && mediaPlayer.CanGoBack; }
         }
 
         /// <summary>Whether the history holds a page after the one shown.</summary>
         [Browsable(false)]
-        public bool v1UOZfDe8W
+        public bool CanGoForward
         {
             get { return mediaPlayer != null && mediaPlayer.CanGoForward; }
         }
 
         /// <summary>Goes back in the history; false when there is no page before.</summary>
-        public bool N3uL4Pbmmf()
+        public bool GoBack()
         {
-            if (!mVNOQIRJpM)
+            if (!CanGoBack)
             {
                 return false;
             }
@@ -271,9 +271,9 @@ namespace ImagePreview.Controls
         }
 
         /// <summary>Goes forward in the history; false when there is no page after.</summary>
-        public bool yVBLzqW37l()
+        public bool GoForward()
         {
-            if (!v1UOZfDe8W)
+            if (!CanGoForward)
             {
                 return false;
             }
@@ -284,13 +284,13 @@ namespace ImagePreview.Controls
 
         /// <summary>The security state of the page shown, as the engine last reported it.</summary>
         [Browsable(false)]
-        public hyRVSPqfSlyXmNToh2k.YfdVCuqgKIhDGDvLaU9 eMjgWYTr6R
+        public hyRVSPqfSlyXmNToh2k.YfdVCuqgKIhDGDvLaU9 SecurityState
         {
             get { return helper5; }
         }
 
         /// <summary>Raised when the engine has finished loading a page.</summary>
-        public event EventHandler WMNEJmIenQ
+        public event EventHandler DocumentCompleted
         {
             add { this.Events.AddHandler(eventKey9, value); }
             remove { this.Events.RemoveHandler(eventKey9, value); }
