@@ -122,7 +122,7 @@ namespace SearchBar
 		{
 			// Goes back only when the navigation flags equal exactly 8, the host item's value is
 			// null and the browser reports it can navigate.
-			if (SearchBox.GetNavigationFlags(e) == 8U && ((ListItem)SearchBox.GetHostObject(e)).KoP52nAibp() == null && SearchBox.GetBrowserCanGoForward(this.browser))
+			if (SearchBox.GetNavigationFlags(e) == 8U && ((ListItem)SearchBox.GetHostObject(e)).KoP52nAibp() == null && SearchBox.GetBrowserCanGoBack(this.browser))
 			{
 				this.browser.GoBack();
 			}
@@ -802,7 +802,7 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetBrowserCanGoForward(object target)
+		internal static bool GetBrowserCanGoBack(object target)
 		{
 			return ((ImagePreviewBox)target).CanGoBack;
 		}
