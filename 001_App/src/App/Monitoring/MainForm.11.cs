@@ -86,15 +86,15 @@ namespace App.Monitoring
 				}
 				break;
 			case Keys.O:
-				// The extended combo is tested before plain Control, so Ctrl+O with it exits
-				// instead of showing version info; swapping the branches would hide the exit.
+				// The extended combo is tested before plain Control, so Ctrl+O with it opens the
+				// folder scan instead of the file dialog; swapping the branches would hide the scan.
 				if (e.Control && IsExtendedCombo(e))
 				{
-					OnExitClicked(this, null);
+					OnScanFolderClicked(this, null);
 				}
 				else if (e.Control)
 				{
-					ShowVersionInfo(this, null);
+					OnOpenFileClicked(this, null);
 				}
 				break;
 			case Keys.Q:

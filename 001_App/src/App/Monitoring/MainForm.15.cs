@@ -703,14 +703,14 @@ namespace App.Monitoring
             this.versionMenuItem.Size = new System.Drawing.Size(223, 22);
             this.versionMenuItem.Text = LocalizedStrings.GetVersionText();
             this.versionMenuItem.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.versionMenuItem.Click += new System.EventHandler(this.ShowVersionInfo);
+            this.versionMenuItem.Click += new System.EventHandler(this.OnOpenFileClicked);
             // 
             // aboutMenuItem
             // 
             this.aboutMenuItem.Name = ResourceStrings.GetString2(98102);
             this.aboutMenuItem.Size = new System.Drawing.Size(223, 22);
             this.aboutMenuItem.Text = LocalizedStrings.GetText36();
-            this.aboutMenuItem.Click += new System.EventHandler(this.OnShowAbout);
+            this.aboutMenuItem.Click += new System.EventHandler(this.OnOpenNzbClicked);
             // 
             // exitMenuItem
             // 
@@ -718,7 +718,7 @@ namespace App.Monitoring
             this.exitMenuItem.ShortcutKeyDisplayString = ResourceStrings.GetString2(98164);
             this.exitMenuItem.Size = new System.Drawing.Size(223, 22);
             this.exitMenuItem.Text = LocalizedStrings.GetExitText();
-            this.exitMenuItem.Click += new System.EventHandler(this.OnExitClicked);
+            this.exitMenuItem.Click += new System.EventHandler(this.OnScanFolderClicked);
             // 
             // mainSeparator2
             // 

@@ -674,7 +674,7 @@ namespace App.Monitoring
 
 		private void OnBrowseButtonClick(object sender, EventArgs e)
 		{
-			ShowVersionInfo(sender, e);
+			OnOpenFileClicked(sender, e);
 		}
 
 		private void OnExtraButtonClick(object sender, EventArgs e)

@@ -326,7 +326,7 @@ namespace App.Monitoring
 			args.Handled = !MainForm.IsLocked;
 		}
 
-		internal void OnShowAbout(object sender, EventArgs e)
+		internal void OnOpenNzbClicked(object sender, EventArgs e)
 		{
 			this.PickNzbFiles(LocalizedStrings.GetText02(), true);
 		}
@@ -336,12 +336,12 @@ namespace App.Monitoring
 			this.OnOpenHelpClicked(sender, e);
 		}
 
-		internal void ShowVersionInfo(object sender, EventArgs e)
+		internal void OnOpenFileClicked(object sender, EventArgs e)
 		{
 			this.PickNzbFiles(string.Format(LocalizedStrings.GetText01(), AppInfo.AppSettings.ProductVersion, AppInfo.AppSettings.PrimaryPatterns, AppInfo.AppSettings.FlaggedPatterns), false);
 		}
 
-		internal void OnExitClicked(object sender, EventArgs e)
+		internal void OnScanFolderClicked(object sender, EventArgs e)
 		{
 			this.BrowseFolderForScan();
 		}
