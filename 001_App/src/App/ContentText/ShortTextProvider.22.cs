@@ -175,7 +175,7 @@ namespace App.ContentText
             DefineFonts();
             // Raised only after the fonts are rebuilt, so handlers that measure text see the new
             // family.
-            FnoW53YTmV0(this, new ExtendedBoundsEventArgs(true, false));
+            RaisePaletteChanged(this, new ExtendedBoundsEventArgs(true, false));
         }
 
         /// <summary>
@@ -251,14 +251,14 @@ namespace App.ContentText
 
             // Sizes are offsets from this base size, e.g. a base of 8.25 gives 12.75 for
             // captionBoldFont, 9.75 for primaryFont and 11.25 for codeFont.
-            float size = aGY4goIaKxb5GVas6SSL(this);
-            string family = (string)tSZSyVIazchcP5Lgjnv9(this);
+            float size = GetBaseFontSize(this);
+            string family = (string)FontFamilyOf(this);
 
             captionBoldFont = new Font(family, size + 4.5f, FontStyle.Bold);
             uwarCiQbUbO = new Font(family, size, FontStyle.Regular);
             // This size follows the system caption font rather than the base size, so it changes
             // with display settings and not with the offsets below.
-            headerFont = new Font(family, tmuufLI95IAbdlEFx1FR(SystemFonts.CaptionFont), FontStyle.Regular);
+            headerFont = new Font(family, SizeInPointsOf(SystemFonts.CaptionFont), FontStyle.Regular);
             primaryFont = new Font(family, size + 1.5f, FontStyle.Regular);
             regularFont = new Font(family, size, FontStyle.Regular);
             baseFont = new Font(family, size, FontStyle.Regular);
@@ -295,7 +295,7 @@ namespace App.ContentText
             // The cached table is dropped first so the next ColorTable read rebuilds it from the
             // colours refreshed after a display setting change.
             cachedColorTable = null;
-            h0PxvqIaHFwQLFBP00tt(this);
+            RebuildFonts(this);
             base.OnUserPreferenceChanged(sender, e);
         }
     }

@@ -119,11 +119,11 @@ namespace App.ContentText
         private Color GetDefaultTextColor() { return colorTable[1]; }
         private Color cxRC9MIauZsmjamWPG6u() { return colorTable[2]; }
         private static System.Windows.Forms.Padding HZe5uGIahNIQKUHj30JK(ShortTextProvider provider) { return PaddingSlot01; }
-        private static void FnoW53YTmV0(ShortTextProvider provider, EventArgs e) { provider.OnBasePaletteChanged(e); }
-        private static float aGY4goIaKxb5GVas6SSL(ShortTextProvider provider) { return SystemFonts.DefaultFont.SizeInPoints; }
-        private static object tSZSyVIazchcP5Lgjnv9(ShortTextProvider provider) { return provider.GetFontFamilyName(); }
-        private static float tmuufLI95IAbdlEFx1FR(Font font) { return font.SizeInPoints; }
-        private static void h0PxvqIaHFwQLFBP00tt(ShortTextProvider provider) { provider.DefineFonts(); }
+        private static void RaisePaletteChanged(ShortTextProvider provider, EventArgs e) { provider.OnBasePaletteChanged(e); }
+        private static float GetBaseFontSize(ShortTextProvider provider) { return SystemFonts.DefaultFont.SizeInPoints; }
+        private static object FontFamilyOf(ShortTextProvider provider) { return provider.GetFontFamilyName(); }
+        private static float SizeInPointsOf(Font font) { return font.SizeInPoints; }
+        private static void RebuildFonts(ShortTextProvider provider) { provider.DefineFonts(); }
 
 
         /// <summary>
