@@ -312,7 +312,7 @@ namespace Catalog
 			{
 				return;
 			}
-			if (!II8lFABM9P && !CanAdvance(ChainPhase.Start))
+			if (!IsVerified && !CanAdvance(ChainPhase.Start))
 			{
 				return;
 			}
@@ -326,7 +326,7 @@ namespace Catalog
 			{
 				Host.Remove(item);
 			}
-			if (II8lFABM9P)
+			if (IsVerified)
 			{
 				RemoveFlags(StateFlags.DownloadFlags.Repairing);
 			}
@@ -338,9 +338,9 @@ namespace Catalog
 			{
 				stateChanged(this, new Dispatcher(this));
 			}
-			if (!disposed && slulr0bRAo)
+			if (!disposed && autoRepair)
 			{
-				if (II8lFABM9P && Entries2.Count > 0)
+				if (IsVerified && Entries2.Count > 0)
 				{
 					lock (completedLock)
 					{
@@ -391,15 +391,15 @@ namespace Catalog
 				}
 				ShowBalloon(string.Format(Resources2.ResourceStrings.GetString2(53784), Name), BalloonIcon.IconKind.Info);
 				AddFlags(StateFlags.DownloadFlags.Completed);
-				II8lFABM9P = true;
+				IsVerified = true;
 				SetFinished(true);
 				return;
 			}
-			// When disposed, or when slulr0bRAo is false, the job is marked completed but
+			// When disposed, or when autoRepair is false, the job is marked completed but
 			// SetFinished is not called.
 			ShowBalloon(string.Format(Resources2.ResourceStrings.GetString2(53784), Name), BalloonIcon.IconKind.Info);
 			AddFlags(StateFlags.DownloadFlags.Completed);
-			II8lFABM9P = true;
+			IsVerified = true;
 		}
 
 		/// <summary>

@@ -154,7 +154,7 @@ namespace Catalog
             // instead of fetching again.
             if (StopRequested)
             {
-                II8lFABM9P = true;
+                IsVerified = true;
                 Close();
                 return;
             }
@@ -187,7 +187,7 @@ namespace Catalog
             }
 
             AddFlags(StateFlags.DownloadFlags.Verified);
-            II8lFABM9P = true;
+            IsVerified = true;
             // Remaining jobs are counted as pending workers before shutdown restarts the listener
             // and worker threads.
             System.Threading.Interlocked.Add(ref PendingWorkers, Entries2.Count);

@@ -403,7 +403,7 @@ namespace Catalog
 				AddFlags(StateFlags.DownloadFlags.Downloading);
 				AddFlags(StateFlags.DownloadFlags.SequentialPending);
 				isActive = true;
-				slulr0bRAo = true;
+				autoRepair = true;
 				Shutdown(true, true);
 			}
 			catch (Exception ex)
@@ -626,7 +626,7 @@ namespace Catalog
 		{
 			return Streamable;
 		}
-		internal bool alCl7RuwIr
+		internal bool ExtractWhileDownloading
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
@@ -683,7 +683,7 @@ namespace Catalog
 		private static void piCfvAiLFyNCvyL8w4D(TraceSink sink, I14YPwfJnx9qUmAIVI2.TraceSink.Info2 level, object text) { sink.f0iIOToFrB(level, (string)text); }
 		private static object DWpIYeivlvf7E32ha4P() { return LocalizedStrings.FailureText(); }
 		private static string Eio0l2idE8wl9AYlKEo(string path) { return Path.GetFileName(path); }
-		private bool II8lFABM9P
+		private bool IsVerified
 		{
 			get { return isVerified; }
 			set { isVerified = value; }
@@ -837,7 +837,7 @@ namespace Catalog
 		private bool extractWhileDownloading = true;
 		private string password;
 		internal Hashtable O5a2IkitJx;
-		internal bool slulr0bRAo;
+		internal bool autoRepair;
 		internal int GCfliDO0U3;
 		internal string BOIlyaUsmh;
 		#endregion

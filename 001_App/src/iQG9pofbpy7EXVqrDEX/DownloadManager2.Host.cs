@@ -82,8 +82,8 @@ namespace iQG9pofbpy7EXVqrDEX
             {
                 job.FolderPath = System.IO.Path.Combine(folder, System.IO.Path.GetFileName(job.FolderPath));
             }
-            job.slulr0bRAo = autoRepair;
-            job.alCl7RuwIr = autoExtract;
+            job.autoRepair = autoRepair;
+            job.ExtractWhileDownloading = autoExtract;
             allowed = true;
         }
 

@@ -29,7 +29,7 @@ namespace Storage.Streams
         {
             long total = 0L;
 
-            if (downloadItem.fileLockHandle == null && downloadItem.dispatcher.alCl7RuwIr)
+            if (downloadItem.fileLockHandle == null && downloadItem.dispatcher.ExtractWhileDownloading)
             {
                 downloadItem.fileLockHandle = new FileExtractor(downloadItem);
             }
@@ -82,7 +82,7 @@ namespace Storage.Streams
                 throw new ArgumentException(Resources2.ResourceStrings.GetString2(49726));
             }
 
-            if (downloadItem != null && downloadItem.fileLockHandle == null && downloadItem.dispatcher.alCl7RuwIr)
+            if (downloadItem != null && downloadItem.fileLockHandle == null && downloadItem.dispatcher.ExtractWhileDownloading)
             {
                 downloadItem.fileLockHandle = new FileExtractor(downloadItem);
             }
