@@ -30,7 +30,7 @@ namespace FileCache
         }
 
         /// <summary>The length the placeholder is created with: the download's full size.</summary>
-        public long J4B1ztqnyJn()
+        public long GetLength()
         {
             if (item != null && item.GetFileSize() > 0)
             {
@@ -40,24 +40,24 @@ namespace FileCache
         }
 
         /// <summary>The count of open handles on the cached copy.</summary>
-        public int i1V1z3DxUgU()
+        public int GetOpenCount()
         {
             return refCount;
         }
 
         public int GetRefCount()
         {
-            return i1V1z3DxUgU();
+            return GetOpenCount();
         }
 
         /// <summary>Counts an open.</summary>
-        public void Smv1zfuTtki()
+        public void AddOpen()
         {
             Interlocked.Increment(ref refCount);
         }
 
         /// <summary>Counts a close.</summary>
-        public void dSc1zRJsoTZ()
+        public void RemoveOpen()
         {
             Interlocked.Decrement(ref refCount);
         }
@@ -66,10 +66,10 @@ namespace FileCache
         /// Reads count bytes at offset from the source file into buffer, first waiting until every
         /// segment covering the range is written, the download is finished, or playback stopped.
         /// </summary>
-        public void yrO1zLQtexg(byte[] buffer, long offset, int count, ref int bytesRead)
+        public void Read(byte[] buffer, long offset, int count, ref int bytesRead)
         {
             bytesRead = 0;
-            long length = J4B1ztqnyJn();
+            long length = GetLength();
             if (offset >= length)
             {
                 return;
@@ -100,7 +100,7 @@ namespace FileCache
         }
 
         /// <summary>The cached copy is a read-only view of the download: writes are not taken.</summary>
-        public void Oiv1zcrP3H7(byte[] buffer, long offset, int count, ref int bytesWritten)
+        public void Write(byte[] buffer, long offset, int count, ref int bytesWritten)
         {
             bytesWritten = 0;
         }

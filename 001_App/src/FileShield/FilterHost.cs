@@ -163,7 +163,7 @@ namespace FileShield
                 if (!(File.Exists(cachedPath)))
                 {
                     System.IO.FileStream stream = System.IO.File.Create(cachedPath);
-                    stream.SetLength(entry.J4B1ztqnyJn());
+                    stream.SetLength(entry.GetLength());
                     stream.Close();
 
                     File.SetAttributes(cachedPath, FileAttributes.Hidden | FileAttributes.NotContentIndexed);
@@ -205,7 +205,7 @@ namespace FileShield
             {
                 // This waits, polling once a second with no limit, until the counter drops to 1 or
                 // below. It can block forever if a close never arrives.
-                while (entry.i1V1z3DxUgU() > 1)
+                while (entry.GetOpenCount() > 1)
                 {
                     System.Threading.Thread.Sleep(1000);
                     continue;
@@ -388,7 +388,7 @@ namespace FileShield
                     // slow read does not time out the request.
                     filter.ResetTimeout(30000);
 
-                    entry.yrO1zLQtexg(buffer, offset, numBytesToRead, ref bytesRead);
+                    entry.Read(buffer, offset, numBytesToRead, ref bytesRead);
                     // The caller is told how many bytes were actually produced, which can be fewer
                     // than requested near the end.
                     numBytesToRead = bytesRead;
@@ -412,7 +412,7 @@ namespace FileShield
 
                 // Only the entry receives the data. numBytesToWrite is not changed to
                 // bytesWritten.
-                entry.Oiv1zcrP3H7(buffer, offset, numBytesToWrite, ref bytesWritten);
+                entry.Write(buffer, offset, numBytesToWrite, ref bytesWritten);
             }
         }
 
@@ -503,9 +503,9 @@ namespace FileShield
                     // find the entry. It is freed only in HandleDeleteVirtualFile.
                     onDiskObjPtr = GCHandle.ToIntPtr(GCHandle.Alloc(entry));
                     // This runs only after a handle is attached. The close callback then calls
-                    // dSc1zRJsoTZ on the same entry, so every counted open is paired with a close.
-                    entry.Smv1zfuTtki();
-                    Trace(String.Format(Resources2.ResourceStrings.GetString2(216672), fileName, entry.i1V1z3DxUgU(), onDiskObjPtr, openStatus));
+                    // RemoveOpen on the same entry, so every counted open is paired with a close.
+                    entry.AddOpen();
+                    Trace(String.Format(Resources2.ResourceStrings.GetString2(216672), fileName, entry.GetOpenCount(), onDiskObjPtr, openStatus));
                 }
             }
             else
@@ -570,9 +570,9 @@ namespace FileShield
 
                 if (entry != null)
                 {
-                    // Counted like a post-open, so the close callback's dSc1zRJsoTZ is paired.
-                    entry.Smv1zfuTtki();
-                    Trace(String.Format(Resources2.ResourceStrings.GetString2(217062), fileName, entry.i1V1z3DxUgU(), onDiskObjPtr, openStatus));
+                    // Counted like a post-open, so the close callback's RemoveOpen is paired.
+                    entry.AddOpen();
+                    Trace(String.Format(Resources2.ResourceStrings.GetString2(217062), fileName, entry.GetOpenCount(), onDiskObjPtr, openStatus));
                 }
             }
             else
@@ -593,10 +593,10 @@ namespace FileShield
                 entry = (FileCache.CacheEntry)(handle.Target);
                 if (entry != null)
                 {
-                    // Paired with Smv1zfuTtki from the post-open callback. The handle itself is
+                    // Paired with AddOpen from the post-open callback. The handle itself is
                     // kept until the virtual file is deleted.
-                    entry.dSc1zRJsoTZ();
-                    Trace(String.Format(Resources2.ResourceStrings.GetString2(217258), fileName, entry.i1V1z3DxUgU()));
+                    entry.RemoveOpen();
+                    Trace(String.Format(Resources2.ResourceStrings.GetString2(217258), fileName, entry.GetOpenCount()));
                 }
             }
 
@@ -672,7 +672,7 @@ namespace FileShield
                     // The file size and the on-disk size are both replaced with the entry's
                     // length. Callers then see the length the placeholder was created with, not
                     // what is on disk.
-                    filesize = onDiskFileSize = entry.J4B1ztqnyJn();
+                    filesize = onDiskFileSize = entry.GetLength();
                     Trace(String.Format(Resources2.ResourceStrings.GetString2(217370), fileName, onDiskFileSize, filesize, lastStatus));
                 }
             }
@@ -692,7 +692,7 @@ namespace FileShield
                 entry = (FileCache.CacheEntry)handle.Target;
                 // Deletion is allowed only while the entry's counter is at most 1. An open from
                 // elsewhere keeps the cached copy on disk.
-                deleteFile = (entry.i1V1z3DxUgU() <= 1);
+                deleteFile = (entry.GetOpenCount() <= 1);
 
                 Trace(String.Format(Resources2.ResourceStrings.GetString2(217688), fileName, deleteFile));
             }

@@ -39,12 +39,12 @@ namespace App.Tests.Download
 
             byte[] head = new byte[5];
             int read = 0;
-            entry.yrO1zLQtexg(head, 0, 5, ref read);
+            entry.Read(head, 0, 5, ref read);
             Assert.Equal(5, read);
             Assert.Equal(new byte[] { 0, 1, 2, 3, 4 }, head);
 
             byte[] tail = new byte[8];
-            var pending = Task.Run(() => { int n = 0; entry.yrO1zLQtexg(tail, 5, 8, ref n); return n; });
+            var pending = Task.Run(() => { int n = 0; entry.Read(tail, 5, 8, ref n); return n; });
             Assert.False(pending.Wait(300));
             late.IsWritten = true;
             Assert.True(pending.Wait(5000));
