@@ -284,9 +284,9 @@ namespace FileShield
 
             List<string> folders = new List<string>();
             // Two masks are built from the same pattern, one under folder and one under the folder
-            // from ufZskzoog7b. Both are bound to this process's module name.
+            // from GetFullPath. Both are bound to this process's module name.
             folders.Add(System.IO.Path.Combine(folder, String.Format(Resources2.ResourceStrings.GetString2(215632), Resources2.ResourceStrings.GetString2(215528))));
-            folders.Add(System.IO.Path.Combine(PathHelpers.FileChecker.ufZskzoog7b(folder), String.Format(Resources2.ResourceStrings.GetString2(215632), Resources2.ResourceStrings.GetString2(215528))));
+            folders.Add(System.IO.Path.Combine(PathHelpers.FileChecker.GetFullPath(folder), String.Format(Resources2.ResourceStrings.GetString2(215632), Resources2.ResourceStrings.GetString2(215528))));
             string[] masks = folders.ToArray();
             for (int index = 0; index < masks.Length; index++)
             {

@@ -30,7 +30,7 @@ namespace PathHelpers
 		/// The other spelling of a folder under which the file system can name it: its full, rooted form
 		/// (Windows also has a short 8.3 form; this system has none).
 		/// </summary>
-		public static string ufZskzoog7b(string folder)
+		public static string GetFullPath(string folder)
 		{
 			return Path.GetFullPath(folder);
 		}
