@@ -169,7 +169,7 @@ namespace Ribbon.Rendering
 			panel.RightBrush = new LinearGradientBrush(edgeRect, Color.Transparent, GradientEndColor, 90f);
 			panel.RightBrush.Blend = BackBlend;
 			panel.HighlightBrush = new LinearGradientBrush(edgeRect, Color.Transparent, GlowColor, 90f);
-			panel.HighlightBrush.Blend = lCKrgNFOOOB;
+			panel.HighlightBrush.Blend = HighlightBlend;
 			panel.AccentBrush = new LinearGradientBrush(accentRect, GradientStartColor, GradientEndColor, 0f);
 			panel.AccentBrush.Blend = BorderBlend2;
 			panel.AccentPen = new Pen(panel.AccentBrush);
@@ -243,7 +243,7 @@ namespace Ribbon.Rendering
 			panel.RightBrush = new LinearGradientBrush(edgeRect, Color.Transparent, GradientEndColor, 180f);
 			panel.RightBrush.Blend = BackBlend;
 			panel.HighlightBrush = new LinearGradientBrush(edgeRect, Color.Transparent, GlowColor, 180f);
-			panel.HighlightBrush.Blend = lCKrgNFOOOB;
+			panel.HighlightBrush.Blend = HighlightBlend;
 			panel.AccentBrush = new LinearGradientBrush(accentRect, GradientStartColor, GradientEndColor, 90f);
 			panel.AccentBrush.Blend = BorderBlend2;
 			panel.AccentPen = new Pen(panel.AccentBrush);

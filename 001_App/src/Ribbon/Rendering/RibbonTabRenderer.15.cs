@@ -80,7 +80,7 @@ namespace Ribbon.Rendering
             panel.RightBrush = new LinearGradientBrush(edgeArea, Color.Transparent, GradientEndColor, 0f);
             panel.RightBrush.Blend = BackBlend;
             panel.HighlightBrush = new LinearGradientBrush(edgeArea, Color.Transparent, GlowColor, 0f);
-            panel.HighlightBrush.Blend = lCKrgNFOOOB;
+            panel.HighlightBrush.Blend = HighlightBlend;
             panel.AccentBrush = new LinearGradientBrush(accentArea, GradientStartColor, GradientEndColor, 270f);
             panel.AccentBrush.Blend = BorderBlend2;
             panel.AccentPen = new Pen(panel.AccentBrush);
@@ -163,7 +163,7 @@ namespace Ribbon.Rendering
             panel.RightBrush = new LinearGradientBrush(edgeArea, Color.Transparent, GradientEndColor, 270f);
             panel.RightBrush.Blend = BackBlend;
             panel.HighlightBrush = new LinearGradientBrush(edgeArea, Color.Transparent, GlowColor, 270f);
-            panel.HighlightBrush.Blend = lCKrgNFOOOB;
+            panel.HighlightBrush.Blend = HighlightBlend;
             panel.AccentBrush = new LinearGradientBrush(accentArea, GradientStartColor, GradientEndColor, 180f);
             panel.AccentBrush.Blend = BorderBlend2;
             panel.AccentPen = new Pen(panel.AccentBrush);

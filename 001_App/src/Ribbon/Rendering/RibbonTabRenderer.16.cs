@@ -236,7 +236,7 @@ namespace Ribbon.Rendering
 			{
 				jNYAdTIGf7aJsfxaigTt(paintContext.NJvqDdT5Co7(), renderer.BorderPen, renderer.OuterPath);
 			}
-			DOyUANIGqqEn841h2wDL(XggeXNIGnG3pGsMxnnbA(paintContext), renderer.GradientBrush, renderer.ShadowPath);
+			DOyUANIGqqEn841h2wDL(GraphicsOf(paintContext), renderer.GradientBrush, renderer.ShadowPath);
 			return cache;
 		}
 

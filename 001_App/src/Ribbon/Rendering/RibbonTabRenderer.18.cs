@@ -36,7 +36,7 @@ namespace Ribbon.Rendering
 			// The gradient area is the glow strip plus the 5 px bevel next to it, matching the
 			// right-hand run of thumbPath.
 			RectangleF gradientBounds = new RectangleF(bounds.Right - glowWidth - 5, bounds.Top, glowWidth + 5, bounds.Height);
-			slider.GradientBrush = new LinearGradientBrush(gradientBounds, edgeColor, iSsF58I3go6NhLaXUtOO(), 180f);
+			slider.GradientBrush = new LinearGradientBrush(gradientBounds, edgeColor, TransparentColor(), 180f);
 
 			// The ellipse is 40% of the width and 120% of the height and starts ellipseWidth left
 			// of the bounds, so its centre sits on the left edge. For 50x20 that gives a 40x24
@@ -95,7 +95,7 @@ namespace Ribbon.Rendering
 			// The band starts 6 px plus glowHeight above the bottom and is glowHeight + 5 tall,
 			// covering the bevel traced by thumbPath.
 			RectangleF gradientBounds = new RectangleF(bounds.Left, bounds.Bottom - 6 - glowHeight, bounds.Width, glowHeight + 5);
-			slider.GradientBrush = new LinearGradientBrush(gradientBounds, edgeColor, iSsF58I3go6NhLaXUtOO(), 270f);
+			slider.GradientBrush = new LinearGradientBrush(gradientBounds, edgeColor, TransparentColor(), 270f);
 
 			// This mirrors the vertical case: 120% of the width and 40% of the height, with the
 			// ellipse centred on the top edge.
@@ -153,24 +153,24 @@ namespace Ribbon.Rendering
 				tab = (mK9McgBR4cLeddXypHa.TabRenderer)cache;
 				// Cached resources are reused only when the helper reports that bounds, all five
 				// colours and orientation still match; any difference forces a rebuild.
-				rebuild = !cdTcINI3OAAlM1RxZamE(tab, bounds, borderColor, highlightColor, fillColor, gradientStart, gradientEnd, orientation);
+				rebuild = !TabMatches(tab, bounds, borderColor, highlightColor, fillColor, gradientStart, gradientEnd, orientation);
 			}
 
 			if (rebuild)
 			{
 				// This runs before the brushes and pens are reassigned below, since every rebuild
 				// creates new instances of them.
-				X67hATI34xSFLIQTupB6(tab);
+				DisposeItem(tab);
 				switch (orientation)
 				{
 					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
-						c71xb3I3jX4GDisgDiTe(this, bounds, gradientStart, gradientEnd, tab);
+						BuildTabButtonPath(this, bounds, gradientStart, gradientEnd, tab);
 						break;
 					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
-						EpQN7WI38QZUSMp6JHky(this, bounds, gradientStart, gradientEnd, tab);
+						BuildTabBottomGradientPath(this, bounds, gradientStart, gradientEnd, tab);
 						break;
 					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
-						wYeNUuI3oo8qKtDU6r7H(this, bounds, gradientStart, gradientEnd, tab);
+						BuildTabButtonGradientPath(this, bounds, gradientStart, gradientEnd, tab);
 						break;
 					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
 						// Right is the only orientation routed through BuildTopGradientPath.
@@ -185,13 +185,13 @@ namespace Ribbon.Rendering
 				tab.FocusPen = new Pen(gradientEnd);
 			}
 
-			((Graphics)XggeXNIGnG3pGsMxnnbA(context)).FillPath(tab.FillBrush, tab.TabPath);
+			((Graphics)GraphicsOf(context)).FillPath(tab.FillBrush, tab.TabPath);
 
 			// The border is drawn inside a state scope, so any changes made to the Graphics state
 			// for it are confined to this draw.
 			using (new eMmu93btrrjddVWF9h2.GraphicsStateScope(context.NJvqDdT5Co7()))
 			{
-				((Graphics)XggeXNIGnG3pGsMxnnbA(context)).DrawPath(tab.BorderPen, tab.TabPath);
+				((Graphics)GraphicsOf(context)).DrawPath(tab.BorderPen, tab.TabPath);
 			}
 
 			// Edge details depend on the side the tab sits on and are drawn after the fill and
@@ -199,7 +199,7 @@ namespace Ribbon.Rendering
 			switch (orientation)
 			{
 				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
-					A2mWpNI3Wxm3xUkgg9ZZ(this, bounds, tab, XggeXNIGnG3pGsMxnnbA(context));
+					DrawTabButtonEdges(this, bounds, tab, GraphicsOf(context));
 					break;
 				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
 					PaintTopEdge(bounds, tab, context.NJvqDdT5Co7());
@@ -208,13 +208,13 @@ namespace Ribbon.Rendering
 					PaintRightEdge(bounds, tab, context.NJvqDdT5Co7());
 					break;
 				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
-					smlspBI3SDbPaOmXqEd9(this, bounds, tab, context.NJvqDdT5Co7());
+					PaintTabLeftEdge(this, bounds, tab, context.NJvqDdT5Co7());
 					break;
 			}
 
 			// The gradient goes last, over the inner tab.Bounds area that the path builder set
 			// during the rebuild.
-			x1uOkbIGrITBqZBl7RRu(context.NJvqDdT5Co7(), tab.GradientBrush, tab.Bounds);
+			FillRect(context.NJvqDdT5Co7(), tab.GradientBrush, tab.Bounds);
 			// The caller must keep the returned object and pass it back on the next paint; a new
 			// renderer may have replaced the one passed in.
 			return cache;

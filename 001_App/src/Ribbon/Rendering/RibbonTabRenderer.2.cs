@@ -73,7 +73,7 @@ namespace Ribbon.Rendering
             // The image and both text parts each add their measured sizes into cellSizes; the
             // column and row maxima below rely on all three having run first.
             LoadImageLayout(layout, content, style, renderContext, bounds, rightToLeft, ref cellSizes);
-            LayoutShortText(context, (Graphics)XggeXNIGnG3pGsMxnnbA(context), layout, content, style, renderContext, bounds, rightToLeft, gap, ref cellSizes, textOption);
+            LayoutShortText(context, (Graphics)GraphicsOf(context), layout, content, style, renderContext, bounds, rightToLeft, gap, ref cellSizes, textOption);
             tJtrLimyDWE(context, context.NJvqDdT5Co7(), layout, content, style, renderContext, bounds, rightToLeft, gap, ref cellSizes, textOption);
 
             int[] columnWidths = GetMaxColumnWidths(cellSizes, -1);
@@ -192,10 +192,10 @@ namespace Ribbon.Rendering
                         Rectangle imageBounds = NFCo9jIGQkay5CIH6ftX(paint, content.GetContentShortTextImageAlign(renderContext), layout.SecondBounds);
                         using (Brush imageBrush = (Brush)D7qJ3tIG2AgHJ1Sdi96p(imageBounds, image, imageStyle))
                         {
-                            if (!TextPainter.TryDrawText((Graphics)XggeXNIGnG3pGsMxnnbA(paint), imageBrush, layout.SecondBounds, ((Control)PSWfR0IGt73HQk6R8Mau(paint)).RightToLeft, layout.layoutState, textOption, renderContext, layout.ContentDrawer))
+                            if (!TextPainter.TryDrawText((Graphics)GraphicsOf(paint), imageBrush, layout.SecondBounds, ((Control)PSWfR0IGt73HQk6R8Mau(paint)).RightToLeft, layout.layoutState, textOption, renderContext, layout.ContentDrawer))
                             {
                                 lMUaXOIGMaI0GqhxLbLX(layout.ContentDrawer, kxj4R9IG3ZadXexPIO85(content, renderContext));
-                                TextPainter.TryDrawText((Graphics)XggeXNIGnG3pGsMxnnbA(paint), imageBrush, layout.SecondBounds, O4pOBZIGBQoLaTYSxtOv(PSWfR0IGt73HQk6R8Mau(paint)), layout.layoutState, textOption, renderContext, layout.ContentDrawer);
+                                TextPainter.TryDrawText((Graphics)GraphicsOf(paint), imageBrush, layout.SecondBounds, O4pOBZIGBQoLaTYSxtOv(PSWfR0IGt73HQk6R8Mau(paint)), layout.layoutState, textOption, renderContext, layout.ContentDrawer);
                             }
                         }
                     }
@@ -213,7 +213,7 @@ namespace Ribbon.Rendering
             {
                 // The long text follows the same steps as the short text, but with its own bounds,
                 // hint and BorderDrawer.
-                GraphicsScope longTextScope = new GraphicsScope((Graphics)XggeXNIGnG3pGsMxnnbA(paint), layout.TargetTextHint);
+                GraphicsScope longTextScope = new GraphicsScope((Graphics)GraphicsOf(paint), layout.TargetTextHint);
                 try
                 {
                     Rectangle colorBounds = paint.OpGqD4TGnbD(content.GetContentLongTextColorAlign(renderContext), layout.TargetBounds);
@@ -222,7 +222,7 @@ namespace Ribbon.Rendering
                     Brush textBrush = (Brush)MDKdeOIGZwCEGATs77Nl(colorBounds, color1, content.GetContentLongTextColor2(renderContext), colorStyle, content.GetContentLongTextColorAngle(renderContext), orientation);
                     try
                     {
-                        if (!TextPainter.TryDrawText((Graphics)XggeXNIGnG3pGsMxnnbA(paint), textBrush, layout.TargetBounds, ((Control)PSWfR0IGt73HQk6R8Mau(paint)).RightToLeft, layout.layoutState, textOption, renderContext, layout.BorderDrawer))
+                        if (!TextPainter.TryDrawText((Graphics)GraphicsOf(paint), textBrush, layout.TargetBounds, ((Control)PSWfR0IGt73HQk6R8Mau(paint)).RightToLeft, layout.layoutState, textOption, renderContext, layout.BorderDrawer))
                         {
                             lMUaXOIGMaI0GqhxLbLX(layout.BorderDrawer, IayBtkIG7S9U0PEGtOFU(content, renderContext));
                             TextPainter.TryDrawText(paint.NJvqDdT5Co7(), textBrush, layout.TargetBounds, ((Control)PSWfR0IGt73HQk6R8Mau(paint)).RightToLeft, layout.layoutState, textOption, renderContext, layout.BorderDrawer);
@@ -244,10 +244,10 @@ namespace Ribbon.Rendering
                         Brush imageBrush = CreateImageBrush(imageBounds, image, imageStyle);
                         try
                         {
-                            if (!MUMQxoIG4P5WUp1JDp3B(XggeXNIGnG3pGsMxnnbA(paint), imageBrush, layout.TargetBounds, ((Control)PSWfR0IGt73HQk6R8Mau(paint)).RightToLeft, layout.layoutState, textOption, renderContext, layout.BorderDrawer))
+                            if (!MUMQxoIG4P5WUp1JDp3B(GraphicsOf(paint), imageBrush, layout.TargetBounds, ((Control)PSWfR0IGt73HQk6R8Mau(paint)).RightToLeft, layout.layoutState, textOption, renderContext, layout.BorderDrawer))
                             {
                                 layout.BorderDrawer.Font = content.GetContentLongTextNewFont(renderContext);
-                                TextPainter.TryDrawText((Graphics)XggeXNIGnG3pGsMxnnbA(paint), imageBrush, layout.TargetBounds, paint.W5bqDS9OHaq().RightToLeft, layout.layoutState, textOption, renderContext, layout.BorderDrawer);
+                                TextPainter.TryDrawText((Graphics)GraphicsOf(paint), imageBrush, layout.TargetBounds, paint.W5bqDS9OHaq().RightToLeft, layout.layoutState, textOption, renderContext, layout.BorderDrawer);
                             }
                         }
                         finally
@@ -283,7 +283,7 @@ namespace Ribbon.Rendering
             // The bounds shrink by one pixel on each side so the focus frame falls inside the item
             // edge. Example: 100x24 becomes 98x22 at offset (1,1).
             bounds.Inflate(-1, -1);
-            SJdrUtIGUWF45X23fomY(XggeXNIGnG3pGsMxnnbA(paint), bounds);
+            SJdrUtIGUWF45X23fomY(GraphicsOf(paint), bounds);
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace Ribbon.Rendering
             }
             if (rebuild)
             {
-                X67hATI34xSFLIQTupB6(panel);
+                DisposeItem(panel);
                 GraphicsPath path = new GraphicsPath();
                 // The path runs clockwise from the top-left corner. Only the lower corners are
                 // cut, by two pixels, so the top edge stays square where the tab meets the panel
@@ -110,7 +110,7 @@ namespace Ribbon.Rendering
             }
             if (rebuild)
             {
-                X67hATI34xSFLIQTupB6(painter);
+                DisposeItem(painter);
                 GraphicsPath outerPath = new GraphicsPath();
                 GraphicsPath innerPath = new GraphicsPath();
                 // The outer outline starts 1.25 pixels in from the top-left corner and closes back
@@ -152,7 +152,7 @@ namespace Ribbon.Rendering
             try
             {
                 context.NJvqDdT5Co7().DrawPath(painter.OutlinePen, painter.OutlinePath);
-                XggeXNIGnG3pGsMxnnbA(context).DrawPath(painter.InnerOutlinePen, painter.InnerOutlinePath);
+                GraphicsOf(context).DrawPath(painter.InnerOutlinePen, painter.InnerOutlinePath);
             }
             finally
             {
@@ -215,7 +215,7 @@ namespace Ribbon.Rendering
             // edge. If BorderThickness were 3 and Bottom 50, it would cover rows 47 to 48 and
             // leave row 49 for the edge pen.
             Rectangle bottomStrip = new Rectangle(bounds.Left + 1, bounds.Bottom - BorderThickness, bounds.Width - 2, BorderThickness - 1);
-            x1uOkbIGrITBqZBl7RRu(XggeXNIGnG3pGsMxnnbA(context), painter.SolidFillBrush, bottomStrip);
+            FillRect(GraphicsOf(context), painter.SolidFillBrush, bottomStrip);
             // The border is stroked inside a state scope so that any change made while drawing
             // does not outlast this call.
             using (GraphicsStateScope stateScope = new GraphicsStateScope(context.NJvqDdT5Co7()))
@@ -265,7 +265,7 @@ namespace Ribbon.Rendering
                 // created because each new brush starts with the default blend.
                 painter.GradientBrush.Blend = FillBlend30;
             }
-            XggeXNIGnG3pGsMxnnbA(context).FillRectangle(painter.GradientBrush, bounds);
+            GraphicsOf(context).FillRectangle(painter.GradientBrush, bounds);
             return cache;
         }
 
@@ -302,7 +302,7 @@ namespace Ribbon.Rendering
             }
             if (rebuild)
             {
-                X67hATI34xSFLIQTupB6(painter);
+                DisposeItem(painter);
                 // The top band gets the truncated share of the height and the bottom band gets the
                 // rest, so the two always add up to bounds.Height. For example, a height of 40
                 // with splitRatio 0.6 gives a top of 24 rows and a bottom of 16 rows, starting at
@@ -324,7 +324,7 @@ namespace Ribbon.Rendering
                 painter.BorderBounds = bottomRect;
             }
             context.NJvqDdT5Co7().FillRectangle(painter.TopGradientBrush, painter.FillBounds);
-            x1uOkbIGrITBqZBl7RRu(context.NJvqDdT5Co7(), painter.BottomGradientBrush, painter.BorderBounds);
+            FillRect(context.NJvqDdT5Co7(), painter.BottomGradientBrush, painter.BorderBounds);
             // The cache is always returned, and the caller must pass it back on the next paint for
             // the reuse check to work.
             return cache;

@@ -31,7 +31,7 @@ namespace Ribbon.Rendering
 
         private static bool IsImageValid(Image image) { return HasImage(image); }
         private static object PSWfR0IGt73HQk6R8Mau(LayoutContext context) { return context.GetControl(); }
-        private static Graphics XggeXNIGnG3pGsMxnnbA(LayoutContext context) { return context.GetGraphics(); }
+        private static Graphics GraphicsOf(LayoutContext context) { return context.GetGraphics(); }
         private static RightToLeft O4pOBZIGBQoLaTYSxtOv(object control) { return ((Control)control).RightToLeft; }
         private static void zoIONyIG6gkK4lABCZwU(object item) { ((IDisposable)item).Dispose(); }
         private static void SJdrUtIGUWF45X23fomY(object graphics, Rectangle bounds) { ControlPaint.DrawFocusRectangle((Graphics)graphics, bounds); }
