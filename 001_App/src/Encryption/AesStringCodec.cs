@@ -9,46 +9,46 @@ namespace Encryption
     public static class AesStringCodec
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncryptString(string a, string b)
+        public static string EncryptString(string plainText, string password)
         {
-            byte[] buffer4 = ((Encoding)GetUtf8Encoding()).GetBytes(Resources2.ResourceStrings.GetString2(0x34674));
-            byte[] buffer2 = ((Encoding)GetUtf8Encoding()).GetBytes(a);
-            PasswordDeriveBytes bytes3 = new PasswordDeriveBytes(b, null);
-            byte[] buffer = bytes3.GetBytes(0x20);
-            RijndaelManaged managed = new RijndaelManaged {
+            byte[] iv = ((Encoding)GetUtf8Encoding()).GetBytes(Resources2.ResourceStrings.GetString2(0x34674));
+            byte[] plainBytes = ((Encoding)GetUtf8Encoding()).GetBytes(plainText);
+            PasswordDeriveBytes deriveBytes = new PasswordDeriveBytes(password, null);
+            byte[] key = deriveBytes.GetBytes(0x20);
+            RijndaelManaged rijndael = new RijndaelManaged {
                 Mode = CipherMode.CBC
             };
-            ICryptoTransform transform = managed.CreateEncryptor(buffer, buffer4);
-            MemoryStream o = new MemoryStream();
-            CryptoStream stream = new CryptoStream(o, transform, CryptoStreamMode.Write);
-            stream.Write(buffer2, 0, buffer2.Length);
+            ICryptoTransform transform = rijndael.CreateEncryptor(key, iv);
+            MemoryStream output = new MemoryStream();
+            CryptoStream stream = new CryptoStream(output, transform, CryptoStreamMode.Write);
+            stream.Write(plainBytes, 0, plainBytes.Length);
             stream.FlushFinalBlock();
-            byte[] bytes = (byte[])StreamToArray(o);
-            o.Close();
+            byte[] cipherBytes = (byte[])StreamToArray(output);
+            output.Close();
             CloseStream(stream);
-            return Convert.ToBase64String(bytes);
+            return Convert.ToBase64String(cipherBytes);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string DecryptString(string a, string b)
+        public static string DecryptString(string cipherText, string password)
         {
-            byte[] buffer = System.Text.Encoding.ASCII.GetBytes(Resources2.ResourceStrings.GetString2(0x34674));
-            byte[] buffer2 = Convert.FromBase64String(a);
-            PasswordDeriveBytes bytes = new PasswordDeriveBytes(b, null);
-            byte[] key = (byte[])DeriveKeyBytes(bytes, 0x20);
-            RijndaelManaged managed = new RijndaelManaged {
+            byte[] iv = System.Text.Encoding.ASCII.GetBytes(Resources2.ResourceStrings.GetString2(0x34674));
+            byte[] cipherBytes = Convert.FromBase64String(cipherText);
+            PasswordDeriveBytes deriveBytes = new PasswordDeriveBytes(password, null);
+            byte[] key = (byte[])DeriveKeyBytes(deriveBytes, 0x20);
+            RijndaelManaged rijndael = new RijndaelManaged {
                 Mode = CipherMode.CBC
             };
-            ICryptoTransform transform = (ICryptoTransform)CreateDecryptor2(managed, key, buffer);
-            MemoryStream o = new MemoryStream(buffer2);
-            CryptoStream stream = new CryptoStream(o, transform, CryptoStreamMode.Read);
-            byte[] buffer5 = new byte[buffer2.Length];
-            int num2 = 0, num3;
-            while ((num3 = ReadStream(stream, buffer5, num2, buffer5.Length - num2)) > 0)
-                num2 += num3;
-            o.Close();
+            ICryptoTransform transform = (ICryptoTransform)CreateDecryptor2(rijndael, key, iv);
+            MemoryStream input = new MemoryStream(cipherBytes);
+            CryptoStream stream = new CryptoStream(input, transform, CryptoStreamMode.Read);
+            byte[] plainBytes = new byte[cipherBytes.Length];
+            int length = 0, read;
+            while ((read = ReadStream(stream, plainBytes, length, plainBytes.Length - length)) > 0)
+                length += read;
+            input.Close();
             CloseStream(stream);
-            return (string)GetStringFromBytes(System.Text.Encoding.UTF8, buffer5, 0, num2);
+            return (string)GetStringFromBytes(System.Text.Encoding.UTF8, plainBytes, 0, length);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
