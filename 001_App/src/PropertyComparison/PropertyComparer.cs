@@ -131,8 +131,8 @@ namespace PropertyComparison
                     {
                         dictionary.Add(pt.PropertyType, iLGenerator.DeclareLocal(pt.PropertyType));
                     }
-                    iLGenerator.Emit(OpCodes.Stloc, dictionary[(pt.PropertyType)]);
-                    iLGenerator.Emit(OpCodes.Ldloca, dictionary[(pt.PropertyType)]);
+                    iLGenerator.Emit(OpCodes.Stloc, dictionary[pt.PropertyType]);
+                    iLGenerator.Emit(OpCodes.Ldloca, dictionary[pt.PropertyType]);
                 }
                 iLGenerator.Emit(OpCodes.Ldarg_1);
                 iLGenerator.EmitCall(OpCodes.Callvirt, pt.GetGetMethod(), null);

@@ -72,9 +72,9 @@ namespace RibbonRendering
                 // centre and narrower ones use PressedNarrowCenterColor. For example, a width of
                 // 60 picks PressedBorderColor.
                 buttonState.GlowBrush.CenterColor = isPressed ? (bounds.Width > 50 ? PressedBorderColor : PressedNarrowCenterColor) : NormalCenterColor;
-                // Integer division runs before the cast, so for bounds (0,0,60,20) the centre is
-                // (28,20), on the bottom edge of the button.
-                buttonState.GlowBrush.CenterPoint = new PointF((float)(bounds.X + (bounds.Width - 3) / 2), (float)bounds.Bottom);
+                // Integer division runs before the float conversion, so for bounds (0,0,60,20) the
+                // centre is (28,20), on the bottom edge of the button.
+                buttonState.GlowBrush.CenterPoint = new PointF(bounds.X + (bounds.Width - 3) / 2, bounds.Bottom);
 
                 buttonState.HotBrush = new LinearGradientBrush(new RectangleF((float)(bounds.X - 1), (float)(bounds.Y - 1), (float)(bounds.Width + 2), (float)(bounds.Height + 1)), isPressed ? PressedColor : BaseColor, isPressed ? PressedColor : ShadowColor2, 90f);
                 buttonState.CheckedBrush = new LinearGradientBrush(new RectangleF((float)(bounds.X - 1), (float)(bounds.Y - 1), (float)(bounds.Width + 2), (float)(bounds.Height + 2)), isPressed ? Color.Empty : BaseColor, isPressed ? GradientEndColor : HighlightColor2, 90f);
