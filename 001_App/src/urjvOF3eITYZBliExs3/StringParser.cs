@@ -94,8 +94,7 @@ namespace urjvOF3eITYZBliExs3 {
         if(!url.StartsWith(Resources2.ResourceStrings.GetString2(59846))) {
           if(!url.StartsWith(Resources2.ResourceStrings.GetString2(59864))) {
             try {
-              UriBuilder builder = new UriBuilder(baseAddress);
-              url = new Uri(builder.Uri, url).ToString();
+              url = new Uri(new UriBuilder(baseAddress).Uri, url).ToString();
             } catch(Exception) {
               url = Resources2.ResourceStrings.GetString2(59846) + url;
             }
@@ -125,8 +124,7 @@ namespace urjvOF3eITYZBliExs3 {
         if(!url.StartsWith(Resources2.ResourceStrings.GetString2(59846))) {
           if(!url.StartsWith(Resources2.ResourceStrings.GetString2(59864))) {
             try {
-              UriBuilder builder = new UriBuilder(baseAddress);
-              url = new Uri(builder.Uri, url).ToString();
+              url = new Uri(new UriBuilder(baseAddress).Uri, url).ToString();
             } catch(Exception) {
               url = Resources2.ResourceStrings.GetString2(59846) + url;
             }

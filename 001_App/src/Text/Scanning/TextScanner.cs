@@ -106,9 +106,7 @@ namespace Text.Scanning
                     {
                         // UriBuilder throws on a base it cannot parse, including an empty one. In
                         // that case the target is only given the prefix.
-                        UriBuilder urlBuilder = new UriBuilder(szBase);
-
-                        strNewURL = new Uri(urlBuilder.Uri, szCurPageName).ToString();
+                        strNewURL = new Uri(new UriBuilder(szBase).Uri, szCurPageName).ToString();
                     }
                     catch (Exception)
                     {
@@ -151,9 +149,7 @@ namespace Text.Scanning
                     String strNewURL = szCurPageName;
                     try
                     {
-                        UriBuilder urlBuilder = new UriBuilder(szBase);
-
-                        strNewURL = new Uri(urlBuilder.Uri, szCurPageName).ToString();
+                        strNewURL = new Uri(new UriBuilder(szBase).Uri, szCurPageName).ToString();
                     }
                     catch (Exception)
                     {
