@@ -25,14 +25,14 @@ namespace BorderColors
 			switch (a)
 			{
 			case ColorElement.Background:
-				return wo8rJQUtGps[0];
+				return elementColors[0];
 			case ColorElement.Foreground:
-				return wo8rJQUtGps[1];
+				return elementColors[1];
 			case ColorElement.Border:
 				// The border is drawn only outside the Normal state.
 				if (b != RenderContext.Normal)
 				{
-					return wo8rJQUtGps[4];
+					return elementColors[4];
 				}
 				return Color.Empty;
 			}
@@ -48,9 +48,9 @@ namespace BorderColors
 			switch (a)
 			{
 			case ColorElement.Background:
-				return wo8rJQUtGps[0];
+				return elementColors[0];
 			case ColorElement.Foreground:
-				return wo8rJQUtGps[2];
+				return elementColors[2];
 			case ColorElement.Border:
 				// Each render state has its own border color.
 				switch (b)
@@ -81,9 +81,9 @@ namespace BorderColors
 			switch (a)
 			{
 			case ColorElement.Background:
-				return wo8rJQUtGps[0];
+				return elementColors[0];
 			case ColorElement.Foreground:
-				return wo8rJQUtGps[3];
+				return elementColors[3];
 			case ColorElement.Border:
 				switch (b)
 				{
@@ -114,13 +114,13 @@ namespace BorderColors
 				{
 					return Color.Empty;
 				}
-				return wo8rJQUtGps[0];
+				return elementColors[0];
 			case ColorElement.Foreground:
 				if (IsHiddenContext(b))
 				{
 					return Color.Empty;
 				}
-				return wo8rJQUtGps[3];
+				return elementColors[3];
 			case ColorElement.Border:
 				// Any context carrying the Inactive flag gets no border, and this check runs
 				// before the state switch.
@@ -154,13 +154,13 @@ namespace BorderColors
 				{
 					return Color.Empty;
 				}
-				return wo8rJQUtGps[3];
+				return elementColors[3];
 			case ColorElement.Background:
 				if (IsHiddenContext(b))
 				{
 					return Color.Empty;
 				}
-				return wo8rJQUtGps[0];
+				return elementColors[0];
 			case ColorElement.Border:
 				if (ContextChecks.HasFlag(b, RenderContext.Inactive))
 				{

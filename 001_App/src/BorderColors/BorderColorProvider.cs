@@ -140,7 +140,7 @@ namespace BorderColors
         private System.Drawing.Color GoErJITUnhi;
         private System.Drawing.Color hEbrJwfSEEE;
         private Padding zcarNpm4ry5;
-        private System.Drawing.Color[] wo8rJQUtGps;
+        private System.Drawing.Color[] elementColors;
 
         static BorderColorProvider()
         {
@@ -159,7 +159,7 @@ namespace BorderColors
         public BorderColorProvider()
         {
             PaletteColors = BuildColors(207);
-            wo8rJQUtGps = BuildColors(9);
+            elementColors = BuildColors(9);
             GoErJITUnhi = System.Drawing.SystemColors.HighlightText;
             hEbrJwfSEEE = System.Drawing.SystemColors.GrayText;
             DefineFonts();
