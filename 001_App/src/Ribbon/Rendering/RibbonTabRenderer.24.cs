@@ -286,7 +286,7 @@ namespace Ribbon.Rendering
                 tabColors.CenterBrush.SurroundColors = new Color[] { Color.Transparent };
                 // Contextual tabs wider than 50 pixels use a different glow colour than narrower
                 // ones.
-                tabColors.CenterBrush.CenterColor = isContextualTab ? ((bounds.Width > 50) ? MadrO3ln6PM : CenterGlowNarrow) : CenterGlowPlain;
+                tabColors.CenterBrush.CenterColor = isContextualTab ? ((bounds.Width > 50) ? CenterGlowWide : CenterGlowNarrow) : CenterGlowPlain;
                 tabColors.CenterBrush.CenterPoint = new PointF(bounds.X + (bounds.Width - 3) / 2, bounds.Bottom);
                 tabColors.QuaternaryBrush = new LinearGradientBrush(new RectangleF((float) (bounds.X - 1), (float) (bounds.Y - 1), (float) (bounds.Width + 2), (float) (bounds.Height + 1)), isContextualTab ? EdgeColorSelected : EdgeColorNormal, isContextualTab ? EdgeColorSelected : BorderLightColor, 90f);
                 tabColors.AccentBrush = new LinearGradientBrush(new RectangleF((float) (bounds.X - 1), (float) (bounds.Y - 1), (float) (bounds.Width + 2), (float) (bounds.Height + 2)), isContextualTab ? Color.Empty : EdgeColorNormal, isContextualTab ? HighlightBorderColor : GripDarkColor, 90f);

@@ -13,7 +13,7 @@ namespace Ribbon.Rendering
         // Draw and fill calls on the paint's Graphics, the scheme's colours by number, the two-colour cache
         // test, brush settings, the light colour ControlPaint gives; the glow colour and shadow pen stubs
         // hand out the statics of those names, and one more colour static (reads Empty like its siblings).
-        private static readonly Color MadrO3ln6PM;
+        private static readonly Color CenterGlowWide;
         private static Graphics GetContextGraphics(LayoutContext context) { return context.GetGraphics(); }
         private static void DrawPathOn(Graphics graphics, Pen pen, GraphicsPath path) { graphics.DrawPath(pen, path); }
         private static void FillPathOn(Graphics graphics, Brush brush, GraphicsPath path) { graphics.FillPath(brush, path); }
