@@ -220,8 +220,8 @@ namespace RibbonRendering
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override ShortTextResult GetContentLongTextMultiLineH(ContentKind a, RenderContext b)
         {
-            // Gated on the secondary style being off, as in the vertical method, rather than on
-            // the primary style as in the single-line horizontal method.
+            // Gated on the secondary style being off, rather than on the primary style as in the
+            // single-line horizontal and vertical methods.
             if (IsSecondaryStyleActive() == false && ContextChecks.IsSuppressed(b) == false)
             {
                 var v = a;
