@@ -193,33 +193,33 @@ namespace App.Borders
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual string GetThemeName()
+		public virtual string GetFontFamilyName()
 		{
 			// A null or empty stored name reads as the resource default, so callers never get an
-			// empty theme name.
-			if (string.IsNullOrEmpty(themeName))
+			// empty font family name.
+			if (string.IsNullOrEmpty(fontFamilyName))
 			{
 				return Resources2.ResourceStrings.GetString2(92890);
 			}
-			return themeName;
+			return fontFamilyName;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public virtual void SetThemeName(string name)
+		public virtual void SetFontFamilyName(string name)
 		{
 			// The name changes in only two cases: an empty name clears a stored name that is not
 			// blank, or a name that is not blank differs from the stored one.
-			if (!string.IsNullOrEmpty(name) || IsBlank(themeName))
+			if (!string.IsNullOrEmpty(name) || IsBlank(fontFamilyName))
 			{
-				if (IsBlank(name) || name == themeName)
+				if (IsBlank(name) || name == fontFamilyName)
 				{
 					return;
 				}
 			}
 			// Fonts are rebuilt and listeners notified only after the field changes, so font
 			// creation already uses the new name.
-			themeName = name;
+			fontFamilyName = name;
 			DefineFonts();
 			RaiseChanged(this, this, new ExtendedBoundsEventArgs(true, false));
 		}

@@ -19,7 +19,7 @@ namespace App.Borders
 		ColorPalette04, ApplicationButtonColors, ColorPalette06;
 		private ImageList ImageStrip;
 		private Image[] IconSet;
-		private string themeName;
+		private string fontFamilyName;
 
 		// Members the pieces use that no piece declares.
 		private Color VbirBnenGKA;
@@ -80,7 +80,7 @@ namespace App.Borders
 		private static Padding yJsWNZ7Yopb() { return DefaultPadding; }
 		private Font Klm87It7OV25HkVLNZo8kfBOrJQq(ContentModel2.ContentKind kind, Styling4.RenderContext context) { return GetContentLongTextFont(kind, context); }
 		private static float GetBaseFontSize(RibbonColorTable table) { return SystemFonts.DefaultFont.SizeInPoints; }
-		private static object GetFontFamily(RibbonColorTable table) { return table.GetThemeName(); }
+		private static object GetFontFamily(RibbonColorTable table) { return table.GetFontFamilyName(); }
 		private static object GetDefaultFont() { return SystemFonts.DefaultFont; }
 		private static void DisposeFont(Font font) { font.Dispose(); }
 		private static void RaiseChanged(RibbonColorTable table, object sender, EventArgs e) { table.OnBasePaletteChanged(e); }
