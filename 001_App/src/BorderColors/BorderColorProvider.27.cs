@@ -199,12 +199,12 @@ namespace BorderColors
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string GetFontFamilyName()
 		{
-			// A blank theme name falls back to the default family name from the resources.
-			if (IsBlank(ThemeName))
+			// A blank stored name falls back to the default family name from the resources.
+			if (IsBlank(fontFamilyName))
 			{
 				return ResourceStrings.GetString2(92890);
 			}
-			return ThemeName;
+			return fontFamilyName;
 		}
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -215,16 +215,16 @@ namespace BorderColors
 			// without reloading fonts or raising the event.
 			if (IsBlank(a))
 			{
-				if (string.IsNullOrEmpty(ThemeName))
+				if (string.IsNullOrEmpty(fontFamilyName))
 				{
 					return;
 				}
 			}
-			else if (a == ThemeName)
+			else if (a == fontFamilyName)
 			{
 				return;
 			}
-			ThemeName = a;
+			fontFamilyName = a;
 			// Fonts are reloaded before listeners are notified, so handlers measure with the new
 			// family.
 			ReloadFonts(this);

@@ -131,7 +131,7 @@ namespace BorderColors
         private System.Drawing.Font ButtonFont;
         private System.Drawing.Font TabFont;
         private System.Drawing.Font ToolTipFont;
-        private string ThemeName;
+        private string fontFamilyName;
         // Members the pieces use that no piece declares.
         private System.Drawing.Font abKraHaCumr;
         private System.Drawing.Font v1crJckbseM;
