@@ -7,7 +7,7 @@ namespace SearchBar
 {
     /// <summary>
     /// A button with a balloon tooltip and an optional drop-down menu, as the search box's text
-    /// boxes carry them; Mhp0Ca5l7M7 is raised when it is clicked.
+    /// boxes carry them; ButtonClick is raised when it is clicked.
     /// </summary>
     public class BalloonLabel : Control
     {
@@ -15,7 +15,7 @@ namespace SearchBar
         private string toolTipBody;
         private Image image;
 
-        public event EventHandler Mhp0Ca5l7M7;
+        public event EventHandler ButtonClick;
 
         public string ToolTipBody
         {
@@ -40,8 +40,8 @@ namespace SearchBar
             base.OnClick(e);
             if (DropDownMenu != null)
                 DropDownMenu.Popup(PointToScreen(new Point(0, Height)));
-            if (Mhp0Ca5l7M7 != null)
-                Mhp0Ca5l7M7(this, e);
+            if (ButtonClick != null)
+                ButtonClick(this, e);
         }
     }
 }

@@ -737,7 +737,7 @@ namespace SearchBar
 			this.refreshButton.Style = ItemStyle.Alone;
 			SearchBox.SetToolTipBody(this.refreshButton, ResourceStrings.GetString2(40892));
 			this.refreshButton.UniqueName = ResourceStrings.GetString2(40910);
-			this.refreshButton.Mhp0Ca5l7M7 += new EventHandler(this.OnRefreshClick);
+			this.refreshButton.ButtonClick += new EventHandler(this.OnRefreshClick);
 			SearchBox.SetImage(this.stopButton, MPlayer.Properties.Resources.mmXPOWIn3Hv());
 			SearchBox.SetButtonStyle(this.stopButton, ItemStyle.Alone);
 			SearchBox.SetToolTipBody(this.stopButton, ResourceStrings.GetString2(40978));
@@ -1384,7 +1384,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddCursorHandler(object target, object handler)
 		{
-			((BalloonLabel)target).Mhp0Ca5l7M7 += (EventHandler)handler;
+			((BalloonLabel)target).ButtonClick += (EventHandler)handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
