@@ -452,7 +452,7 @@ namespace SearchBar
 			{
 				SearchBox.SetImage(this.securityButton, MPlayer.Properties.Resources.NNDPcjSGe8x());
 				this.securityButton.ToolTipBody = ResourceStrings.GetString2(40182);
-				SearchBox.SetBackColor(((Rendering.Borders.BorderStyle2)SearchBox.GetPickerBack(this.addressBox)).Back, Color.PaleGreen);
+				SearchBox.SetBackColor(((Rendering.Borders.BorderStyle2)SearchBox.GetStateCommon(this.addressBox)).Back, Color.PaleGreen);
 				return;
 			}
 			if ((this.browser.SecurityState & YfdVCuqgKIhDGDvLaU9.Secure) == YfdVCuqgKIhDGDvLaU9.Secure)
@@ -625,7 +625,7 @@ namespace SearchBar
 			SearchBox.SetTabIndex(this.toolbarPanel, 1);
 			SearchBox.SetAlwaysActive(this.searchTextBox, true);
 			SearchBox.SetAnchor(this.searchTextBox, AnchorStyles.Top | AnchorStyles.Right);
-			((ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton>)SearchBox.GetPickerItems(this.searchTextBox)).tDJ08hoBGg9(new kGHnB06snAFZCQJZ5Ov.ActionButton[]
+			((ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton>)SearchBox.GetButtonSpecs(this.searchTextBox)).tDJ08hoBGg9(new kGHnB06snAFZCQJZ5Ov.ActionButton[]
 			{
 				this.providerMenuButton,
 				this.providerIconButton
@@ -742,7 +742,7 @@ namespace SearchBar
 			SearchBox.SetButtonStyle(this.stopButton, ItemStyle.Alone);
 			SearchBox.SetToolTipBody(this.stopButton, ResourceStrings.GetString2(40978));
 			this.stopButton.UniqueName = ResourceStrings.GetString2(40990);
-			SearchBox.AddCursorHandler(this.stopButton, new EventHandler(this.OnStopClick));
+			SearchBox.AddButtonClickHandler(this.stopButton, new EventHandler(this.OnStopClick));
 			SearchBox.SetAutoScaleDimensions(this, new SizeF(96f, 96f));
 			SearchBox.SetAutoScaleMode(this, AutoScaleMode.Dpi);
 			this.BackColor = Color.Transparent;
@@ -1100,7 +1100,7 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPickerBack(object textBox)
+		internal static object GetStateCommon(object textBox)
 		{
 			return ((SearchTextBox)textBox).StateCommon;
 		}
@@ -1184,7 +1184,7 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPickerItems(object textBox)
+		internal static object GetButtonSpecs(object textBox)
 		{
 			return ((SearchTextBox)textBox).ButtonSpecs;
 		}
@@ -1382,7 +1382,7 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddCursorHandler(object target, object handler)
+		internal static void AddButtonClickHandler(object target, object handler)
 		{
 			((BalloonLabel)target).ButtonClick += (EventHandler)handler;
 		}
