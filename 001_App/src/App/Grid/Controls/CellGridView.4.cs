@@ -23,7 +23,7 @@ namespace App.Grid.Controls
          if(!CanEditCell(address))
             return;
 
-         // Starting an edit on another cell first ends drawing in the current editor; a second
+         // Starting an edit on another cell first ends the current edit; a second
          // request for the same cell does nothing.
          if(EditingCell != Styles2.CellAddress.Empty)
          {
