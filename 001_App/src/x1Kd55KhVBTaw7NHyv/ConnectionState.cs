@@ -8,8 +8,8 @@ namespace x1Kd55KhVBTaw7NHyv
 		Unsupported,
 		NotInstalled,
 		Failed,
-		// The version check (MainForm.7) answers Available / Current / Error and the add path
-		// (MainForm.10) asks for Connected: the same states under that file's names.
+		// The version check (MainForm.Setup) answers Available / Current / Error and the add path
+		// (MainForm.FileRequests) asks for Connected: the same states under that file's names.
 		Connected = Initialized,
 		MP3,
 		Error = Failed,

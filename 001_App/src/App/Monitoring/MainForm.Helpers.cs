@@ -61,7 +61,7 @@ namespace App.Monitoring
 			}
 		}
 
-		// Designer controls that InitializeComponent (MainForm.15.cs) creates and no piece declares.
+		// Designer controls that InitializeComponent (MainForm.InitializeComponent.cs) creates and no piece declares.
 		private ToolStripMenuItem aboutMenuItem;
 		private ToolStripMenuItem actionsMenuItem;
 		private ToolStripSeparator actionsSeparator1;
@@ -127,7 +127,7 @@ namespace App.Monitoring
 		private ToolStripSeparator viewSeparator1;
 		private ToolStripSeparator viewSeparator2;
 
-		// Speed monitor state (MainForm.4.cs).
+		// Speed monitor state (MainForm.SpeedMonitor.cs).
 		private readonly object bytesLock = new object();
 		private readonly ManualResetEvent throttleGate = new ManualResetEvent(true);
 		private long bytesThisInterval;

@@ -30,7 +30,7 @@ using Drawing2;
 namespace App.Monitoring
 {
 	/// <summary>
-	/// The handlers InitializeComponent (MainForm.15.cs) wires, the start-up and shut-down of the
+	/// The handlers InitializeComponent (MainForm.InitializeComponent.cs) wires, the start-up and shut-down of the
 	/// window, and the docking helpers of the pages.
 	/// </summary>
 	public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
