@@ -1,7 +1,10 @@
-using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using System.Security;
+using System.Security.Permissions;
 
 /// <summary>
-/// EditorBrowsable Never hides this from editor completion; code can still use it.
+/// The event data is passed as StatusModel.StatusFlags.
 /// </summary>
-[EditorBrowsable(EditorBrowsableState.Never)]
-public delegate void SelectionChangedEventArgsHandler(object sender, Grid.SelectionEvents.SelectionChangedEventArgs e);
+public delegate void SelectionChangedHandler(object sender, StatusModel.StatusFlags e);
