@@ -1,5 +1,4 @@
-// Written by the controls part (the grid's Selected event needs ProgressEventHandler) in the download part's
-// place; the download part owns this type and may replace it.
+// The grid's Selected event (CellGridView) is a ProgressEventHandler.
 using System;
 
 /// <summary>

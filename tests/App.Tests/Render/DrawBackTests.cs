@@ -10,7 +10,7 @@ namespace App.Tests.Render
 {
     public class DrawBackTests
     {
-        // Issue 3's done test: a dock tab's back is drawn through the form's palette (colours set as
+        // A dock tab's back is drawn through the form's palette (colours set as
         // MainForm does) and the shared renderer onto a bitmap; the pressed state paints other pixels.
         // The other back values are set on the palette too: the base palette still throws for the dock
         // kinds (its pieces name BackStyle members differently), so nothing may fall through to it.

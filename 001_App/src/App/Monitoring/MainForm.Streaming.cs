@@ -1,8 +1,7 @@
 namespace App.Monitoring
 {
     // The streaming switch (Settings > streaming): while on, shared jobs are offered to the
-    // player as they download. Written by the download part for JobDispatcher.DescribeFlags;
-    // the shell part owns MainForm's methods.
+    // player as they download; JobDispatcher.DescribeFlags reads it.
     public partial class MainForm
     {
         private static bool streamingEnabled;
