@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Dragging;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using ItemLookup;
 
 /// <summary>
@@ -69,7 +69,7 @@ public class BrowserPage : Control
     /// <summary>
     /// The workspace the cell is laid out in.
     /// </summary>
-    public iteCJVff48xQEtARXBEW.ControlOptions Workspace { get; internal set; }
+    public DockingWorkspace.ControlOptions Workspace { get; internal set; }
 
     public Page2 SelectedPage
     {
@@ -127,7 +127,7 @@ public class BrowserPage : Control
         if (page.OwnerControl == this)
             page.OwnerControl = null;
         Controls.Remove(page);
-        foreach (kGHnB06snAFZCQJZ5Ov.ActionButton pageButton in page.Buttons)
+        foreach (ImageButtons.ActionButton pageButton in page.Buttons)
             Controls.Remove(pageButton);
         if (selectedPage == page)
         {
@@ -247,7 +247,7 @@ public class BrowserPage : Control
             page.Visible = show;
             // The page's own buttons (close or detach) stand at the right of the strip while it is selected.
             int right = Width - (button.CloseButtonDisplay != ButtonDisplayMode.Hidden ? CloseWidth : 0);
-            foreach (kGHnB06snAFZCQJZ5Ov.ActionButton pageButton in page.Buttons)
+            foreach (ImageButtons.ActionButton pageButton in page.Buttons)
             {
                 if (pageButton.Parent != this)
                     Controls.Add(pageButton);

@@ -1,5 +1,5 @@
 using Dragging;
-using srn090MMrf9NVm5FlLO;
+using ToolkitCollections;
 
 /// <summary>
 /// The buttons of a workspace cell: what its close button does, whether the close and context buttons

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using MsYsnmaK9Rxm0mmVLoL;
+using MenuEntries;
 
 /// <summary>
 /// A separator line between context menu entries.

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using kGHnB06snAFZCQJZ5Ov;
+using ImageButtons;
 
 /// <summary>
 /// The messages button: a header showing HeaderValues' image, heading and description; a click on it

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BVl1w1dJRAtDdyoxMSc;
+using PlaylistItems;
 using Catalog;
 using Playlist;
 

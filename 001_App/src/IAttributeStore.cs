@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-using jui54Q8w2heOQuw3I6o;
+using ComDataFormats;
 
 namespace
 AttributeStoreInterop

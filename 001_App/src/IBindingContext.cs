@@ -7,7 +7,7 @@ using System.Security;
 using System.Security.Permissions;
 using ComDataObjects;
 using FileOperationInterop;
-using aQguL8qTjFVBh9cPOkB;
+using ComBindContexts;
 
 /// <summary>
 /// The vtable order of these members is fixed by the COM contract; keep the sequence intact.

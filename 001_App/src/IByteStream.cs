@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security;
 using System.Security.Permissions;
-using BEOOZc8FVL8tgvASKTV;
+using BrowserEngineStrings;
 
 /// <summary>
 /// Vtable order follows from the IOptions base plus the member order below, so do not reorder

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using aQguL8qTjFVBh9cPOkB;
-using jui54Q8w2heOQuw3I6o;
+using ComBindContexts;
+using ComDataFormats;
 
 /// <summary>
 /// Members of the base interface come first in the vtable, and these follow in declared order.

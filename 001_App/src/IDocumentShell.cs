@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using ContentViewers;
 using HandleSourceInterop;
-using qPOY3VRcEIa0Yn7LnwJ;
+using DomEvents;
 
 /// <summary>
 /// Method order in this interface is its native vtable layout, so members must never be reordered,

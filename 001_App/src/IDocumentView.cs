@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
-using SdNsXuRIydWTe928spZ;
+using BrowserEngineStrings;
+using ComItemCollections;
 
 // Token: 0x0200035C RID: 860
 [ComImport]

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
-using VBf4FLSc0reuKp2srBY;
+using BrowserEngineStrings;
+using ComBindResults;
 
 // Token: 0x02000333 RID: 819
 [ComImport]

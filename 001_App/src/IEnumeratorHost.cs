@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security;
 using System.Security.Permissions;
-using BEOOZc8FVL8tgvASKTV;
+using BrowserEngineStrings;
 using DomRanges;
 
 [ComImport]

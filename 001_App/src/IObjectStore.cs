@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
-using jui54Q8w2heOQuw3I6o;
+using BrowserEngineStrings;
+using ComDataFormats;
 
 /// <summary>
 /// Every member is addressed by a zero-based index, which should stay below GetCount; out-of-range

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using TextStores;
-using BEOOZc8FVL8tgvASKTV;
-using VT5bXRSL1Bnks4rekps;
+using BrowserEngineStrings;
+using ComClientSites;
 
 /// <summary>
 /// Derives from ClientSite, so the inherited members take the first vtable slots.

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
-using qPOY3VRcEIa0Yn7LnwJ;
+using BrowserEngineStrings;
+using DomEvents;
 
 // Token: 0x0200034F RID: 847
 [ComImport]

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using kGHnB06snAFZCQJZ5Ov;
+using ImageButtons;
 
 /// <summary>
 /// A label with an icon: LabelValues.Image on the left and LabelValues.Text (the control's Text) beside it,

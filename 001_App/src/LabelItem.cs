@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using MsYsnmaK9Rxm0mmVLoL;
+using MenuEntries;
 
 /// <summary>
 /// A heading among context menu entries: its text, shown as a label that cannot be chosen.

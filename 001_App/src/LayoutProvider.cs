@@ -83,12 +83,12 @@ public class LayoutProvider : IDisposable
     }
 
     /// <summary>The renderer that draws this element.</summary>
-    public QrvZsovGEs6bvkP12AZ.RendererBase GetManualPaintSettings()
+    public ElementRenderers.RendererBase GetManualPaintSettings()
     {
-        return renderer as QrvZsovGEs6bvkP12AZ.RendererBase;
+        return renderer as ElementRenderers.RendererBase;
     }
 
-    public QrvZsovGEs6bvkP12AZ.RendererBase k0YqDZ2vUwq()
+    public ElementRenderers.RendererBase k0YqDZ2vUwq()
     {
         return GetManualPaintSettings();
     }

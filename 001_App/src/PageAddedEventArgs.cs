@@ -1,5 +1,5 @@
 using System;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 
 /// <summary>
 /// A page was added to a cell of the workspace.

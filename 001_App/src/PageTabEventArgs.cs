@@ -1,5 +1,5 @@
 using System;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 
 /// <summary>
 /// The selected tab of a workspace cell changed to a page.

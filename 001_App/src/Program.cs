@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using alogYNO04SqYvBdBUu;
+using InstanceMessaging;
 
 /// <summary>
 /// The program's start: the crash handler first, then the hand-off to an instance that already

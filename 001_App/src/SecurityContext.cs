@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
+using BrowserEngineStrings;
 
 // Token: 0x02000178 RID: 376
 [ComImport]

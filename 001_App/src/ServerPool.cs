@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using K4A0yDydsksdKqdKjGM;
+using NewsServers;
 
 /// <summary>
 /// The configured news servers. Server 0 is the one the main window builds from the settings

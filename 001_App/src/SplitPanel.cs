@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using MsYsnmaK9Rxm0mmVLoL;
+using MenuEntries;
 
 /// <summary>
 /// A context menu entry the archive list creates but never adds to its menu; it adds no strip item.

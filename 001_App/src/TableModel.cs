@@ -2,10 +2,10 @@ using System.Drawing;
 using App.Grid.Controls;
 using App.Grid.Rows;
 using Cells2;
-using DAb3Dn2hcm5MCTRVQd5;
+using GridListItems;
 using Grids;
 using Styles2;
-using w5Z72bYSSRtOA34HSK8;
+using GridColumns;
 
 /// <summary>
 /// The model a grid shows: its columns, its rows and their cells, and the selected rows. A column
@@ -13,21 +13,21 @@ using w5Z72bYSSRtOA34HSK8;
 /// </summary>
 public class TableModel
 {
-    private readonly lBB2UqYu7xXgfZbx5GI.ColumnCollection columns;
+    private readonly TableColumns.ColumnCollection columns;
     private readonly RowCollection rows;
-    private readonly Hj3TmD2lD861WkLPZvF.ColumnCollection selections;
+    private readonly TableSelection.ColumnCollection selections;
     private CellGridView view;
     private int rowHeight = 20;
     private int headerHeight = 22;
 
     public TableModel()
     {
-        columns = new lBB2UqYu7xXgfZbx5GI.ColumnCollection(this);
+        columns = new TableColumns.ColumnCollection(this);
         rows = new RowCollection(this);
-        selections = new Hj3TmD2lD861WkLPZvF.ColumnCollection(this);
+        selections = new TableSelection.ColumnCollection(this);
     }
 
-    public lBB2UqYu7xXgfZbx5GI.ColumnCollection Columns
+    public TableColumns.ColumnCollection Columns
     {
         get { return columns; }
     }
@@ -47,7 +47,7 @@ public class TableModel
         get { return rows; }
     }
 
-    public Hj3TmD2lD861WkLPZvF.ColumnCollection Selections
+    public TableSelection.ColumnCollection Selections
     {
         get { return selections; }
     }

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using Dragging;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using PageModels;
 
 namespace ActionPages

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using Widgets2;
-using Fe6hhyFbARpaP4O9EDE;
-using FgXe8SpdqkpMHDMEFAm;
+using TrackParts;
+using StyleParts;
 using Eventing;
 using Styling4;
 using ElementKinds;
@@ -12,7 +12,7 @@ using BackgroundProperties;
 using sONFk89NmDLYxOF0Ihl;
 using JVAMwMpVXLsMswK9GOT;
 using O19LX1jVrehcKtXgqi6;
-using CnwVVY4fdLusJ824xm6;
+using HitTestEvents;
 using Rendering.Borders;
 using ContentStyles2;
 using BorderStyles;
@@ -458,7 +458,7 @@ namespace Appearance
 
 		internal static void ApplyInput(object target, RenderContext context)
 		{
-			((ONBrEVjNldkN9sDUVLI.ContentStyle)target).lu3W5eJuPJq(context);
+			((ContentSettings.ContentStyle)target).lu3W5eJuPJq(context);
 		}
 
 		internal static BackStyle GetBackStyle(object target)

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using gQqbOUWhRxOlrU4nNxr;
-using VRl2p4ffrhAjLTnvvphO;
-using doDbufffcqQ5ZwcELZ5s;
+using TextDrawing;
+using LayoutContexts;
+using PaintContexts;
 
 using Resources2;
 using Chrome;

@@ -204,13 +204,13 @@ namespace BorderColors
         /// for MainHull and Normal elsewhere. A kind outside the list still throws.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind kind, Styling4.RenderContext context)
+        public override ImageEffects.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind kind, Styling4.RenderContext context)
         {
             // This runs before the switch, so the bow/stern context yields None for every kind and
             // never throws. That also skips the MainHull emphasis below.
             if (Utilities.ContextChecks.IsBowStern(context))
             {
-                return oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind.None;
+                return ImageEffects.ImageEffectKind.None;
             }
             // The effect depends on the context alone. The kind only decides whether the call is
             // accepted.
@@ -285,11 +285,11 @@ namespace BorderColors
                 // Emphasized.
                 if (context == Styling4.RenderContext.MainHull)
                 {
-                    return oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind.Emphasized;
+                    return ImageEffects.ImageEffectKind.Emphasized;
                 }
                 // Every context other than MainHull, and other than the bow/stern one handled
                 // above, gets the Normal effect.
-                return oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind.Normal;
+                return ImageEffects.ImageEffectKind.Normal;
             default:
                 throw new ArgumentOutOfRangeException(Resources2.ResourceStrings.GetString2(252798));
             }

@@ -64,11 +64,11 @@ namespace BorderColors
             /// than a trimming mode for default contexts.
             /// </summary>
             [MethodImplAttribute(MethodImplOptions.NoInlining)]
-            public override S1jk765Cy1huHkPhmvy.TrimResult GetContentShortTextTrim(ContentKind kind, RenderContext context)
+            public override TextTrimming.TrimResult GetContentShortTextTrim(ContentKind kind, RenderContext context)
             {
                 // As above, the default-context check bypasses kind validation.
                 if (ContextChecks.UsesDefault(context))
-                    return S1jk765Cy1huHkPhmvy.TrimResult.NotSet;
+                    return TextTrimming.TrimResult.NotSet;
 
                 switch (kind)
                 {
@@ -88,7 +88,7 @@ namespace BorderColors
                     case ContentKind.Kind52: case ContentKind.Kind53: case ContentKind.Kind54: case ContentKind.Kind55:
                     case ContentKind.Kind56: case ContentKind.Kind57: case ContentKind.Kind58: case ContentKind.Kind59:
                     case ContentKind.Kind60: case ContentKind.Kind61: case ContentKind.Kind62: case ContentKind.Kind63:
-                        return S1jk765Cy1huHkPhmvy.TrimResult.EllipsisCharacter;
+                        return TextTrimming.TrimResult.EllipsisCharacter;
                     default:
                         throw new global::System.ArgumentOutOfRangeException(ResourceStrings.GetString2(252798));
                 }

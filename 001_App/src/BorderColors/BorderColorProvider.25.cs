@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using RibbonElement = ebjEy45zYR0ji9h6B2R.RibbonElement;
+using RibbonElement = RibbonElements.RibbonElement;
 using RenderContext = Styling4.RenderContext;
 
 namespace BorderColors

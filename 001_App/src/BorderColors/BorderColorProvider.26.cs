@@ -1,8 +1,8 @@
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using RenderContext = Styling4.RenderContext;
-using ebjEy45zYR0ji9h6B2R;
-using D2BKp9xfRNxHfoKm4jr;
+using RibbonElements;
+using RibbonParts;
 
 namespace BorderColors
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using slH0NtxR8fj5TVUdxlH;
+using ElementColors;
 using Styling4;
 using Utilities;
 using Resources2;
@@ -182,7 +182,7 @@ namespace BorderColors
 			}
 			return Color.Red;
 		}
-		public override RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
+		public override PaletteColorTables.ColorTableBase ColorTable
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get

@@ -1,6 +1,6 @@
 using System.Drawing;
 using Hosting2;
-using VRl2p4ffrhAjLTnvvphO;
+using LayoutContexts;
 
 namespace Borders2
 {

@@ -1,7 +1,7 @@
 using System.Drawing;
 using Rendering.Borders;
-using VRl2p4ffrhAjLTnvvphO;
-using doDbufffcqQ5ZwcELZ5s;
+using LayoutContexts;
+using PaintContexts;
 
 namespace Borders2
 {

@@ -1,5 +1,5 @@
 namespace BreadCrumbStyling {
-    using lOHyd2e9tkTKZYsoCaX;
+    using ElementSettings;
 using Widgets2;
 using System.Web.UI;
 using Site;

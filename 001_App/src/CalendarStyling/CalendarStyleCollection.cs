@@ -1,10 +1,10 @@
 namespace CalendarStyling {
-    using lOHyd2e9tkTKZYsoCaX;
+    using ElementSettings;
 using Widgets2;
 using CalendarStyleSets;
 using System.Web.UI;
 using Site;
-using MeSJuV0FpIPsW06LBCB;
+using BackgroundOverrides;
 using System.ComponentModel;
 
     public partial class CalendarStyleCollection : BackHolder {

@@ -238,13 +238,13 @@ namespace Catalog
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void StartListeners()
         {
-            listenerThreads = new System.Threading.Thread[VwIqeTfcXl7k6BAcgyv.MatchPatterns.O2Rqk190OM];
-            for (int index = 0; index < VwIqeTfcXl7k6BAcgyv.MatchPatterns.O2Rqk190OM; index++)
+            listenerThreads = new System.Threading.Thread[EngineSettings.MatchPatterns.O2Rqk190OM];
+            for (int index = 0; index < EngineSettings.MatchPatterns.O2Rqk190OM; index++)
             {
                 listenerThreads[index] = new System.Threading.Thread(Host.TQZqmuNolw);
                 ThreadExtensions.ThreadNameExtensions.SetName(listenerThreads[index], string.Format(Resources2.ResourceStrings.GetString2(54784), index, Name));
                 listenerThreads[index].IsBackground = true;
-                listenerThreads[index].Priority = VwIqeTfcXl7k6BAcgyv.MatchPatterns.FooqFMPldq;
+                listenerThreads[index].Priority = EngineSettings.MatchPatterns.FooqFMPldq;
                 priorityLevel = index;
                 listenerThreads[index].Start(this);
             }
@@ -253,7 +253,7 @@ namespace Catalog
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void StartDefaultWorkers()
         {
-            StartWorkers(hJU6jcixc1Q4CL89sKT(((System.Collections.Generic.List<K4A0yDydsksdKqdKjGM.ConfigEntry>)c1WEtvimwvdmREWn4lV())[0]));
+            StartWorkers(hJU6jcixc1Q4CL89sKT(((System.Collections.Generic.List<NewsServers.ConfigEntry>)c1WEtvimwvdmREWn4lV())[0]));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -266,7 +266,7 @@ namespace Catalog
                 System.Threading.Thread worker = new System.Threading.Thread(Host.ayLqdCIaB5);
                 ThreadExtensions.ThreadNameExtensions.SetName(worker, string.Format(Resources2.ResourceStrings.GetString2(54910), index, Name));
                 worker.IsBackground = true;
-                worker.Priority = VwIqeTfcXl7k6BAcgyv.MatchPatterns.evOqqx3tIH;
+                worker.Priority = EngineSettings.MatchPatterns.evOqqx3tIH;
                 worker.Start(this);
             }
         }
@@ -324,8 +324,8 @@ namespace Catalog
                     {
                         try
                         {
-                            System.Collections.Generic.Dictionary<string, nrmh5E1PsfbJ06YV3oa.DownloadRecord> records = oywRan1tnZ387SZSuFC.ExportReader.NNnKCchdfA(item.GetTargetPath());
-                            foreach (System.Collections.Generic.KeyValuePair<string, nrmh5E1PsfbJ06YV3oa.DownloadRecord> record in records)
+                            System.Collections.Generic.Dictionary<string, Par2FileRecords.DownloadRecord> records = Par2PacketReading.ExportReader.NNnKCchdfA(item.GetTargetPath());
+                            foreach (System.Collections.Generic.KeyValuePair<string, Par2FileRecords.DownloadRecord> record in records)
                             {
                                 if (!c0dlDqCTOG.ContainsKey(record.Key))
                                 {
@@ -349,7 +349,7 @@ namespace Catalog
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void AddItem(Downloads.DownloadItem item)
         {
-            scheduler.f0iIOToFrB(I14YPwfJnx9qUmAIVI2.TraceSink.Info2.Settings, item.GetTargetPath());
+            scheduler.f0iIOToFrB(JobTracing.TraceSink.Info2.Settings, item.GetTargetPath());
             // The key is the item name with the configured pattern removed, trimmed and
             // lower-cased, so near-duplicate names map to one entry.
             string key = System.Text.RegularExpressions.Regex.Replace((string)ihqPY1iIWDJ02Z7npqI(item), Resources2.ResourceStrings.GetString2(50478), "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -398,7 +398,7 @@ namespace Catalog
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RemoveItem(Downloads.DownloadItem item)
         {
-            piCfvAiLFyNCvyL8w4D(scheduler, I14YPwfJnx9qUmAIVI2.TraceSink.Info2.Settings, ihqPY1iIWDJ02Z7npqI(item));
+            piCfvAiLFyNCvyL8w4D(scheduler, JobTracing.TraceSink.Info2.Settings, ihqPY1iIWDJ02Z7npqI(item));
             TP5pYjC2br(item);
         }
     }

@@ -209,7 +209,7 @@ namespace Catalog
             {
                 // Link files are kept. Any IO error is swallowed so cleanup never throws to the
                 // caller.
-                if (!xrY8AJf3uTgHN3Ubyca.LinkFileReader.IsLinkFile(segment.FilePath))
+                if (!SegmentLinks.LinkFileReader.IsLinkFile(segment.FilePath))
                 {
                     if (System.IO.File.Exists(segment.FilePath))
                     {

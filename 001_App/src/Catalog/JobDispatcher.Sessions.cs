@@ -72,7 +72,7 @@ namespace Catalog
             ThreadNameExtensions.SetName(mainThread, Resources2.ResourceStrings.GetString2(54008) + Name);
             // A background thread does not keep the process alive on exit.
             mainThread.IsBackground = true;
-            mainThread.CurrentCulture = VwIqeTfcXl7k6BAcgyv.MatchPatterns.Culture;
+            mainThread.CurrentCulture = EngineSettings.MatchPatterns.Culture;
             mainThread.Start(this);
         }
 

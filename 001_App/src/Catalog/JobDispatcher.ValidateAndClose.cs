@@ -54,8 +54,8 @@ namespace Catalog
 			{
 				List<Segments.ConfirmationItem> list = new List<Segments.ConfirmationItem>(Spans.Count);
 				long offset = 0L;
-				LnjNNIVFjOCoF0pHADH.SegmentKind kind = LnjNNIVFjOCoF0pHADH.SegmentKind.Data;
-				LnjNNIVFjOCoF0pHADH.SegmentKind lastKind = kind;
+				SegmentBar.SegmentKind kind = SegmentBar.SegmentKind.Data;
+				SegmentBar.SegmentKind lastKind = kind;
 				// The list always starts with a Data range at offset 0, so the dialog has a first
 				// range even when there are no entries.
 				list.Add(new Segments.ConfirmationItem(0L, kind));
@@ -92,9 +92,9 @@ namespace Catalog
 					isArchive = item.IsArchiveFile();
 					if (isArchive)
 					{
-						if (kind != LnjNNIVFjOCoF0pHADH.SegmentKind.Archive)
+						if (kind != SegmentBar.SegmentKind.Archive)
 						{
-							kind = LnjNNIVFjOCoF0pHADH.SegmentKind.Archive;
+							kind = SegmentBar.SegmentKind.Archive;
 						}
 						if (expected != -1L)
 						{
@@ -103,7 +103,7 @@ namespace Catalog
 					}
 					else
 					{
-						kind = LnjNNIVFjOCoF0pHADH.SegmentKind.Data;
+						kind = SegmentBar.SegmentKind.Data;
 						if (expected != -1L)
 						{
 							dataCount += expected;
@@ -151,9 +151,9 @@ namespace Catalog
 						}
 						else if (segment.Number > lastNumber + 1L)
 						{
-							if (kind != LnjNNIVFjOCoF0pHADH.SegmentKind.Missing)
+							if (kind != SegmentBar.SegmentKind.Missing)
 							{
-								kind = LnjNNIVFjOCoF0pHADH.SegmentKind.Missing;
+								kind = SegmentBar.SegmentKind.Missing;
 								list.Add(new Segments.ConfirmationItem(offset, kind));
 								lastKind = kind;
 							}
@@ -180,9 +180,9 @@ namespace Catalog
 								}
 							}
 						}
-						else if (segment.Number == lastNumber + 1L && kind == LnjNNIVFjOCoF0pHADH.SegmentKind.Missing)
+						else if (segment.Number == lastNumber + 1L && kind == SegmentBar.SegmentKind.Missing)
 						{
-							kind = isArchive ? LnjNNIVFjOCoF0pHADH.SegmentKind.Archive : LnjNNIVFjOCoF0pHADH.SegmentKind.Data;
+							kind = isArchive ? SegmentBar.SegmentKind.Archive : SegmentBar.SegmentKind.Data;
 							list.Add(new Segments.ConfirmationItem(offset, kind));
 							lastKind = kind;
 						}
@@ -193,7 +193,7 @@ namespace Catalog
 					// segments at 262144 bytes advance the offset by 786432.
 					if (expected > -1 && seen < expected)
 					{
-						kind = LnjNNIVFjOCoF0pHADH.SegmentKind.Missing;
+						kind = SegmentBar.SegmentKind.Missing;
 						list.Add(new Segments.ConfirmationItem(offset, kind));
 						lastKind = kind;
 						if (blockSize == -1L)
@@ -226,7 +226,7 @@ namespace Catalog
 				{
 					text = PathHelper.Combine(PathHelper.GetDataFolder() + Resources2.ResourceStrings.GetString2(53474), Name);
 					path = Name;
-					if (qepa3Znd4OUnNGOjNNc.ConfirmationForm.GetInstance().Confirm(this, path, text, list, offset, dataCount, missingData, missingArchive, archiveCount) == DialogResult.Cancel)
+					if (MissingArticlePrompt.ConfirmationForm.GetInstance().Confirm(this, path, text, list, offset, dataCount, missingData, missingArchive, archiveCount) == DialogResult.Cancel)
 					{
 						return false;
 					}
@@ -257,7 +257,7 @@ namespace Catalog
 				text = match.Captures[0].Value;
 			}
 			text = text.Replace(Resources2.ResourceStrings.GetString2(53572), Resources2.ResourceStrings.GetString2(52476));
-			text = mRxJphmX3RxsTnA9jJd.FileNameSanitizer.Sanitize(text);
+			text = FileNames.FileNameSanitizer.Sanitize(text);
 			return text;
 		}
 

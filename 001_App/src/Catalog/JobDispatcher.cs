@@ -10,10 +10,10 @@ using DownloadManager;
 using Downloads;
 using Par2Recovery;
 using Resources;
-using hvMcRINGoafuDvl5wDV;
-using nrmh5E1PsfbJ06YV3oa;
-using iQG9pofbpy7EXVqrDEX;
-using I14YPwfJnx9qUmAIVI2;
+using TransferCounters;
+using Par2FileRecords;
+using DownloadEngine;
+using JobTracing;
 using App.Tasks.Views;
 namespace Catalog
 {
@@ -289,7 +289,7 @@ namespace Catalog
 			LoadManifest();
 			if (!string.IsNullOrEmpty(Title))
 			{
-				FolderPath = Path.Combine(Path.GetDirectoryName(FolderPath), mRxJphmX3RxsTnA9jJd.FileNameSanitizer.Sanitize(Title));
+				FolderPath = Path.Combine(Path.GetDirectoryName(FolderPath), FileNames.FileNameSanitizer.Sanitize(Title));
 			}
 			foreach (DownloadItem item in Entries)
 			{
@@ -680,8 +680,8 @@ namespace Catalog
 		private static bool AhTkYjib2IGHJvSvULS(DownloadItem item) { return item.IsArchiveFile(); }
 		private static long DlvLuGisXyEwCa32RLi(DownloadItem item) { return item.ParseResumeCount(); }
 		private static object c1WEtvimwvdmREWn4lV() { return ServerPool.GetServers(); }
-		private static int hJU6jcixc1Q4CL89sKT(K4A0yDydsksdKqdKjGM.ConfigEntry server) { return server.GetConnections(); }
-		private static void piCfvAiLFyNCvyL8w4D(TraceSink sink, I14YPwfJnx9qUmAIVI2.TraceSink.Info2 level, object text) { sink.f0iIOToFrB(level, (string)text); }
+		private static int hJU6jcixc1Q4CL89sKT(NewsServers.ConfigEntry server) { return server.GetConnections(); }
+		private static void piCfvAiLFyNCvyL8w4D(TraceSink sink, JobTracing.TraceSink.Info2 level, object text) { sink.f0iIOToFrB(level, (string)text); }
 		private static object DWpIYeivlvf7E32ha4P() { return LocalizedStrings.FailureText(); }
 		private static string Eio0l2idE8wl9AYlKEo(string path) { return Path.GetFileName(path); }
 		private bool II8lFABM9P

@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Rendering.Borders;
-using FgXe8SpdqkpMHDMEFAm;
+using StyleParts;
 using ContentStyles2;
-using ONBrEVjNldkN9sDUVLI;
+using ContentSettings;
 using BackgroundProperties;
 using BorderStyles;
 

@@ -1,7 +1,7 @@
 namespace Cells2
 {
     using System.Collections;
-    using DAb3Dn2hcm5MCTRVQd5;
+    using GridListItems;
 
     /// <summary>
     /// The cells of one grid row, in column order.

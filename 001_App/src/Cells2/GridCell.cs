@@ -1,6 +1,6 @@
 namespace Cells2
 {
-    using DAb3Dn2hcm5MCTRVQd5;
+    using GridListItems;
 
     /// <summary>
     /// One data cell of a grid row: its text, value and tag, and whether it can be used and edited.

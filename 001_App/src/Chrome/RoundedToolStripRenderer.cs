@@ -8,7 +8,7 @@ namespace Chrome
     /// </summary>
     public class RoundedToolStripRenderer : ToolStripProfessionalRenderer
     {
-        public RoundedToolStripRenderer(RQTy7400eDCq2DemdLU.ColorTableBase colorTable)
+        public RoundedToolStripRenderer(PaletteColorTables.ColorTableBase colorTable)
             : base(colorTable)
         {
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using aQguL8qTjFVBh9cPOkB;
+using ComBindContexts;
 using Resources2;
 using ComCallbacks;
 using Diagnostics2;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using ItemLookup;
 
 namespace ClickEvents

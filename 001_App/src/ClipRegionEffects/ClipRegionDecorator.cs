@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Core3;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 
 namespace ClipRegionEffects
 {

@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using RQTy7400eDCq2DemdLU;
+using PaletteColorTables;
 
 namespace ColorPalette
 {

@@ -1,10 +1,10 @@
 namespace ColorSwatches
 {
-    using doDbufffcqQ5ZwcELZ5s;
+    using PaintContexts;
     using M1xMdrz8ZrFuFZyhEJC;
     using NbPekFaGWCOV8wiISAg;
     using o49CJ9bS8KaBc8nE2EZ;
-    using VRl2p4ffrhAjLTnvvphO;
+    using LayoutContexts;
     using w6SC4lIF3XAG99A7NsL;
     using System;
     using System.ComponentModel;

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
+using BrowserEngineStrings;
 using DomRanges;
-using VT5bXRSL1Bnks4rekps;
+using ComClientSites;
 
 namespace ComBrowserWindow
 {

@@ -12,5 +12,5 @@ public interface IComCallback {
 
     int GetCount();
 
-    void Attach(jui54Q8w2heOQuw3I6o.DataFormat p0);
+    void Attach(ComDataFormats.DataFormat p0);
 }

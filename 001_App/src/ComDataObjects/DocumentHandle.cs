@@ -15,17 +15,17 @@ public interface DocumentHandle : DomRanges.ConnectionPoint {
     /// This run of "new" members ends at HasContents. The members after HasContents are this
     /// interface's own slots.
     /// </summary>
-    new void SetStartBefore(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    new void SetStartBefore(BrowserEngineStrings.DisplayRect p0);
 
-    new void SetEndBefore(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    new void SetEndBefore(BrowserEngineStrings.DisplayRect p0);
 
-    new void SelectNode(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    new void SelectNode(BrowserEngineStrings.DisplayRect p0);
 
     new ushort GetNodeType();
 
     new DomRanges.ConnectionPoint Clone();
 
-    new SdNsXuRIydWTe928spZ.ItemCollection GetRect();
+    new ComItemCollections.ItemCollection GetRect();
 
     new DomRanges.ConnectionPoint Collapse();
 
@@ -56,15 +56,15 @@ public interface DocumentHandle : DomRanges.ConnectionPoint {
 
     new void Detach();
 
-    new bool IsPointInRange(BEOOZc8FVL8tgvASKTV.DisplayRect p0, BEOOZc8FVL8tgvASKTV.DisplayRect p1);
+    new bool IsPointInRange(BrowserEngineStrings.DisplayRect p0, BrowserEngineStrings.DisplayRect p1);
 
-    new void SetStartAfter(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    new void SetStartAfter(BrowserEngineStrings.DisplayRect p0);
 
-    new void SetEndAfter(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    new void SetEndAfter(BrowserEngineStrings.DisplayRect p0);
 
-    new void SelectNodeContents(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    new void SelectNodeContents(BrowserEngineStrings.DisplayRect p0);
 
-    new void SurroundNode(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    new void SurroundNode(BrowserEngineStrings.DisplayRect p0);
 
     new bool HasContents();
 
@@ -77,31 +77,31 @@ public interface DocumentHandle : DomRanges.ConnectionPoint {
 
     ShellViewInterop.IWindowBase GetBounds();
 
-    ShellViewInterop.IWindowBase GetBoundsOf(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    ShellViewInterop.IWindowBase GetBoundsOf(BrowserEngineStrings.DisplayRect p0);
 
     nint GetIndex();
 
-    DomRanges.ConnectionPoint FindItem(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    DomRanges.ConnectionPoint FindItem(BrowserEngineStrings.DisplayRect p0);
 
-    nint GetDepth(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    nint GetDepth(BrowserEngineStrings.DisplayRect p0);
 
-    nint GetWidth(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    nint GetWidth(BrowserEngineStrings.DisplayRect p0);
 
-    nint GetDistance(BEOOZc8FVL8tgvASKTV.DisplayRect p0, BEOOZc8FVL8tgvASKTV.DisplayRect p1);
+    nint GetDistance(BrowserEngineStrings.DisplayRect p0, BrowserEngineStrings.DisplayRect p1);
 
-    RuRxlSRbdZ5hWbNsOvT.LinkNode GetRange(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    ComLinkNodes.LinkNode GetRange(BrowserEngineStrings.DisplayRect p0);
 
-    nint GetHeight(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    nint GetHeight(BrowserEngineStrings.DisplayRect p0);
 
-    SdNsXuRIydWTe928spZ.ItemCollection GetRoot(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    ComItemCollections.ItemCollection GetRoot(BrowserEngineStrings.DisplayRect p0);
 
     DomRanges.ConnectionPoint ExpandNode(DomRanges.ConnectionPoint p0, bool p1);
 
-    ShellViewInterop.IWindowBase FindRange(BEOOZc8FVL8tgvASKTV.DisplayRect p0, BEOOZc8FVL8tgvASKTV.DisplayRect p1);
+    ShellViewInterop.IWindowBase FindRange(BrowserEngineStrings.DisplayRect p0, BrowserEngineStrings.DisplayRect p1);
 
-    RuRxlSRbdZ5hWbNsOvT.LinkNode ComputeRange(BEOOZc8FVL8tgvASKTV.DisplayRect p0, BEOOZc8FVL8tgvASKTV.DisplayRect p1);
+    ComLinkNodes.LinkNode ComputeRange(BrowserEngineStrings.DisplayRect p0, BrowserEngineStrings.DisplayRect p1);
 
-    SdNsXuRIydWTe928spZ.ItemCollection GetSpan(BEOOZc8FVL8tgvASKTV.DisplayRect p0, BEOOZc8FVL8tgvASKTV.DisplayRect p1);
+    ComItemCollections.ItemCollection GetSpan(BrowserEngineStrings.DisplayRect p0, BrowserEngineStrings.DisplayRect p1);
 
-    ShellViewInterop.IWindowBase HitTest(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    ShellViewInterop.IWindowBase HitTest(BrowserEngineStrings.DisplayRect p0);
 }

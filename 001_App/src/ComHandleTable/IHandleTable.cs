@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
+using BrowserEngineStrings;
 
 namespace ComHandleTable
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
-using jui54Q8w2heOQuw3I6o;
+using BrowserEngineStrings;
+using ComDataFormats;
 
 namespace ComServices
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using aQguL8qTjFVBh9cPOkB;
+using ComBindContexts;
 
 namespace ComStringRegistry
 {

@@ -65,7 +65,7 @@ public interface ITextRangeAccess {
     /// This native method takes one argument. A call with no arguments resolves to object.ToString
     /// instead and does not reach the native method.
     /// </summary>
-    void ToString(BEOOZc8FVL8tgvASKTV.DisplayRect p0);
+    void ToString(BrowserEngineStrings.DisplayRect p0);
 
     void ApplyChanges();
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
-using jui54Q8w2heOQuw3I6o;
+using BrowserEngineStrings;
+using ComDataFormats;
 
 namespace ComVariantSetters
 {

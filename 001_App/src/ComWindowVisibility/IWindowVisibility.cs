@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using zMfVKCtFZXPYlg9RHTc;
+using ComInputEvents;
 
 namespace ComWindowVisibility
 {

@@ -2,8 +2,8 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using aQguL8qTjFVBh9cPOkB;
-using IX1a4MSCFNS2BDed99Q;
+using ComBindContexts;
+using ComFileInfo;
 
 namespace ComWindowing;
 

@@ -2,7 +2,7 @@ namespace ConnectionForms
 {
 	public partial class ConnectionDialog : System.Windows.Forms.Form
 	{
-		public K4A0yDydsksdKqdKjGM.ConfigEntry Result;
+		public NewsServers.ConfigEntry Result;
 		private System.ComponentModel.IContainer components;
 	private System.Windows.Forms.GroupBox serverGroupBox;
 	private System.Windows.Forms.Label label1;
@@ -42,7 +42,7 @@ namespace ConnectionForms
 			this.InitializeComponent();
 			this.SetupControls();
 		}
-		public ConnectionDialog(K4A0yDydsksdKqdKjGM.ConfigEntry entry)
+		public ConnectionDialog(NewsServers.ConfigEntry entry)
 		{
 			fiOJsNckSaJmIel5ghff(this);
 			this.InitializeComponent();
@@ -117,7 +117,7 @@ namespace ConnectionForms
 			}
 			// The int.Parse calls rely on both combo boxes being DropDownList lists filled only
 			// with the strings added in SetupControls.
-			Result = new K4A0yDydsksdKqdKjGM.ConfigEntry(addressTextBox.Text.Trim(), null, (int) portNumericUpDown.Value, authenticationCheckBox.Checked, userNameTextBox.Text.Trim(), passwordTextBox.Text.Trim(), int.Parse(connectionsComboBox.Text), sslCheckBox.Checked, true, int.Parse(limitComboBox.Text), nameTextBox.Text.Trim(), 0L, presetServer);
+			Result = new NewsServers.ConfigEntry(addressTextBox.Text.Trim(), null, (int) portNumericUpDown.Value, authenticationCheckBox.Checked, userNameTextBox.Text.Trim(), passwordTextBox.Text.Trim(), int.Parse(connectionsComboBox.Text), sslCheckBox.Checked, true, int.Parse(limitComboBox.Text), nameTextBox.Text.Trim(), 0L, presetServer);
 			// The Id and Enabled flag are copied back so an edited entry keeps its identity and
 			// state. A new entry gets Id 0 and Enabled true.
 			this.Result.Id = this.entryId;
@@ -155,7 +155,7 @@ namespace ConnectionForms
 			// dialog open. OK proceeds, and the trimmed text is still passed into the entry.
 			if (!string.IsNullOrEmpty(userNameTextBox.Text.Trim()) || !string.IsNullOrEmpty(passwordTextBox.Text.Trim()))
 			{
-				if (System.Windows.Forms.MessageBox.Show(this, (string) Resources.LocalizedStrings.GetCredentialsWarningText(), (string) m3WLI2DVdb8bRBtVof0.DialogText.GetDialogTitle(), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Cancel)
+				if (System.Windows.Forms.MessageBox.Show(this, (string) Resources.LocalizedStrings.GetCredentialsWarningText(), (string) SharedUiState.DialogText.GetDialogTitle(), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Cancel)
 				{
 					valid = false;
 				}
@@ -252,7 +252,7 @@ namespace ConnectionForms
 			// true.
 			if (presetServer && !sslCheckBox.Checked)
 			{
-				if (System.Windows.Forms.MessageBox.Show(this, (string) Resources.LocalizedStrings.GetLocalizedText23(), (string) m3WLI2DVdb8bRBtVof0.DialogText.GetDialogTitle(), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Cancel)
+				if (System.Windows.Forms.MessageBox.Show(this, (string) Resources.LocalizedStrings.GetLocalizedText23(), (string) SharedUiState.DialogText.GetDialogTitle(), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Cancel)
 				{
 					sslCheckBox.Checked = true;
 				}

@@ -22,7 +22,7 @@ public interface ContentHandle {
 
     Layout2.ShortTextResult GetContentImageV(Styling4.RenderContext p0);
 
-    oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind GetContentImageEffect(Styling4.RenderContext p0);
+    ImageEffects.ImageEffectKind GetContentImageEffect(Styling4.RenderContext p0);
 
     Color GetContentImageColorMap(Styling4.RenderContext p0);
 
@@ -38,7 +38,7 @@ public interface ContentHandle {
 
     Chrome.BackDrawMode GetContentShortTextMultiLine(Styling4.RenderContext p0);
 
-    S1jk765Cy1huHkPhmvy.TrimResult GetContentShortTextTrim(Styling4.RenderContext p0);
+    TextTrimming.TrimResult GetContentShortTextTrim(Styling4.RenderContext p0);
 
     Layout2.ShortTextResult GetContentShortTextH(Styling4.RenderContext p0);
 
@@ -77,7 +77,7 @@ public interface ContentHandle {
 
     Chrome.BackDrawMode GetContentLongTextMultiLine(Styling4.RenderContext p0);
 
-    S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(Styling4.RenderContext p0);
+    TextTrimming.TrimResult GetContentLongTextTrim(Styling4.RenderContext p0);
 
     TextPrefixes.PrefixResult GetContentLongTextPrefix(Styling4.RenderContext p0);
 

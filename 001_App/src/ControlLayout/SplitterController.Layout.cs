@@ -4,7 +4,7 @@ using Hosting2;
 using PageNavigation;
 using Resources2;
 using SplitContainerControls;
-using VRl2p4ffrhAjLTnvvphO;
+using LayoutContexts;
 using zprC2Cff7yEmIn7oLFwY;
 
 namespace ControlLayout

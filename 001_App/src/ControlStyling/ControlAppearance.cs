@@ -13,7 +13,7 @@ using ControlStyling;
 using Widgets2;
 using ElementKinds;
 using Rendering.Borders;
-using ONBrEVjNldkN9sDUVLI;
+using ContentSettings;
 
 
 namespace ControlStyling

@@ -7,7 +7,7 @@ using NativeLibraryLoader;
 using Playback.Children;
 using Playback.Handlers;
 using Playback.Time;
-using ryI1aD7Gl2TUl4HgUjZ;
+using EnginePlayerStates;
 
 namespace Core2
 {

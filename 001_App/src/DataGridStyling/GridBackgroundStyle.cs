@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Widgets2;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 using Backgrounds;
-using MeSJuV0FpIPsW06LBCB;
+using BackgroundOverrides;
 
 namespace DataGridStyling
 {

@@ -11,7 +11,7 @@ namespace DateTimePickers
         /// unchanged.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsPickerValue(object menu) { return Utilities.ContextChecks.dZTIPlKr4pI((d0DeqWQqiaeRAOq88p2.ProviderMenu)menu); }
+        internal static bool IsPickerValue(object menu) { return Utilities.ContextChecks.dZTIPlKr4pI((ContextMenuModel.ProviderMenu)menu); }
 
         /// <summary>
         /// The argument must be a TransitionCancelEventArgs, or the cast throws.
@@ -25,7 +25,7 @@ namespace DateTimePickers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetRangeStart(object e) { return ((DateRangeEventArgs)e).Start; }
 
-        public class DesignerAdapter : vTUr63MJLCQ7nU4kSVo.ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton>
+        public class DesignerAdapter : vTUr63MJLCQ7nU4kSVo.ControlAdapterBase<ImageButtons.ActionButton>
         {
             /// <summary>
             /// Always true, whatever the owner's state.

@@ -1,5 +1,5 @@
 namespace DayStyling {
-    using lOHyd2e9tkTKZYsoCaX;
+    using ElementSettings;
 using Widgets2;
 using CalendarStyleSets;
 using System.Web.UI;

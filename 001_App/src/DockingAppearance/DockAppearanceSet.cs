@@ -1,12 +1,12 @@
 using ContentModel2;
 using ControlModel;
 using ElementKinds;
-using Fe6hhyFbARpaP4O9EDE;
-using rp1vhWFqoP3ub2LEBaP;
+using TrackParts;
+using DockingStyleOverrides;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Widgets2;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 
 namespace DockingAppearance
 {

@@ -5,7 +5,7 @@ using DragDrop;
 using Drawing2;
 using Ui.Overlay;
 using Ui.Regions;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 using S3N0Buv2r3NwJWcmaOt;
 using FoSbcExlosxC3ZfvJlM;
 

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using SdNsXuRIydWTe928spZ;
+using ComItemCollections;
 using ComDataObjects;
 
 namespace DomRanges;
@@ -16,11 +16,11 @@ namespace DomRanges;
 [Guid("a6cf907c-15b3-11d2-932e-00805f8add32")]
 public interface ConnectionPoint
 {
-	void SetStartBefore(BEOOZc8FVL8tgvASKTV.DisplayRect node);
+	void SetStartBefore(BrowserEngineStrings.DisplayRect node);
 
-	void SetEndBefore(BEOOZc8FVL8tgvASKTV.DisplayRect node);
+	void SetEndBefore(BrowserEngineStrings.DisplayRect node);
 
-	void SelectNode(BEOOZc8FVL8tgvASKTV.DisplayRect node);
+	void SelectNode(BrowserEngineStrings.DisplayRect node);
 
 	/// <summary>
 	/// The node type comes back as an unsigned 16-bit code.
@@ -57,15 +57,15 @@ public interface ConnectionPoint
 
 	void Detach();
 
-	bool IsPointInRange(BEOOZc8FVL8tgvASKTV.DisplayRect node, BEOOZc8FVL8tgvASKTV.DisplayRect offset);
+	bool IsPointInRange(BrowserEngineStrings.DisplayRect node, BrowserEngineStrings.DisplayRect offset);
 
-	void SetStartAfter(BEOOZc8FVL8tgvASKTV.DisplayRect node);
+	void SetStartAfter(BrowserEngineStrings.DisplayRect node);
 
-	void SetEndAfter(BEOOZc8FVL8tgvASKTV.DisplayRect node);
+	void SetEndAfter(BrowserEngineStrings.DisplayRect node);
 
-	void SelectNodeContents(BEOOZc8FVL8tgvASKTV.DisplayRect node);
+	void SelectNodeContents(BrowserEngineStrings.DisplayRect node);
 
-	void SurroundNode(BEOOZc8FVL8tgvASKTV.DisplayRect node);
+	void SurroundNode(BrowserEngineStrings.DisplayRect node);
 
 	bool HasContents();
 }

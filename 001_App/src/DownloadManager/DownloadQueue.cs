@@ -8,8 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
-using iQG9pofbpy7EXVqrDEX;
-using m3WLI2DVdb8bRBtVof0;
+using DownloadEngine;
+using SharedUiState;
 
 namespace DownloadManager
 {

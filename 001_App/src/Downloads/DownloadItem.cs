@@ -14,12 +14,12 @@ using Spans;
 using StateFlags;
 using Storage.Streams;
 using UnrarWrapper;
-using iQG9pofbpy7EXVqrDEX;
-using mRxJphmX3RxsTnA9jJd;
-using nrmh5E1PsfbJ06YV3oa;
-using VwIqeTfcXl7k6BAcgyv;
-using BVl1w1dJRAtDdyoxMSc;
-using xrY8AJf3uTgHN3Ubyca;
+using DownloadEngine;
+using FileNames;
+using Par2FileRecords;
+using EngineSettings;
+using PlaylistItems;
+using SegmentLinks;
 
 namespace Downloads
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DragDrop;
 using Drawing2;
 using Ui.Regions;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 using FoSbcExlosxC3ZfvJlM;
 using zCllGFGUnHApOf45Zcp;
 

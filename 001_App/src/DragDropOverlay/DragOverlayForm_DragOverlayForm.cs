@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DragDrop;
 using Drawing2;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 
 namespace DragDropOverlay
 {

@@ -1,10 +1,10 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using ContentStyles2;
-using ONBrEVjNldkN9sDUVLI;
+using ContentSettings;
 using BorderStyles;
 using Rendering.Borders;
-using FgXe8SpdqkpMHDMEFAm;
+using StyleParts;
 using Site;
 
 using BackgroundProperties;

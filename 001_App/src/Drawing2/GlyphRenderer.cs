@@ -9,9 +9,9 @@ namespace Drawing2
         /// <summary>
         /// The part of the renderer that draws glyphs: the renderer itself.
         /// </summary>
-        public QrvZsovGEs6bvkP12AZ.RendererBase RenderGlyph
+        public ElementRenderers.RendererBase RenderGlyph
         {
-            get { return (QrvZsovGEs6bvkP12AZ.RendererBase)this; }
+            get { return (ElementRenderers.RendererBase)this; }
         }
     }
 }

@@ -1,5 +1,5 @@
 using System.Drawing;
-using cfXpWF6ucnioe6drffP;
+using PaletteInterfaces;
 using Diagnostics2;
 using Eventing;
 using je5jQXxIQkQmi1h94R1;

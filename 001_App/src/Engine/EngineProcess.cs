@@ -4,9 +4,9 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using Bootstrap2;
-using khgsyVN3tQf6xF4HQcp;
+using PlayerOutputLines;
 using Resources;
-using Rxe7CuNNrHNxiAeASS6;
+using PlayerOutputStreams;
 using Text.Scanning;
 
 namespace Engine

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using S6xuiuGgITDa3aJd3B8k;
-using YdC3u9GadIqfpRcl5cLm;
+using EventSources;
+using ExceptionContexts;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using cfXpWF6ucnioe6drffP;
+using PaletteInterfaces;
 
 namespace Eventing
 {
@@ -33,7 +33,7 @@ namespace Eventing
             target = value;
         }
 
-        public virtual RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
+        public virtual PaletteColorTables.ColorTableBase ColorTable
         {
             get { return target == null ? null : target.ColorTable; }
         }
@@ -75,9 +75,9 @@ namespace Eventing
             return target == null ? default(Layout2.ShortTextResult) : target.GetContentImageV(a, b);
         }
 
-        public virtual oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public virtual ImageEffects.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
-            return target == null ? default(oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind) : target.GetContentImageEffect(a, b);
+            return target == null ? default(ImageEffects.ImageEffectKind) : target.GetContentImageEffect(a, b);
         }
 
         public virtual Layout2.ShortTextResult GetContentLongTextV(ContentModel2.ContentKind a, Styling4.RenderContext b)
@@ -130,29 +130,29 @@ namespace Eventing
             return target == null ? default(Chrome.BackDrawMode) : target.GetContentLongTextMultiLine(a, b);
         }
 
-        public virtual Color GetRibbonBackColor3(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor3(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetRibbonBackColor3(a, b);
         }
 
-        public virtual Color GetRibbonBackColor4(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor4(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetRibbonBackColor4(a, b);
         }
 
-        public virtual Color GetRibbonBackColor5(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor5(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetRibbonBackColor5(a, b);
         }
 
-        public virtual Color GetRibbonTextColor(D2BKp9xfRNxHfoKm4jr.RibbonPart a, Styling4.RenderContext b)
+        public virtual Color GetRibbonTextColor(RibbonParts.RibbonPart a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetRibbonTextColor(a, b);
         }
 
-        public virtual S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public virtual TextTrimming.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
-            return target == null ? default(S1jk765Cy1huHkPhmvy.TrimResult) : target.GetContentLongTextTrim(a, b);
+            return target == null ? default(TextTrimming.TrimResult) : target.GetContentLongTextTrim(a, b);
         }
 
         public virtual TextPrefixes.PrefixResult GetContentLongTextPrefix(ContentModel2.ContentKind a, Styling4.RenderContext b)
@@ -260,27 +260,27 @@ namespace Eventing
             return target == null ? default(Hit.GraphicsHint) : target.GetBorderGraphicsHint(a, b);
         }
 
-        public virtual Color GetElementColor1(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor1(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetElementColor1(a, b);
         }
 
-        public virtual Color GetElementColor2(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor2(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetElementColor2(a, b);
         }
 
-        public virtual Color GetElementColor3(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor3(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetElementColor3(a, b);
         }
 
-        public virtual Color GetElementColor4(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor4(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetElementColor4(a, b);
         }
 
-        public virtual Color GetElementColor5(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor5(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetElementColor5(a, b);
         }
@@ -310,12 +310,12 @@ namespace Eventing
             return target == null ? default(Chrome.BackDrawMode) : target.GetBorderDraw(a, b);
         }
 
-        public virtual Color GetRibbonBackColor1(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor1(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetRibbonBackColor1(a, b);
         }
 
-        public virtual Color GetRibbonBackColor2(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor2(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return target == null ? Color.Empty : target.GetRibbonBackColor2(a, b);
         }
@@ -340,9 +340,9 @@ namespace Eventing
             return target == null ? default(Chrome.BackDrawMode) : target.GetContentShortTextMultiLine(a, b);
         }
 
-        public virtual S1jk765Cy1huHkPhmvy.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public virtual TextTrimming.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
-            return target == null ? default(S1jk765Cy1huHkPhmvy.TrimResult) : target.GetContentShortTextTrim(a, b);
+            return target == null ? default(TextTrimming.TrimResult) : target.GetContentShortTextTrim(a, b);
         }
 
         public virtual Layout2.ShortTextResult GetContentShortTextH(ContentModel2.ContentKind a, Styling4.RenderContext b)
@@ -475,7 +475,7 @@ namespace Eventing
             return target == null ? null : target.GetContentShortTextNewFont(a, b);
         }
 
-        public virtual Styles3.BackColorStyle GetRibbonBackColorStyle(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Styles3.BackColorStyle GetRibbonBackColorStyle(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return target == null ? default(Styles3.BackColorStyle) : target.GetRibbonBackColorStyle(a, b);
         }

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Storage.Streams;
 using Catalog;
-using iQG9pofbpy7EXVqrDEX;
+using DownloadEngine;
 using Downloads;
 using DirectoryTools;
 using System.Runtime.CompilerServices;

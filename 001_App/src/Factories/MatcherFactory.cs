@@ -7,7 +7,7 @@ namespace Factories
     using Streams2;
     using System;
     using System.Text.RegularExpressions;
-    using VwIqeTfcXl7k6BAcgyv;
+    using EngineSettings;
     using Vuv5rv1kGo2INFu5yya;
 
     internal static class MatcherFactory

@@ -15,7 +15,7 @@ namespace Factories2
 
         private RendererKind rendererKind;
 
-        private cfXpWF6ucnioe6drffP.BaseRenderer palette;
+        private PaletteInterfaces.BaseRenderer palette;
 
         public RendererFactory()
         {
@@ -36,7 +36,7 @@ namespace Factories2
         }
 
         /// <summary>The custom palette (used when RendererKind is Custom).</summary>
-        public cfXpWF6ucnioe6drffP.BaseRenderer ooiIjoKJhgK
+        public PaletteInterfaces.BaseRenderer ooiIjoKJhgK
         {
             get { return palette; }
             set { palette = value; ApplyToolStrips(); }
@@ -50,7 +50,7 @@ namespace Factories2
         {
             if (rendererKind != RendererKind.Custom || palette == null)
                 return;
-            var paletteRenderer = palette.GetRenderer() as QrvZsovGEs6bvkP12AZ.RendererBase;
+            var paletteRenderer = palette.GetRenderer() as ElementRenderers.RendererBase;
             if (paletteRenderer != null)
                 System.Windows.Forms.ToolStripManager.Renderer = paletteRenderer.RenderToolStrip(palette);
         }

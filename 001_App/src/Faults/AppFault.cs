@@ -1,4 +1,4 @@
-using S52IFDkD9G3F4uxTKj5;
+using FaultBase;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;

@@ -7,11 +7,11 @@ namespace FileOperationInterop {
 	[System.Runtime.InteropServices.Guid("bdc387d7-2d29-4cac-92f1-dd75d786631d")]
 	public interface BindOptions
 	{
-		void OnOperationStarted(aQguL8qTjFVBh9cPOkB.BindContext p0, Interop.Security.ReadBuffer p1);
+		void OnOperationStarted(ComBindContexts.BindContext p0, Interop.Security.ReadBuffer p1);
 
 		/// <summary>
 		/// p1 is marshaled as a four-byte Win32 BOOL by default.
 		/// </summary>
-		void SetOperationCancelled(aQguL8qTjFVBh9cPOkB.BindContext p0, bool p1);
+		void SetOperationCancelled(ComBindContexts.BindContext p0, bool p1);
 	}
 }

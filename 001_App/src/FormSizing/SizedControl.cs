@@ -29,7 +29,7 @@ namespace FormSizing
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Size GetPreferredSize(VRl2p4ffrhAjLTnvvphO.LayoutContext context)
+        public override Size GetPreferredSize(LayoutContexts.LayoutContext context)
         {
             // Returns the stored size unchanged whatever the layout context, so the surrounding
             // layout keeps this element at that size; before SetFixedSize is called this is

@@ -2,8 +2,8 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using aQguL8qTjFVBh9cPOkB;
-using jui54Q8w2heOQuw3I6o;
+using ComBindContexts;
+using ComDataFormats;
 
 namespace FrameNavigation;
 

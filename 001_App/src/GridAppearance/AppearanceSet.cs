@@ -1,14 +1,14 @@
 using DataGridStyling;
 using Eventing;
 using Events;
-using Fe6hhyFbARpaP4O9EDE;
-using rp1vhWFqoP3ub2LEBaP;
+using TrackParts;
+using DockingStyleOverrides;
 using Styles.Grid;
 using Styles.GridAlt;
 using Styling4;
 using System.ComponentModel;
 using Widgets2;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 
 namespace GridAppearance
 {

@@ -5,7 +5,7 @@ using FdoGRFIWN4NCS0JUvT0;
 using H3x8FtzqpCN25mBWUQI;
 using LayoutPanels;
 using NbPekFaGWCOV8wiISAg;
-using VRl2p4ffrhAjLTnvvphO;
+using LayoutContexts;
 using Widgets.Backdrop;
 using Widgets.StackLayout;
 using Ui.Layout;

@@ -1,10 +1,10 @@
-using Fe6hhyFbARpaP4O9EDE;
+using TrackParts;
 using GridAppearance;
-using rp1vhWFqoP3ub2LEBaP;
+using DockingStyleOverrides;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Widgets2;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 
 namespace GridLayoutAppearance
 {

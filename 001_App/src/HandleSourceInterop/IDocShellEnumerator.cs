@@ -13,6 +13,6 @@ namespace HandleSourceInterop
 	{
 		bool IsReady();
 
-		aQguL8qTjFVBh9cPOkB.BindContext GetPlaybackItem();
+		ComBindContexts.BindContext GetPlaybackItem();
 	}
 }

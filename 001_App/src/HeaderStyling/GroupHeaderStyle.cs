@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Fe6hhyFbARpaP4O9EDE;
+using TrackParts;
 using Widgets2;
 
 namespace HeaderStyling

@@ -7,7 +7,7 @@ using Core3;
 using VLrH9VUMuLdeE08ApdD;
 using ForwardEvents;
 using Eventing;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using ltjgPhHqO8anD6YWSTC;
 using PHK2oWWRQMucYlXCZpk;
 using Resources2;

@@ -3,8 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using doDbufffcqQ5ZwcELZ5s;
-using VRl2p4ffrhAjLTnvvphO;
+using PaintContexts;
+using LayoutContexts;
 
 namespace Hosting2
 {

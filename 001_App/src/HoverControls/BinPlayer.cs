@@ -320,7 +320,7 @@ namespace RestrictedCollections
     /// <summary>
     /// Used by the user to create filtered collection
     /// </summary>
-    public abstract class RestrictedCollection<T> : srn090MMrf9NVm5FlLO.ItemCollection<T> where T : class
+    public abstract class RestrictedCollection<T> : ToolkitCollections.ItemCollection<T> where T : class
 	{
         /// <summary>
         /// An item is allowed when it is an instance of any listed type, including subclasses. An

@@ -7,15 +7,15 @@ using ControlModel;
 using Diagnostics2;
 using Drawing;
 using ElementKinds;
-using Fe6hhyFbARpaP4O9EDE;
+using TrackParts;
 using fjWec6AFyeS53ekdYeR;
-using MeSJuV0FpIPsW06LBCB;
-using ONBrEVjNldkN9sDUVLI;
-using rp1vhWFqoP3ub2LEBaP;
+using BackgroundOverrides;
+using ContentSettings;
+using DockingStyleOverrides;
 using Shell.Framing;
 using Styling4;
 using Widgets2;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 namespace ItemAppearance
 {
     public class ItemAppearance2 : AppearanceBase

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using icrNcucYkWaVfyUZ4nq;
-using srn090MMrf9NVm5FlLO;
+using DockingPages;
+using ToolkitCollections;
 
 namespace ItemLookup
 {

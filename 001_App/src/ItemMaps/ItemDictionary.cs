@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 
 namespace ItemMaps
 {

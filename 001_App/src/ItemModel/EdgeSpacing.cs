@@ -1,4 +1,4 @@
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 using Hosting2;
 
 namespace ItemModel

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using s6dF9vNKWd1O4Fw2IYo;
+using RecentLists;
 
 
 

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 using ixiZRRWIHRK92gTawc9;
 using pbAaEe6KFYCRXMKx0rj;
 using qQlUgCMKr9rdI4cB0x9;
@@ -14,7 +14,7 @@ using Diagnostics2;
 using TZ9oyczj6bVw1ujSEEL;
 using Eventing;
 using ie3mpe5dsrYZy4nH08x;
-using CnwVVY4fdLusJ824xm6;
+using HitTestEvents;
 
 namespace LayoutPanels2
 {

@@ -1,4 +1,4 @@
-using mXYqyshbxMBaA5HJ697;
+using BrowserMenuTargets;
 using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;

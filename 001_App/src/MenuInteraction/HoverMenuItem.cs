@@ -6,7 +6,7 @@ using System.Threading;
 using Sp0j5faPBX0At5Fjtiv;
 using lvrDMlfgqnF18ecyZ1Gf;
 using yFH6nHawXNoCvYX6edk;
-using CnwVVY4fdLusJ824xm6;
+using HitTestEvents;
 using dRkvfHax6KgRSoA2kLj;
 using StackedFocus;
 using ilnorTauWEdI4FSxNPP;

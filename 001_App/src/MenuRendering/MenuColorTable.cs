@@ -1,12 +1,12 @@
 using App.Appearance;
-using CnwVVY4fdLusJ824xm6;
-using Fe6hhyFbARpaP4O9EDE;
-using RQTy7400eDCq2DemdLU;
+using HitTestEvents;
+using TrackParts;
+using PaletteColorTables;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using xaZndGCTxGCC40xHjJQ;
+using SchemeColorStore;
 using Site;
 
 namespace MenuRendering

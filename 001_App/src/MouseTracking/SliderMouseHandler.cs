@@ -97,22 +97,22 @@ namespace MouseTracking {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetMinimum(object instance) {
-            return ((W7rBqDz3wruib3pjdMV.RangeElement)instance).GetMinimum();
+            return ((RangeSliders.RangeElement)instance).GetMinimum();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetMaximum(object instance) {
-            return ((W7rBqDz3wruib3pjdMV.RangeElement)instance).GetMaximum();
+            return ((RangeSliders.RangeElement)instance).GetMaximum();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetElementValue(object instance, int value) {
-            ((W7rBqDz3wruib3pjdMV.RangeElement)instance).SetValue(value);
+            ((RangeSliders.RangeElement)instance).SetValue(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetElementSelected(object instance, bool selected) {
-            ((W7rBqDz3wruib3pjdMV.RangeElement)instance).SetSelected(selected);
+            ((RangeSliders.RangeElement)instance).SetSelected(selected);
         }
     }
 }

@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using aJA7NgLpu9njT7FbbBY;
+using BrowserLoadEvents;
 
 namespace NotificationEvents;
 

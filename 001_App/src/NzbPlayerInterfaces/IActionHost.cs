@@ -1,4 +1,4 @@
-using daGn3UDbSyrG91oKAJ9;
+using WindowModes;
 
 namespace NzbPlayerInterfaces {
 	/// <summary>

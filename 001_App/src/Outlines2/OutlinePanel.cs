@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using DisposalChain;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 
 namespace Outlines2 {
     /// <summary>

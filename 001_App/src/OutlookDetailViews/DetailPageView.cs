@@ -6,8 +6,8 @@ using GW3Q4Pu7muSAsrebDPe;
 using jheRBTWoolrCwtLOQHe;
 using Sp0j5faPBX0At5Fjtiv;
 using mkaQgOUyvL3U99D12pe;
-using gQqbOUWhRxOlrU4nNxr;
-using icrNcucYkWaVfyUZ4nq;
+using TextDrawing;
+using DockingPages;
 using pbAaEe6KFYCRXMKx0rj;
 
 namespace OutlookDetailViews

@@ -7,7 +7,7 @@ using DLOkGwcBuglKw8afggZ;
 using GW3Q4Pu7muSAsrebDPe;
 using AbtOZkcbGun6kJNh1aH;
 using MYfFhOcIrKeaKIda67Z;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 
 namespace OutlookPageViews
 {

@@ -5,8 +5,8 @@ using a3Vf89uYJ143BfmSBMp;
 using DLOkGwcBuglKw8afggZ;
 using GW3Q4Pu7muSAsrebDPe;
 using AbtOZkcbGun6kJNh1aH;
-using gQqbOUWhRxOlrU4nNxr;
-using icrNcucYkWaVfyUZ4nq;
+using TextDrawing;
+using DockingPages;
 
 namespace OutlookSummaryViews
 {

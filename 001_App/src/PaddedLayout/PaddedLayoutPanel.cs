@@ -9,14 +9,14 @@ namespace PaddedLayout
         Padding padding;
         QhZPATASdIjWEGIgNCZ.IMetricsProvider metricsProvider;
         InclSp5TbsVEIkyjvv3.BarDockPosition partKind;
-        gQqbOUWhRxOlrU4nNxr.BarOrientation orientation;
-        public PaddedLayoutPanel() : this(null, default(InclSp5TbsVEIkyjvv3.BarDockPosition), default(gQqbOUWhRxOlrU4nNxr.BarOrientation), null)
+        TextDrawing.BarOrientation orientation;
+        public PaddedLayoutPanel() : this(null, default(InclSp5TbsVEIkyjvv3.BarDockPosition), default(TextDrawing.BarOrientation), null)
         {
         }
-        public PaddedLayoutPanel(Hosting2.HostControl host) : this(null, default(InclSp5TbsVEIkyjvv3.BarDockPosition), default(gQqbOUWhRxOlrU4nNxr.BarOrientation), host)
+        public PaddedLayoutPanel(Hosting2.HostControl host) : this(null, default(InclSp5TbsVEIkyjvv3.BarDockPosition), default(TextDrawing.BarOrientation), host)
         {
         }
-        public PaddedLayoutPanel(QhZPATASdIjWEGIgNCZ.IMetricsProvider metricsProvider, InclSp5TbsVEIkyjvv3.BarDockPosition partKind, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation) : this(metricsProvider, partKind, orientation, null)
+        public PaddedLayoutPanel(QhZPATASdIjWEGIgNCZ.IMetricsProvider metricsProvider, InclSp5TbsVEIkyjvv3.BarDockPosition partKind, TextDrawing.BarOrientation orientation) : this(metricsProvider, partKind, orientation, null)
         {
         }
         public override string ToString()
@@ -31,7 +31,7 @@ namespace PaddedLayout
         {
             partKind = value;
         }
-        public gQqbOUWhRxOlrU4nNxr.BarOrientation Orientation
+        public TextDrawing.BarOrientation Orientation
         {
             get { return orientation; }
             set { orientation = value; }
@@ -41,7 +41,7 @@ namespace PaddedLayout
         /// Top and Bottom each padding is added with its axes swapped, matching the rotation used
         /// in Layout.
         /// </summary>
-        public override Size GetPreferredSize(VRl2p4ffrhAjLTnvvphO.LayoutContext context)
+        public override Size GetPreferredSize(LayoutContexts.LayoutContext context)
         {
             if (context == null) throw new ArgumentNullException(Resources2.ResourceStrings.GetString2(252886));
             Size result = base.GetPreferredSize(context);
@@ -51,15 +51,15 @@ namespace PaddedLayout
                 // An orientation outside these four cases adds no metric padding.
                 switch (Orientation)
                 {
-                    case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
-                    case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+                    case TextDrawing.BarOrientation.Left:
+                    case TextDrawing.BarOrientation.Right:
                     {
                         result.Width += metricPadding.Horizontal;
                         result.Height += metricPadding.Vertical;
                         break;
                     }
-                    case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
-                    case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+                    case TextDrawing.BarOrientation.Top:
+                    case TextDrawing.BarOrientation.Bottom:
                     {
                         result.Width += metricPadding.Vertical;
                         result.Height += metricPadding.Horizontal;
@@ -71,15 +71,15 @@ namespace PaddedLayout
             // The fixed padding is always added, even when the metric padding was skipped.
             switch (Orientation)
             {
-                case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
-                case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+                case TextDrawing.BarOrientation.Left:
+                case TextDrawing.BarOrientation.Right:
                 {
                     result.Width += padding.Horizontal;
                     result.Height += padding.Vertical;
                     break;
                 }
-                case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
-                case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+                case TextDrawing.BarOrientation.Top:
+                case TextDrawing.BarOrientation.Bottom:
                 {
                     result.Width += padding.Vertical;
                     result.Height += padding.Horizontal;
@@ -89,7 +89,7 @@ namespace PaddedLayout
 
             return result;
         }
-        public override void Layout(VRl2p4ffrhAjLTnvvphO.LayoutContext context)
+        public override void Layout(LayoutContexts.LayoutContext context)
         {
             if (context == null) throw new ArgumentNullException(Resources2.ResourceStrings.GetString2(252886));
             // The context's current bounds are the panel's own area. They are kept so they can be
@@ -104,7 +104,7 @@ namespace PaddedLayout
                 var metricPadding = metricsProvider.GetMetricPadding(GetElementState(this), partKind);
                 switch (Orientation)
                 {
-                    case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
+                    case TextDrawing.BarOrientation.Left:
                     {
                         // Left and Right use the metric padding in its own axes; the offset comes
                         // from Left/Top for Left and from Right/Bottom for Right, so the padding
@@ -112,12 +112,12 @@ namespace PaddedLayout
                         ClientRectangle = new Rectangle(GetClientLocation(this).X + metricPadding.Left, ClientLocation.Y + metricPadding.Top, ClientWidth - metricPadding.Horizontal, ClientHeight - metricPadding.Vertical);
                         break;
                     }
-                    case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+                    case TextDrawing.BarOrientation.Right:
                     {
                         ClientRectangle = new Rectangle(GetClientLocation(this).X + metricPadding.Right, ClientLocation.Y + metricPadding.Bottom, ClientWidth - metricPadding.Horizontal, ClientHeight - metricPadding.Vertical);
                         break;
                     }
-                    case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
+                    case TextDrawing.BarOrientation.Top:
                     {
                         // For Top and Bottom the padding is rotated a quarter turn: its vertical
                         // total shrinks the width and its horizontal total shrinks the height.
@@ -126,7 +126,7 @@ namespace PaddedLayout
                         ClientRectangle = new Rectangle(ClientLocation.X + metricPadding.Top, ClientLocation.Y + metricPadding.Right, GetClientWidth(this) - metricPadding.Vertical, GetClientHeight(this) - metricPadding.Horizontal);
                         break;
                     }
-                    case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+                    case TextDrawing.BarOrientation.Bottom:
                     {
                         ClientRectangle = new Rectangle(GetClientLocation(this).X + metricPadding.Bottom, ClientLocation.Y + metricPadding.Left, GetClientWidth(this) - metricPadding.Vertical, GetClientHeight(this) - metricPadding.Horizontal);
                         break;
@@ -139,22 +139,22 @@ namespace PaddedLayout
             // width or height goes negative.
             switch (Orientation)
             {
-                case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
+                case TextDrawing.BarOrientation.Left:
                 {
                     ClientRectangle = new Rectangle(ClientLocation.X + padding.Left, GetClientLocation(this).Y + padding.Top, ClientWidth - padding.Horizontal, ClientHeight - padding.Vertical);
                     break;
                 }
-                case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+                case TextDrawing.BarOrientation.Right:
                 {
                     ClientRectangle = new Rectangle(GetClientLocation(this).X + padding.Right, ClientLocation.Y + padding.Bottom, GetClientWidth(this) - padding.Horizontal, ClientHeight - padding.Vertical);
                     break;
                 }
-                case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
+                case TextDrawing.BarOrientation.Top:
                 {
                     SetClientRectangle(this, new Rectangle(GetClientLocation(this).X + padding.Top, ClientLocation.Y + padding.Right, ClientWidth - padding.Vertical, ClientHeight - padding.Horizontal));
                     break;
                 }
-                case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+                case TextDrawing.BarOrientation.Bottom:
                 {
                     ClientRectangle = new Rectangle(GetClientLocation(this).X + padding.Bottom, ClientLocation.Y + padding.Left, GetClientWidth(this) - padding.Vertical, ClientHeight - padding.Horizontal);
                     break;
@@ -197,7 +197,7 @@ namespace PaddedLayout
         /// </summary>
         internal static Rectangle GetLayoutBounds(object a)
         {
-            return ((VRl2p4ffrhAjLTnvvphO.LayoutContext) a).GetBounds();
+            return ((LayoutContexts.LayoutContext) a).GetBounds();
         }
         internal static Styling4.RenderContext GetElementState(object a)
         {
@@ -221,15 +221,15 @@ namespace PaddedLayout
         }
         internal static Size GetPreferredSizeOf(object a, object b)
         {
-            return ((Hosting2.HostControl) a).GetPreferredSize((VRl2p4ffrhAjLTnvvphO.LayoutContext) b);
+            return ((Hosting2.HostControl) a).GetPreferredSize((LayoutContexts.LayoutContext) b);
         }
         internal static void LayoutChild(object a, object b)
         {
-            ((Hosting2.HostControl) a).Layout((VRl2p4ffrhAjLTnvvphO.LayoutContext) b);
+            ((Hosting2.HostControl) a).Layout((LayoutContexts.LayoutContext) b);
         }
         internal static void SetContextBounds(object a, Rectangle b)
         {
-            ((VRl2p4ffrhAjLTnvvphO.LayoutContext) a).SetBounds(b);
+            ((LayoutContexts.LayoutContext) a).SetBounds(b);
         }
     }
 }

@@ -11,7 +11,7 @@ using PageCaching;
 using PageModels;
 using TargetPages;
 using CancelPages;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using ItemLookup;
 
 namespace PageCaching

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using Data.Selection;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 
 namespace PageModels
 {

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using App.Core;
 using LayoutPanels;
 using OutlookSummaryViews;
-using icrNcucYkWaVfyUZ4nq;
-using gQqbOUWhRxOlrU4nNxr;
+using DockingPages;
+using TextDrawing;
 using ixiZRRWIHRK92gTawc9;
 
 namespace PageNavigation {
@@ -86,7 +86,7 @@ namespace PageNavigation {
 		protected virtual Hosting2.HostControl CreateNavigationBar() {
 			a6F21UffmKbsDlenasSr.SpacerItem spacer;
 			autoSizeBinding.SetSuspended(!Flc013haJPY().AutoSize);
-			changeNotifier=new xru6DWHSOEpp1D9Il8u.zEeiyCHREreUaGyTewp(Flc013haJPY(),TsT01z0ckjR(),XTl0sPbpnnd());
+			changeNotifier=new BinningViews.zEeiyCHREreUaGyTewp(Flc013haJPY(),TsT01z0ckjR(),XTl0sPbpnnd());
 			buttonHost=(ItemModel.EdgeSpacing)ProvideItem(changeNotifier,InvokeGetView(this));
 			Panels=new DockLayoutPanel();
 			SetSelectable(Panels,true);
@@ -98,7 +98,7 @@ namespace PageNavigation {
 			Panels.AddWithDock(spacer,ArrangeMode.Bottom);
 			backButton=new ItemModel.EdgeSpacing(
 				(BackgroundProperties.IBackgroundStyle)((U3kLWlUmrpIXBbBFjWK.SourceHolder)GetHeaderGroup(GetDataSource(Flc013haJPY()))).j1QsT81I04E.Back,
-				(lmfQ1MjPBWJFOOjac78.SeparatorInfo)((lOHyd2e9tkTKZYsoCaX.BackNavigation)GetSourceHolder(((zHq64cUK4JihjFSDpRs.ContentHostCast)GetDataSource(Flc013haJPY())).HeaderGroup)).AtRIyPsSGmA,
+				(lmfQ1MjPBWJFOOjac78.SeparatorInfo)((ElementSettings.BackNavigation)GetSourceHolder(((zHq64cUK4JihjFSDpRs.ContentHostCast)GetDataSource(Flc013haJPY())).HeaderGroup)).AtRIyPsSGmA,
 				(QhZPATASdIjWEGIgNCZ.IMetricsProvider)((U3kLWlUmrpIXBbBFjWK.SourceHolder)GetHeaderGroup(Flc013haJPY().a8S0FW6sC0T)).j1QsT81I04E,
 				L6j0sL5ieiJno3jo2A5.BoolMetricKind.Default,
 				InclSp5TbsVEIkyjvv3.BarDockPosition.Top,

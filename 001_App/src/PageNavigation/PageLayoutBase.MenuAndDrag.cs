@@ -18,27 +18,27 @@ namespace PageNavigation
 				return;
 			}
 			EnsureContextMenu();
-			hYOfp1a0xeJogEx8P5G.ActionItem resetItem = new hYOfp1a0xeJogEx8P5G.ActionItem((string)GetResetText(GetSettings(GetOwner())), HorizontalGripBitmap, new System.EventHandler(ResetSelection));
-			hYOfp1a0xeJogEx8P5G.ActionItem collapseItem = new hYOfp1a0xeJogEx8P5G.ActionItem(GetOwner().Texts.CollapseText, VerticalGripBitmap, new System.EventHandler(UpdateActivePage));
-			hYOfp1a0xeJogEx8P5G.ActionItem pagesItem = new hYOfp1a0xeJogEx8P5G.ActionItem(GetOwner().Texts.PagesText);
-			lNoiSeajtm5U3RGZNxW.ProviderGroup pageGroup = new lNoiSeajtm5U3RGZNxW.ProviderGroup();
-			pagesItem.Items.Add((MsYsnmaK9Rxm0mmVLoL.ListEntry)pageGroup);
+			ContextMenuItems.ActionItem resetItem = new ContextMenuItems.ActionItem((string)GetResetText(GetSettings(GetOwner())), HorizontalGripBitmap, new System.EventHandler(ResetSelection));
+			ContextMenuItems.ActionItem collapseItem = new ContextMenuItems.ActionItem(GetOwner().Texts.CollapseText, VerticalGripBitmap, new System.EventHandler(UpdateActivePage));
+			ContextMenuItems.ActionItem pagesItem = new ContextMenuItems.ActionItem(GetOwner().Texts.PagesText);
+			MenuGroups.ProviderGroup pageGroup = new MenuGroups.ProviderGroup();
+			pagesItem.Items.Add((MenuEntries.ListEntry)pageGroup);
 			SetImageTransparentColor(resetItem, GetTransparentColor());
 			SetImageTransparentColor(collapseItem, System.Drawing.Color.Magenta);
 			resetItem.Enabled = HasVisibleItems();
 			SetItemEnabled(collapseItem, HasVisibleDragItem());
-			((srn090MMrf9NVm5FlLO.ItemCollection<MsYsnmaK9Rxm0mmVLoL.ListEntry>)GetMenuItems(contextMenu)).Add((MsYsnmaK9Rxm0mmVLoL.ListEntry)new lNoiSeajtm5U3RGZNxW.ProviderGroup(new MsYsnmaK9Rxm0mmVLoL.ListEntry[] { resetItem, collapseItem, pagesItem }));
+			((ToolkitCollections.ItemCollection<MenuEntries.ListEntry>)GetMenuItems(contextMenu)).Add((MenuEntries.ListEntry)new MenuGroups.ProviderGroup(new MenuEntries.ListEntry[] { resetItem, collapseItem, pagesItem }));
 			int shownCount = 0;
-			foreach (icrNcucYkWaVfyUZ4nq.Page2 page in (srn090MMrf9NVm5FlLO.ItemCollection<icrNcucYkWaVfyUZ4nq.Page2>)GetPages(GetOwner()))
+			foreach (DockingPages.Page2 page in (ToolkitCollections.ItemCollection<DockingPages.Page2>)GetPages(GetOwner()))
 			{
-				hYOfp1a0xeJogEx8P5G.ActionItem pageItem = new hYOfp1a0xeJogEx8P5G.ActionItem(page.GetText(((DYa3Q3UNdhc8WyJyNOE.ButtonSpec)GetButtonSpec(GetOwner())).TextStyle), page.GetImage(GetOwner().Button.ImageState), new System.EventHandler(OnPageToggleClicked));
+				ContextMenuItems.ActionItem pageItem = new ContextMenuItems.ActionItem(page.GetText(((DYa3Q3UNdhc8WyJyNOE.ButtonSpec)GetButtonSpec(GetOwner())).TextStyle), page.GetImage(GetOwner().Button.ImageState), new System.EventHandler(OnPageToggleClicked));
 				pageItem.Checked = IsPageShown(page);
 				if (IsPageShown(page))
 				{
 					shownCount++;
 				}
 				pageItem.Tag = page;
-				((srn090MMrf9NVm5FlLO.ItemCollection<MsYsnmaK9Rxm0mmVLoL.ListEntry>)GetGroupItems(pageGroup)).Add((MsYsnmaK9Rxm0mmVLoL.ListEntry)pageItem);
+				((ToolkitCollections.ItemCollection<MenuEntries.ListEntry>)GetGroupItems(pageGroup)).Add((MenuEntries.ListEntry)pageItem);
 			}
 			// The pages submenu is disabled when no page is shown.
 			SetItemEnabled(pagesItem, (shownCount > 0));
@@ -59,7 +59,7 @@ namespace PageNavigation
 			}
 			// Clears the collapsed hint only for the page that owns the visible view. If no page
 			// owns it, nothing changes.
-			foreach (icrNcucYkWaVfyUZ4nq.Page2 page in ItemButtons.Keys)
+			foreach (DockingPages.Page2 page in ItemButtons.Keys)
 			{
 				if ((object)ItemButtons[page] != (object)view)
 				{
@@ -80,7 +80,7 @@ namespace PageNavigation
 				if (control.Visible && (object)control is OutlookPageViews.FullPageView)
 				{
 					OutlookPageViews.FullPageView view = (OutlookPageViews.FullPageView)(object)control;
-					foreach (icrNcucYkWaVfyUZ4nq.Page2 page in ButtonsByPage.Keys)
+					foreach (DockingPages.Page2 page in ButtonsByPage.Keys)
 					{
 						if ((object)ButtonsByPage[page] != (object)view)
 						{
@@ -98,8 +98,8 @@ namespace PageNavigation
 		
 		private void OnPageToggleClicked(object sender, System.EventArgs e)
 		{
-			hYOfp1a0xeJogEx8P5G.ActionItem item = (hYOfp1a0xeJogEx8P5G.ActionItem)sender;
-			icrNcucYkWaVfyUZ4nq.Page2 page = (icrNcucYkWaVfyUZ4nq.Page2)item.Tag;
+			ContextMenuItems.ActionItem item = (ContextMenuItems.ActionItem)sender;
+			DockingPages.Page2 page = (DockingPages.Page2)item.Tag;
 			// The menu item's tag holds its page, so toggling flips that page's visibility.
 			SetPageVisible(page, !page.Visible);
 		}
@@ -108,7 +108,7 @@ namespace PageNavigation
 		{
 			if (contextMenu == null)
 			{
-				contextMenu = new d0DeqWQqiaeRAOq88p2.ProviderMenu();
+				contextMenu = new ContextMenuModel.ProviderMenu();
 			}
 			// The menu is reused across openings, so its items are cleared before it is filled
 			// again.
@@ -118,7 +118,7 @@ namespace PageNavigation
 		private void LayoutPageBounds(object sender, d1TRSRIw8B2fbS0MAeb.PageBoundsEventArgs e)
 		{
 			OutlookPageViews.FullPageView view = (OutlookPageViews.FullPageView)sender;
-			e.SetResizable(GetOwner().AllowResize && ((icrNcucYkWaVfyUZ4nq.Page2)GetCurrentPage(view)).HasHint(WBgUjeHveCeLbxXDk2c.HintFlags.Resizable));
+			e.SetResizable(GetOwner().AllowResize && ((DockingPages.Page2)GetCurrentPage(view)).HasHint(WBgUjeHveCeLbxXDk2c.HintFlags.Resizable));
 			// The proposed bounds are clipped to the button panel, then grown by 10 pixels on each
 			// side.
 			System.Drawing.Rectangle bounds = IntersectBounds(GetProposedBounds(e), PageButtons.ClientRectangle);
@@ -149,7 +149,7 @@ namespace PageNavigation
 		{
 			OutlookPageViews.FullPageView draggedView = (OutlookPageViews.FullPageView)sender;
 			bool passedDragged = false;
-			foreach (icrNcucYkWaVfyUZ4nq.Page2 page in (srn090MMrf9NVm5FlLO.ItemCollection<icrNcucYkWaVfyUZ4nq.Page2>)GetPages(GetOwner()))
+			foreach (DockingPages.Page2 page in (ToolkitCollections.ItemCollection<DockingPages.Page2>)GetPages(GetOwner()))
 			{
 				OutlookPageViews.FullPageView targetView = (OutlookPageViews.FullPageView)(object)ButtonsByPage[page];
 				if (!targetView.Visible || !targetView.ClientRectangle.Contains(GetDragLocation(e)) || (object)targetView == (object)draggedView)
@@ -186,8 +186,8 @@ namespace PageNavigation
 					{
 						break;
 					}
-					icrNcucYkWaVfyUZ4nq.Page2 sourcePage = GetSeparatorKey(draggedView);
-					icrNcucYkWaVfyUZ4nq.Page2 targetPage = GetSeparatorKey(targetView);
+					DockingPages.Page2 sourcePage = GetSeparatorKey(draggedView);
+					DockingPages.Page2 targetPage = GetSeparatorKey(targetView);
 					MoveEvents.PageMoveEventArgs args = new MoveEvents.PageMoveEventArgs(sourcePage, targetPage, false);
 					NotifyPageMoving(GetOwner(), args);
 					// A handler that cancels the moving event leaves the page order unchanged.
@@ -220,15 +220,15 @@ namespace PageNavigation
 					{
 						break;
 					}
-					icrNcucYkWaVfyUZ4nq.Page2 movedPage = GetSeparatorKey(draggedView);
-					icrNcucYkWaVfyUZ4nq.Page2 targetPage = (icrNcucYkWaVfyUZ4nq.Page2)GetPageForView(this, targetView);
+					DockingPages.Page2 movedPage = GetSeparatorKey(draggedView);
+					DockingPages.Page2 targetPage = (DockingPages.Page2)GetPageForView(this, targetView);
 					MoveEvents.PageMoveEventArgs args = new MoveEvents.PageMoveEventArgs(movedPage, targetPage, true);
 					GetOwner().OnPageMoving(args);
 					if (args.Cancel)
 					{
 						break;
 					}
-					((srn090MMrf9NVm5FlLO.ItemCollection<icrNcucYkWaVfyUZ4nq.Page2>)GetPages(GetOwner())).MoveTo(movedPage, GetSeparatorKey(targetView));
+					((ToolkitCollections.ItemCollection<DockingPages.Page2>)GetPages(GetOwner())).MoveTo(movedPage, GetSeparatorKey(targetView));
 					RebuildLayout2();
 					GetOwner().PerformLayout();
 					GetOwner().Refresh();
@@ -258,7 +258,7 @@ namespace PageNavigation
 			PageButtons.Clear();
 			AddToPanel(PageButtons, contentItem, mode);
 			AddToPanel(PageButtons, contentPanel, mode);
-			foreach (icrNcucYkWaVfyUZ4nq.Page2 page in (srn090MMrf9NVm5FlLO.ItemCollection<icrNcucYkWaVfyUZ4nq.Page2>)GetPages(GetOwner()))
+			foreach (DockingPages.Page2 page in (ToolkitCollections.ItemCollection<DockingPages.Page2>)GetPages(GetOwner()))
 			{
 				OutlookPageViews.FullPageView view = (OutlookPageViews.FullPageView)(object)ButtonsByPage[page];
 				U58s3OfgGE53I9EqQPW1.PageEntry entry = buttonMap[page];

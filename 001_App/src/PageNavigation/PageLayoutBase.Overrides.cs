@@ -9,7 +9,7 @@ using U58s3OfgGE53I9EqQPW1;
 using WBgUjeHveCeLbxXDk2c;
 using a3Vf89uYJ143BfmSBMp;
 using f23kpV09lUVbb8Ann3M;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using v6XJncUgrHylqLkIcC6;
 using zHq64cUK4JihjFSDpRs;
 using System;

@@ -75,8 +75,8 @@ namespace PageNavigation {
 							// vertical or horizontal choice is mapped once per part before the
 							// layout is rebuilt.
 							this.anchorInfo.Orientation = this.GetOrientation(this.GetOwner().LayoutSettings) == Orientation.Vertical ? RQnZmm5I1PN6AD56mfm.ButtonOrientation.Vertical : RQnZmm5I1PN6AD56mfm.ButtonOrientation.Horizontal;
-							this.SetSplitterOrientation(this.backButton, this.GetOwner().LayoutSettings.Orientation == Orientation.Vertical ? gQqbOUWhRxOlrU4nNxr.BarOrientation.Vertical : gQqbOUWhRxOlrU4nNxr.BarOrientation.Horizontal);
-							this.Panels.Orientation = ((DLOkGwcBuglKw8afggZ.Column2)this.GetColumn(this.GetOwner())).Orientation == Orientation.Vertical ? gQqbOUWhRxOlrU4nNxr.BarOrientation.Vertical : gQqbOUWhRxOlrU4nNxr.BarOrientation.Horizontal;
+							this.SetSplitterOrientation(this.backButton, this.GetOwner().LayoutSettings.Orientation == Orientation.Vertical ? TextDrawing.BarOrientation.Vertical : TextDrawing.BarOrientation.Horizontal);
+							this.Panels.Orientation = ((DLOkGwcBuglKw8afggZ.Column2)this.GetColumn(this.GetOwner())).Orientation == Orientation.Vertical ? TextDrawing.BarOrientation.Vertical : TextDrawing.BarOrientation.Horizontal;
 							this.PaintItem(this.buttonHost, this.backButton, this.GetOrientation(this.GetOwner().LayoutSettings) == Orientation.Vertical ? ixiZRRWIHRK92gTawc9.ArrangeMode.Vertical : ixiZRRWIHRK92gTawc9.ArrangeMode.Horizontal);
 							this.RebuildLayout();
 							this.SetScrollable(this.GetOwner(), true);
@@ -123,7 +123,7 @@ namespace PageNavigation {
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected icrNcucYkWaVfyUZ4nq.Page2 FindFirstVisiblePage() {
+		protected DockingPages.Page2 FindFirstVisiblePage() {
 			// Page buttons are searched before panels, so a qualifying page button always wins
 			// over any panel.
 			foreach (object item in this.PageButtons) {
@@ -132,7 +132,7 @@ namespace PageNavigation {
 					continue;
 				}
 
-				if (!this.IsVisible(view) || !((icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(view)).ShowInNavigation) {
+				if (!this.IsVisible(view) || !((DockingPages.Page2)this.GetCurrentPage(view)).ShowInNavigation) {
 					continue;
 				}
 
@@ -157,14 +157,14 @@ namespace PageNavigation {
 					continue;
 				}
 
-				return (icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(summary);
+				return (DockingPages.Page2)this.GetCurrentPage(summary);
 			}
 
 			return null;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected icrNcucYkWaVfyUZ4nq.Page2 FindLastVisiblePage() {
+		protected DockingPages.Page2 FindLastVisiblePage() {
 			// This mirrors FindFirstVisiblePage: panels are searched from the end first, then page
 			// buttons from the end.
 			foreach (object item in this.Panels.Reverse()) {
@@ -173,11 +173,11 @@ namespace PageNavigation {
 					continue;
 				}
 
-				if (!((icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(summary)).ShowInNavigation || !this.IsEnabled(summary.Page)) {
+				if (!((DockingPages.Page2)this.GetCurrentPage(summary)).ShowInNavigation || !this.IsEnabled(summary.Page)) {
 					continue;
 				}
 
-				return (icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(summary);
+				return (DockingPages.Page2)this.GetCurrentPage(summary);
 			}
 
 			foreach (object item in this.PageButtons.Reverse()) {
@@ -186,12 +186,12 @@ namespace PageNavigation {
 					continue;
 				}
 
-				if (!view.Visible || !((icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(view)).ShowInNavigation) {
+				if (!view.Visible || !((DockingPages.Page2)this.GetCurrentPage(view)).ShowInNavigation) {
 					continue;
 				}
 
 				if (view.Page.Enabled) {
-					return (icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(view);
+					return (DockingPages.Page2)this.GetCurrentPage(view);
 				}
 			}
 
@@ -199,7 +199,7 @@ namespace PageNavigation {
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected icrNcucYkWaVfyUZ4nq.Page2 FindAdjacentPage(icrNcucYkWaVfyUZ4nq.Page2 page) {
+		protected DockingPages.Page2 FindAdjacentPage(DockingPages.Page2 page) {
 			// Stays false until the given page is met. Only entries after it can be returned, and
 			// the page itself is skipped.
 			bool found = false;
@@ -217,7 +217,7 @@ namespace PageNavigation {
 					continue;
 				}
 
-				if (!((icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(view)).ShowInNavigation || !this.IsEnabled(view.Page)) {
+				if (!((DockingPages.Page2)this.GetCurrentPage(view)).ShowInNavigation || !this.IsEnabled(view.Page)) {
 					continue;
 				}
 
@@ -239,11 +239,11 @@ namespace PageNavigation {
 
 				// For panels, the navigation test here uses ShowInNavigation, as for
 				// page buttons.
-				if (!((icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(summary)).ShowInNavigation || !this.IsEnabled(summary.Page)) {
+				if (!((DockingPages.Page2)this.GetCurrentPage(summary)).ShowInNavigation || !this.IsEnabled(summary.Page)) {
 					continue;
 				}
 
-				return (icrNcucYkWaVfyUZ4nq.Page2)this.GetCurrentPage(summary);
+				return (DockingPages.Page2)this.GetCurrentPage(summary);
 			}
 
 			return null;

@@ -13,7 +13,7 @@ namespace Painting
         /// Receives the state returned from a previous call and returns the state to pass next
         /// time, so callers keep the returned IDisposable and dispose it when painting ends.
         /// </summary>
-        IDisposable DrawBack(doDbufffcqQ5ZwcELZ5s.PaintContext context, Rectangle bounds, GraphicsPath path, BackgroundProperties.IBackgroundStyle style, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation, Styling4.RenderContext renderContext, IDisposable state);
+        IDisposable DrawBack(PaintContexts.PaintContext context, Rectangle bounds, GraphicsPath path, BackgroundProperties.IBackgroundStyle style, TextDrawing.BarOrientation orientation, Styling4.RenderContext renderContext, IDisposable state);
     }
 }
 

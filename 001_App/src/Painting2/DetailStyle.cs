@@ -64,9 +64,9 @@ namespace Painting2
             return redirect == null ? default(Layout2.ShortTextResult) : redirect.GetContentImageV(style, p0);
         }
 
-        public oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind GetContentImageEffect(Styling4.RenderContext p0)
+        public ImageEffects.ImageEffectKind GetContentImageEffect(Styling4.RenderContext p0)
         {
-            return redirect == null ? default(oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind) : redirect.GetContentImageEffect(style, p0);
+            return redirect == null ? default(ImageEffects.ImageEffectKind) : redirect.GetContentImageEffect(style, p0);
         }
 
         public Color GetContentImageColorMap(Styling4.RenderContext p0)
@@ -104,9 +104,9 @@ namespace Painting2
             return redirect == null ? default(Chrome.BackDrawMode) : redirect.GetContentShortTextMultiLine(style, p0);
         }
 
-        public S1jk765Cy1huHkPhmvy.TrimResult GetContentShortTextTrim(Styling4.RenderContext p0)
+        public TextTrimming.TrimResult GetContentShortTextTrim(Styling4.RenderContext p0)
         {
-            return redirect == null ? default(S1jk765Cy1huHkPhmvy.TrimResult) : redirect.GetContentShortTextTrim(style, p0);
+            return redirect == null ? default(TextTrimming.TrimResult) : redirect.GetContentShortTextTrim(style, p0);
         }
 
         public Layout2.ShortTextResult GetContentShortTextH(Styling4.RenderContext p0)
@@ -184,9 +184,9 @@ namespace Painting2
             return redirect == null ? default(Chrome.BackDrawMode) : redirect.GetContentLongTextMultiLine(style, p0);
         }
 
-        public S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(Styling4.RenderContext p0)
+        public TextTrimming.TrimResult GetContentLongTextTrim(Styling4.RenderContext p0)
         {
-            return redirect == null ? default(S1jk765Cy1huHkPhmvy.TrimResult) : redirect.GetContentLongTextTrim(style, p0);
+            return redirect == null ? default(TextTrimming.TrimResult) : redirect.GetContentLongTextTrim(style, p0);
         }
 
         public TextPrefixes.PrefixResult GetContentLongTextPrefix(Styling4.RenderContext p0)

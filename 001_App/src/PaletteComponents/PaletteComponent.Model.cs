@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using cfXpWF6ucnioe6drffP;
+using PaletteInterfaces;
 using Eventing;
 using Styling4;
 
@@ -235,7 +235,7 @@ namespace PaletteComponents
         /// A docking tab's overrides: its visual style's own for the state, else the common
         /// appearance's (the common redirect asks only the common appearance).
         /// </summary>
-        private PaletteState FindDock(rp1vhWFqoP3ub2LEBaP.AppearanceElement element, RenderContext state, bool common)
+        private PaletteState FindDock(DockingStyleOverrides.AppearanceElement element, RenderContext state, bool common)
         {
             PaletteState found = common ? null : element.Find(state, false, false);
             if (found == null)
@@ -243,7 +243,7 @@ namespace PaletteComponents
             return found;
         }
 
-        public RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
+        public PaletteColorTables.ColorTableBase ColorTable
         {
             get { return toolMenuStatus.GetRenderSettings(); }
         }
@@ -285,7 +285,7 @@ namespace PaletteComponents
             return redirect.GetContentImageV(a, b);
         }
 
-        public oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public ImageEffects.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
             return redirect.GetContentImageEffect(a, b);
         }
@@ -340,27 +340,27 @@ namespace PaletteComponents
             return redirect.GetContentLongTextMultiLine(a, b);
         }
 
-        public Color GetRibbonBackColor3(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public Color GetRibbonBackColor3(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return redirect.GetRibbonBackColor3(a, b);
         }
 
-        public Color GetRibbonBackColor4(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public Color GetRibbonBackColor4(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return redirect.GetRibbonBackColor4(a, b);
         }
 
-        public Color GetRibbonBackColor5(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public Color GetRibbonBackColor5(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return redirect.GetRibbonBackColor5(a, b);
         }
 
-        public Color GetRibbonTextColor(D2BKp9xfRNxHfoKm4jr.RibbonPart a, Styling4.RenderContext b)
+        public Color GetRibbonTextColor(RibbonParts.RibbonPart a, Styling4.RenderContext b)
         {
             return redirect.GetRibbonTextColor(a, b);
         }
 
-        public S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public TextTrimming.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
             return redirect.GetContentLongTextTrim(a, b);
         }
@@ -470,27 +470,27 @@ namespace PaletteComponents
             return redirect.GetBorderGraphicsHint(a, b);
         }
 
-        public Color GetElementColor1(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public Color GetElementColor1(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return redirect.GetElementColor1(a, b);
         }
 
-        public Color GetElementColor2(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public Color GetElementColor2(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return redirect.GetElementColor2(a, b);
         }
 
-        public Color GetElementColor3(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public Color GetElementColor3(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return redirect.GetElementColor3(a, b);
         }
 
-        public Color GetElementColor4(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public Color GetElementColor4(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return redirect.GetElementColor4(a, b);
         }
 
-        public Color GetElementColor5(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public Color GetElementColor5(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return redirect.GetElementColor5(a, b);
         }
@@ -520,12 +520,12 @@ namespace PaletteComponents
             return redirect.GetBorderDraw(a, b);
         }
 
-        public Color GetRibbonBackColor1(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public Color GetRibbonBackColor1(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return redirect.GetRibbonBackColor1(a, b);
         }
 
-        public Color GetRibbonBackColor2(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public Color GetRibbonBackColor2(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return redirect.GetRibbonBackColor2(a, b);
         }
@@ -550,7 +550,7 @@ namespace PaletteComponents
             return redirect.GetContentShortTextMultiLine(a, b);
         }
 
-        public S1jk765Cy1huHkPhmvy.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public TextTrimming.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
             return redirect.GetContentShortTextTrim(a, b);
         }
@@ -685,7 +685,7 @@ namespace PaletteComponents
             return redirect.GetContentShortTextNewFont(a, b);
         }
 
-        public Styles3.BackColorStyle GetRibbonBackColorStyle(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public Styles3.BackColorStyle GetRibbonBackColorStyle(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return redirect.GetRibbonBackColorStyle(a, b);
         }

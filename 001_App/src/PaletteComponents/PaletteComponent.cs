@@ -1,20 +1,20 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using d3qDKWFmrHBQsSfwG2W;
-using lOHyd2e9tkTKZYsoCaX;
+using ElementSettings;
 using GridLayoutAppearance;
 using DockingAppearance;
 using r7s9yy0sR8dmLHJQflk;
 using fjWec6AFyeS53ekdYeR;
-using rp1vhWFqoP3ub2LEBaP;
+using DockingStyleOverrides;
 using Drawing;
 using Styling;
 using Styling.Variants;
-using MeSJuV0FpIPsW06LBCB;
+using BackgroundOverrides;
 using DataGridStyling;
 using GridAppearance;
-using cfXpWF6ucnioe6drffP;
-using doDbufffcqQ5ZwcELZ5s;
+using PaletteInterfaces;
+using PaintContexts;
 
 namespace PaletteComponents
 {

@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using cfXpWF6ucnioe6drffP;
+using PaletteInterfaces;
 using Eventing;
 
 namespace PaletteComponents
@@ -36,7 +36,7 @@ namespace PaletteComponents
             return state != null ? state.Content.GetContentImageV(b) : base.GetContentImageV(a, b);
         }
 
-        public override oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public override ImageEffects.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
             PaletteState state = owner.FindContent(a, b, common);
             return state != null ? state.Content.GetContentImageEffect(b) : base.GetContentImageEffect(a, b);
@@ -102,7 +102,7 @@ namespace PaletteComponents
             return state != null ? state.Content.GetContentLongTextMultiLine(b) : base.GetContentLongTextMultiLine(a, b);
         }
 
-        public override S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public override TextTrimming.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
             PaletteState state = owner.FindContent(a, b, common);
             return state != null ? state.Content.GetContentLongTextTrim(b) : base.GetContentLongTextTrim(a, b);
@@ -282,7 +282,7 @@ namespace PaletteComponents
             return state != null ? state.Content.GetContentShortTextMultiLine(b) : base.GetContentShortTextMultiLine(a, b);
         }
 
-        public override S1jk765Cy1huHkPhmvy.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public override TextTrimming.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
             PaletteState state = owner.FindContent(a, b, common);
             return state != null ? state.Content.GetContentShortTextTrim(b) : base.GetContentShortTextTrim(a, b);

@@ -43,7 +43,7 @@ namespace Par2Runner
 			// Two gates are taken in this order, the download manager's and then the shared worker
 			// limit, and both block the caller until free. OnProcessExited releases them in
 			// reverse order.
-			iQG9pofbpy7EXVqrDEX.DownloadManager2.vRmFprBfF4.WaitOne();
+			DownloadEngine.DownloadManager2.vRmFprBfF4.WaitOne();
 			Par2Worker.threadSemaphore.WaitOne();
 			this.currentJob = new RepairJob();
 			this.currentJob.RepairCommand = Par2Command.verify;
@@ -57,7 +57,7 @@ namespace Par2Runner
 
 		public void Repair(string file)
 		{
-			iQG9pofbpy7EXVqrDEX.DownloadManager2.vRmFprBfF4.WaitOne();
+			DownloadEngine.DownloadManager2.vRmFprBfF4.WaitOne();
 			Par2Worker.threadSemaphore.WaitOne();
 			this.currentJob = new RepairJob();
 			this.currentJob.RepairCommand = Par2Command.repair;
@@ -144,7 +144,7 @@ namespace Par2Runner
 			try
 			{
 				Par2Worker.threadSemaphore.Release();
-				iQG9pofbpy7EXVqrDEX.DownloadManager2.vRmFprBfF4.Release();
+				DownloadEngine.DownloadManager2.vRmFprBfF4.Release();
 			}
 			catch (Exception)
 			{

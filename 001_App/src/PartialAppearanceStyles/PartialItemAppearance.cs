@@ -4,13 +4,13 @@ using ControlModel;
 using Diagnostics2;
 using Drawing;
 using ElementKinds;
-using Fe6hhyFbARpaP4O9EDE;
+using TrackParts;
 using fjWec6AFyeS53ekdYeR;
-using MeSJuV0FpIPsW06LBCB;
-using rp1vhWFqoP3ub2LEBaP;
+using BackgroundOverrides;
+using DockingStyleOverrides;
 using Styling4;
 using Widgets2;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 namespace PartialAppearanceStyles
 {
     public class PartialItemAppearance : AppearanceBase

@@ -6,16 +6,16 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using App.Monitoring;
-using BVl1w1dJRAtDdyoxMSc;
+using PlaylistItems;
 using Catalog;
 using Downloads;
 using Engine;
 using ImageViewer;
-using juuolqdKOx3wtwxoC6I;
+using AudioTags;
 using NativeLibraryLoader;
 using Playback.Children;
-using ryI1aD7Gl2TUl4HgUjZ;
-using TG9DOddsXmPTtdfvJal;
+using EnginePlayerStates;
+using EngineChoice;
 using ViewerControls;
 
 

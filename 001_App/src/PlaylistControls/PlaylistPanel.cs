@@ -8,20 +8,20 @@ using System.Windows.Forms;
 using App.Rendering2;
 using App.Shell;
 using Catalog;
-using d0DeqWQqiaeRAOq88p2;
+using ContextMenuModel;
 using Downloads;
 using ElementKinds;
 using Eventing;
-using hYOfp1a0xeJogEx8P5G;
-using icrNcucYkWaVfyUZ4nq;
-using kGHnB06snAFZCQJZ5Ov;
-using lNoiSeajtm5U3RGZNxW;
-using m3WLI2DVdb8bRBtVof0;
+using ContextMenuItems;
+using DockingPages;
+using ImageButtons;
+using MenuGroups;
+using SharedUiState;
 using MouseInputs;
-using MsYsnmaK9Rxm0mmVLoL;
+using MenuEntries;
 using Resources;
-using w2hk3m5co3gdDvY4c4I;
-using zvaF7ZfP2xrdJmffuFol;
+using ButtonPanels;
+using ItemListViews;
 
 namespace PlaylistControls
 {

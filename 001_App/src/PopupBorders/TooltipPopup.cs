@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 using ImageProviders;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 
 namespace PopupBorders
 {

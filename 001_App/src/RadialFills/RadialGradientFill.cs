@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Disposal;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 
 namespace RadialFills
 {

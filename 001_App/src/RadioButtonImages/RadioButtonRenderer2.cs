@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using Diagnostics2;
 using Eventing;
 using Rendering;
-using cfXpWF6ucnioe6drffP;
+using PaletteInterfaces;
 
 namespace RadioButtonImages
 {

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using aQguL8qTjFVBh9cPOkB;
+using ComBindContexts;
 
 namespace RegistryAccess;
 

@@ -27,9 +27,9 @@ namespace RegistryStores
         bool GetStandardFile([MarshalAs(UnmanagedType.LPStr)] string filename, bool bWriteable,
             [MarshalAs(UnmanagedType.LPStr)] out string lpFilename);
 
-        aQguL8qTjFVBh9cPOkB.BindContext GetStatus();
+        ComBindContexts.BindContext GetStatus();
 
-        void SetAceess(aQguL8qTjFVBh9cPOkB.BindContext context);
+        void SetAceess(ComBindContexts.BindContext context);
 
         IRegistryStore Clone();
 

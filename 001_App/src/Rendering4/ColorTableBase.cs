@@ -10,7 +10,7 @@ namespace Rendering4
     /// drawing options the renderer asks for. A palette overrides what it defines; the rest gives the
     /// "inherit" value (Color.Empty, null, -1, default).
     /// </summary>
-    public abstract class ColorTableBase : cfXpWF6ucnioe6drffP.BaseRenderer
+    public abstract class ColorTableBase : PaletteInterfaces.BaseRenderer
     {
         protected ColorTableBase()
         {
@@ -242,9 +242,9 @@ namespace Rendering4
             return default(Layout2.ShortTextResult);
         }
 
-        public virtual oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public virtual ImageEffects.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
-            return default(oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind);
+            return default(ImageEffects.ImageEffectKind);
         }
 
         public virtual Layout2.ShortTextResult GetContentLongTextV(ContentModel2.ContentKind a, Styling4.RenderContext b)
@@ -297,29 +297,29 @@ namespace Rendering4
             return default(Chrome.BackDrawMode);
         }
 
-        public virtual Color GetRibbonBackColor3(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor3(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual Color GetRibbonBackColor4(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor4(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual Color GetRibbonBackColor5(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor5(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual Color GetRibbonTextColor(D2BKp9xfRNxHfoKm4jr.RibbonPart a, Styling4.RenderContext b)
+        public virtual Color GetRibbonTextColor(RibbonParts.RibbonPart a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public virtual TextTrimming.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
-            return default(S1jk765Cy1huHkPhmvy.TrimResult);
+            return default(TextTrimming.TrimResult);
         }
 
         public virtual TextPrefixes.PrefixResult GetContentLongTextPrefix(ContentModel2.ContentKind a, Styling4.RenderContext b)
@@ -427,32 +427,32 @@ namespace Rendering4
             return default(Hit.GraphicsHint);
         }
 
-        public virtual Color GetElementColor1(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor1(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual Color GetElementColor2(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor2(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual Color GetElementColor3(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor3(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual Color GetElementColor4(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor4(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual Color GetElementColor5(slH0NtxR8fj5TVUdxlH.ColorElement a, Styling4.RenderContext b)
+        public virtual Color GetElementColor5(ElementColors.ColorElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
+        public virtual PaletteColorTables.ColorTableBase ColorTable
         {
             get { return null; }
         }
@@ -491,12 +491,12 @@ namespace Rendering4
             return default(Chrome.BackDrawMode);
         }
 
-        public virtual Color GetRibbonBackColor1(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor1(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
 
-        public virtual Color GetRibbonBackColor2(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Color GetRibbonBackColor2(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return Color.Empty;
         }
@@ -521,9 +521,9 @@ namespace Rendering4
             return default(Chrome.BackDrawMode);
         }
 
-        public virtual S1jk765Cy1huHkPhmvy.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
+        public virtual TextTrimming.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind a, Styling4.RenderContext b)
         {
-            return default(S1jk765Cy1huHkPhmvy.TrimResult);
+            return default(TextTrimming.TrimResult);
         }
 
         public virtual Layout2.ShortTextResult GetContentShortTextH(ContentModel2.ContentKind a, Styling4.RenderContext b)
@@ -656,7 +656,7 @@ namespace Rendering4
             return null;
         }
 
-        public virtual Styles3.BackColorStyle GetRibbonBackColorStyle(ebjEy45zYR0ji9h6B2R.RibbonElement a, Styling4.RenderContext b)
+        public virtual Styles3.BackColorStyle GetRibbonBackColorStyle(RibbonElements.RibbonElement a, Styling4.RenderContext b)
         {
             return default(Styles3.BackColorStyle);
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using S6xuiuGgITDa3aJd3B8k;
+using EventSources;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 

@@ -1,10 +1,10 @@
 using System.Drawing;
-using cfXpWF6ucnioe6drffP;
-using ebjEy45zYR0ji9h6B2R;
+using PaletteInterfaces;
+using RibbonElements;
 using Eventing;
 using Styling4;
 using Styles3;
-using aGjc4tjpovoKS0kF8sa;
+using RibbonBackColors;
 
 namespace RibbonColorProxy
 {

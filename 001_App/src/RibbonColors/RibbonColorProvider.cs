@@ -11,7 +11,7 @@ namespace RibbonColors
 	/// Every getter takes the render context, so a derived item can return different colours for
 	/// each context it is painted in.
 	/// </summary>
-	public abstract class RibbonColorProvider : SharedUtilities.DropDownItemBase, aGjc4tjpovoKS0kF8sa.RibbonColorScheme, RibbonStyles.PaintBounds
+	public abstract class RibbonColorProvider : SharedUtilities.DropDownItemBase, RibbonBackColors.RibbonColorScheme, RibbonStyles.PaintBounds
 	{
 		protected RibbonColorProvider() {
 		}

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Rendering4;
-using oh4CBQ5HZGB1Ju8ZpuC;
+using ImageEffects;
 using Layout2;
 using ContentModel2;
 using Styling4;

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Utilities;
-using slH0NtxR8fj5TVUdxlH;
+using ElementColors;
 
 namespace RibbonRendering
 {
@@ -142,7 +142,7 @@ namespace RibbonRendering
 			}
 		}
 
-		public override RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
+		public override PaletteColorTables.ColorTableBase ColorTable
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
@@ -171,7 +171,7 @@ namespace RibbonRendering
 		{
 			// UseSystemColors is set before the palette colors are read, so both entries come from
 			// system colors.
-			RQTy7400eDCq2DemdLU.ColorTableBase table = new RQTy7400eDCq2DemdLU.ColorTableBase(this);
+			PaletteColorTables.ColorTableBase table = new PaletteColorTables.ColorTableBase(this);
 			table.UseSystemColors = true;
 			Color[] colors = new Color[2];
 			colors[0] = GetPaletteColor(table);

@@ -105,13 +105,13 @@ namespace RibbonRendering
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(ContentKind kind, Styling4.RenderContext context)
+        public override TextTrimming.TrimResult GetContentLongTextTrim(ContentKind kind, Styling4.RenderContext context)
         {
             ContentKind current = kind;
             // As in the other two methods, a disabled context short-circuits the switch, so no
             // kind is rejected here; callers get -1 rather than any of the values the switch can
             // return.
-            if (Utilities.ContextChecks.IsDisabled(context)) return (S1jk765Cy1huHkPhmvy.TrimResult)(-1);
+            if (Utilities.ContextChecks.IsDisabled(context)) return (TextTrimming.TrimResult)(-1);
             switch (current)
             {
                 // Every handled kind maps to the same trim result, so the switch acts only as a
@@ -181,7 +181,7 @@ namespace RibbonRendering
                 case (ContentKind)61:
                 case (ContentKind)62:
                 case (ContentKind)63:
-                    return (S1jk765Cy1huHkPhmvy.TrimResult)3;
+                    return (TextTrimming.TrimResult)3;
 
             }
             // Reached only for kinds outside 0..63, since every kind in that range returns trim

@@ -1,4 +1,4 @@
-using ebjEy45zYR0ji9h6B2R;
+using RibbonElements;
 using Rendering4;
 using Styling4;
 using System.Drawing;

@@ -13,11 +13,11 @@ namespace RibbonRendering
         /// (index 2). The matching methods below serve index 3 and index 4.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Color GetRibbonBackColor3(ebjEy45zYR0ji9h6B2R.RibbonElement element, Styling4.RenderContext context)
+        public override Color GetRibbonBackColor3(RibbonElements.RibbonElement element, Styling4.RenderContext context)
         {
             switch (element)
             {
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Background:
+                case RibbonElements.RibbonElement.Background:
                     switch (context)
                     {
                         case Styling4.RenderContext.Normal:
@@ -33,28 +33,28 @@ namespace RibbonRendering
                     // Background in any state other than Normal, Hot or Pressed ends here and gets
                     // Color.Red.
                     return Color.Red;
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Border:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.CaptionBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Group:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.GroupBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Separator:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Panel:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.MenuBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.QuickAccess:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.StatusBar:
+                case RibbonElements.RibbonElement.Border:
+                case RibbonElements.RibbonElement.CaptionBorder:
+                case RibbonElements.RibbonElement.Group:
+                case RibbonElements.RibbonElement.GroupBorder:
+                case RibbonElements.RibbonElement.Separator:
+                case RibbonElements.RibbonElement.Panel:
+                case RibbonElements.RibbonElement.MenuBorder:
+                case RibbonElements.RibbonElement.QuickAccess:
+                case RibbonElements.RibbonElement.StatusBar:
                     // These elements get no colour at this stop. Color.Empty is returned instead
                     // of a real colour.
                     return Color.Empty;
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Caption:
+                case RibbonElements.RibbonElement.Caption:
                     // Caption has a colour only at this stop; the index 3 and index 4 methods
                     // return Color.Empty for it.
                     return PaletteColors[195];
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Tab:
+                case RibbonElements.RibbonElement.Tab:
                     return PaletteColors[87];
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.TabBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.GroupCaption:
+                case RibbonElements.RibbonElement.TabBorder:
+                case RibbonElements.RibbonElement.GroupCaption:
                     return PaletteColors[209];
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Button:
+                case RibbonElements.RibbonElement.Button:
                     switch (context)
                     {
                         case Styling4.RenderContext.Normal:
@@ -77,11 +77,11 @@ namespace RibbonRendering
                             return highlightColor;
                     }
                     return Color.Red;
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.ButtonBorder:
+                case RibbonElements.RibbonElement.ButtonBorder:
                     // ButtonBorder has a colour only at this stop; the index 3 and index 4 methods
                     // return Color.Empty for it.
                     return PaletteColors[148];
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.MenuItem:
+                case RibbonElements.RibbonElement.MenuItem:
                     // Only Normal gets the first menu colour. Every other state, including
                     // Disabled, gets the second. At this stop these are 138 and 143; the next
                     // stops use 139/144 and 140/145.
@@ -97,11 +97,11 @@ namespace RibbonRendering
         /// against 87 there, and TabBorder is 210 against 209.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Color GetRibbonBackColor4(ebjEy45zYR0ji9h6B2R.RibbonElement element, Styling4.RenderContext context)
+        public override Color GetRibbonBackColor4(RibbonElements.RibbonElement element, Styling4.RenderContext context)
         {
             switch (element)
             {
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Background:
+                case RibbonElements.RibbonElement.Background:
                     switch (context)
                     {
                         case Styling4.RenderContext.Normal:
@@ -112,24 +112,24 @@ namespace RibbonRendering
                             return BottomGradientColors[3];
                     }
                     return Color.Red;
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Border:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Caption:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.CaptionBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Group:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.GroupBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Separator:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Panel:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.ButtonBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.MenuBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.QuickAccess:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.StatusBar:
+                case RibbonElements.RibbonElement.Border:
+                case RibbonElements.RibbonElement.Caption:
+                case RibbonElements.RibbonElement.CaptionBorder:
+                case RibbonElements.RibbonElement.Group:
+                case RibbonElements.RibbonElement.GroupBorder:
+                case RibbonElements.RibbonElement.Separator:
+                case RibbonElements.RibbonElement.Panel:
+                case RibbonElements.RibbonElement.ButtonBorder:
+                case RibbonElements.RibbonElement.MenuBorder:
+                case RibbonElements.RibbonElement.QuickAccess:
+                case RibbonElements.RibbonElement.StatusBar:
                     return Color.Empty;
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Tab:
+                case RibbonElements.RibbonElement.Tab:
                     return PaletteColors[88];
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.TabBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.GroupCaption:
+                case RibbonElements.RibbonElement.TabBorder:
+                case RibbonElements.RibbonElement.GroupCaption:
                     return PaletteColors[210];
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Button:
+                case RibbonElements.RibbonElement.Button:
                     switch (context)
                     {
                         case Styling4.RenderContext.Normal:
@@ -148,7 +148,7 @@ namespace RibbonRendering
                             return s77ImptyHfA;
                     }
                     return Color.Red;
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.MenuItem:
+                case RibbonElements.RibbonElement.MenuItem:
                     if (context == Styling4.RenderContext.Normal)
                         return PaletteColors[139];
                     return PaletteColors[144];
@@ -161,11 +161,11 @@ namespace RibbonRendering
         /// GetDefaultColor() rather than Color.Red.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Color GetRibbonBackColor5(ebjEy45zYR0ji9h6B2R.RibbonElement element, Styling4.RenderContext context)
+        public override Color GetRibbonBackColor5(RibbonElements.RibbonElement element, Styling4.RenderContext context)
         {
             switch (element)
             {
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Background:
+                case RibbonElements.RibbonElement.Background:
                     switch (context)
                     {
                         case Styling4.RenderContext.Normal:
@@ -176,24 +176,24 @@ namespace RibbonRendering
                             return BottomGradientColors[4];
                     }
                     return GetDefaultColor();
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Border:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Caption:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.CaptionBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Group:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.GroupBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Separator:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Panel:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.ButtonBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.MenuBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.QuickAccess:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.StatusBar:
+                case RibbonElements.RibbonElement.Border:
+                case RibbonElements.RibbonElement.Caption:
+                case RibbonElements.RibbonElement.CaptionBorder:
+                case RibbonElements.RibbonElement.Group:
+                case RibbonElements.RibbonElement.GroupBorder:
+                case RibbonElements.RibbonElement.Separator:
+                case RibbonElements.RibbonElement.Panel:
+                case RibbonElements.RibbonElement.ButtonBorder:
+                case RibbonElements.RibbonElement.MenuBorder:
+                case RibbonElements.RibbonElement.QuickAccess:
+                case RibbonElements.RibbonElement.StatusBar:
                     return Color.Empty;
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Tab:
+                case RibbonElements.RibbonElement.Tab:
                     return PaletteColors[89];
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.TabBorder:
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.GroupCaption:
+                case RibbonElements.RibbonElement.TabBorder:
+                case RibbonElements.RibbonElement.GroupCaption:
                     return PaletteColors[211];
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.Button:
+                case RibbonElements.RibbonElement.Button:
                     // Button rules differ from the earlier stops. Only Disabled and Pressed get a
                     // colour here, and every other listed state gets Color.Empty.
                     switch (context)
@@ -214,7 +214,7 @@ namespace RibbonRendering
                             return Color.Empty;
                     }
                     return GetDefaultColor();
-                case ebjEy45zYR0ji9h6B2R.RibbonElement.MenuItem:
+                case RibbonElements.RibbonElement.MenuItem:
                     if (context == Styling4.RenderContext.Normal)
                         return PaletteColors[140];
                     return PaletteColors[145];
@@ -227,24 +227,24 @@ namespace RibbonRendering
         /// labels, check boxes, radio buttons and buttons.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Color GetRibbonTextColor(D2BKp9xfRNxHfoKm4jr.RibbonPart part, Styling4.RenderContext context)
+        public override Color GetRibbonTextColor(RibbonParts.RibbonPart part, Styling4.RenderContext context)
         {
             switch (part)
             {
-                case D2BKp9xfRNxHfoKm4jr.RibbonPart.Title:
+                case RibbonParts.RibbonPart.Title:
                     if (context == Styling4.RenderContext.Disabled)
                         return accentColor;
                     return PaletteColors[212];
-                case D2BKp9xfRNxHfoKm4jr.RibbonPart.Tab:
+                case RibbonParts.RibbonPart.Tab:
                     return PaletteColors[126];
-                case D2BKp9xfRNxHfoKm4jr.RibbonPart.GroupCaption:
-                case D2BKp9xfRNxHfoKm4jr.RibbonPart.Label:
-                case D2BKp9xfRNxHfoKm4jr.RibbonPart.CheckBox:
-                case D2BKp9xfRNxHfoKm4jr.RibbonPart.RadioButton:
+                case RibbonParts.RibbonPart.GroupCaption:
+                case RibbonParts.RibbonPart.Label:
+                case RibbonParts.RibbonPart.CheckBox:
+                case RibbonParts.RibbonPart.RadioButton:
                     if (context != Styling4.RenderContext.Disabled)
                         return PaletteColors[126];
                     return accentColor;
-                case D2BKp9xfRNxHfoKm4jr.RibbonPart.Button:
+                case RibbonParts.RibbonPart.Button:
                     switch (context)
                     {
                         case Styling4.RenderContext.Disabled:
@@ -260,8 +260,8 @@ namespace RibbonRendering
                             return PaletteColors[71];
                     }
                     return PaletteColors[70];
-                case D2BKp9xfRNxHfoKm4jr.RibbonPart.MenuItem:
-                case D2BKp9xfRNxHfoKm4jr.RibbonPart.StatusBar:
+                case RibbonParts.RibbonPart.MenuItem:
+                case RibbonParts.RibbonPart.StatusBar:
                     // Menu items and the status bar take their text colour from
                     // GetAlternateTextColor(), whatever the state.
                     return GetAlternateTextColor();
@@ -270,7 +270,7 @@ namespace RibbonRendering
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Color GetElementColor1(slH0NtxR8fj5TVUdxlH.ColorElement element, Styling4.RenderContext context)
+        public override Color GetElementColor1(ElementColors.ColorElement element, Styling4.RenderContext context)
         {
             // The hidden check runs before the element switch, so a hidden state returns
             // Color.Empty for every element.
@@ -278,11 +278,11 @@ namespace RibbonRendering
                 return Color.Empty;
             switch (element)
             {
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Separator:
+                case ElementColors.ColorElement.Separator:
                     return ColorTable.SeparatorDark;
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Fill:
+                case ElementColors.ColorElement.Fill:
                     return ColorTable.OverflowButtonGradientEnd;
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Border:
+                case ElementColors.ColorElement.Border:
                     // White at alpha 128 out of 255, about half opaque.
                     return WithAlpha(128, Color.White);
             }
@@ -294,7 +294,7 @@ namespace RibbonRendering
         /// states. If it is another type, the cast throws InvalidCastException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override Color GetElementColor2(slH0NtxR8fj5TVUdxlH.ColorElement element, Styling4.RenderContext context)
+        public override Color GetElementColor2(ElementColors.ColorElement element, Styling4.RenderContext context)
         {
             // This check must stay first. The Border branch below throws for states it does not
             // list, and a hidden state returns before reaching it.
@@ -302,11 +302,11 @@ namespace RibbonRendering
                 return Color.Empty;
             switch (element)
             {
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Fill:
+                case ElementColors.ColorElement.Fill:
                     return GetTableColor(GetBaseColorTable(this));
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Separator:
+                case ElementColors.ColorElement.Separator:
                     return ((ProfessionalColorTable)GetBaseColorTable(this)).SeparatorDark;
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Border:
+                case ElementColors.ColorElement.Border:
                     switch (context)
                     {
                         case Styling4.RenderContext.Disabled:

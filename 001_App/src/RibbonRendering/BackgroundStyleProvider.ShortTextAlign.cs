@@ -5,7 +5,7 @@ using ContentModel2;
 using Styling4;
 using Resources2;
 using Layout2;
-using S1jk765Cy1huHkPhmvy;
+using TextTrimming;
 
 namespace RibbonRendering
 {

@@ -195,7 +195,7 @@ namespace RibbonRendering
             System.Drawing.Color lineColor = surface.IsGripperHot() ? highlightColor : borderColor;
             System.Drawing.Color fillColor = surface.IsGripperHot() ? highlightColor : backColor;
 
-            using( new hBniteVXBrMAWHmw3Dk.GraphicsScope( context.GetGraphics() ) )
+            using( new TextHintScopes.GraphicsScope( context.GetGraphics() ) )
             {
                 using( System.Drawing.Drawing2D.GraphicsPath outerPath = new System.Drawing.Drawing2D.GraphicsPath() )
                 {
@@ -259,7 +259,7 @@ namespace RibbonRendering
         [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining )]
         private void PaintRoundedFrame( JGgbUoGGk6ahaJOuImLb.GraphicsContext context , System.Drawing.Color backColor , System.Drawing.Color borderColor , System.Drawing.Rectangle bounds , int radius )
         {
-            using( new hBniteVXBrMAWHmw3Dk.GraphicsScope( context.GetGraphics() ) )
+            using( new TextHintScopes.GraphicsScope( context.GetGraphics() ) )
             {
                 // This rectangle is grown by one pixel left, right and top but only gains one
                 // pixel of height, so its bottom edge lines up with the bottom of the frame.
@@ -333,7 +333,7 @@ namespace RibbonRendering
 
                 // The backing brush is filled first so that the partly transparent gradient above
                 // it blends with a known base rather than with whatever was drawn underneath.
-                using( new hBniteVXBrMAWHmw3Dk.GraphicsScope( context.GetGraphics() ) )
+                using( new TextHintScopes.GraphicsScope( context.GetGraphics() ) )
                 {
                     context.GetGraphics().FillPath( GetArrowBackBrush() , path );
                 }

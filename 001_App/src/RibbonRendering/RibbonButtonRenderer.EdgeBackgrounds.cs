@@ -4,10 +4,10 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using c7MKiGb8iLGqNPAmWMu;
 using efj6EI5Ky9cD5equUlg;
-using hBniteVXBrMAWHmw3Dk;
+using TextHintScopes;
 using hpnYJ4ODaphPRBJZF6f;
 using JGgbUoGGk6ahaJOuImLb;
-using n6OfA86J18KlpdU22bs;
+using RibbonColorTables;
 using Xvdo4GPwJ5InHHvwYGG;
 
 namespace RibbonRendering

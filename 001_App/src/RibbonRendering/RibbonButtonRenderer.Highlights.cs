@@ -8,7 +8,7 @@ using dNurjyPs4HkPDgCiIBL;
 using jEfurd2DVrdYaeIFQBX;
 using JGgbUoGGk6ahaJOuImLb;
 using efj6EI5Ky9cD5equUlg;
-using n6OfA86J18KlpdU22bs;
+using RibbonColorTables;
 using hpnYJ4ODaphPRBJZF6f;
 using Xvdo4GPwJ5InHHvwYGG;
 

@@ -18,7 +18,7 @@ namespace RibbonRendering
             JGgbUoGGk6ahaJOuImLb.GraphicsContext graphics,
             Rectangle bounds,
             efj6EI5Ky9cD5equUlg.RibbonElementState state,
-            n6OfA86J18KlpdU22bs.RibbonColorTable colorTable,
+            RibbonColorTables.RibbonColorTable colorTable,
             float topRatio,                                 // Share of the height taken by the upper gradient
             IDisposable cache)                              // Cache data
         {
@@ -93,7 +93,7 @@ namespace RibbonRendering
             JGgbUoGGk6ahaJOuImLb.GraphicsContext graphics,
             Rectangle bounds,
             efj6EI5Ky9cD5equUlg.RibbonElementState state,
-            n6OfA86J18KlpdU22bs.RibbonColorTable colorTable,
+            RibbonColorTables.RibbonColorTable colorTable,
             bool selected,
             IDisposable cache)                              // Cache data of type ButtonPaintState
         {
@@ -197,7 +197,7 @@ namespace RibbonRendering
 
             // The scope wraps every draw call, so changes to the Graphics state made inside are
             // limited to this frame.
-            using (new hBniteVXBrMAWHmw3Dk.GraphicsScope(gc))
+            using (new TextHintScopes.GraphicsScope(gc))
             {
                 if (selected)
                 {
@@ -232,7 +232,7 @@ namespace RibbonRendering
             JGgbUoGGk6ahaJOuImLb.GraphicsContext graphics,
             Rectangle bounds,
             efj6EI5Ky9cD5equUlg.RibbonElementState state,
-            n6OfA86J18KlpdU22bs.RibbonColorTable colorTable,
+            RibbonColorTables.RibbonColorTable colorTable,
             bool selected,
             IDisposable cache)                              // Cache data of type ButtonPaintState
         {
@@ -326,7 +326,7 @@ namespace RibbonRendering
 
             Graphics gc = graphics.QbJUg2sWKN4();
 
-            using (new hBniteVXBrMAWHmw3Dk.GraphicsScope(gc))
+            using (new TextHintScopes.GraphicsScope(gc))
             {
                 if (selected)
                 {

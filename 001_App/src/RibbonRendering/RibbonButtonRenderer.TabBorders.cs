@@ -122,7 +122,7 @@ namespace RibbonRendering
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual IDisposable DrawRibbonTabContext(JGgbUoGGk6ahaJOuImLb.GraphicsContext context, Rectangle rect, sX87qfJnY6aMtM6Qo5u.RibbonColorTable generalTable, n6OfA86J18KlpdU22bs.RibbonColorTable colorTable, IDisposable cache)
+		protected virtual IDisposable DrawRibbonTabContext(JGgbUoGGk6ahaJOuImLb.GraphicsContext context, Rectangle rect, sX87qfJnY6aMtM6Qo5u.RibbonColorTable generalTable, RibbonColorTables.RibbonColorTable colorTable, IDisposable cache)
 		{
 			// Width and height are each checked alone. A zero-size tab paints nothing and keeps
 			// whatever cache it was given.
@@ -182,7 +182,7 @@ namespace RibbonRendering
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual IDisposable PaintRibbonTab(jEfurd2DVrdYaeIFQBX.ButtonElement element, JGgbUoGGk6ahaJOuImLb.GraphicsContext context, Rectangle rect, efj6EI5Ky9cD5equUlg.RibbonElementState elementState, n6OfA86J18KlpdU22bs.RibbonColorTable colorTable, bool emphasized, IDisposable cache)
+		protected virtual IDisposable PaintRibbonTab(jEfurd2DVrdYaeIFQBX.ButtonElement element, JGgbUoGGk6ahaJOuImLb.GraphicsContext context, Rectangle rect, efj6EI5Ky9cD5equUlg.RibbonElementState elementState, RibbonColorTables.RibbonColorTable colorTable, bool emphasized, IDisposable cache)
 		{
 			// The 3-pixel trim happens before the size check, so any tab 3 pixels wide or narrower
 			// (or that short) draws nothing and hands back the cache unchanged.
@@ -252,7 +252,7 @@ namespace RibbonRendering
 				renderContext.j2SRqx51fMm = new LinearGradientBrush(renderContext.mHkRqGQ6ihQ, GB0dTpnxNy1X0qixouj6(), GB0dTpnxNy1X0qixouj6(), LinearGradientMode.Horizontal);
 			}
 			// The scope is disposed before returning, even if one of the painting steps throws.
-			using (new hBniteVXBrMAWHmw3Dk.GraphicsScope(context.QbJUg2sWKN4()))
+			using (new TextHintScopes.GraphicsScope(context.QbJUg2sWKN4()))
 			{
 				FillBackgroundEllipses(context.QbJUg2sWKN4(), renderContext);
 				mv1BEabJkq5(context.QbJUg2sWKN4(), renderContext, elementState, backColor3, blendedColor, backColor1, backColor2, emphasized);

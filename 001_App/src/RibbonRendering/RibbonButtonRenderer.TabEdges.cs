@@ -1,10 +1,10 @@
 using c7MKiGb8iLGqNPAmWMu;
 using efj6EI5Ky9cD5equUlg;
-using hBniteVXBrMAWHmw3Dk;
+using TextHintScopes;
 using hpnYJ4ODaphPRBJZF6f;
 using jEfurd2DVrdYaeIFQBX;
 using JGgbUoGGk6ahaJOuImLb;
-using n6OfA86J18KlpdU22bs;
+using RibbonColorTables;
 using Painting.GradientBorders;
 using rHYathPDHQqGIkPZhsB;
 using RtsN22WG8jhQrfMXp7T;

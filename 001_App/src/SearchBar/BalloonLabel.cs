@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using d0DeqWQqiaeRAOq88p2;
+using ContextMenuModel;
 
 namespace SearchBar
 {

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using cfXpWF6ucnioe6drffP;
+using PaletteInterfaces;
 
 namespace SearchBar
 {

@@ -1,5 +1,5 @@
 using Drawing;
-using lOHyd2e9tkTKZYsoCaX;
+using ElementSettings;
 
 namespace SearchBar
 {

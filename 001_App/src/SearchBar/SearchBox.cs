@@ -1,16 +1,16 @@
 using AppInfo;
-using aJA7NgLpu9njT7FbbBY;
-using cfXpWF6ucnioe6drffP;
-using d0DeqWQqiaeRAOq88p2;
+using BrowserLoadEvents;
+using PaletteInterfaces;
+using ContextMenuModel;
 using Drawing;
-using hYOfp1a0xeJogEx8P5G;
-using hyRVSPqfSlyXmNToh2k;
-using icrNcucYkWaVfyUZ4nq;
+using ContextMenuItems;
+using BrowserSecurity;
+using DockingPages;
 using ImagePreview.Controls;
-using lNoiSeajtm5U3RGZNxW;
-using lOHyd2e9tkTKZYsoCaX;
-using MsYsnmaK9Rxm0mmVLoL;
-using ONBrEVjNldkN9sDUVLI;
+using MenuGroups;
+using ElementSettings;
+using MenuEntries;
+using ContentSettings;
 using PaletteComponents;
 using Resources;
 using Resources2;
@@ -24,9 +24,9 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using UIuCuqdnlEcwjiI7rH6;
+using ProviderManagement;
 using UrlIconFetcher;
-using w2hk3m5co3gdDvY4c4I;
+using ButtonPanels;
 
 namespace SearchBar
 {
@@ -52,27 +52,27 @@ namespace SearchBar
 
 		private SearchTextBox addressBox;
 
-		private kGHnB06snAFZCQJZ5Ov.ActionButton dividerButton;
+		private ImageButtons.ActionButton dividerButton;
 
-		private kGHnB06snAFZCQJZ5Ov.ActionButton refreshButton;
+		private ImageButtons.ActionButton refreshButton;
 
 		private PaletteComponent palette;
 
-		private k1Sx3vM9B5JLV5iQqh2.ActionButton homeButton;
+		private NavigationButtons.ActionButton homeButton;
 
-		private k1Sx3vM9B5JLV5iQqh2.ActionButton forwardButton;
+		private NavigationButtons.ActionButton forwardButton;
 
-		private k1Sx3vM9B5JLV5iQqh2.ActionButton backButton;
+		private NavigationButtons.ActionButton backButton;
 
-		private kGHnB06snAFZCQJZ5Ov.ActionButton stopButton;
+		private ImageButtons.ActionButton stopButton;
 
-		private kGHnB06snAFZCQJZ5Ov.ActionButton securityButton;
+		private ImageButtons.ActionButton securityButton;
 
 		private SearchTextBox searchTextBox;
 
-		private kGHnB06snAFZCQJZ5Ov.ActionButton providerMenuButton;
+		private ImageButtons.ActionButton providerMenuButton;
 
-		private kGHnB06snAFZCQJZ5Ov.ActionButton providerIconButton;
+		private ImageButtons.ActionButton providerIconButton;
 
 		/// <summary>
 		/// Puts the browser under the toolbar and wires the toolbar to it; the search field is shown
@@ -161,8 +161,8 @@ namespace SearchBar
 		private void LoadProviders()
 		{
 			bool found = false;
-			((srn090MMrf9NVm5FlLO.ItemCollection<ListEntry>)SearchBox.GetProviderItems(this.providerMenu)).Clear();
-			WyNcTgdNebXZJSnXibV.ItemCollection providers = new WyNcTgdNebXZJSnXibV.ItemCollection();
+			((ToolkitCollections.ItemCollection<ListEntry>)SearchBox.GetProviderItems(this.providerMenu)).Clear();
+			SearchProviderLists.ItemCollection providers = new SearchProviderLists.ItemCollection();
 			try
 			{
 				this.AddDefaultProviders(providers);
@@ -218,7 +218,7 @@ namespace SearchBar
 				}
 				else
 				{
-					((srn090MMrf9NVm5FlLO.ItemCollection<ListEntry>)SearchBox.GetGroupItems(group)).Add((ListEntry)item);
+					((ToolkitCollections.ItemCollection<ListEntry>)SearchBox.GetGroupItems(group)).Add((ListEntry)item);
 					this.providerMenu.Items.Add((ListEntry)group);
 				}
 				// The provider whose key matches the saved setting becomes current. If several
@@ -255,7 +255,7 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AddDefaultProviders(WyNcTgdNebXZJSnXibV.ItemCollection providers)
+		private void AddDefaultProviders(SearchProviderLists.ItemCollection providers)
 		{
 			// Emptiness is captured before the default provider is added. The extra built-in
 			// providers are added only when the collection was empty on entry.
@@ -598,17 +598,17 @@ namespace SearchBar
 			this.components = new System.ComponentModel.Container();
 			this.toolbarPanel = new ButtonPanel();
 			this.searchTextBox = new SearchTextBox();
-			this.providerMenuButton = new kGHnB06snAFZCQJZ5Ov.ActionButton();
-			this.providerIconButton = new kGHnB06snAFZCQJZ5Ov.ActionButton();
+			this.providerMenuButton = new ImageButtons.ActionButton();
+			this.providerIconButton = new ImageButtons.ActionButton();
 			this.palette = new PaletteComponent(this.components);
-			this.forwardButton = new k1Sx3vM9B5JLV5iQqh2.ActionButton();
-			this.backButton = new k1Sx3vM9B5JLV5iQqh2.ActionButton();
-			this.homeButton = new k1Sx3vM9B5JLV5iQqh2.ActionButton();
+			this.forwardButton = new NavigationButtons.ActionButton();
+			this.backButton = new NavigationButtons.ActionButton();
+			this.homeButton = new NavigationButtons.ActionButton();
 			this.addressBox = new SearchTextBox();
-			this.securityButton = new kGHnB06snAFZCQJZ5Ov.ActionButton();
-			this.dividerButton = new kGHnB06snAFZCQJZ5Ov.ActionButton();
-			this.refreshButton = new kGHnB06snAFZCQJZ5Ov.ActionButton();
-			this.stopButton = new kGHnB06snAFZCQJZ5Ov.ActionButton();
+			this.securityButton = new ImageButtons.ActionButton();
+			this.dividerButton = new ImageButtons.ActionButton();
+			this.refreshButton = new ImageButtons.ActionButton();
+			this.stopButton = new ImageButtons.ActionButton();
 			((ISupportInitialize)this.toolbarPanel).BeginInit();
 			this.toolbarPanel.SuspendLayout();
 			base.SuspendLayout();
@@ -625,7 +625,7 @@ namespace SearchBar
 			SearchBox.SetTabIndex(this.toolbarPanel, 1);
 			SearchBox.SetHasFocus(this.searchTextBox, true);
 			SearchBox.SetAnchor(this.searchTextBox, AnchorStyles.Top | AnchorStyles.Right);
-			((ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton>)SearchBox.GetPickerItems(this.searchTextBox)).tDJ08hoBGg9(new kGHnB06snAFZCQJZ5Ov.ActionButton[]
+			((ControlAdapterBase<ImageButtons.ActionButton>)SearchBox.GetPickerItems(this.searchTextBox)).tDJ08hoBGg9(new ImageButtons.ActionButton[]
 			{
 				this.providerMenuButton,
 				this.providerIconButton
@@ -711,7 +711,7 @@ namespace SearchBar
 			SearchBox.SetAnchor(this.addressBox, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 			this.addressBox.eId7QmRvXxf = AutoCompleteMode.SuggestAppend;
 			this.addressBox.WA77QZfkDwY = AutoCompleteSource.AllUrl;
-			this.addressBox.N1Z7QOCnV74.tDJ08hoBGg9(new kGHnB06snAFZCQJZ5Ov.ActionButton[]
+			this.addressBox.N1Z7QOCnV74.tDJ08hoBGg9(new ImageButtons.ActionButton[]
 			{
 				this.securityButton,
 				this.dividerButton,
@@ -991,7 +991,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSettingsFolder(object providers)
 		{
-			return ((WyNcTgdNebXZJSnXibV.ItemCollection)providers).YAdPjmGtiln();
+			return ((SearchProviderLists.ItemCollection)providers).YAdPjmGtiln();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1003,7 +1003,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LoadProviderList(object providers)
 		{
-			((WyNcTgdNebXZJSnXibV.ItemCollection)providers).F2GPj6U0ivV();
+			((SearchProviderLists.ItemCollection)providers).F2GPj6U0ivV();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1210,7 +1210,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetIconType(object button, ItemKind kind)
 		{
-			((kGHnB06snAFZCQJZ5Ov.ActionButton)button).Type = kind;
+			((ImageButtons.ActionButton)button).Type = kind;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1324,7 +1324,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetNavButtonStyle(object button, PageState style)
 		{
-			((k1Sx3vM9B5JLV5iQqh2.ActionButton)button).ButtonStyle = style;
+			((NavigationButtons.ActionButton)button).ButtonStyle = style;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,12 +10,12 @@ namespace SearchBar
     public class SearchTextBox : BaseInputControl
     {
         private readonly TextBox textBox = new TextBox();
-        private readonly ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton> buttons;
+        private readonly ControlAdapterBase<ImageButtons.ActionButton> buttons;
         private readonly InputState stateCommon = new InputState();
 
         public SearchTextBox()
         {
-            buttons = new ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton>(this);
+            buttons = new ControlAdapterBase<ImageButtons.ActionButton>(this);
             textBox.BorderStyle = BorderStyle.None;
             textBox.Dock = DockStyle.Fill;
             textBox.TextChanged += (s, e) => OnTextChanged(e);
@@ -32,7 +32,7 @@ namespace SearchBar
         }
 
         // ButtonSpecs
-        public ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton> N1Z7QOCnV74
+        public ControlAdapterBase<ImageButtons.ActionButton> N1Z7QOCnV74
         {
             get { return buttons; }
         }

@@ -1,4 +1,4 @@
-using LnjNNIVFjOCoF0pHADH;
+using SegmentBar;
 
 namespace Segments
 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Disposal;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 
 namespace Shapes {
     /// <summary>

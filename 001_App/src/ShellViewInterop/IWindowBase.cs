@@ -1,6 +1,6 @@
-using BEOOZc8FVL8tgvASKTV;
-using SdNsXuRIydWTe928spZ;
-using RuRxlSRbdZ5hWbNsOvT;
+using BrowserEngineStrings;
+using ComItemCollections;
+using ComLinkNodes;
 
 namespace ShellViewInterop {
 	/// <summary>

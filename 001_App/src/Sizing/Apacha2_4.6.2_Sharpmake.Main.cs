@@ -236,7 +236,7 @@ namespace Components
 {
     public abstract class ComponentBase : Widgets2.AppearanceBase
     {
-        public ComponentBase(iteCJVff48xQEtARXBEW.ControlOptions options)
+        public ComponentBase(DockingWorkspace.ControlOptions options)
         {
             Diagnostics2.Startup2.Log();
         }

@@ -1,5 +1,5 @@
 using System.Collections;
-using DAb3Dn2hcm5MCTRVQd5;
+using GridListItems;
 
 namespace Sorting
 {

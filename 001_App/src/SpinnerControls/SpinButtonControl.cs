@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 using Resources2;
 using SplitContainers;
-using VRl2p4ffrhAjLTnvvphO;
+using LayoutContexts;
 
 namespace SpinnerControls
 {

@@ -6,21 +6,21 @@ namespace SplitContainers
 {
 	public partial class SplitPanelControl : H3x8FtzqpCN25mBWUQI.PanelBase
 	{
-		private FgXe8SpdqkpMHDMEFAm.ComponentBase currentItem;
+		private StyleParts.ComponentBase currentItem;
 
-		private FgXe8SpdqkpMHDMEFAm.ComponentBase disabledItem;
+		private StyleParts.ComponentBase disabledItem;
 
-		private FgXe8SpdqkpMHDMEFAm.ComponentBase normalItem;
+		private StyleParts.ComponentBase normalItem;
 
-		private FgXe8SpdqkpMHDMEFAm.ComponentBase pressedItem;
+		private StyleParts.ComponentBase pressedItem;
 
-		private FgXe8SpdqkpMHDMEFAm.ComponentBase focusedItem;
+		private StyleParts.ComponentBase focusedItem;
 
-		private FgXe8SpdqkpMHDMEFAm.ComponentBase checkedNormalItem;
+		private StyleParts.ComponentBase checkedNormalItem;
 
-		private FgXe8SpdqkpMHDMEFAm.ComponentBase checkedPressedItem;
+		private StyleParts.ComponentBase checkedPressedItem;
 
-		private FgXe8SpdqkpMHDMEFAm.ComponentBase checkedFocusedItem;
+		private StyleParts.ComponentBase checkedFocusedItem;
 
 		private hK2mibF2XLvAJU9Yg4Q.BorderProvider borderProvider;
 
@@ -36,7 +36,7 @@ namespace SplitContainers
 
 		private LayoutPanels.DockLayoutPanel dockPanel;
 
-		private gQqbOUWhRxOlrU4nNxr.BarOrientation barOrientation;
+		private TextDrawing.BarOrientation barOrientation;
 
 		private a6F21UffmKbsDlenasSr.SpacerItem spacerItem;
 
@@ -59,7 +59,7 @@ namespace SplitContainers
 		/// looks unchecked until AssignFallbackItems replaces them.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public SplitPanelControl(FgXe8SpdqkpMHDMEFAm.ComponentBase disabled, FgXe8SpdqkpMHDMEFAm.ComponentBase normal, FgXe8SpdqkpMHDMEFAm.ComponentBase pressed, FgXe8SpdqkpMHDMEFAm.ComponentBase focused, QhZPATASdIjWEGIgNCZ.IMetricsProvider metrics, inCTNaak26Gns6M5aY5.ElementStyle style, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation, bool flag)
+		public SplitPanelControl(StyleParts.ComponentBase disabled, StyleParts.ComponentBase normal, StyleParts.ComponentBase pressed, StyleParts.ComponentBase focused, QhZPATASdIjWEGIgNCZ.IMetricsProvider metrics, inCTNaak26Gns6M5aY5.ElementStyle style, TextDrawing.BarOrientation orientation, bool flag)
 			: this(disabled, normal, pressed, focused, normal, pressed, focused, metrics, style, orientation, flag)
 		{
 			InitializeComponents();
@@ -80,7 +80,7 @@ namespace SplitContainers
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public FgXe8SpdqkpMHDMEFAm.ComponentBase GetCurrentItem()
+		public StyleParts.ComponentBase GetCurrentItem()
 		{
 			return currentItem;
 		}
@@ -105,14 +105,14 @@ namespace SplitContainers
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public gQqbOUWhRxOlrU4nNxr.BarOrientation GetOrientation()
+		public TextDrawing.BarOrientation GetOrientation()
 		{
 			return barOrientation;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public void SetStoredOrientation(gQqbOUWhRxOlrU4nNxr.BarOrientation value)
+		public void SetStoredOrientation(TextDrawing.BarOrientation value)
 		{
 			if (barOrientation != value)
 			{
@@ -123,14 +123,14 @@ namespace SplitContainers
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public gQqbOUWhRxOlrU4nNxr.BarOrientation GetInnerOrientation()
+		public TextDrawing.BarOrientation GetInnerOrientation()
 		{
 			return ReadInnerOrientation(innerModel);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public void SetInnerOrientation(gQqbOUWhRxOlrU4nNxr.BarOrientation value)
+		public void SetInnerOrientation(TextDrawing.BarOrientation value)
 		{
 			// This compares against the model's current orientation, so writing the same value
 			// does not trigger a relayout.
@@ -143,14 +143,14 @@ namespace SplitContainers
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public cfXpWF6ucnioe6drffP.BaseRenderer GetInnerPalette()
+		public PaletteInterfaces.BaseRenderer GetInnerPalette()
 		{
-			return (cfXpWF6ucnioe6drffP.BaseRenderer)ReadInnerPalette(innerModel);
+			return (PaletteInterfaces.BaseRenderer)ReadInnerPalette(innerModel);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public void SetInnerPalette(cfXpWF6ucnioe6drffP.BaseRenderer value)
+		public void SetInnerPalette(PaletteInterfaces.BaseRenderer value)
 		{
 			// Unlike the orientation setter, changing the palette does not relayout the children.
 			innerModel.Palette = value;
@@ -263,7 +263,7 @@ namespace SplitContainers
 			}
 		}
 
-		public virtual gQqbOUWhRxOlrU4nNxr.BarOrientation Orientation
+		public virtual TextDrawing.BarOrientation Orientation
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
@@ -282,7 +282,7 @@ namespace SplitContainers
 		/// Orientation setter passes the same value to both.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void PropagateOrientation(gQqbOUWhRxOlrU4nNxr.BarOrientation innerOrientation, gQqbOUWhRxOlrU4nNxr.BarOrientation anchorOrientation)
+		public void PropagateOrientation(TextDrawing.BarOrientation innerOrientation, TextDrawing.BarOrientation anchorOrientation)
 		{
 			innerControl.Orientation = innerOrientation;
 			anchorSource.Orientation = anchorOrientation;
@@ -370,7 +370,7 @@ namespace SplitContainers
 		/// paint pass applies them.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void AssignItems(FgXe8SpdqkpMHDMEFAm.ComponentBase disabled, FgXe8SpdqkpMHDMEFAm.ComponentBase normal, FgXe8SpdqkpMHDMEFAm.ComponentBase pressed, FgXe8SpdqkpMHDMEFAm.ComponentBase focused)
+		public void AssignItems(StyleParts.ComponentBase disabled, StyleParts.ComponentBase normal, StyleParts.ComponentBase pressed, StyleParts.ComponentBase focused)
 		{
 			disabledItem = disabled;
 			normalItem = normal;
@@ -384,7 +384,7 @@ namespace SplitContainers
 		/// copied in.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void AssignFallbackItems(FgXe8SpdqkpMHDMEFAm.ComponentBase checkedNormal, FgXe8SpdqkpMHDMEFAm.ComponentBase checkedPressed, FgXe8SpdqkpMHDMEFAm.ComponentBase checkedFocused)
+		public void AssignFallbackItems(StyleParts.ComponentBase checkedNormal, StyleParts.ComponentBase checkedPressed, StyleParts.ComponentBase checkedFocused)
 		{
 			checkedNormalItem = checkedNormal;
 			checkedPressedItem = checkedPressed;
@@ -407,14 +407,14 @@ namespace SplitContainers
 		/// states.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override Size GetPreferredSize(VRl2p4ffrhAjLTnvvphO.LayoutContext context)
+		public override Size GetPreferredSize(LayoutContexts.LayoutContext context)
 		{
 			SelectCurrentItem(context);
 			return MeasurePreferredSize(innerControl, context);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void Layout(VRl2p4ffrhAjLTnvvphO.LayoutContext context)
+		public override void Layout(LayoutContexts.LayoutContext context)
 		{
 			// A null context throws before any bounds are changed.
 			if (context == null)
@@ -451,13 +451,13 @@ namespace SplitContainers
 				{
 				// Top example: client at Y=0 and page bottom at 24 give a header of height 24. The
 				// content then starts at Y=24 with height ClientHeight-24.
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
+				case TextDrawing.BarOrientation.Top:
 					firstBounds = ClientRectangle;
 					firstBounds.Height = pageEntry.ClientRectangle.Bottom;
 					secondBounds.Height = ReadClientHeight(this) - firstBounds.Height;
 					secondBounds.Y = firstBounds.Bottom;
 					break;
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+				case TextDrawing.BarOrientation.Bottom:
 					firstBounds = ClientRectangle;
 					// Bottom example: client bottom 200 and page top 176 give a header of height
 					// 24 at Y=176. The content keeps its Y and loses 24 of height.
@@ -465,7 +465,7 @@ namespace SplitContainers
 					firstBounds.Y = ClientRectangle.Bottom - firstBounds.Height;
 					secondBounds.Height = ReadClientHeight(this) - firstBounds.Height;
 					break;
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
+				case TextDrawing.BarOrientation.Left:
 					firstBounds = ClientRectangle;
 					// Left uses the page's right edge as the header width, so this assumes the
 					// client starts at X=0, the same way Top assumes Y=0.
@@ -473,7 +473,7 @@ namespace SplitContainers
 					secondBounds.Width = ReadClientWidth(this) - firstBounds.Width;
 					secondBounds.X = firstBounds.Right;
 					break;
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+				case TextDrawing.BarOrientation.Right:
 					firstBounds = ReadClientRectangle(this);
 					// Right example: client right 300 and page left 276 give a header of width 24
 					// at X=276. The content keeps its X and narrows by 24.
@@ -497,7 +497,7 @@ namespace SplitContainers
 		/// Re-selects before painting so a state change since the last layout is shown.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void Render(doDbufffcqQ5ZwcELZ5s.PaintContext context)
+		public override void Render(PaintContexts.PaintContext context)
 		{
 			InvokeSelectCurrentItem(this, context);
 			base.Render(context);
@@ -605,19 +605,19 @@ namespace SplitContainers
 			System.Windows.Forms.Orientation pageOrientation = System.Windows.Forms.Orientation.Vertical;
 			switch (barOrientation)
 			{
-			case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
+			case TextDrawing.BarOrientation.Top:
 				dockSide = ixiZRRWIHRK92gTawc9.ArrangeMode.Top;
 				pageOrientation = System.Windows.Forms.Orientation.Horizontal;
 				break;
-			case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+			case TextDrawing.BarOrientation.Bottom:
 				dockSide = ixiZRRWIHRK92gTawc9.ArrangeMode.Bottom;
 				pageOrientation = System.Windows.Forms.Orientation.Horizontal;
 				break;
-			case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
+			case TextDrawing.BarOrientation.Left:
 				dockSide = ixiZRRWIHRK92gTawc9.ArrangeMode.Left;
 				pageOrientation = System.Windows.Forms.Orientation.Vertical;
 				break;
-			case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+			case TextDrawing.BarOrientation.Right:
 				dockSide = ixiZRRWIHRK92gTawc9.ArrangeMode.Right;
 				pageOrientation = System.Windows.Forms.Orientation.Vertical;
 				break;
@@ -642,7 +642,7 @@ namespace SplitContainers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetItemValue(object item)
 		{
-			return ((FgXe8SpdqkpMHDMEFAm.ComponentBase)item).lSDW5hQ4qmX();
+			return ((StyleParts.ComponentBase)item).lSDW5hQ4qmX();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -664,7 +664,7 @@ namespace SplitContainers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static gQqbOUWhRxOlrU4nNxr.BarOrientation ReadInnerOrientation(object model)
+		internal static TextDrawing.BarOrientation ReadInnerOrientation(object model)
 		{
 			return ((I9o2XBfgyh71YJMNUoKK.InnerModel)model).Orientation;
 		}
@@ -720,7 +720,7 @@ namespace SplitContainers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Size MeasurePreferredSize(object control, object context)
 		{
-			return ((Hosting2.HostControl)control).GetPreferredSize((VRl2p4ffrhAjLTnvvphO.LayoutContext)context);
+			return ((Hosting2.HostControl)control).GetPreferredSize((LayoutContexts.LayoutContext)context);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -774,7 +774,7 @@ namespace SplitContainers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ReadItemTag(object item)
 		{
-			return ((FgXe8SpdqkpMHDMEFAm.ComponentBase)item).YK3Wp59UmFi();
+			return ((StyleParts.ComponentBase)item).YK3Wp59UmFi();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -796,13 +796,13 @@ namespace SplitContainers
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static gQqbOUWhRxOlrU4nNxr.BarOrientation ReadOrientation(object panel)
+		internal static TextDrawing.BarOrientation ReadOrientation(object panel)
 		{
 			return ((SplitPanelControl)panel).Orientation;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void WriteSplitterOrientation(object renderer, gQqbOUWhRxOlrU4nNxr.BarOrientation value)
+		internal static void WriteSplitterOrientation(object renderer, TextDrawing.BarOrientation value)
 		{
 			((BackgroundRendering.BackgroundPaintRenderer)renderer).SetStyleInfo(value);
 		}

@@ -6,7 +6,7 @@ namespace StateModels
     /// Exposes the counter value read-only. Each read is a real call, because the getter is marked
     /// not to be inlined.
     /// </summary>
-    public class StateCounter : P0ftquL7Q5Ljwp6rqiB.ObservableStateBase
+    public class StateCounter : ObservableStates.ObservableStateBase
     {
         public int CurrentValue
         {

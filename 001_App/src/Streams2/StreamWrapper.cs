@@ -1,7 +1,7 @@
 namespace Streams2
 {
     using Resources2;
-    using hvMcRINGoafuDvl5wDV;
+    using TransferCounters;
     using Downloads;
     using System;
     using System.IO;

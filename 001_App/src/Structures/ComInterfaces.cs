@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using BEOOZc8FVL8tgvASKTV;
+using BrowserEngineStrings;
 
 namespace Structures
 {
@@ -94,7 +94,7 @@ namespace ComProperties
     {
         long GetId();
 
-        VBf4FLSc0reuKp2srBY.BindResult GetBindResult();
+        ComBindResults.BindResult GetBindResult();
 
         void SetRect(DisplayRect rect);
 
@@ -214,7 +214,7 @@ namespace TextStores
 
         void SetLockFlags(int flags, DisplayRect range);
 
-        VT5bXRSL1Bnks4rekps.ClientSite GetClientSite();
+        ComClientSites.ClientSite GetClientSite();
     }
 }
 
@@ -233,7 +233,7 @@ namespace MarshalStores
 
         ComBrowserWindow.IBrowserWindow GetViewObject();
 
-        VT5bXRSL1Bnks4rekps.ClientSite GetClientSite();
+        ComClientSites.ClientSite GetClientSite();
 
         void SetTitle(DisplayRect title);
 
@@ -285,7 +285,7 @@ namespace ConfigStores
         [return: MarshalAs(UnmanagedType.LPStr)]
         string ReadString([MarshalAs(UnmanagedType.LPStr)] string key);
 
-        aQguL8qTjFVBh9cPOkB.BindContext ReadContext([MarshalAs(UnmanagedType.LPStr)] string key);
+        ComBindContexts.BindContext ReadContext([MarshalAs(UnmanagedType.LPStr)] string key);
 
         void WriteBoolean([MarshalAs(UnmanagedType.LPStr)] string key, bool value);
 
@@ -297,7 +297,7 @@ namespace ConfigStores
 
         void WriteString([MarshalAs(UnmanagedType.LPStr)] string key, [MarshalAs(UnmanagedType.LPStr)] string value);
 
-        void WriteContext([MarshalAs(UnmanagedType.LPStr)] string key, aQguL8qTjFVBh9cPOkB.BindContext value);
+        void WriteContext([MarshalAs(UnmanagedType.LPStr)] string key, ComBindContexts.BindContext value);
 
         void DeleteKey([MarshalAs(UnmanagedType.LPStr)] string key);
 

@@ -1,10 +1,10 @@
 namespace Styling
 {
     using Rendering.Borders;
-    using FgXe8SpdqkpMHDMEFAm;
+    using StyleParts;
     using Widgets2;
     using ContentStyles2;
-    using ONBrEVjNldkN9sDUVLI;
+    using ContentSettings;
     using BorderStyles;
     using System.ComponentModel;
 

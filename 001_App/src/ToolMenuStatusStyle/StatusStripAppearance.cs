@@ -2,8 +2,8 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.Appearance;
-using RQTy7400eDCq2DemdLU;
-using xaZndGCTxGCC40xHjJQ;
+using PaletteColorTables;
+using SchemeColorStore;
 using Site;
 
 namespace ToolMenuStatusStyle

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Fe6hhyFbARpaP4O9EDE;
+using TrackParts;
 
 namespace ToolStripAppearance
 {
@@ -14,15 +14,15 @@ namespace ToolStripAppearance
     {
         #region Fields
 
-        private xaZndGCTxGCC40xHjJQ.ColorStore _renderSettings;
+        private SchemeColorStore.ColorStore _renderSettings;
         private ToolStripColors.ToolMenuColorTable _button;
-        private Oc65oDCErR1YHcH97QU.GripColors _grip;
+        private GripStyles.GripColors _grip;
         private MenuRendering.MenuColorTable _menu;
-        private BPt0OxCLWhJNMh4pbsL.MenuStripColors _menuStrip;
-        private uM147LC13nbtKGgIKXL.RaftingColors _rafting;
-        private XjyvIFChwZIu4CC6r60.SeparatorColors _separator;
+        private MenuStripStyles.MenuStripColors _menuStrip;
+        private RaftingStyles.RaftingColors _rafting;
+        private SeparatorStyles.SeparatorColors _separator;
         private ToolMenuStatusStyle.StatusStripAppearance _statusStrip;
-        private Ck00EKCVBtpPoIxRa2M.ToolStripColors2 _toolStrip;
+        private ToolStripStyles.ToolStripColors2 _toolStrip;
 
         #endregion
 
@@ -31,18 +31,18 @@ namespace ToolStripAppearance
         /// writes that store and tells the owner of a change.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ToolStripColorScheme(RQTy7400eDCq2DemdLU.ColorTableBase baseTable, Site.StyleOwner owner)
+        public ToolStripColorScheme(PaletteColorTables.ColorTableBase baseTable, Site.StyleOwner owner)
             : base(owner)
         {
-            _renderSettings = new xaZndGCTxGCC40xHjJQ.ColorStore(baseTable);
+            _renderSettings = new SchemeColorStore.ColorStore(baseTable);
             _button = new ToolStripColors.ToolMenuColorTable(_renderSettings, owner);
-            _grip = new Oc65oDCErR1YHcH97QU.GripColors(_renderSettings, owner);
+            _grip = new GripStyles.GripColors(_renderSettings, owner);
             _menu = new MenuRendering.MenuColorTable(_renderSettings, owner);
-            _menuStrip = new BPt0OxCLWhJNMh4pbsL.MenuStripColors(_renderSettings, owner);
-            _rafting = new uM147LC13nbtKGgIKXL.RaftingColors(_renderSettings, owner);
-            _separator = new XjyvIFChwZIu4CC6r60.SeparatorColors(_renderSettings, owner);
+            _menuStrip = new MenuStripStyles.MenuStripColors(_renderSettings, owner);
+            _rafting = new RaftingStyles.RaftingColors(_renderSettings, owner);
+            _separator = new SeparatorStyles.SeparatorColors(_renderSettings, owner);
             _statusStrip = new ToolMenuStatusStyle.StatusStripAppearance(_renderSettings, owner);
-            _toolStrip = new Ck00EKCVBtpPoIxRa2M.ToolStripColors2(_renderSettings, owner);
+            _toolStrip = new ToolStripStyles.ToolStripColors2(_renderSettings, owner);
         }
 
         #region Properties
@@ -139,7 +139,7 @@ namespace ToolStripAppearance
         [Description("Grip specific colors.")]	
         [AppearanceAttribute]	
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]	
-        public Oc65oDCErR1YHcH97QU.GripColors Grip
+        public GripStyles.GripColors Grip
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
@@ -183,7 +183,7 @@ namespace ToolStripAppearance
         [Description("Rafting specific colors.")]	
         [AppearanceAttribute]	
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]	
-        public uM147LC13nbtKGgIKXL.RaftingColors Rafting
+        public RaftingStyles.RaftingColors Rafting
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
@@ -205,7 +205,7 @@ namespace ToolStripAppearance
         [Description("MenuStrip specific colors.")]	
         [AppearanceAttribute]	
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]	
-        public BPt0OxCLWhJNMh4pbsL.MenuStripColors MenuStrip
+        public MenuStripStyles.MenuStripColors MenuStrip
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
@@ -227,7 +227,7 @@ namespace ToolStripAppearance
         [Description("Separator specific colors.")]	
         [AppearanceAttribute]	
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]	
-        public XjyvIFChwZIu4CC6r60.SeparatorColors Separator
+        public SeparatorStyles.SeparatorColors Separator
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
@@ -271,7 +271,7 @@ namespace ToolStripAppearance
         [Description("ToolStrip specific colors.")]	
         [AppearanceAttribute]	
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]	
-        public Ck00EKCVBtpPoIxRa2M.ToolStripColors2 ToolStrip
+        public ToolStripStyles.ToolStripColors2 ToolStrip
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
@@ -318,13 +318,13 @@ namespace ToolStripAppearance
         #region Implementation
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal RQTy7400eDCq2DemdLU.ColorTableBase GetRenderer()
+        internal PaletteColorTables.ColorTableBase GetRenderer()
         {
             return GetRenderSettings().Oj9I8hcjYj0();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void SetRenderer(RQTy7400eDCq2DemdLU.ColorTableBase renderer)
+        internal void SetRenderer(PaletteColorTables.ColorTableBase renderer)
         {
             GetRenderSettings().X2II8lZMbyV(renderer);
         }
@@ -334,7 +334,7 @@ namespace ToolStripAppearance
         /// this scheme.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal xaZndGCTxGCC40xHjJQ.ColorStore GetRenderSettings()
+        internal SchemeColorStore.ColorStore GetRenderSettings()
         {
             return _renderSettings;
         }
@@ -364,7 +364,7 @@ namespace ToolStripAppearance
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsRenderSettingsDefault(object value)
         {
-            return ((xaZndGCTxGCC40xHjJQ.ColorStore)value).IsDefault;
+            return ((SchemeColorStore.ColorStore)value).IsDefault;
         }
 
         /// <summary>
@@ -396,13 +396,13 @@ namespace ToolStripAppearance
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ResetRafting(object value)
         {
-            ((uM147LC13nbtKGgIKXL.RaftingColors)value).W6JIp7ysvqE();
+            ((RaftingStyles.RaftingColors)value).W6JIp7ysvqE();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ResetSeparator(object value)
         {
-            ((XjyvIFChwZIu4CC6r60.SeparatorColors)value).SgKIpaalGp6();
+            ((SeparatorStyles.SeparatorColors)value).SgKIpaalGp6();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -414,7 +414,7 @@ namespace ToolStripAppearance
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ResetToolStrip(object value)
         {
-            ((Ck00EKCVBtpPoIxRa2M.ToolStripColors2)value).CGwI8j3J5Zb();
+            ((ToolStripStyles.ToolStripColors2)value).CGwI8j3J5Zb();
         }
 
         #endregion

@@ -3,9 +3,9 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.Appearance;
-using CnwVVY4fdLusJ824xm6;
-using Fe6hhyFbARpaP4O9EDE;
-using xaZndGCTxGCC40xHjJQ;
+using HitTestEvents;
+using TrackParts;
+using SchemeColorStore;
 using Site;
 
 namespace ToolStripColors

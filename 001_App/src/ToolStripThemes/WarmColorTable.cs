@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Microsoft.Win32;
-using RQTy7400eDCq2DemdLU;
+using PaletteColorTables;
 
 namespace ToolStripThemes;
 

@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 using M1xMdrz8ZrFuFZyhEJC;
 using Palettes;
-using VRl2p4ffrhAjLTnvvphO;
-using W7rBqDz3wruib3pjdMV;
+using LayoutContexts;
+using RangeSliders;
 
 namespace TrackBarRendering {
     /// <summary>

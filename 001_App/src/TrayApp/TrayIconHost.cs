@@ -5,9 +5,9 @@ using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using App.Monitoring;
-using JIhmd8XHSSpmZYKNBgA;
-using m3WLI2DVdb8bRBtVof0;
-using U4mJKHXce8MTEckdi48;
+using TrayCommandEvents;
+using SharedUiState;
+using TrayCommands;
 
 namespace TrayApp
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Globalization;
 using System.Reflection;
-using DAb3Dn2hcm5MCTRVQd5;
+using GridListItems;
 
 namespace TypeConversion
 {

@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using BorderStyles;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 using Styling4;
 using TextLayout;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using S6xuiuGgITDa3aJd3B8k;
+using EventSources;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 

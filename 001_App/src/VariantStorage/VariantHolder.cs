@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Security;
 using System.Security.Permissions;
-using ryI1aD7Gl2TUl4HgUjZ;
+using EnginePlayerStates;
 
 namespace VariantStorage;
 

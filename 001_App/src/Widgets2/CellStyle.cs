@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using App.Styling;
-using ONBrEVjNldkN9sDUVLI;
+using ContentSettings;
 using Rendering.Borders;
 using Site;
 using Styling4;

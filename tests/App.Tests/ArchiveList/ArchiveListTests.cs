@@ -5,9 +5,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using App.Rendering2;
-using d0DeqWQqiaeRAOq88p2;
-using hYOfp1a0xeJogEx8P5G;
-using icrNcucYkWaVfyUZ4nq;
+using ContextMenuModel;
+using ContextMenuItems;
+using DockingPages;
 using PlaylistControls;
 using Xunit;
 
@@ -133,7 +133,7 @@ namespace App.Tests.ArchiveList
                 Func<int, string> r = Resources2.ResourceStrings.GetString2;
                 File.WriteAllText(nzb, $"<{r(49026)}><{r(53222)} {r(53234)}=\"&quot;a.avi&quot; yEnc (1/1)\"><{r(45030)}>alt.binaries.test</{r(45030)}>"
                     + $"<{r(53300)} {r(49988)}=\"1000\" {r(53318)}=\"1\">a@test</{r(53300)}></{r(53222)}></{r(49026)}>");
-                var manager = new iQG9pofbpy7EXVqrDEX.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), dir);
+                var manager = new DownloadEngine.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), dir);
                 var deleted = new Catalog.JobDispatcher(nzb, manager, false);
                 var kept = new Catalog.JobDispatcher(nzb, manager, false);
 

@@ -1,9 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 using App.Grid.Controls;
-using DAb3Dn2hcm5MCTRVQd5;
+using GridListItems;
 using Styles2;
-using w5Z72bYSSRtOA34HSK8;
+using GridColumns;
 using Xunit;
 
 namespace App.Tests.Controls

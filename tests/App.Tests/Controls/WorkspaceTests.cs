@@ -2,10 +2,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Dragging;
-using icrNcucYkWaVfyUZ4nq;
-using iteCJVff48xQEtARXBEW;
+using DockingPages;
+using DockingWorkspace;
 using Xunit;
-using Sequence = daXvD1ffC3BRLVKjvcRS.BindingSource;
+using Sequence = DockingSequences.BindingSource;
 
 namespace App.Tests.Controls
 {
@@ -151,7 +151,7 @@ namespace App.Tests.Controls
                 var first = new Page2();
                 var second = new Page2();
                 int pressed = 0;
-                var close = new kGHnB06snAFZCQJZ5Ov.ActionButton();
+                var close = new ImageButtons.ActionButton();
                 close.Pressed += (s, e) => pressed++;
                 second.Buttons.Add(close);
                 cell.Pages.Add(first);

@@ -154,7 +154,7 @@ namespace App.Tests.Download
             File.WriteAllBytes(file, data);
             Par2("create -q -s4096 -r10 -n1 set.par2 video.bin", folder);
 
-            var records = oywRan1tnZ387SZSuFC.ExportReader.NNnKCchdfA(Path.Combine(folder, "set.par2"));
+            var records = Par2PacketReading.ExportReader.NNnKCchdfA(Path.Combine(folder, "set.par2"));
             var head = new byte[16384]; Array.Copy(data, head, head.Length);
             string key = Crypto.Hasher.ComputeHash(head);
             Assert.Equal("video.bin", records[key].FileName);

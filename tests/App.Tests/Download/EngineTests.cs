@@ -21,7 +21,7 @@ namespace App.Tests.Download
     public class EngineTests : IDisposable
     {
         private static readonly object managerLock = new object();
-        private static iQG9pofbpy7EXVqrDEX.DownloadManager2 manager;
+        private static DownloadEngine.DownloadManager2 manager;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "dl-engine-" + Guid.NewGuid().ToString("N"));
 
         public EngineTests()
@@ -35,7 +35,7 @@ namespace App.Tests.Download
             lock (managerLock)
             {
                 if (manager == null)
-                    manager = new iQG9pofbpy7EXVqrDEX.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new TestQueueView(), folder);
+                    manager = new DownloadEngine.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new TestQueueView(), folder);
             }
         }
 
@@ -147,7 +147,7 @@ namespace App.Tests.Download
             var asked = new List<string>();
             bool answered = false;
             // the window's prompt (MainForm.OpenDatabaseFile) answers so: the archive is the sender
-            iQG9pofbpy7EXVqrDEX.DownloadManager2.PlaylistChangedHandler prompt = (sender, args) =>
+            DownloadEngine.DownloadManager2.PlaylistChangedHandler prompt = (sender, args) =>
             {
                 lock (asked) asked.Add(((UnrarWrapper.RarArchive)sender).FileName);
                 args.Password = "secret";

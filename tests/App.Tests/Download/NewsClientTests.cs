@@ -15,7 +15,7 @@ namespace App.Tests.Download
             string id = Guid.NewGuid().ToString("N") + "@test";
             NewsServer.Post(id, "test file (1/2)", NewsServer.YencPart(file, "file.bin", 1, 2, 0, 40000));
 
-            using (var connection = new iQG9pofbpy7EXVqrDEX.NntpConnection(NewsServer.Server()))
+            using (var connection = new DownloadEngine.NntpConnection(NewsServer.Server()))
             {
                 connection.Connect();
                 Assert.True(connection.Group(NewsServer.Group));

@@ -13,9 +13,9 @@ namespace App.Tests.Download
         public const int Port = 119;
         public const string Group = "alt.binaries.test";
 
-        public static K4A0yDydsksdKqdKjGM.ConfigEntry Server()
+        public static NewsServers.ConfigEntry Server()
         {
-            return new K4A0yDydsksdKqdKjGM.ConfigEntry(Host, null, Port, false, null, null, 2, false, true, 0, "local", 0L, false);
+            return new NewsServers.ConfigEntry(Host, null, Port, false, null, null, 2, false, true, 0, "local", 0L, false);
         }
 
         // yEnc part as posted: header, part line, data lines of 128, trailer with the part CRC.

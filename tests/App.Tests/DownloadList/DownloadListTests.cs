@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using App.Tasks.Views;
-using DAb3Dn2hcm5MCTRVQd5;
+using GridListItems;
 using Xunit;
 using R = Resources2.ResourceStrings;
 
@@ -43,7 +43,7 @@ namespace App.Tests.DownloadList
             {
                 // the engine the job reports to (its queue's view is the engine tests' empty one:
                 // nothing here starts a download)
-                var manager = new iQG9pofbpy7EXVqrDEX.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), folder);
+                var manager = new DownloadEngine.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), folder);
                 var job = new Catalog.JobDispatcher(Nzb(), manager, false);
 
                 // the queue hands a new job to the list
@@ -76,7 +76,7 @@ namespace App.Tests.DownloadList
         {
             using (var list = new DownloadListControl())
             {
-                var manager = new iQG9pofbpy7EXVqrDEX.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), folder);
+                var manager = new DownloadEngine.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), folder);
                 var running = new Catalog.JobDispatcher(Nzb("a"), manager, false);
                 var waiting = new Catalog.JobDispatcher(Nzb("b"), manager, false);
                 list.AddNZB(running);

@@ -30,7 +30,7 @@ namespace App.Tests.MainWindow
                     // the engine reports (a duplicate NZB, a server error ...): status line and messages log
                     RichTextBox log = host.Get<RichTextBox>("logBox");
                     int lines = log.Lines.Length;
-                    host.Get<iQG9pofbpy7EXVqrDEX.DownloadManager2>("downloadManager").ShowBalloon("server said no", BalloonIcon.IconKind.Warning);
+                    host.Get<DownloadEngine.DownloadManager2>("downloadManager").ShowBalloon("server said no", BalloonIcon.IconKind.Warning);
                     Assert.True(host.PumpUntil(() => host.Get<string>("lastMessage") == "server said no"));
                     // one line more, in the log's (hidden) line format
                     Assert.Equal(lines + 1, log.Lines.Length);

@@ -18,7 +18,7 @@ namespace App.Tests.MainWindow
             {
                 WindowSession.Run(host =>
                 {
-                    var tabs = host.Get<iteCJVff48xQEtARXBEW.ControlOptions>("downloadQueue").FindTabControl(host.Get<icrNcucYkWaVfyUZ4nq.Page2>("playerPage"));
+                    var tabs = host.Get<DockingWorkspace.ControlOptions>("downloadQueue").FindTabControl(host.Get<DockingPages.Page2>("playerPage"));
                     int pages = tabs.Pages.Count;
                     host.Get<ToolStripMenuItem>("openMenuItem").PerformClick();
                     Assert.Equal(pages + 1, tabs.Pages.Count);

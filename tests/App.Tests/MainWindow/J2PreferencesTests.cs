@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ConnectionForms;
-using K4A0yDydsksdKqdKjGM;
+using NewsServers;
 using Microsoft.Win32;
 using Xunit;
 

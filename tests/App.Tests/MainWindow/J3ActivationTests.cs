@@ -1,6 +1,6 @@
 using App.Tasks.Views;
 using Catalog;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using StateFlags;
 using StandIns.WebServices;
 using Xunit;
@@ -38,7 +38,7 @@ namespace App.Tests.MainWindow
             using (var service = new ActivationServiceStandIn())
             using (var host = new MainWindowHost())
             {
-                var pages = host.Get<iteCJVff48xQEtARXBEW.ControlOptions>("downloadQueue").FindTabControl(host.Get<Page2>("playerPage")).Pages;
+                var pages = host.Get<DockingWorkspace.ControlOptions>("downloadQueue").FindTabControl(host.Get<Page2>("playerPage")).Pages;
                 int open = pages.Count;
                 JobDispatcher job = QueueNzb(host, nzb, service.Url);
                 Assert.Contains("MessageBoxForm:Error Registration", host.Dialogs);

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using App.Monitoring;
 using Core2;
-using ryI1aD7Gl2TUl4HgUjZ;
+using EnginePlayerStates;
 using Playlist;
 using Xunit;
 using TestMedia = global::App.Tests.Playback.Media;

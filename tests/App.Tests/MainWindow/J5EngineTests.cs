@@ -4,10 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Engine;
-using khgsyVN3tQf6xF4HQcp;
+using PlayerOutputLines;
 using Playlist;
-using Rxe7CuNNrHNxiAeASS6;
-using TG9DOddsXmPTtdfvJal;
+using PlayerOutputStreams;
+using EngineChoice;
 using Xunit;
 using TestMedia = global::App.Tests.Playback.Media;
 
@@ -87,10 +87,10 @@ namespace App.Tests.MainWindow
             WindowSession.Run(host =>
             {
                 // The version check's answers are read by the start's engine check under its own names.
-                Assert.Equal(x1Kd55KhVBTaw7NHyv.ConnectionState.Initialized, host.Call("CheckVersion", "3.0.21"));
-                Assert.Equal(x1Kd55KhVBTaw7NHyv.ConnectionState.Initialized, host.Call("CheckVersion", AppInfo.AppSettings.BackupPath));
-                Assert.Equal(x1Kd55KhVBTaw7NHyv.ConnectionState.NeedsUpdate, host.Call("CheckVersion", "1.9.9"));
-                Assert.Equal(x1Kd55KhVBTaw7NHyv.ConnectionState.Failed, host.Call("CheckVersion", "3.0"));
+                Assert.Equal(EngineInstallation.ConnectionState.Initialized, host.Call("CheckVersion", "3.0.21"));
+                Assert.Equal(EngineInstallation.ConnectionState.Initialized, host.Call("CheckVersion", AppInfo.AppSettings.BackupPath));
+                Assert.Equal(EngineInstallation.ConnectionState.NeedsUpdate, host.Call("CheckVersion", "1.9.9"));
+                Assert.Equal(EngineInstallation.ConnectionState.Failed, host.Call("CheckVersion", "3.0"));
 
                 host.Call("RefreshConnectionState");
                 Assert.True(host.Get<ToolStripMenuItem>("driveListMenu").Enabled);

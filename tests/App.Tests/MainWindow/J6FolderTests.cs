@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Playlist;
-using s6dF9vNKWd1O4Fw2IYo;
+using RecentLists;
 using Xunit;
 using TestMedia = global::App.Tests.Playback.Media;
 

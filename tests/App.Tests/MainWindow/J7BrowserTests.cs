@@ -2,8 +2,8 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using icrNcucYkWaVfyUZ4nq;
-using iteCJVff48xQEtARXBEW;
+using DockingPages;
+using DockingWorkspace;
 using SearchBar;
 using Xunit;
 

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using m3WLI2DVdb8bRBtVof0;
+using SharedUiState;
 using ScheduleView;
 using Xunit;
 using R = Resources2.ResourceStrings;

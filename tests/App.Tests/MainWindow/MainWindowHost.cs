@@ -113,7 +113,7 @@ namespace App.Tests.MainWindow
             if (old != null)
                 old.Enabled = false;
             checker.SetValue(null, null);
-            m3WLI2DVdb8bRBtVof0.DialogText.aIyAHdCnyk = null;
+            SharedUiState.DialogText.aIyAHdCnyk = null;
             typeof(DownloadManager.DownloadQueue).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         }
     }

@@ -6,7 +6,7 @@ using Core2;
 using NativeLibraryLoader;
 using Playback.Children;
 using Playback.Time;
-using ryI1aD7Gl2TUl4HgUjZ;
+using EnginePlayerStates;
 using Xunit;
 
 namespace App.Tests.Playback

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using Engine;
-using khgsyVN3tQf6xF4HQcp;
-using Rxe7CuNNrHNxiAeASS6;
+using PlayerOutputLines;
+using PlayerOutputStreams;
 using Xunit;
 
 namespace App.Tests.Playback

@@ -1,8 +1,8 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using doDbufffcqQ5ZwcELZ5s;
-using gQqbOUWhRxOlrU4nNxr;
-using QrvZsovGEs6bvkP12AZ;
+using PaintContexts;
+using TextDrawing;
+using ElementRenderers;
 using Styling4;
 using Xunit;
 

@@ -1,9 +1,9 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 using ElementKinds;
-using gQqbOUWhRxOlrU4nNxr;
-using QrvZsovGEs6bvkP12AZ;
+using TextDrawing;
+using ElementRenderers;
 using Styling4;
 using Xunit;
 

@@ -1,9 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 using ControlModel;
-using doDbufffcqQ5ZwcELZ5s;
-using gQqbOUWhRxOlrU4nNxr;
-using QrvZsovGEs6bvkP12AZ;
+using PaintContexts;
+using TextDrawing;
+using ElementRenderers;
 using Styling4;
 using Xunit;
 

@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ContentModel2;
-using doDbufffcqQ5ZwcELZ5s;
-using gQqbOUWhRxOlrU4nNxr;
-using QrvZsovGEs6bvkP12AZ;
+using PaintContexts;
+using TextDrawing;
+using ElementRenderers;
 using Styling4;
 using Xunit;
 

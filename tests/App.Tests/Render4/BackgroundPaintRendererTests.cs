@@ -1,5 +1,5 @@
 using System.Drawing;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 using Styling4;
 using Xunit;
 

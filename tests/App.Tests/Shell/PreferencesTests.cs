@@ -1,4 +1,4 @@
-using K4A0yDydsksdKqdKjGM;
+using NewsServers;
 using Xunit;
 
 namespace App.Tests.Shell

@@ -1,4 +1,4 @@
-using s6dF9vNKWd1O4Fw2IYo;
+using RecentLists;
 using Xunit;
 
 namespace App.Tests.Shell

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Threading;
-using alogYNO04SqYvBdBUu;
+using InstanceMessaging;
 using Xunit;
 
 namespace App.Tests.Shell

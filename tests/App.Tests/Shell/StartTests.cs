@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Threading;
-using alogYNO04SqYvBdBUu;
+using InstanceMessaging;
 using Xunit;
 
 namespace App.Tests.Shell

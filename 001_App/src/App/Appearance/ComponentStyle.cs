@@ -1,7 +1,7 @@
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using Site;
-using xaZndGCTxGCC40xHjJQ;
+using SchemeColorStore;
 namespace App.Appearance;
 using System.Runtime.CompilerServices;
 /// <summary>

@@ -4,11 +4,11 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using Chrome;
-using slH0NtxR8fj5TVUdxlH;
+using ElementColors;
 using Styling4;
 using Utilities;
 using Ui.Layout.Extras;
-using ztK6Laf15AJJrcIDFWRP;
+using SchemeColorTables;
 
 namespace App.Borders
 {
@@ -313,7 +313,7 @@ namespace App.Borders
 			TitleFont15 = new Font(fontFamily, sizeInPoints, FontStyle.Bold);
 		}
 
-		public override RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
+		public override PaletteColorTables.ColorTableBase ColorTable
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get

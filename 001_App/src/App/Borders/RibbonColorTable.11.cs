@@ -7,7 +7,7 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Utilities;
-using oh4CBQ5HZGB1Ju8ZpuC;
+using ImageEffects;
 
 namespace App.Borders
 {

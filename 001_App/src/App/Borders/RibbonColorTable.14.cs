@@ -11,14 +11,14 @@ namespace App.Borders
         /// else.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override S1jk765Cy1huHkPhmvy.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind contentKind, Styling4.RenderContext context)
+        public override TextTrimming.TrimResult GetContentShortTextTrim(ContentModel2.ContentKind contentKind, Styling4.RenderContext context)
         {
             // The context check runs before the switch, so a ruled-out context returns NotSet for
             // every kind. That includes kinds that would otherwise throw, so an out-of-range kind
             // passes silently here.
             if (Utilities.ContextChecks.fFRIPu7DcVj(context))
             {
-                return S1jk765Cy1huHkPhmvy.TrimResult.NotSet;
+                return TextTrimming.TrimResult.NotSet;
             }
 
             // Each kind appears in exactly one case label, because C# rejects a duplicate label.
@@ -95,7 +95,7 @@ namespace App.Borders
                         // Every accepted kind trims with an ellipsis character, so the kind only
                         // decides whether the call succeeds or throws. To give one kind a
                         // different trim, move its label out of this group into its own case.
-                        return S1jk765Cy1huHkPhmvy.TrimResult.EllipsisCharacter;
+                        return TextTrimming.TrimResult.EllipsisCharacter;
                     }
             }
 

@@ -38,15 +38,15 @@ public partial class RibbonColorTable : Rendering4.ColorTableBase
 	}
 
 	[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	public override S1jk765Cy1huHkPhmvy.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind kind, Styling4.RenderContext context)
+	public override TextTrimming.TrimResult GetContentLongTextTrim(ContentModel2.ContentKind kind, Styling4.RenderContext context)
 	{
 		if (Utilities.ContextChecks.IsOverrideState(context))
 		{
-			return S1jk765Cy1huHkPhmvy.TrimResult.Inherit;
+			return TextTrimming.TrimResult.Inherit;
 		}
 		if (IsKnownContentKind(kind))
 		{
-			return S1jk765Cy1huHkPhmvy.TrimResult.EllipsisCharacter;
+			return TextTrimming.TrimResult.EllipsisCharacter;
 		}
 		throw new System.ArgumentOutOfRangeException(Resources2.ResourceStrings.GetString2(252798));
 	}

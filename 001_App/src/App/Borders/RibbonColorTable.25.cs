@@ -1,5 +1,5 @@
 using System.Drawing;
-using ebjEy45zYR0ji9h6B2R;
+using RibbonElements;
 using Rendering4;
 using Styling4;
 

@@ -5,8 +5,8 @@ namespace App.Borders {
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using Rendering4;
-    using D2BKp9xfRNxHfoKm4jr;
-    using ebjEy45zYR0ji9h6B2R;
+    using RibbonParts;
+    using RibbonElements;
     using Styling4;
 
     public partial class RibbonColorTable : ColorTableBase

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ztK6Laf15AJJrcIDFWRP;
+using SchemeColorTables;
 
 namespace App.Borders
 {

@@ -40,12 +40,12 @@ namespace App.ContentText
         /// <param name="bg">背景状態</param>
         /// <returns>効果画像の種類</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind col, Styling4.RenderContext bg)
+        public override ImageEffects.ImageEffectKind GetContentImageEffect(ContentModel2.ContentKind col, Styling4.RenderContext bg)
         {
             ContentModel2.ContentKind c;
             if (Utilities.ContextChecks.IsInactive(bg))
             {
-                return oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind.Empty;
+                return ImageEffects.ImageEffectKind.Empty;
             }
             c = col;
             // Enum.IsDefined rejects values cast from integers outside the declared members; for a
@@ -58,9 +58,9 @@ namespace App.ContentText
             // context gets no effect.
             if (bg == Styling4.RenderContext.Dark)
             {
-                return oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind.NegaPosi;
+                return ImageEffects.ImageEffectKind.NegaPosi;
             }
-            return oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind.None;
+            return ImageEffects.ImageEffectKind.None;
         }
 
         /// <summary>

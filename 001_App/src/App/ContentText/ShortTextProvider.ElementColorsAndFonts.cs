@@ -13,7 +13,7 @@ namespace App.ContentText
         /// same states; a context that fFRIPu7DcVj accepts yields Color.Empty for every element,
         /// not only Button.
         /// </summary>
-        public override Color GetElementColor3(slH0NtxR8fj5TVUdxlH.ColorElement element, Styling4.RenderContext context)
+        public override Color GetElementColor3(ElementColors.ColorElement element, Styling4.RenderContext context)
         {
             if (Utilities.ContextChecks.fFRIPu7DcVj(context))
             {
@@ -22,11 +22,11 @@ namespace App.ContentText
 
             switch (element)
             {
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Primary:
+                case ElementColors.ColorElement.Primary:
                     return gradientColors[3];
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Secondary:
+                case ElementColors.ColorElement.Secondary:
                     return gradientColors[0];
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Button:
+                case ElementColors.ColorElement.Button:
                     switch (context)
                     {
                         case Styling4.RenderContext.Disabled:
@@ -50,23 +50,23 @@ namespace App.ContentText
             }
         }
 
-        public override Color GetElementColor4(slH0NtxR8fj5TVUdxlH.ColorElement element, Styling4.RenderContext context)
+        public override Color GetElementColor4(ElementColors.ColorElement element, Styling4.RenderContext context)
         {
             switch (element)
             {
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Primary:
+                case ElementColors.ColorElement.Primary:
                     if (Utilities.ContextChecks.fFRIPu7DcVj(context))
                     {
                         return Color.Empty;
                     }
                     return gradientColors[3];
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Secondary:
+                case ElementColors.ColorElement.Secondary:
                     if (Utilities.ContextChecks.fFRIPu7DcVj(context))
                     {
                         return Color.Empty;
                     }
                     return gradientColors[0];
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Button:
+                case ElementColors.ColorElement.Button:
                     // Unlike GetElementColor3, Button takes its own context check, which also
                     // involves NormalDefaultOverride, while Primary and Secondary keep the
                     // fFRIPu7DcVj check.
@@ -99,23 +99,23 @@ namespace App.ContentText
         /// Same shape as GetElementColor4, but Normal, Tracking and Pressed move one slot up in
         /// their tables (colorTable[6], egRrCMEYN4G[3] and [5]); Disabled still uses colorTable[5].
         /// </summary>
-        public override Color GetElementColor5(slH0NtxR8fj5TVUdxlH.ColorElement element, Styling4.RenderContext context)
+        public override Color GetElementColor5(ElementColors.ColorElement element, Styling4.RenderContext context)
         {
             switch (element)
             {
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Primary:
+                case ElementColors.ColorElement.Primary:
                     if (Utilities.ContextChecks.fFRIPu7DcVj(context))
                     {
                         return Color.Empty;
                     }
                     return gradientColors[3];
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Secondary:
+                case ElementColors.ColorElement.Secondary:
                     if (Utilities.ContextChecks.fFRIPu7DcVj(context))
                     {
                         return Color.Empty;
                     }
                     return gradientColors[0];
-                case slH0NtxR8fj5TVUdxlH.ColorElement.Button:
+                case ElementColors.ColorElement.Button:
                     if (Utilities.ContextChecks.IrsIPY445A5(context, Styling4.RenderContext.NormalDefaultOverride))
                     {
                         return Color.Empty;
@@ -276,7 +276,7 @@ namespace App.ContentText
             compactFont = new Font(family, size, FontStyle.Bold);
         }
 
-        public override RQTy7400eDCq2DemdLU.ColorTableBase ColorTable
+        public override PaletteColorTables.ColorTableBase ColorTable
         {
             get
             {
@@ -284,7 +284,7 @@ namespace App.ContentText
                 {
                     // Built lazily and kept until OnUserPreferenceChanged clears it, so every read
                     // between setting changes returns the same instance.
-                    cachedColorTable = new W0St0X0wa0IMNuhCCvs.CachedColorTable(colorTable, Chrome.BackDrawMode.Enabled, this);
+                    cachedColorTable = new CachedColorTables.CachedColorTable(colorTable, Chrome.BackDrawMode.Enabled, this);
                 }
                 return cachedColorTable;
             }

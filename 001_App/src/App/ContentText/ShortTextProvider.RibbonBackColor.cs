@@ -1,6 +1,6 @@
 namespace App.ContentText {
     using Styles3;
-    using ebjEy45zYR0ji9h6B2R;
+    using RibbonElements;
 	using System.Drawing;
 	using System.Runtime.CompilerServices;
 	using Rendering4;

@@ -4,7 +4,7 @@ using ContentModel2;
 using Layout2;
 using Rendering4;
 using Resources2;
-using S1jk765Cy1huHkPhmvy;
+using TextTrimming;
 using Styling4;
 using Utilities;
 namespace App.ContentText

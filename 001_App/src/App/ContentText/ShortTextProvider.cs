@@ -76,7 +76,7 @@ namespace App.ContentText
         private static readonly System.Windows.Forms.Padding vkarK7WJI2C;
         private Font captionBoldFont, uwarCiQbUbO, headerFont, primaryFont, regularFont, baseFont, baseBoldFont, codeFont, italicFont, boldFont2, toolBaseFont, toolBoldFont, numberFont, captionFont, compactFont, boldFont;
         private string lk3rCLOrOut;
-        private W0St0X0wa0IMNuhCCvs.CachedColorTable cachedColorTable;
+        private CachedColorTables.CachedColorTable cachedColorTable;
 
         static ShortTextProvider()
         {

@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using Diagnostics2;
-using srn090MMrf9NVm5FlLO;
-using tHyigEuTEXUiynFuref;
+using ToolkitCollections;
+using ItemStoreEntries;
 namespace App.Data
 {
 	/// <summary>

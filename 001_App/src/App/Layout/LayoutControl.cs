@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using Borders2;
-using VRl2p4ffrhAjLTnvvphO;
+using LayoutContexts;
 
 namespace App.Layout
 {

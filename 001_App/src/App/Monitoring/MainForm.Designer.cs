@@ -1,5 +1,5 @@
 using System;
-using x1Kd55KhVBTaw7NHyv;
+using EngineInstallation;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
@@ -9,10 +9,10 @@ using Microsoft.Win32;
 using App.Player.Contracts;
 using ThreadExtensions;
 using Resources;
-using K4A0yDydsksdKqdKjGM;
+using NewsServers;
 
 namespace App.Monitoring {
-    public partial class MainForm : System.Windows.Forms.Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost {
+    public partial class MainForm : System.Windows.Forms.Form, MenuHosts.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost {
 
         #region Setup
         [MethodImpl(MethodImplOptions.NoInlining)]

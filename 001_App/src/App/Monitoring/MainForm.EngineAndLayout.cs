@@ -1,5 +1,5 @@
 using System;
-using daGn3UDbSyrG91oKAJ9;
+using WindowModes;
 using App.Player.Contracts;
 using ImagePreview.Controls;
 using SearchBar;
@@ -7,14 +7,14 @@ using PaletteComponents;
 using ProgressEventDelegates;
 using NotificationEvents;
 using Drawing2;
-using daXvD1ffC3BRLVKjvcRS;
+using DockingSequences;
 using Core3;
-using iteCJVff48xQEtARXBEW;
+using DockingWorkspace;
 using Dragging;
 
 namespace App.Monitoring
 {
-	public partial class MainForm : System.Windows.Forms.Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
+	public partial class MainForm : System.Windows.Forms.Form, MenuHosts.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeMediaEngine()

@@ -1,19 +1,19 @@
 using System;
-using x1Kd55KhVBTaw7NHyv;
-using daGn3UDbSyrG91oKAJ9;
+using EngineInstallation;
+using WindowModes;
 using System.IO;
 using System.Windows.Forms;
 using App.Player.Contracts;
 using Downloads;
 using ImagePreview.Controls;
-using icrNcucYkWaVfyUZ4nq;
-using kGHnB06snAFZCQJZ5Ov;
-using srn090MMrf9NVm5FlLO;
-using BVl1w1dJRAtDdyoxMSc;
+using DockingPages;
+using ImageButtons;
+using ToolkitCollections;
+using PlaylistItems;
 
 namespace App.Monitoring
 {
-    public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
+    public partial class MainForm : Form, MenuHosts.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
     {
         private void DetachPage(object sender, EventArgs e)
         {

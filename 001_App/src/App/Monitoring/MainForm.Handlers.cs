@@ -13,17 +13,17 @@ using Cultures;
 using ImagePreview.Controls;
 using Playlist;
 using Resources;
-using TG9DOddsXmPTtdfvJal;
-using x1Kd55KhVBTaw7NHyv;
-using daGn3UDbSyrG91oKAJ9;
-using m3WLI2DVdb8bRBtVof0;
+using EngineChoice;
+using EngineInstallation;
+using WindowModes;
+using SharedUiState;
 using PaletteComponents;
-using icrNcucYkWaVfyUZ4nq;
-using srn090MMrf9NVm5FlLO;
-using kGHnB06snAFZCQJZ5Ov;
+using DockingPages;
+using ToolkitCollections;
+using ImageButtons;
 using ItemLookup;
 using DownloadManager;
-using BVl1w1dJRAtDdyoxMSc;
+using PlaylistItems;
 using Dragging;
 using Drawing2;
 
@@ -33,7 +33,7 @@ namespace App.Monitoring
 	/// The handlers InitializeComponent (MainForm.InitializeComponent.cs) wires, the start-up and shut-down of the
 	/// window, and the docking helpers of the pages.
 	/// </summary>
-	public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
+	public partial class MainForm : Form, MenuHosts.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
 	{
 		#region Start and end
 
@@ -790,7 +790,7 @@ namespace App.Monitoring
 			Beep(800, 100);
 		}
 
-		private void uxRAa6oS0i2AJD70gxE(iteCJVff48xQEtARXBEW.ControlOptions workspace)
+		private void uxRAa6oS0i2AJD70gxE(DockingWorkspace.ControlOptions workspace)
 		{
 			workspace.PerformLayout();
 		}
@@ -799,17 +799,17 @@ namespace App.Monitoring
 
 		#region Docking toolkit accessors
 
-		private static ItemCollection<Component> GetChildren(daXvD1ffC3BRLVKjvcRS.BindingSource sequence)
+		private static ItemCollection<Component> GetChildren(DockingSequences.BindingSource sequence)
 		{
 			return sequence.Children;
 		}
 
-		private static daXvD1ffC3BRLVKjvcRS.BindingSource GetRoot(iteCJVff48xQEtARXBEW.ControlOptions workspace)
+		private static DockingSequences.BindingSource GetRoot(DockingWorkspace.ControlOptions workspace)
 		{
 			return workspace.Root;
 		}
 
-		private static void SetOrientation(daXvD1ffC3BRLVKjvcRS.BindingSource sequence, Orientation orientation)
+		private static void SetOrientation(DockingSequences.BindingSource sequence, Orientation orientation)
 		{
 			sequence.Orientation = orientation;
 		}
@@ -826,7 +826,7 @@ namespace App.Monitoring
 			}
 		}
 
-		private static BrowserPage FindContainer(iteCJVff48xQEtARXBEW.ControlOptions workspace, Page2 page)
+		private static BrowserPage FindContainer(DockingWorkspace.ControlOptions workspace, Page2 page)
 		{
 			return workspace.GetContainer(page);
 		}
@@ -856,12 +856,12 @@ namespace App.Monitoring
 			button.Image = image;
 		}
 
-		private static void SetPalette(iteCJVff48xQEtARXBEW.ControlOptions workspace, PaletteComponent value)
+		private static void SetPalette(DockingWorkspace.ControlOptions workspace, PaletteComponent value)
 		{
 			workspace.Palette = value;
 		}
 
-		private static void SetMenuPoint(iteCJVff48xQEtARXBEW.ControlOptions workspace, MenuPoint point)
+		private static void SetMenuPoint(DockingWorkspace.ControlOptions workspace, MenuPoint point)
 		{
 			workspace.PaletteMode = point;
 		}
@@ -876,7 +876,7 @@ namespace App.Monitoring
 			layout.DockPosition = position;
 		}
 
-		private static void AttachFolderIndex(iteCJVff48xQEtARXBEW.ControlOptions workspace, FolderIndex index)
+		private static void AttachFolderIndex(DockingWorkspace.ControlOptions workspace, FolderIndex index)
 		{
 			workspace.FolderIndex = index;
 		}

@@ -15,23 +15,23 @@ using Downloads;
 using ImagePreview.Controls;
 using Playlist;
 using Resources;
-using TG9DOddsXmPTtdfvJal;
-using x1Kd55KhVBTaw7NHyv;
-using daGn3UDbSyrG91oKAJ9;
-using m3WLI2DVdb8bRBtVof0;
-using iQG9pofbpy7EXVqrDEX;
+using EngineChoice;
+using EngineInstallation;
+using WindowModes;
+using SharedUiState;
+using DownloadEngine;
 using PaletteComponents;
-using icrNcucYkWaVfyUZ4nq;
-using srn090MMrf9NVm5FlLO;
-using kGHnB06snAFZCQJZ5Ov;
+using DockingPages;
+using ToolkitCollections;
+using ImageButtons;
 using ItemLookup;
 using DownloadManager;
-using s6dF9vNKWd1O4Fw2IYo;
-using w2hk3m5co3gdDvY4c4I;
-using K4A0yDydsksdKqdKjGM;
+using RecentLists;
+using ButtonPanels;
+using NewsServers;
 using ProgressEventDelegates;
 using NotificationEvents;
-using BVl1w1dJRAtDdyoxMSc;
+using PlaylistItems;
 
 namespace App.Monitoring
 {
@@ -39,7 +39,7 @@ namespace App.Monitoring
 	/// The fields, nested types and small helpers that the other pieces of the main window use
 	/// and that no piece declares.
 	/// </summary>
-	public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
+	public partial class MainForm : Form, MenuHosts.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
 	{
 		public delegate void PasswordChangedHandler(object sender, EventArgs e);
 		public delegate void FileAddHandler(string path, bool interactive, bool select, AddOptions options, DownloadItem download, long size);
@@ -152,7 +152,7 @@ namespace App.Monitoring
 		private ToolStripMenuItem mbMenuItem { get { return unitMenuItem2; } }
 		private ToolStripMenuItem bitsMenuItem { get { return unitMenuItem3; } }
 		private SpeedUpdateHandler speedUpdatedHandler { get { return speedUpdated; } }
-		private daXvD1ffC3BRLVKjvcRS.BindingSource contentItems { get { return childComponents; } set { childComponents = value; } }
+		private DockingSequences.BindingSource contentItems { get { return childComponents; } set { childComponents = value; } }
 		private SampleBuffer downloadSpeedAverage { get { return downloadSamples; } }
 		private SampleBuffer networkSpeedAverage { get { return uploadSamples; } }
 		private SampleBuffer efficiencyAverage { get { return shortSamples; } }

@@ -2,14 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using PaletteComponents;
-using kGHnB06snAFZCQJZ5Ov;
-using w2hk3m5co3gdDvY4c4I;
-using iteCJVff48xQEtARXBEW;
+using ImageButtons;
+using ButtonPanels;
+using DockingWorkspace;
 using Eventing;
 using BorderStyles;
 using Widgets2;
 using TextLayout;
-using oh4CBQ5HZGB1Ju8ZpuC;
+using ImageEffects;
 using ResourceStrings = Resources2.ResourceStrings;
 using LocalizedStrings = Resources.LocalizedStrings;
 using Images = MPlayer.Properties.Resources;
@@ -19,7 +19,7 @@ namespace App.Monitoring
     /// <summary>
     /// Form
     /// </summary>
-    public partial class MainForm : System.Windows.Forms.Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, App.Player.Contracts.IPlayerHost, NzbPlayerInterfaces.IActionHost
+    public partial class MainForm : System.Windows.Forms.Form, MenuHosts.IMenuHost, App.Player.Contracts.IPlayerHost, NzbPlayerInterfaces.IActionHost
     {
         /// <summary>
         /// NoInlining keeps this method a separate frame; controls are created first, then

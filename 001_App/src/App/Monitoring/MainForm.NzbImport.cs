@@ -11,12 +11,12 @@ using ImagePreview.Controls;
 using Playlist;
 using Resources;
 using SearchBar;
-using icrNcucYkWaVfyUZ4nq;
-using kGHnB06snAFZCQJZ5Ov;
+using DockingPages;
+using ImageButtons;
 
 namespace App.Monitoring
 {
-	public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
+	public partial class MainForm : Form, MenuHosts.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void PickNzbFiles(string filter, bool useNzbFolder)

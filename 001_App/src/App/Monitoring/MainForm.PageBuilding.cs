@@ -4,9 +4,9 @@ using System.Globalization;
 using System.Windows.Forms;
 using App.Player.Contracts;
 using NzbPlayerInterfaces;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using Resources;
-using yTmL4xyL9KD0NV0gZVm;
+using MenuHosts;
 using Dragging;
 using Widgets2;
 

@@ -8,8 +8,8 @@ namespace App.Monitoring
     using NzbPlayerInterfaces;
     using Resources;
     using Resources2;
-    using srn090MMrf9NVm5FlLO;
-    using yTmL4xyL9KD0NV0gZVm;
+    using ToolkitCollections;
+    using MenuHosts;
     using Dragging;
 
     public partial class MainForm : Form, IMenuHost, IPlayerHost, IActionHost

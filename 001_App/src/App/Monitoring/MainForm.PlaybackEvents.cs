@@ -1,5 +1,5 @@
 using System;
-using m3WLI2DVdb8bRBtVof0;
+using SharedUiState;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using App.Player.Contracts;
 using Catalog;
-using BVl1w1dJRAtDdyoxMSc;
+using PlaylistItems;
 using ItemPicker;
 using Playlist;
 using Resources;
@@ -19,7 +19,7 @@ using App.Tasks.Views;
 
 namespace App.Monitoring
 {
-	public partial class MainForm : Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
+	public partial class MainForm : Form, MenuHosts.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
 	{
 		private void UpdateStatus()
 		{

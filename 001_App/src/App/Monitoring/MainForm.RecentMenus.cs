@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using CbFlt3Net;
-using yTmL4xyL9KD0NV0gZVm;
+using MenuHosts;
 using App.Player.Contracts;
 using NzbPlayerInterfaces;
 
@@ -291,8 +291,8 @@ namespace App.Monitoring
 		{
 			try
 			{
-				BVl1w1dJRAtDdyoxMSc.PlaylistItem item = player.GetCurrentItem();
-				juuolqdKOx3wtwxoC6I.TrackInfo info = item.GetTrackInfo();
+				PlaylistItems.PlaylistItem item = player.GetCurrentItem();
+				AudioTags.TrackInfo info = item.GetTrackInfo();
 				if (info == null)
 				{
 					return;

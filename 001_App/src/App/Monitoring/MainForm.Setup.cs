@@ -11,7 +11,7 @@ using Win32Interop;
 
 namespace App.Monitoring
 {
-  public partial class MainForm: Form, yTmL4xyL9KD0NV0gZVm.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
+  public partial class MainForm: Form, MenuHosts.IMenuHost, IPlayerHost, NzbPlayerInterfaces.IActionHost
   {
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void HandleSessionEvent(object a, TimeAccessor b)
@@ -35,7 +35,7 @@ namespace App.Monitoring
           // empty catch swallows that.
           NativeMethods.SendMessageA(playerHandle, 2024, Convert.ToUInt32(GetDrivePosition(ActiveDrive) / 1000L), 1);
           NativeMethods.SendMessageA(playerHandle, 2024, Convert.ToUInt32(ActiveDrive.EClsqbMZKh3() * 1000f), 0);
-          BVl1w1dJRAtDdyoxMSc.PlaylistItem item = (BVl1w1dJRAtDdyoxMSc.PlaylistItem)GetCurrentItem(Playlist);
+          PlaylistItems.PlaylistItem item = (PlaylistItems.PlaylistItem)GetCurrentItem(Playlist);
           // -1 marks the field as unset, so it is filled only once per item.
           if (item != null && item.qEVP9FlOjjE == -1L)
             item.qEVP9FlOjjE = ActiveDrive.qfdsqq2iJWu();
@@ -90,7 +90,7 @@ namespace App.Monitoring
         {
           openButton.ei0upz7izJ(false);
           UpdateTitle("");
-          UpdateProgress(new BVl1w1dJRAtDdyoxMSc.PlaylistItem());
+          UpdateProgress(new PlaylistItems.PlaylistItem());
           RefreshState2();
         }
       }
@@ -103,23 +103,23 @@ namespace App.Monitoring
     [DoNotObfuscate]
     private void Initialize()
     {
-      copyDataReceiver = new alogYNO04SqYvBdBUu.CopyDataReceiver();
+      copyDataReceiver = new InstanceMessaging.CopyDataReceiver();
       // The receiver listens on this form's handle, so this must run after the handle exists.
       copyDataReceiver.AssignHandle(this.Handle); 
       copyDataReceiver.Ir6s4W5RoL().QOe0aha8JQ(Resources2.ResourceStrings.GetString2(44814));
       copyDataReceiver.E6t0s2Yo1n += copyData_DataReceived;
 
       //store MRU lists
-      nzbHistory = new s6dF9vNKWd1O4Fw2IYo.FolderHistory(settings.main_MRU_NZBs, 10);
-      fileHistory = new s6dF9vNKWd1O4Fw2IYo.FolderHistory(settings.main_MRU_Files, 10);
-      folderHistory = new s6dF9vNKWd1O4Fw2IYo.FolderHistory(settings.main_MRU_Folders, 10);
+      nzbHistory = new RecentLists.FolderHistory(settings.main_MRU_NZBs, 10);
+      fileHistory = new RecentLists.FolderHistory(settings.main_MRU_Files, 10);
+      folderHistory = new RecentLists.FolderHistory(settings.main_MRU_Folders, 10);
       // When passwords are not stored, the RAR history starts empty and saved entries are not
       // loaded.
       if (settings.mainStorePwds)
       { 
-        rarHistory = new s6dF9vNKWd1O4Fw2IYo.FolderHistory(settings.main_MRU_RARP, 50);
+        rarHistory = new RecentLists.FolderHistory(settings.main_MRU_RARP, 50);
       }
-      else rarHistory = new s6dF9vNKWd1O4Fw2IYo.FolderHistory(new string[] { }, 50);
+      else rarHistory = new RecentLists.FolderHistory(new string[] { }, 50);
       SetMenuChecked(alertToggleItem, settings.vBBPot6M8n3);
       autoCheckMenuItem.Checked = settings.fnlPoUVGfNF;
 
@@ -139,12 +139,12 @@ namespace App.Monitoring
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void SubscribePlaybackEvents()
     {
-      downloadManager.LmWFkTe93K += new iQG9pofbpy7EXVqrDEX.DownloadManager2.PlaybackStateHandler(OnItemMenuOpening);
-      AddProgressHandler(downloadManager, new iQG9pofbpy7EXVqrDEX.DownloadManager2.ProgressHandler(OnPlayRequested));
-      AddErrorHandler(downloadManager, new iQG9pofbpy7EXVqrDEX.DownloadManager2.ErrorHandler(OnFileStateChanged));
-      AddTrackChangedHandler(new iQG9pofbpy7EXVqrDEX.DownloadManager2.TrackChangedHandler(ApplyConnection));
-      AddPositionChangedHandler(downloadManager, new iQG9pofbpy7EXVqrDEX.DownloadManager2.PositionChangedHandler(SetItemDescription));
-      downloadManager.DM2FGZFkrf += new iQG9pofbpy7EXVqrDEX.DownloadManager2.PlaylistChangedHandler(OpenDatabaseFile);
+      downloadManager.LmWFkTe93K += new DownloadEngine.DownloadManager2.PlaybackStateHandler(OnItemMenuOpening);
+      AddProgressHandler(downloadManager, new DownloadEngine.DownloadManager2.ProgressHandler(OnPlayRequested));
+      AddErrorHandler(downloadManager, new DownloadEngine.DownloadManager2.ErrorHandler(OnFileStateChanged));
+      AddTrackChangedHandler(new DownloadEngine.DownloadManager2.TrackChangedHandler(ApplyConnection));
+      AddPositionChangedHandler(downloadManager, new DownloadEngine.DownloadManager2.PositionChangedHandler(SetItemDescription));
+      downloadManager.DM2FGZFkrf += new DownloadEngine.DownloadManager2.PlaylistChangedHandler(OpenDatabaseFile);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -276,9 +276,9 @@ namespace App.Monitoring
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private x1Kd55KhVBTaw7NHyv.ConnectionState CheckVersion(string a)
+    private EngineInstallation.ConnectionState CheckVersion(string a)
     {
-      x1Kd55KhVBTaw7NHyv.ConnectionState result = x1Kd55KhVBTaw7NHyv.ConnectionState.Error;
+      EngineInstallation.ConnectionState result = EngineInstallation.ConnectionState.Error;
       try
       {
         int webMajor, webMinor, webBuild, currentMajor, currentMinor, currentBuild, installedMajor, installedMinor, installedBuild;
@@ -302,7 +302,7 @@ namespace App.Monitoring
         // Available.
         if (webMajor > currentMajor || (webMajor >= currentMajor && webMinor > currentMinor) || (webMajor >= currentMajor && webMinor >= currentMinor && webBuild >= currentBuild))
         {
-          result = x1Kd55KhVBTaw7NHyv.ConnectionState.Available;
+          result = EngineInstallation.ConnectionState.Available;
           // updateAvailable is set only for web versions above 2.0.5, e.g. "2.0.6" or "2.1.0";
           // "2.0.5" leaves it unchanged.
           if (webMajor > 2 || (webMajor >= 2 && webMinor > 0 || (webMajor >= 2 && webMinor >= 0 && webBuild > 5)))
@@ -317,15 +317,15 @@ namespace App.Monitoring
           }
         }
         else
-          result = x1Kd55KhVBTaw7NHyv.ConnectionState.Current;
+          result = EngineInstallation.ConnectionState.Current;
       }
       catch (EntryPointNotFoundException)
       {
-        result = x1Kd55KhVBTaw7NHyv.ConnectionState.Unsupported;
+        result = EngineInstallation.ConnectionState.Unsupported;
       }
       catch (Exception)
       {
-        result = x1Kd55KhVBTaw7NHyv.ConnectionState.Error;
+        result = EngineInstallation.ConnectionState.Error;
       }
       return result;
     }

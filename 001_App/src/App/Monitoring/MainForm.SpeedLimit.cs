@@ -9,9 +9,9 @@ using DirectoryTools;
 using ScheduleView;
 using MPlayer.Scheduler;
 using App.Player.Contracts;
-using yTmL4xyL9KD0NV0gZVm;
+using MenuHosts;
 using NzbPlayerInterfaces;
-using m3WLI2DVdb8bRBtVof0;
+using SharedUiState;
 
 namespace App.Monitoring
 {

@@ -36,7 +36,7 @@ namespace App.Monitoring
         /// check and the gate reset one step, so two workers cannot both pass the limit check on
         /// the same count.
         /// </summary>
-        public void ReportBytesTransferred(int byteCount, hvMcRINGoafuDvl5wDV.ChunkBuffer chunk)
+        public void ReportBytesTransferred(int byteCount, TransferCounters.ChunkBuffer chunk)
         {
 
             lock (bytesLock)
@@ -261,18 +261,18 @@ namespace App.Monitoring
             monitor.CommandRequested += new TrayApp.TrayIconHost.CommandHandler(OnUpdateCheckerEvent);
         }
 
-        private void OnUpdateCheckerEvent(object sender, JIhmd8XHSSpmZYKNBgA.CommandEventArgs b)
+        private void OnUpdateCheckerEvent(object sender, TrayCommandEvents.CommandEventArgs b)
         {
             switch (b.GetCommand())
             {
-                case U4mJKHXce8MTEckdi48.CommandId.DownloadFinished:
+                case TrayCommands.CommandId.DownloadFinished:
                     if (settings.PL_Auto_Play_Downloads)
                         ShowStatus(Resources.LocalizedStrings.ResourceText27(), BalloonIcon.IconKind.Info);
                     else
                         ShowStatus(Resources.LocalizedStrings.ResourceText26(), BalloonIcon.IconKind.Info);
                     return;
 
-                case U4mJKHXce8MTEckdi48.CommandId.Action:
+                case TrayCommands.CommandId.Action:
                     string command = (string)sender;
                     if (command == Resources2.ResourceStrings.GetString2(82894))
                     {
@@ -285,11 +285,11 @@ namespace App.Monitoring
                         return;
                     }
 
-                case U4mJKHXce8MTEckdi48.CommandId.ShutdownChanged:
+                case TrayCommands.CommandId.ShutdownChanged:
                     settings.DL_ShutdownPC = (bool)sender;
                     return;
 
-                case U4mJKHXce8MTEckdi48.CommandId.OpenSettings:
+                case TrayCommands.CommandId.OpenSettings:
                     settingsMenuItem.PerformClick();
                     return;
             }
@@ -308,7 +308,7 @@ namespace App.Monitoring
                 startupThread.Start();
 
                 OnReservedHook();
-                if (GetGuiMode() != daGn3UDbSyrG91oKAJ9.GuiMode.Silent)
+                if (GetGuiMode() != WindowModes.GuiMode.Silent)
                     WirePlayerEvents();
 
                 // A failure in monitoring is swallowed so queue loading and folder watching still

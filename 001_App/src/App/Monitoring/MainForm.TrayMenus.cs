@@ -9,7 +9,7 @@ using Catalog;
 using NzbPlayerInterfaces;
 using MPlayer;
 using Resources;
-using yTmL4xyL9KD0NV0gZVm;
+using MenuHosts;
 
 namespace App.Monitoring
 {

@@ -1,6 +1,6 @@
 using ProgressEventArgs = ICSharpCode.SharpZipLib.Core.ScanEventArgs;
 using App.Player.Contracts;
-using daGn3UDbSyrG91oKAJ9;
+using WindowModes;
 using DecimalEvents;
 using DownloadManager;
 using NzbPlayerInterfaces;
@@ -15,10 +15,10 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using TG9DOddsXmPTtdfvJal;
+using EngineChoice;
 using ThreadExtensions;
-using x1Kd55KhVBTaw7NHyv;
-using yTmL4xyL9KD0NV0gZVm;
+using EngineInstallation;
+using MenuHosts;
 using MessageLevel = BalloonIcon.IconKind;
 using ResourceStrings = Resources2.ResourceStrings;
 

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
-using VRl2p4ffrhAjLTnvvphO;
+using LayoutContexts;
 using Borders2;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 
 namespace App.Rendering
 {

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using Data.Selection;
 using MetadataProperties;
 using MouseInputs;
-using srn090MMrf9NVm5FlLO;
-using xjZ9A6fPnLkoiTesrGNI;
-using zvaF7ZfP2xrdJmffuFol;
+using ToolkitCollections;
+using ItemDrawFlags;
+using ItemListViews;
 
 namespace App.Rendering2
 {
@@ -23,7 +23,7 @@ namespace App.Rendering2
         private readonly ItemCollection<CellData> items = new ItemCollection<CellData>();
         private readonly ItemCollection<CellData> selectedItems = new ItemCollection<CellData>();
         private readonly ItemsProvider columns = new ItemsProvider();
-        private ztK6Laf15AJJrcIDFWRP.ColorScheme colors = ztK6Laf15AJJrcIDFWRP.ColorScheme.CreateDefault();
+        private SchemeColorTables.ColorScheme colors = SchemeColorTables.ColorScheme.CreateDefault();
         private ItemRendererBase renderer;
         private int updateDepth;
         private int topIndex;
@@ -71,7 +71,7 @@ namespace App.Rendering2
             get { return columns; }
         }
 
-        public ztK6Laf15AJJrcIDFWRP.ColorScheme Colors
+        public SchemeColorTables.ColorScheme Colors
         {
             get { return colors; }
             set
@@ -84,7 +84,7 @@ namespace App.Rendering2
         /// <summary>
         /// The colours the renderers read under this name: the same scheme as Colors.
         /// </summary>
-        public ztK6Laf15AJJrcIDFWRP.ColorScheme Palette
+        public SchemeColorTables.ColorScheme Palette
         {
             get { return colors; }
         }

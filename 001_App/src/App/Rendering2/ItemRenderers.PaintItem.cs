@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using MetadataProperties;
-using ztK6Laf15AJJrcIDFWRP;
+using SchemeColorTables;
 
 namespace App.Rendering2
 {
@@ -467,12 +467,12 @@ namespace App.Rendering2
             /// <summary>
             /// The space kept around a thumbnail inside its item's bounds.
             /// </summary>
-            internal static Size GetItemPadding(object renderer, zvaF7ZfP2xrdJmffuFol.PartState view)
+            internal static Size GetItemPadding(object renderer, ItemListViews.PartState view)
             {
                 return new Size(4, 4);
             }
 
-            internal static zvaF7ZfP2xrdJmffuFol.PartState GetView(object owner)
+            internal static ItemListViews.PartState GetView(object owner)
             {
                 return ((ItemListView)owner).View;
             }

@@ -15,11 +15,11 @@ namespace App.Rendering2
 						graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 					}
 				[MethodImpl(MethodImplOptions.NoInlining)]
-				public override System.Drawing.Size GetPreferredSize(zvaF7ZfP2xrdJmffuFol.PartState state)
+				public override System.Drawing.Size GetPreferredSize(ItemListViews.PartState state)
 					{
 						// Only the None state falls back to the base size; every other state uses
 						// the image-based size.
-						if (state != zvaF7ZfP2xrdJmffuFol.PartState.None)
+						if (state != ItemListViews.PartState.None)
 							{
 								int fontHeight = GetOwner().Font.Height;
 								var res = new System.Drawing.Size();
@@ -32,11 +32,11 @@ namespace App.Rendering2
 						return base.GetPreferredSize(state);
 					}
 				[MethodImpl(MethodImplOptions.NoInlining)]
-				public override void PaintTab(System.Drawing.Graphics graphics, ItemListView.ListItem item, xjZ9A6fPnLkoiTesrGNI.DrawFlags flags, System.Drawing.Rectangle bounds)
+				public override void PaintTab(System.Drawing.Graphics graphics, ItemListView.ListItem item, ItemDrawFlags.DrawFlags flags, System.Drawing.Rectangle bounds)
 					{
-						if ((flags & xjZ9A6fPnLkoiTesrGNI.DrawFlags.HOTTRACK) != 0)
+						if ((flags & ItemDrawFlags.DrawFlags.HOTTRACK) != 0)
 							{
-								var brush = new System.Drawing.Drawing2D.LinearGradientBrush(bounds, ((ztK6Laf15AJJrcIDFWRP.ColorScheme)GetColorScheme(GetOwner())).HotGradientStart, GetInnerColor(GetColorScheme(GetOwner())), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
+								var brush = new System.Drawing.Drawing2D.LinearGradientBrush(bounds, ((SchemeColorTables.ColorScheme)GetColorScheme(GetOwner())).HotGradientStart, GetInnerColor(GetColorScheme(GetOwner())), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 								try
 									{
 										graphics.FillRectangle(brush, bounds);
@@ -65,7 +65,7 @@ namespace App.Rendering2
 									}
 							}
 
-						var pen = new System.Drawing.Pen(((ztK6Laf15AJJrcIDFWRP.ColorScheme)GetColorScheme(GetOwner())).SeparatorColor);
+						var pen = new System.Drawing.Pen(((SchemeColorTables.ColorScheme)GetColorScheme(GetOwner())).SeparatorColor);
 						try
 							{
 								graphics.DrawLine(pen, bounds.Left, bounds.Top, bounds.Left, bounds.Bottom);
@@ -104,7 +104,7 @@ namespace App.Rendering2
 						// A sort marker is drawn only when the owner has a sort order and this
 						// header is flagged as selected; otherwise the caption keeps the full
 						// padded width.
-						if (GetSortOrder(GetOwner()) != App.Rendering2.ItemCheckState.NONE && (flags & xjZ9A6fPnLkoiTesrGNI.DrawFlags.SELECTED) != 0)
+						if (GetSortOrder(GetOwner()) != App.Rendering2.ItemCheckState.NONE && (flags & ItemDrawFlags.DrawFlags.SELECTED) != 0)
 							{
 								System.Drawing.Image sortImage = null;
 								if (GetSortOrder(GetOwner()) == App.Rendering2.ItemCheckState.ASCENDING)
@@ -147,7 +147,7 @@ namespace App.Rendering2
 								// single line and cuts it with "..." when it overflows the
 								// narrowed bounds.
 								SetTrimming(format, System.Drawing.StringTrimming.EllipsisCharacter);
-								var solidBrush = new System.Drawing.SolidBrush(((ztK6Laf15AJJrcIDFWRP.ColorScheme)GetColorScheme(GetOwner())).TextColor);
+								var solidBrush = new System.Drawing.SolidBrush(((SchemeColorTables.ColorScheme)GetColorScheme(GetOwner())).TextColor);
 								try
 									{
 										// The header font is used when the owner sets one;

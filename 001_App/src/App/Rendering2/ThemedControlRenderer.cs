@@ -3,8 +3,8 @@ using System.Windows.Forms.VisualStyles;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using xjZ9A6fPnLkoiTesrGNI;
-using zvaF7ZfP2xrdJmffuFol;
+using ItemDrawFlags;
+using ItemListViews;
 
 namespace App.Rendering2
 {

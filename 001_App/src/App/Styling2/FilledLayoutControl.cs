@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using App.Layout;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 
 namespace App.Styling2
 {

@@ -1,7 +1,7 @@
 using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Threading.Tasks;
 using Rendering.Borders;
-using FgXe8SpdqkpMHDMEFAm;
-using ONBrEVjNldkN9sDUVLI;
+using StyleParts;
+using ContentSettings;
 namespace App.Styling3 {
 	public class StyledPanel : Widgets2.AppearanceBase, ComponentBase {
 		private BorderStyle2 border;

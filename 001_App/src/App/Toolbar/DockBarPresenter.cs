@@ -10,7 +10,7 @@ namespace App.Toolbar {
     using a6F21UffmKbsDlenasSr;
     using Resources2;
     using LayoutPanels;
-    using gQqbOUWhRxOlrU4nNxr;
+    using TextDrawing;
     using zLaJa4udCkV9YbUKMw2;
 
     /// <summary>

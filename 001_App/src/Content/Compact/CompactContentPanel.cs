@@ -6,10 +6,10 @@ using GcQqgUC0OsKAvrXPI39;
 using Chrome;
 using Layout2;
 using Alignment;
-using ONBrEVjNldkN9sDUVLI;
-using S1jk765Cy1huHkPhmvy;
+using ContentSettings;
+using TextTrimming;
 using ImageStyles;
-using Fe6hhyFbARpaP4O9EDE;
+using TrackParts;
 using Content.Panels;
 
 namespace Content.Compact
@@ -32,7 +32,7 @@ namespace Content.Compact
         {
         }
 
-        public CompactContentPanel(lab06bjtM8oFEsgCTPT.ContentHandle a, CnwVVY4fdLusJ824xm6.StyleOwner b)
+        public CompactContentPanel(lab06bjtM8oFEsgCTPT.ContentHandle a, HitTestEvents.StyleOwner b)
             : base(a, b)
         {
         }

@@ -7,9 +7,9 @@ using Chrome;
 using Layout2;
 using m99gMM54dVqTk8as4Ub;
 using Alignment;
-using ONBrEVjNldkN9sDUVLI;
-using S1jk765Cy1huHkPhmvy;
-using Fe6hhyFbARpaP4O9EDE;
+using ContentSettings;
+using TextTrimming;
+using TrackParts;
 
 namespace Content.Panels
 {
@@ -40,7 +40,7 @@ namespace Content.Panels
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public ContentPanel(lab06bjtM8oFEsgCTPT.ContentHandle a, CnwVVY4fdLusJ824xm6.StyleOwner b)
+        public ContentPanel(lab06bjtM8oFEsgCTPT.ContentHandle a, HitTestEvents.StyleOwner b)
             : base(a, b)
         {
 

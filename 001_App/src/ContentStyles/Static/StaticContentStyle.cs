@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using cfXpWF6ucnioe6drffP;
+using PaletteInterfaces;
 using Styling4;
 using ContentStyles;
 using ContentStyles2;

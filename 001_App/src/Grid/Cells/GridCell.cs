@@ -1,5 +1,5 @@
-using w5Z72bYSSRtOA34HSK8;
-using JNVVbuJONEkMnyDLlBy;
+using GridColumns;
+using ColumnChanges;
 
 #pragma warning disable 1591
 namespace Grid.Cells

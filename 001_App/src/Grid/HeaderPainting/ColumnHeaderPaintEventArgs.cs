@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using App.Grid.Controls;
-using w5Z72bYSSRtOA34HSK8;
+using GridColumns;
 
 #pragma warning disable 1591
 namespace Grid.HeaderPainting

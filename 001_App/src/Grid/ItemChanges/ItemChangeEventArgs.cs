@@ -1,5 +1,5 @@
 using System;
-using DAb3Dn2hcm5MCTRVQd5;
+using GridListItems;
 using x6jeiRYySZiufiwR3Vr;
 
 #pragma warning disable 1591

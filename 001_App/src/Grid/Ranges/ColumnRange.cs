@@ -1,4 +1,4 @@
-using w5Z72bYSSRtOA34HSK8;
+using GridColumns;
 
 #pragma warning disable 1591
 namespace Grid.Ranges

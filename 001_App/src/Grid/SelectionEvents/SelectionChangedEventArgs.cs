@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using Hj3TmD2lD861WkLPZvF;
+using TableSelection;
 
 #pragma warning disable 1591
 namespace Grid.SelectionEvents

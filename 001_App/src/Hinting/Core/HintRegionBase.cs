@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using ChangingEvents;
 using GW3Q4Pu7muSAsrebDPe;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using MPqauyuiXI7n97UeMWK;
 using PageCaching;
 using WBgUjeHveCeLbxXDk2c;

@@ -5,9 +5,9 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using GW3Q4Pu7muSAsrebDPe;
 using Hinting.Core;
-using icrNcucYkWaVfyUZ4nq;
+using DockingPages;
 using PageCaching;
-using srn090MMrf9NVm5FlLO;
+using ToolkitCollections;
 
 namespace Hinting.Forms
 {

@@ -195,7 +195,7 @@ namespace ImagePreview.Controls
 
         public bool Navigate(string url)
         {
-            return TryLoadUrl(url, default(i7WKBTLzBmRpHWlxHBb.LNMxcLLxk5pGbLwxBy4));
+            return TryLoadUrl(url, default(BrowserLoadFlags.LNMxcLLxk5pGbLwxBy4));
         }
 
         public void Play(string url)
@@ -284,7 +284,7 @@ namespace ImagePreview.Controls
 
         /// <summary>The security state of the page shown, as the engine last reported it.</summary>
         [Browsable(false)]
-        public hyRVSPqfSlyXmNToh2k.YfdVCuqgKIhDGDvLaU9 eMjgWYTr6R
+        public BrowserSecurity.YfdVCuqgKIhDGDvLaU9 eMjgWYTr6R
         {
             get { return helper5; }
         }
@@ -337,12 +337,12 @@ namespace ImagePreview.Controls
             get { return this.Disposing || this.focusTarget == null; }
         }
 
-        private static void rf4ctsGVcMyP1JDlIod(ShqOTaq7GPSfSlUofyH.uM6hKQqsnqwBxA52GIt browser, IBrowserWindow site)
+        private static void rf4ctsGVcMyP1JDlIod(BrowserObjects.uM6hKQqsnqwBxA52GIt browser, IBrowserWindow site)
         {
             browser.SetContainerWindow(site);
         }
 
-        private static object cwikDxGyaveugiNpLWb(ShqOTaq7GPSfSlUofyH.uM6hKQqsnqwBxA52GIt browser)
+        private static object cwikDxGyaveugiNpLWb(BrowserObjects.uM6hKQqsnqwBxA52GIt browser)
         {
             return browser.GetContentWindow();
         }
@@ -361,7 +361,7 @@ namespace ImagePreview.Controls
             navigation.Stop(stopFlags);
         }
 
-        private static void qqRcdCGqcbdWkEUZIM9(UD4Bs0qbPWXJa79HgtA.mr6R13q6NDCNvheZT49 window)
+        private static void qqRcdCGqcbdWkEUZIM9(BrowserObjectWindows.mr6R13q6NDCNvheZT49 window)
         {
             window.Destroy();
         }
@@ -371,7 +371,7 @@ namespace ImagePreview.Controls
             control.Focus();
         }
 
-        private static void IGIJkGGhBMQE3WbYqnc(yCRqhcqemMxUnVfrUd7.rS5b1bq9HRKMivptlUM focus)
+        private static void IGIJkGGhBMQE3WbYqnc(BrowserObjectFocus.rS5b1bq9HRKMivptlUM focus)
         {
             focus.Activate();
         }
@@ -380,7 +380,7 @@ namespace ImagePreview.Controls
         /// Hands an address to the engine. The engine exists once the control has a window, so a
         /// load asked for earlier creates it; false when the engine refuses the address.
         /// </summary>
-        private bool YRBLtABnfc(string url, i7WKBTLzBmRpHWlxHBb.LNMxcLLxk5pGbLwxBy4 mode, object referrer, object postData, object headers)
+        private bool YRBLtABnfc(string url, BrowserLoadFlags.LNMxcLLxk5pGbLwxBy4 mode, object referrer, object postData, object headers)
         {
             if (!IsHandleCreated)
             {
@@ -390,7 +390,7 @@ namespace ImagePreview.Controls
             NotificationEvents.ProgressHandler loading = (NotificationEvents.ProgressHandler)this.Events[eventKey7];
             if (loading != null)
             {
-                loading(this, new aJA7NgLpu9njT7FbbBY.WCqYmxLjuepdfXvk6ae());
+                loading(this, new BrowserLoadEvents.WCqYmxLjuepdfXvk6ae());
             }
 
             try
@@ -573,7 +573,7 @@ namespace ImagePreview.Controls
 
         void ComDownloadSink.IDownloadSink.OnSecurityChange(BindingHost host, IChannel channel, uint state, ComProperties.IPropertyContainer properties)
         {
-            helper5 = (hyRVSPqfSlyXmNToh2k.YfdVCuqgKIhDGDvLaU9)state;
+            helper5 = (BrowserSecurity.YfdVCuqgKIhDGDvLaU9)state;
         }
     }
 }

@@ -10,18 +10,18 @@ using Rj8KjfDD6oUFn6GIVM0;
 
 namespace ImagePreview.Controls
 {
-    public partial class ImagePreviewBox : Control, IBrowserWindow, GHIyCjtweNm67lHM81c.L1lvDTtAIAy5wetnG90, DuUMT4t9oKLCTO1tSEp.OLhPGctvC3c87EOF855, zMfVKCtFZXPYlg9RHTc.InputEvent, dLMaYAtBTkJjLCs3OK7.WP5tUvt4mmhEycxH9hv, IWindowFrame, llPD8ftxx3xRiSqiJF4.WcDUC2t5TAdBpX8K6lg, IWeakReference, dKnxUrLycQA8SP7KlFM.X7ym2RLfn9UHoQe8gWk, BrowserHistory.IBrowserHistory, qSd8TnLmiF3j1QEvyWG.QRpkUWLEops46Mtu58j, ComDownloadSink.IDownloadSink
+    public partial class ImagePreviewBox : Control, IBrowserWindow, GHIyCjtweNm67lHM81c.L1lvDTtAIAy5wetnG90, DuUMT4t9oKLCTO1tSEp.OLhPGctvC3c87EOF855, ComInputEvents.InputEvent, dLMaYAtBTkJjLCs3OK7.WP5tUvt4mmhEycxH9hv, IWindowFrame, llPD8ftxx3xRiSqiJF4.WcDUC2t5TAdBpX8K6lg, IWeakReference, dKnxUrLycQA8SP7KlFM.X7ym2RLfn9UHoQe8gWk, BrowserHistory.IBrowserHistory, qSd8TnLmiF3j1QEvyWG.QRpkUWLEops46Mtu58j, ComDownloadSink.IDownloadSink
     {
         private const int WM_MOUSEACTIVATE = 0x21;
         private const int WM_GETDLGCODE = 0x87;
         private const int WM_MOUSEWHEEL = 0x20A;
         private const int DLGC_WANTALLKEYS = 4;
 
-        private ShqOTaq7GPSfSlUofyH.uM6hKQqsnqwBxA52GIt browserObject;
-        private yCRqhcqemMxUnVfrUd7.rS5b1bq9HRKMivptlUM focusTarget;
-        private UD4Bs0qbPWXJa79HgtA.mr6R13q6NDCNvheZT49 windowHost;
+        private BrowserObjects.uM6hKQqsnqwBxA52GIt browserObject;
+        private BrowserObjectFocus.rS5b1bq9HRKMivptlUM focusTarget;
+        private BrowserObjectWindows.mr6R13q6NDCNvheZT49 windowHost;
         private App.Media.Interop.IMediaPlayerControl mediaPlayer;
-        private aaJ0nrloK6jtGOBXbSK.l1JsamlKjIu7W09imxo sharedService;
+        private BrowserEngineServices.l1JsamlKjIu7W09imxo sharedService;
         private ComServices.IComStorage comStorage;
         private int stateFlags;
         private static bool sharedServiceStarted;
@@ -53,7 +53,7 @@ namespace ImagePreview.Controls
         private static object eventKey12;
         private bool flag5;
         private static object eventKey13;
-        private hyRVSPqfSlyXmNToh2k.YfdVCuqgKIhDGDvLaU9 helper5;
+        private BrowserSecurity.YfdVCuqgKIhDGDvLaU9 helper5;
         private static object eventKey14;
         private static object eventKey15;
         private static object eventKey16;
@@ -97,7 +97,7 @@ namespace ImagePreview.Controls
 
             mediaPlayer = null;
 
-            if (Bootstrap3.mjrT9BI3S9<UD4Bs0qbPWXJa79HgtA.mr6R13q6NDCNvheZT49>(windowHost) != null)
+            if (Bootstrap3.mjrT9BI3S9<BrowserObjectWindows.mr6R13q6NDCNvheZT49>(windowHost) != null)
             {
                 qqRcdCGqcbdWkEUZIM9(windowHost);
             }
@@ -127,7 +127,7 @@ namespace ImagePreview.Controls
                 PCDqlEqhrvN4xGwPajP.zchY4mqmYbuJ3lypgDq.upuUNaK0No();
                 ClassFactoryRegistration.ComClassFactory.RegisterClassObject();
 
-                this.sharedService = Bootstrap3.PwMTvYw0Th<aaJ0nrloK6jtGOBXbSK.l1JsamlKjIu7W09imxo>(Resources2.ResourceStrings.GetString2(63658));
+                this.sharedService = Bootstrap3.PwMTvYw0Th<BrowserEngineServices.l1JsamlKjIu7W09imxo>(Resources2.ResourceStrings.GetString2(63658));
                 this.sharedService.qkhWrNkaBpY();
                 this.sharedService.QD6WxH71EOK();
                 this.sharedService.aAuWrzZsMRj(this);
@@ -139,10 +139,10 @@ namespace ImagePreview.Controls
 
             // The same COM object is cast below to the focus, window-host and media interfaces. If
             // the object lacks any of them, the cast throws and handle creation fails.
-            this.browserObject = Bootstrap3.PwMTvYw0Th<ShqOTaq7GPSfSlUofyH.uM6hKQqsnqwBxA52GIt>(Resources2.ResourceStrings.GetString2(63724));
+            this.browserObject = Bootstrap3.PwMTvYw0Th<BrowserObjects.uM6hKQqsnqwBxA52GIt>(Resources2.ResourceStrings.GetString2(63724));
 
-            this.focusTarget = (yCRqhcqemMxUnVfrUd7.rS5b1bq9HRKMivptlUM)this.browserObject;
-            this.windowHost = (UD4Bs0qbPWXJa79HgtA.mr6R13q6NDCNvheZT49)this.browserObject;
+            this.focusTarget = (BrowserObjectFocus.rS5b1bq9HRKMivptlUM)this.browserObject;
+            this.windowHost = (BrowserObjectWindows.mr6R13q6NDCNvheZT49)this.browserObject;
             this.mediaPlayer = (App.Media.Interop.IMediaPlayerControl)this.browserObject;
 
             rf4ctsGVcMyP1JDlIod(this.browserObject, this);
@@ -163,7 +163,7 @@ namespace ImagePreview.Controls
             // the control working without these notifications.
             try
             {
-                qPOY3VRcEIa0Yn7LnwJ.IEventTarget target = Bootstrap3.mjrT9BI3S9<dglmIUR7yXiEyqD6hxK.ECL5ENRsQAD5YkTubJZ>(cwikDxGyaveugiNpLWb(this.browserObject)).KyiWE4K3FJW();
+                DomEvents.IEventTarget target = Bootstrap3.mjrT9BI3S9<BrowserContentWindows.ECL5ENRsQAD5YkTubJZ>(cwikDxGyaveugiNpLWb(this.browserObject)).KyiWE4K3FJW();
 
                 if (target != null)
                 {
@@ -173,7 +173,7 @@ namespace ImagePreview.Controls
 
                     foreach (int eventNameId in eventNameIds)
                     {
-                        target.OCqWVlLb6Am(new BEOOZc8FVL8tgvASKTV.DisplayRect(Resources2.ResourceStrings.GetString2(eventNameId)), this, true);
+                        target.OCqWVlLb6Am(new BrowserEngineStrings.DisplayRect(Resources2.ResourceStrings.GetString2(eventNameId)), this, true);
                     }
                 }
             }
@@ -450,7 +450,7 @@ namespace ImagePreview.Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ShowMessage(string message)
         {
-            YRBLtABnfc(message, default(i7WKBTLzBmRpHWlxHBb.LNMxcLLxk5pGbLwxBy4), null, null, null);
+            YRBLtABnfc(message, default(BrowserLoadFlags.LNMxcLLxk5pGbLwxBy4), null, null, null);
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace ImagePreview.Controls
         /// Returns the loader's result for the given address and mode.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool TryLoadUrl(string url, i7WKBTLzBmRpHWlxHBb.LNMxcLLxk5pGbLwxBy4 mode)
+        public bool TryLoadUrl(string url, BrowserLoadFlags.LNMxcLLxk5pGbLwxBy4 mode)
         {
             return YRBLtABnfc(url, mode, null, null, null);
         }

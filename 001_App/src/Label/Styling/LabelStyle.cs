@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using Diagnostics2;
-using Fe6hhyFbARpaP4O9EDE;
+using TrackParts;
 using Widgets2;
 using TextLayout;
 

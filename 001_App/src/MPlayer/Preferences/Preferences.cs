@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ConnectionForms;
-using K4A0yDydsksdKqdKjGM;
+using NewsServers;
 
 namespace MPlayer.Preferences
 {

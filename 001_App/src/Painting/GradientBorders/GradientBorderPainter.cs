@@ -95,7 +95,7 @@ namespace Painting.GradientBorders
     }
 }
 
-namespace WnqaamPr84lQg88XerQ
+namespace Painting.PathGradientBorders
 {
   /// <summary>
   /// Like GradientBorderPainter, but also holds a path gradient brush and a highlight pen; the

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using App.Native.Unions;
-using fNsbXu76Ke5VGgIyjKX;
-using L9kUbIsXtKZO3jscLmr;
-using LaHLPV70LgA1w8v6PwK;
+using EngineEventData;
+using EngineCallbackTypes;
+using ObjectSearchTypes;
 using Native.Structs;
-using Q2tBw87msoUpUGg01Aa;
-using ryI1aD7Gl2TUl4HgUjZ;
-using Sqx4qd7jvq68xFVn2Om;
+using ObjectSearchFlags;
+using EnginePlayerStates;
+using EngineVariables;
 
 namespace Playback.Time
 {

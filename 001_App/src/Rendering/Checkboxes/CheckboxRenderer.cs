@@ -10,7 +10,7 @@ namespace Rendering.Checkboxes
     /// </summary>
     public class CheckboxRenderer : RectTwoColorMatching.RectTwoColorMatcher
     {
-        public gQqbOUWhRxOlrU4nNxr.BarOrientation CurrentState;
+        public TextDrawing.BarOrientation CurrentState;
         public Rectangle Bounds;
         public LinearGradientBrush GradientBrush;
         public GraphicsPath CheckPath;
@@ -24,14 +24,14 @@ namespace Rendering.Checkboxes
         public Pen ShadowPen;
 
         /// <summary>Made for the rectangle, colours and orientation it is first drawn with.</summary>
-        public CheckboxRenderer(Rectangle bounds, Color color1, Color color2, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+        public CheckboxRenderer(Rectangle bounds, Color color1, Color color2, TextDrawing.BarOrientation orientation)
             : base(bounds, color1, color2)
         {
             CurrentState = orientation;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool HasStateChanged(Rectangle a, Color b, Color c, gQqbOUWhRxOlrU4nNxr.BarOrientation d)
+        public bool HasStateChanged(Rectangle a, Color b, Color c, TextDrawing.BarOrientation d)
         {
             // Only the orientation is stored here; the rectangle and colour matching happens in
             // MatchesRectAndTwoColors.

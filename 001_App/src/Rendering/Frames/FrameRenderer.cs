@@ -11,7 +11,7 @@ namespace Rendering.Frames
     /// </summary>
     public class FrameRenderer : RectFourColorMatching.RectFourColorMatcher
     {
-        public gQqbOUWhRxOlrU4nNxr.BarOrientation CurrentState;
+        public TextDrawing.BarOrientation CurrentState;
         public GraphicsPath OuterPath;
         public GraphicsPath InnerPath;
         public GraphicsPath ShadowPath;
@@ -20,14 +20,14 @@ namespace Rendering.Frames
         public Pen BorderPen;
 
         /// <summary>Made for the rectangle, colours and orientation it is first drawn with.</summary>
-        public FrameRenderer(Rectangle bounds, Color color1, Color color2, Color color3, Color color4, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+        public FrameRenderer(Rectangle bounds, Color color1, Color color2, Color color3, Color color4, TextDrawing.BarOrientation orientation)
             : base(bounds, color1, color2, color3, color4)
         {
             CurrentState = orientation;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool ShouldRedraw(Rectangle a, Color b, Color c, Color d, Color e, gQqbOUWhRxOlrU4nNxr.BarOrientation l)
+        public bool ShouldRedraw(Rectangle a, Color b, Color c, Color d, Color e, TextDrawing.BarOrientation l)
         {
             // True only when all six inputs equal the stored ones; the first call compares against
             // default values.

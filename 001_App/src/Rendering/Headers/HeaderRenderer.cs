@@ -9,7 +9,7 @@ namespace Rendering.Headers
     /// </summary>
     public class HeaderRenderer : RectFiveColorMatching.RectFiveColorMatcher
     {
-        public gQqbOUWhRxOlrU4nNxr.BarOrientation CurrentState;
+        public TextDrawing.BarOrientation CurrentState;
         public LinearGradientBrush GradientBrush;
         public GraphicsPath HeaderPath;
         public Pen BorderPen;
@@ -18,14 +18,14 @@ namespace Rendering.Headers
         public GraphicsPath OutlinePath;
 
         /// <summary>Made for the rectangle, colours and orientation it is first drawn with.</summary>
-        public HeaderRenderer(Rectangle bounds, Color color1, Color color2, Color color3, Color color4, Color color5, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+        public HeaderRenderer(Rectangle bounds, Color color1, Color color2, Color color3, Color color4, Color color5, TextDrawing.BarOrientation orientation)
             : base(bounds, color1, color2, color3, color4, color5)
         {
             CurrentState = orientation;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, Color e, Color l, gQqbOUWhRxOlrU4nNxr.BarOrientation o)
+        public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, Color e, Color l, TextDrawing.BarOrientation o)
         {
             // Returns true only if rectangle, colours and orientation all match the previous call;
             // orientation is then overwritten.

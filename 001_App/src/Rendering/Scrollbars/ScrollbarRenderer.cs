@@ -10,24 +10,24 @@ namespace Rendering.Scrollbars
     /// </summary>
     public class ScrollbarRenderer : RectFiveColorMatching.RectFiveColorMatcher
     {
-        public gQqbOUWhRxOlrU4nNxr.BarOrientation CurrentState;
+        public TextDrawing.BarOrientation CurrentState;
         public LinearGradientBrush ThumbBrush;
         public LinearGradientBrush TrackBrush;
         public LinearGradientBrush ArrowBrush;
-        public mK9McgBR4cLeddXypHa.TabRenderer ThumbRenderer;
+        public TabDrawing.TabRenderer ThumbRenderer;
         public Pen TrackPen;
         public Pen ThumbPen;
         public Pen ArrowPen;
 
         /// <summary>Made for the rectangle, colours and orientation it is first drawn with.</summary>
-        public ScrollbarRenderer(Rectangle bounds, Color color1, Color color2, Color color3, Color color4, Color color5, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+        public ScrollbarRenderer(Rectangle bounds, Color color1, Color color2, Color color3, Color color4, Color color5, TextDrawing.BarOrientation orientation)
             : base(bounds, color1, color2, color3, color4, color5)
         {
             CurrentState = orientation;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, Color e, Color l, gQqbOUWhRxOlrU4nNxr.BarOrientation o)
+        public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, Color e, Color l, TextDrawing.BarOrientation o)
         {
             // The orientation updates even when the colours differ, so it always reflects the
             // latest call.

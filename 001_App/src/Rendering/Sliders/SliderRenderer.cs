@@ -10,7 +10,7 @@ namespace Rendering.Sliders
     /// </summary>
     public class SliderRenderer : RectThreeColorMatching.RectThreeColorMatcher
     {
-        public gQqbOUWhRxOlrU4nNxr.BarOrientation CurrentState;
+        public TextDrawing.BarOrientation CurrentState;
         public RectangleF TrackBounds;
         public RectangleF ThumbBounds;
         public GraphicsPath TrackPath;
@@ -23,14 +23,14 @@ namespace Rendering.Sliders
         public Pen TickPen;
 
         /// <summary>Made for the rectangle, colours and orientation it is first drawn with.</summary>
-        public SliderRenderer(Rectangle bounds, Color color1, Color color2, Color color3, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+        public SliderRenderer(Rectangle bounds, Color color1, Color color2, Color color3, TextDrawing.BarOrientation orientation)
             : base(bounds, color1, color2, color3)
         {
             CurrentState = orientation;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, gQqbOUWhRxOlrU4nNxr.BarOrientation e)
+        public bool HasStateChanged(Rectangle a, Color b, Color c, Color d, TextDrawing.BarOrientation e)
         {
             // True only when all inputs match the previous call; the orientation is then replaced
             // by this call's value.

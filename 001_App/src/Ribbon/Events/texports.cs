@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using cfXpWF6ucnioe6drffP;
+using PaletteInterfaces;
 using Ribbon.Events;
 
 

@@ -1,6 +1,6 @@
 namespace Ribbon.Painting
 {
-    using n6OfA86J18KlpdU22bs;
+    using RibbonColorTables;
     using BorderStyles;
     using System;
     using System.Drawing;
@@ -9,8 +9,8 @@ namespace Ribbon.Painting
     using Ribbon.Rendering;
     using App.Rendering.Solids;
     using BackgroundProperties;
-    using doDbufffcqQ5ZwcELZ5s;
-    using aGjc4tjpovoKS0kF8sa;
+    using PaintContexts;
+    using RibbonBackColors;
 
     /// <summary>
     /// セパレーターにドットのグリップを描画するリボンレンダラークラスです。

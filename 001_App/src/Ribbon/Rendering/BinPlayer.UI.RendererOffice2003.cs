@@ -1,13 +1,13 @@
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using gQqbOUWhRxOlrU4nNxr;
-using cfXpWF6ucnioe6drffP;
+using TextDrawing;
+using PaletteInterfaces;
 using Rendering4;
 using BorderStyles;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 
 using Chrome;
 using Hit;
@@ -152,10 +152,10 @@ namespace Ribbon.Rendering
             {
                 // The renderer's ColorTable must be a ColorTableBase. Otherwise the cast throws
                 // InvalidCastException before any renderer is built.
-                RoundedToolStripRenderer toolStripRenderer = new RoundedToolStripRenderer((RQTy7400eDCq2DemdLU.ColorTableBase)toolStrip.ColorTable);
+                RoundedToolStripRenderer toolStripRenderer = new RoundedToolStripRenderer((PaletteColorTables.ColorTableBase)toolStrip.ColorTable);
                 // Rounded edges stay on unless the colour table asks for Square. Any other
                 // BackDrawMode value keeps the corners rounded.
-                toolStripRenderer.RoundedEdges = !(((RQTy7400eDCq2DemdLU.ColorTableBase)toolStrip.ColorTable).UseRoundedEdges == BackDrawMode.Square);
+                toolStripRenderer.RoundedEdges = !(((PaletteColorTables.ColorTableBase)toolStrip.ColorTable).UseRoundedEdges == BackDrawMode.Square);
                 return toolStripRenderer;
             }
         }

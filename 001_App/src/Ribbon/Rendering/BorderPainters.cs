@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using doDbufffcqQ5ZwcELZ5s;
-using gQqbOUWhRxOlrU4nNxr;
+using PaintContexts;
+using TextDrawing;
 
 namespace Ribbon.Rendering
 {

@@ -1,10 +1,10 @@
-using aGjc4tjpovoKS0kF8sa;
+using RibbonBackColors;
 using App.Rendering.StatefulGradients;
-using doDbufffcqQ5ZwcELZ5s;
-using eMmu93btrrjddVWF9h2;
-using gQqbOUWhRxOlrU4nNxr;
-using jwLxBwxhlwIiepfCK3Z;
-using QrvZsovGEs6bvkP12AZ;
+using PaintContexts;
+using SmoothingScopes;
+using TextDrawing;
+using RibbonDrawStates;
+using ElementRenderers;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

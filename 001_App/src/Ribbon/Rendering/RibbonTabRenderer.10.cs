@@ -1,10 +1,10 @@
 namespace Ribbon.Rendering
 {
-    using QrvZsovGEs6bvkP12AZ;
+    using ElementRenderers;
     using System;
     using System.Drawing;
     using System.Drawing.Drawing2D;
-    using gQqbOUWhRxOlrU4nNxr;
+    using TextDrawing;
     using System.Runtime.CompilerServices;
 
     public partial class RibbonTabRenderer : RendererBase

@@ -2,13 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using A924Iwbm2qHgghshKBD;
-using doDbufffcqQ5ZwcELZ5s;
-using gQqbOUWhRxOlrU4nNxr;
-using QrvZsovGEs6bvkP12AZ;
+using TabRenderingHelpers;
+using PaintContexts;
+using TextDrawing;
+using ElementRenderers;
 using Styles3;
 using Styling4;
-using VRl2p4ffrhAjLTnvvphO;
+using LayoutContexts;
 using ContentStyles2;
 using ImageProviders;
 

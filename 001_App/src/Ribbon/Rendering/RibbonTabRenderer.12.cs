@@ -4,14 +4,14 @@ namespace Ribbon.Rendering
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
+    public partial class RibbonTabRenderer : ElementRenderers.RendererBase
     {
 
         /// <summary>
         /// Measures the short text and reserves room for it in the grid. MirrorY is cleared first
         /// and only set at the end, so any early return leaves the short text marked as not shown.
         /// </summary>
-        private static void LayoutShortText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, ImageProviders.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
+        private static void LayoutShortText(LayoutContexts.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, ImageProviders.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
         {
             layout.MirrorY = false;
             string text = element.GetShortText();
@@ -49,7 +49,7 @@ namespace Ribbon.Rendering
                 fontChanged = !ReferenceEquals(fittedFont, font);
                 font = fittedFont;
             }
-            layout.ContentDrawer = canvKWamqnt99JZ5LLD.TextPainter.CreateTextLayout(
+            layout.ContentDrawer = CaptionTextPainting.TextPainter.CreateTextLayout(
                 graphics, rightToLeft, text, font, layout.ContentPen,
                 content.GetContentShortTextMultiLineH(renderContext),
                 content.GetContentShortTextPrefix(renderContext),
@@ -69,7 +69,7 @@ namespace Ribbon.Rendering
         /// Same steps as LayoutShortText but for the long text, using SwapAxes as the shown flag
         /// and TargetBounds for the size.
         /// </summary>
-        private static void LayoutLongText(VRl2p4ffrhAjLTnvvphO.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, ImageProviders.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
+        private static void LayoutLongText(LayoutContexts.LayoutContext context, Graphics graphics, ContentLayout layout, ContentStyles2.ContentHandle content, ImageProviders.ElementStyle element, Styling4.RenderContext renderContext, Rectangle bounds, RightToLeft rightToLeft, int spacing, ref Size[,] cells, bool textFlag)
         {
             layout.SwapAxes = false;
             string text = element.GetLongText();
@@ -101,7 +101,7 @@ namespace Ribbon.Rendering
                 fontChanged = !ReferenceEquals(fittedFont, font);
                 font = fittedFont;
             }
-            layout.BorderDrawer = canvKWamqnt99JZ5LLD.TextPainter.CreateTextLayout(
+            layout.BorderDrawer = CaptionTextPainting.TextPainter.CreateTextLayout(
                 graphics, rightToLeft, text, font, layout.ContentBrush,
                 content.GetContentLongTextMultiLineH(renderContext),
                 content.GetContentLongTextPrefix(renderContext),
@@ -222,7 +222,7 @@ namespace Ribbon.Rendering
         /// Returns false and leaves the cell unchanged if it cannot fit, so callers must only mark
         /// the item as placed when this returns true.
         /// </summary>
-        private static bool TryFitCellSize(int column, int row, Size[,] cells, Rectangle bounds, int spacing, S1jk765Cy1huHkPhmvy.TrimResult trim, ref Size size)
+        private static bool TryFitCellSize(int column, int row, Size[,] cells, Rectangle bounds, int spacing, TextTrimming.TrimResult trim, ref Size size)
         {
             Size original = cells[column, row];
             bool occupied = false;
@@ -241,7 +241,7 @@ namespace Ribbon.Rendering
             // own width.
             if (available < width)
             {
-                if (trim == S1jk765Cy1huHkPhmvy.TrimResult.None)
+                if (trim == TextTrimming.TrimResult.None)
                 {
                     return false;
                 }

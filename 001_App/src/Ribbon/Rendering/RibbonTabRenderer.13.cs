@@ -1,4 +1,4 @@
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -7,10 +7,10 @@ using DragDrop;
 using Painting;
 using Shapes;
 using Ui.Regions;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 using BorderStyles;
-using eMmu93btrrjddVWF9h2;
-using doDbufffcqQ5ZwcELZ5s;
+using SmoothingScopes;
+using PaintContexts;
 
 namespace Ribbon.Rendering
 {

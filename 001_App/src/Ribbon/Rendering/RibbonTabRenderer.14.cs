@@ -4,10 +4,10 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 namespace Ribbon.Rendering { 
-public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
+public partial class RibbonTabRenderer : ElementRenderers.RendererBase
 {
   [MethodImpl (MethodImplOptions.NoInlining)]
-  private void DrawDockArrow (doDbufffcqQ5ZwcELZ5s.PaintContext context, Color baseColor, Rectangle bounds, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+  private void DrawDockArrow (PaintContexts.PaintContext context, Color baseColor, Rectangle bounds, TextDrawing.BarOrientation orientation)
   {
       using (GraphicsPath path= new GraphicsPath()) {
         // The gradient angle follows the arrow direction, so the dark end of the gradient keeps
@@ -16,7 +16,7 @@ public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
         
         switch (orientation)
         {
-          case gQqbOUWhRxOlrU4nNxr.BarOrientation.RightToLeft:
+          case TextDrawing.BarOrientation.RightToLeft:
               // The arrow box is TopRightCornerFlag wide by TopLeftCornerFlag tall for horizontal
               // arrows, and the two sizes swap for vertical ones; it sits FEqrOrfTxag in from the
               // edge it points toward and is centred on the other axis.
@@ -28,7 +28,7 @@ public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
               path.AddLines(new Point[] {new Point(bounds.X +  1,  bounds.Top + 6) ,
                 new Point(bounds.Right - 1, bounds.Top +  1),  new Point(bounds.Right - 1, bounds.Bottom - 2)});
               break;
-            case gQqbOUWhRxOlrU4nNxr.BarOrientation.LeftToRight:
+            case TextDrawing.BarOrientation.LeftToRight:
               bounds= new Rectangle(bounds.Left + FEqrOrfTxag,
                 bounds.Y + (bounds.Height - TopLeftCornerFlag) / 2, TopRightCornerFlag, TopLeftCornerFlag);
               
@@ -37,7 +37,7 @@ public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
               
               angle= 180;
               break;
-            case gQqbOUWhRxOlrU4nNxr.BarOrientation.TopToBottom:
+            case TextDrawing.BarOrientation.TopToBottom:
               bounds= new Rectangle(bounds.X + (bounds.Width - TopLeftCornerFlag) / 2,
                 bounds.Bottom - TopRightCornerFlag - FEqrOrfTxag - 1, TopLeftCornerFlag, TopRightCornerFlag);
               
@@ -46,7 +46,7 @@ public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
               
               angle= 90;
               break;
-            case gQqbOUWhRxOlrU4nNxr.BarOrientation.BottomToTop:
+            case TextDrawing.BarOrientation.BottomToTop:
               bounds= new Rectangle(bounds.X + (bounds.Width - TopLeftCornerFlag) / 2,
                 bounds.Top + FEqrOrfTxag, TopLeftCornerFlag, TopRightCornerFlag);
               
@@ -59,7 +59,7 @@ public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
           
           // The white fill runs inside a saved-state scope, so any change it makes to the Graphics
           // is undone before the gradient pass.
-          using (eMmu93btrrjddVWF9h2.GraphicsStateScope graphicsObject= new eMmu93btrrjddVWF9h2.GraphicsStateScope(context.NJvqDdT5Co7()))
+          using (SmoothingScopes.GraphicsStateScope graphicsObject= new SmoothingScopes.GraphicsStateScope(context.NJvqDdT5Co7()))
           {
             // A white underlay goes first, so a semi-transparent base color still gives an arrow
             // that is readable over any background.
@@ -79,7 +79,7 @@ public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
   }
   
   [MethodImpl (MethodImplOptions.NoInlining)]
-  private void DrawDockGuide (doDbufffcqQ5ZwcELZ5s.PaintContext context, Ui.Regions.RegionFlags flags, DragDrop.IDragDropPalette palette)
+  private void DrawDockGuide (PaintContexts.PaintContext context, Ui.Regions.RegionFlags flags, DragDrop.IDragDropPalette palette)
   {
       Color backColor= palette.GetDragDropDockBack();
       Color borderColor= JUjHPqI3NYRZ5UR1IiOm(palette);

@@ -1,14 +1,14 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using Rendering.Frames;
 using Rendering.Sliders;
-using jwLxBwxhlwIiepfCK3Z;
-using doDbufffcqQ5ZwcELZ5s;
-using aGjc4tjpovoKS0kF8sa;
-using gQqbOUWhRxOlrU4nNxr;
-using eMmu93btrrjddVWF9h2;
+using RibbonDrawStates;
+using PaintContexts;
+using RibbonBackColors;
+using TextDrawing;
+using SmoothingScopes;
 
 namespace Ribbon.Rendering {
     public partial class RibbonTabRenderer : RendererBase {

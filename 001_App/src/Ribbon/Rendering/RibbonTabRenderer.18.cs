@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Ribbon.Rendering
 {
-	public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
+	public partial class RibbonTabRenderer : ElementRenderers.RendererBase
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected virtual void PaintButtonBackground(Rectangle bounds, Color edgeColor, Color glowColor, Color fillColor, global::Rendering.Sliders.SliderRenderer slider)
@@ -124,7 +124,7 @@ namespace Ribbon.Rendering
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual IDisposable PaintButtonScoped(doDbufffcqQ5ZwcELZ5s.PaintContext context, Rectangle bounds, Styling4.RenderContext renderContext, aGjc4tjpovoKS0kF8sa.RibbonColorScheme colorScheme, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation, IDisposable cache)
+		protected virtual IDisposable PaintButtonScoped(PaintContexts.PaintContext context, Rectangle bounds, Styling4.RenderContext renderContext, RibbonBackColors.RibbonColorScheme colorScheme, TextDrawing.BarOrientation orientation, IDisposable cache)
 		{
 			// A zero or negative size returns the cache as it came, so nothing is drawn and no
 			// resources are built or replaced.
@@ -138,19 +138,19 @@ namespace Ribbon.Rendering
 			Color gradientEnd = colorScheme.GetRibbonBackColor5(renderContext);
 
 			bool rebuild = true;
-			mK9McgBR4cLeddXypHa.TabRenderer tab;
+			TabDrawing.TabRenderer tab;
 			// Anything other than a TabRenderer in the cache is disposed and replaced, so one
 			// cache slot can be shared with other renderers without leaking their resources.
-			if (cache == null || !(cache is mK9McgBR4cLeddXypHa.TabRenderer))
+			if (cache == null || !(cache is TabDrawing.TabRenderer))
 			{
 				if (cache != null)
 					cache.Dispose();
-				tab = new mK9McgBR4cLeddXypHa.TabRenderer(bounds, borderColor, highlightColor, fillColor, gradientStart, gradientEnd, orientation);
+				tab = new TabDrawing.TabRenderer(bounds, borderColor, highlightColor, fillColor, gradientStart, gradientEnd, orientation);
 				cache = tab;
 			}
 			else
 			{
-				tab = (mK9McgBR4cLeddXypHa.TabRenderer)cache;
+				tab = (TabDrawing.TabRenderer)cache;
 				// Cached resources are reused only when the helper reports that bounds, all five
 				// colours and orientation still match; any difference forces a rebuild.
 				rebuild = !cdTcINI3OAAlM1RxZamE(tab, bounds, borderColor, highlightColor, fillColor, gradientStart, gradientEnd, orientation);
@@ -163,16 +163,16 @@ namespace Ribbon.Rendering
 				X67hATI34xSFLIQTupB6(tab);
 				switch (orientation)
 				{
-					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
+					case TextDrawing.BarOrientation.Top:
 						c71xb3I3jX4GDisgDiTe(this, bounds, gradientStart, gradientEnd, tab);
 						break;
-					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+					case TextDrawing.BarOrientation.Bottom:
 						EpQN7WI38QZUSMp6JHky(this, bounds, gradientStart, gradientEnd, tab);
 						break;
-					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
+					case TextDrawing.BarOrientation.Left:
 						wYeNUuI3oo8qKtDU6r7H(this, bounds, gradientStart, gradientEnd, tab);
 						break;
-					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+					case TextDrawing.BarOrientation.Right:
 						// Right is the only orientation routed through BuildTopGradientPath.
 						BuildTopGradientPath(bounds, gradientStart, gradientEnd, tab);
 						break;
@@ -189,7 +189,7 @@ namespace Ribbon.Rendering
 
 			// The border is drawn inside a state scope, so any changes made to the Graphics state
 			// for it are confined to this draw.
-			using (new eMmu93btrrjddVWF9h2.GraphicsStateScope(context.NJvqDdT5Co7()))
+			using (new SmoothingScopes.GraphicsStateScope(context.NJvqDdT5Co7()))
 			{
 				((Graphics)XggeXNIGnG3pGsMxnnbA(context)).DrawPath(tab.BorderPen, tab.TabPath);
 			}
@@ -198,16 +198,16 @@ namespace Ribbon.Rendering
 			// border, so they land on top of them.
 			switch (orientation)
 			{
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
+				case TextDrawing.BarOrientation.Top:
 					A2mWpNI3Wxm3xUkgg9ZZ(this, bounds, tab, XggeXNIGnG3pGsMxnnbA(context));
 					break;
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+				case TextDrawing.BarOrientation.Bottom:
 					PaintTopEdge(bounds, tab, context.NJvqDdT5Co7());
 					break;
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
+				case TextDrawing.BarOrientation.Left:
 					PaintRightEdge(bounds, tab, context.NJvqDdT5Co7());
 					break;
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+				case TextDrawing.BarOrientation.Right:
 					smlspBI3SDbPaOmXqEd9(this, bounds, tab, context.NJvqDdT5Co7());
 					break;
 			}
@@ -221,7 +221,7 @@ namespace Ribbon.Rendering
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual void BuildButtonPath(Rectangle bounds, Color startColor, Color endColor, mK9McgBR4cLeddXypHa.TabRenderer tab)
+		protected virtual void BuildButtonPath(Rectangle bounds, Color startColor, Color endColor, TabDrawing.TabRenderer tab)
 		{
 			GraphicsPath path = new GraphicsPath();
 
@@ -244,7 +244,7 @@ namespace Ribbon.Rendering
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual void DrawButtonEdges(Rectangle bounds, mK9McgBR4cLeddXypHa.TabRenderer tab, Graphics graphics)
+		protected virtual void DrawButtonEdges(Rectangle bounds, TabDrawing.TabRenderer tab, Graphics graphics)
 		{
 			// The two shadow lines are drawn before the focus line, and the focus line partly
 			// covers the bottom shadow.
@@ -252,7 +252,7 @@ namespace Ribbon.Rendering
 			graphics.DrawLine(tab.ShadowPen, bounds.Left + 2, bounds.Bottom - 2, bounds.Right - 3, bounds.Bottom - 2);
 			graphics.DrawLine(tab.FocusPen, bounds.Left + 3, bounds.Bottom - 1, bounds.Right - 4, bounds.Bottom - 1);
 
-			using (new eMmu93btrrjddVWF9h2.GraphicsStateScope(graphics))
+			using (new SmoothingScopes.GraphicsStateScope(graphics))
 			{
 				// The half-pixel starts at the corners line the diagonal bevels up with the
 				// rounded path.
@@ -268,7 +268,7 @@ namespace Ribbon.Rendering
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual void BuildButtonGradientPath(Rectangle bounds, Color startColor, Color endColor, mK9McgBR4cLeddXypHa.TabRenderer tab)
+		protected virtual void BuildButtonGradientPath(Rectangle bounds, Color startColor, Color endColor, TabDrawing.TabRenderer tab)
 		{
 			GraphicsPath path = new GraphicsPath();
 

@@ -1,4 +1,4 @@
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -9,11 +9,11 @@ using Rendering.Headers;
 using Styling4;
 using Tabs;
 using Utilities;
-using gQqbOUWhRxOlrU4nNxr;
-using eMmu93btrrjddVWF9h2;
-using doDbufffcqQ5ZwcELZ5s;
-using aGjc4tjpovoKS0kF8sa;
-using mK9McgBR4cLeddXypHa;
+using TextDrawing;
+using SmoothingScopes;
+using PaintContexts;
+using RibbonBackColors;
+using TabDrawing;
 
 namespace Ribbon.Rendering
 {

@@ -2,20 +2,20 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using canvKWamqnt99JZ5LLD;
+using CaptionTextPainting;
 using Chrome;
-using doDbufffcqQ5ZwcELZ5s;
-using gQqbOUWhRxOlrU4nNxr;
+using PaintContexts;
+using TextDrawing;
 using ImageStyles;
 using Layout2;
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using Resources2;
 using Styles3;
 using Styling4;
-using VRl2p4ffrhAjLTnvvphO;
+using LayoutContexts;
 using ContentStyles2;
 using ImageProviders;
-using hBniteVXBrMAWHmw3Dk;
+using TextHintScopes;
 
 namespace Ribbon.Rendering
 {

@@ -11,7 +11,7 @@ namespace Ribbon.Rendering
     /// <summary>
     /// A renderer that draws ribbon tabs and buttons.
     /// </summary>
-	public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
+	public partial class RibbonTabRenderer : ElementRenderers.RendererBase
 	{
 		#region Button
 
@@ -32,7 +32,7 @@ namespace Ribbon.Rendering
 			g.DrawLine(state.SeparatorPen, rect.Left + 1, rect.Bottom - 1, rect.Right - 2, rect.Bottom - 1);
 
 			// Stage 2, outside edge in the border color, shifted slightly
-			using(new eMmu93btrrjddVWF9h2.GraphicsStateScope(g))
+			using(new SmoothingScopes.GraphicsStateScope(g))
 			{
 				// The vertical border lines stop 2 pixels short of the top and 3 short of the
 				// bottom, leaving room for the corner pixels drawn by the separator lines.
@@ -125,7 +125,7 @@ namespace Ribbon.Rendering
 				rect.Right - 1, rect.Top + 1);
 
 			// Stage 2, outside edge in the border color, shifted slightly
-			using(new eMmu93btrrjddVWF9h2.GraphicsStateScope(g))
+			using(new SmoothingScopes.GraphicsStateScope(g))
 			{
 				// The horizontal border lines are inset by 3 pixels at both ends so they meet the
 				// rounded corners.
@@ -211,7 +211,7 @@ namespace Ribbon.Rendering
 			g.DrawLine(state.SeparatorPen, rect.Left, rect.Bottom - 2, rect.Left, rect.Top + 1);
 
             // Stage 2, outside edge in the border color, shifted slightly
-			using(new eMmu93btrrjddVWF9h2.GraphicsStateScope(g))
+			using(new SmoothingScopes.GraphicsStateScope(g))
 			{
 				// The right end stops at Right - 4, one pixel further in than the left inset, to
 				// match the asymmetric corners of the edge path.
@@ -293,7 +293,7 @@ namespace Ribbon.Rendering
 			g.DrawLine(state.SeparatorPen, rect.Left + 1, rect.Top, rect.Right - 2, rect.Top);
 
 			// Stage 2, outside edge in the border color, shifted slightly
-			using(new eMmu93btrrjddVWF9h2.GraphicsStateScope(g))
+			using(new SmoothingScopes.GraphicsStateScope(g))
 			{
 				// These lines start at Top + 2, below the two separator rows, and stop at Bottom -
 				// 4.
@@ -317,10 +317,10 @@ namespace Ribbon.Rendering
 		/// <param name="state">Cached drawing resources from the previous paint.</param>
 		/// <returns>Cached drawing resources for the next paint.</returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected virtual IDisposable PaintRibbonItem(jwLxBwxhlwIiepfCK3Z.ControlState controlState, doDbufffcqQ5ZwcELZ5s.PaintContext context,
+		protected virtual IDisposable PaintRibbonItem(RibbonDrawStates.ControlState controlState, PaintContexts.PaintContext context,
 												 Rectangle rect, Styling4.RenderContext renderContext,
-												 aGjc4tjpovoKS0kF8sa.RibbonColorScheme scheme,
-												 gQqbOUWhRxOlrU4nNxr.BarOrientation orientation, IDisposable state)
+												 RibbonBackColors.RibbonColorScheme scheme,
+												 TextDrawing.BarOrientation orientation, IDisposable state)
 		{
 			// Nothing is drawn for an empty or negative-sized rectangle, and the cached state goes
 			// back to the caller unchanged.
@@ -361,16 +361,16 @@ namespace Ribbon.Rendering
 
 					switch(orientation)
 					{
-					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
+					case TextDrawing.BarOrientation.Top:
 						TPDZyXIM57FpXoh8vTkp(this, rect, backTo, odDef);
 						break;
-					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
+					case TextDrawing.BarOrientation.Left:
 						BuildHighlightPens(rect, backTo, odDef);
 						break;
-					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+					case TextDrawing.BarOrientation.Right:
 						BuildOutlinePens(rect, backTo, odDef);
 						break;
-					case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+					case TextDrawing.BarOrientation.Bottom:
 						QQIDKnIMcSo7a2UoifrN(this, rect, backTo, odDef);
 						break;
 					}
@@ -393,7 +393,7 @@ namespace Ribbon.Rendering
 				g.FillRectangle(Brushes.White, odDef.Bounds);
 				g.FillRectangle(odDef.GradientBrush, odDef.Bounds);
 
-				using(new eMmu93btrrjddVWF9h2.GraphicsStateScope(context.NJvqDdT5Co7()))
+				using(new SmoothingScopes.GraphicsStateScope(context.NJvqDdT5Co7()))
 				{
 					g.DrawPath(odDef.BorderPen, odDef.CheckPath);
 				}
@@ -402,16 +402,16 @@ namespace Ribbon.Rendering
 				// lines stay on top.
 				switch(orientation)
 				{
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Top:
+				case TextDrawing.BarOrientation.Top:
 					PaintBorderLines(rect, odDef, g);
 					break;
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Bottom:
+				case TextDrawing.BarOrientation.Bottom:
 					O6F3ASUssl1(rect, odDef, context.NJvqDdT5Co7());
 					break;
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Left:
+				case TextDrawing.BarOrientation.Left:
 					PaintInnerLines(rect, odDef, g);
 					break;
-				case gQqbOUWhRxOlrU4nNxr.BarOrientation.Right:
+				case TextDrawing.BarOrientation.Right:
 					AhFnrgIMnapUiWaEC9Lk(this, rect, odDef, context.NJvqDdT5Co7());
 					break;
 				}

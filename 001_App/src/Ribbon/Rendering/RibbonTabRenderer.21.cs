@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using Rendering.Checkboxes;
 
 namespace Ribbon.Rendering

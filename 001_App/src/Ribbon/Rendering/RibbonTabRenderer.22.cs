@@ -1,14 +1,14 @@
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Rendering.Scrollbars;
-using gQqbOUWhRxOlrU4nNxr;
-using jwLxBwxhlwIiepfCK3Z;
-using doDbufffcqQ5ZwcELZ5s;
-using aGjc4tjpovoKS0kF8sa;
+using TextDrawing;
+using RibbonDrawStates;
+using PaintContexts;
+using RibbonBackColors;
 
 namespace Ribbon.Rendering
 {
@@ -87,7 +87,7 @@ namespace Ribbon.Rendering
 
 			// The thumb renderer is passed back in so it can be reused across paints. The cast
 			// requires BeginThumbPaint to return a TabRenderer or null.
-			renderer.ThumbRenderer = (mK9McgBR4cLeddXypHa.TabRenderer)PaintButtonScoped(paintContext, bounds, Styling4.RenderContext.ScrollbarThumb, colorScheme, orientation, renderer.ThumbRenderer);
+			renderer.ThumbRenderer = (TabDrawing.TabRenderer)PaintButtonScoped(paintContext, bounds, Styling4.RenderContext.ScrollbarThumb, colorScheme, orientation, renderer.ThumbRenderer);
 			switch (orientation)
 			{
 				case BarOrientation.Top:

@@ -1,13 +1,13 @@
 namespace Ribbon.Rendering
 {
-	public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
+	public partial class RibbonTabRenderer : ElementRenderers.RendererBase
 	{
 		/// <summary>
 		/// Draws the contextual-tab highlight: two side lines, a fill and a bottom line, with pens
 		/// and brush cached in the returned memento.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected virtual System.IDisposable DrawRibbonTabContext(doDbufffcqQ5ZwcELZ5s.PaintContext context, /* ByVal */  System.Drawing.Rectangle rect, n6OfA86J18KlpdU22bs.RibbonColorTable colorTable, aGjc4tjpovoKS0kF8sa.RibbonColorScheme colorScheme, System.IDisposable memento)
+		protected virtual System.IDisposable DrawRibbonTabContext(PaintContexts.PaintContext context, /* ByVal */  System.Drawing.Rectangle rect, RibbonColorTables.RibbonColorTable colorTable, RibbonBackColors.RibbonColorScheme colorScheme, System.IDisposable memento)
 		{
 			// Zero or negative size draws nothing and returns the memento as given.
 			if ((rect.Width > 0) && (rect.Height > 0))
@@ -78,7 +78,7 @@ namespace Ribbon.Rendering
 		/// bounds and brushes that later calls pass back in.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected virtual System.IDisposable DrawRibbonButtonContext(jwLxBwxhlwIiepfCK3Z.ControlState controlState, doDbufffcqQ5ZwcELZ5s.PaintContext context, /* ByVal */  System.Drawing.Rectangle rect, Styling4.RenderContext state, aGjc4tjpovoKS0kF8sa.RibbonColorScheme colorScheme, bool isChecked, System.IDisposable memento)
+		protected virtual System.IDisposable DrawRibbonButtonContext(RibbonDrawStates.ControlState controlState, PaintContexts.PaintContext context, /* ByVal */  System.Drawing.Rectangle rect, Styling4.RenderContext state, RibbonBackColors.RibbonColorScheme colorScheme, bool isChecked, System.IDisposable memento)
 		{
 			// Shrinks by 3 to leave room for the shadow drawn at TitleBounds (width + 2) and
 			// BodyBounds (width + 1), e.g. a 40x40 rect becomes 37x37 with a 39x39 shadow.
@@ -152,7 +152,7 @@ namespace Ribbon.Rendering
 			
 			// Saves the Graphics state so changes made by the drawing steps are undone in the
 			// finally block.
-			var scope = new eMmu93btrrjddVWF9h2.GraphicsStateScope(context.GetGraphics());
+			var scope = new SmoothingScopes.GraphicsStateScope(context.GetGraphics());
 			
 			try
 			{

@@ -1,14 +1,14 @@
 namespace Ribbon.Rendering
 {
-    using A924Iwbm2qHgghshKBD;
-    using aGjc4tjpovoKS0kF8sa;
+    using TabRenderingHelpers;
+    using RibbonBackColors;
     using BorderPainting;
-    using doDbufffcqQ5ZwcELZ5s;
-    using eMmu93btrrjddVWF9h2;
-    using jwLxBwxhlwIiepfCK3Z;
+    using PaintContexts;
+    using SmoothingScopes;
+    using RibbonDrawStates;
     using MultiBrushPainting;
     using PathBorderPainting;
-    using QrvZsovGEs6bvkP12AZ;
+    using ElementRenderers;
     using Styling4;
     using System;
     using System.Drawing;

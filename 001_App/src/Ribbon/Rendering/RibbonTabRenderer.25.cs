@@ -2,14 +2,14 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using aGjc4tjpovoKS0kF8sa;
+using RibbonBackColors;
 using App.Rendering.Gradients;
-using doDbufffcqQ5ZwcELZ5s;
+using PaintContexts;
 using DualGradientPainting;
-using eMmu93btrrjddVWF9h2;
+using SmoothingScopes;
 using GradientBrushPainting;
 using OutlinePainting;
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using SolidBrushPainting;
 
 namespace Ribbon.Rendering

@@ -3,12 +3,12 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using App.Rendering.Paths;
-using aGjc4tjpovoKS0kF8sa;
-using doDbufffcqQ5ZwcELZ5s;
-using eMmu93btrrjddVWF9h2;
+using RibbonBackColors;
+using PaintContexts;
+using SmoothingScopes;
 using GradientResources;
 using PenPathResources;
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 
 namespace Ribbon.Rendering
 {

@@ -4,10 +4,10 @@ namespace Ribbon.Rendering
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using System.Drawing.Text;
-    using QrvZsovGEs6bvkP12AZ;
+    using ElementRenderers;
     using MultiBrushPainting;
-    using S1jk765Cy1huHkPhmvy;
-    using gQqbOUWhRxOlrU4nNxr;
+    using TextTrimming;
+    using TextDrawing;
 
     /// <summary>
     /// リボンタブの描画を行うレンダラークラスです。

@@ -3,14 +3,14 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using BarOrientation = gQqbOUWhRxOlrU4nNxr.BarOrientation;
+using BarOrientation = TextDrawing.BarOrientation;
 using BarPadding = Chrome.BarPadding;
 using BorderPaintScope = Ribbon.Rendering.BorderPaintScope;
 using GraphicsHint = Hit.GraphicsHint;
-using LayoutContext = VRl2p4ffrhAjLTnvvphO.LayoutContext;
-using PaintContext = doDbufffcqQ5ZwcELZ5s.PaintContext;
+using LayoutContext = LayoutContexts.LayoutContext;
+using PaintContext = PaintContexts.PaintContext;
 using RenderContext = Styling4.RenderContext;
-using RendererBase = QrvZsovGEs6bvkP12AZ.RendererBase;
+using RendererBase = ElementRenderers.RendererBase;
 using SeparatorInfo = BorderStyles.SeparatorInfo;
 
 namespace Ribbon.Rendering

@@ -4,9 +4,9 @@ using System.Drawing.Drawing2D;
 
 namespace Ribbon.Rendering
 {
-	public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
+	public partial class RibbonTabRenderer : ElementRenderers.RendererBase
 	{
-		public override void DrawDropDownButton(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, cfXpWF6ucnioe6drffP.BaseRenderer renderer, Styling4.RenderContext renderContext, gQqbOUWhRxOlrU4nNxr.BarOrientation orientation)
+		public override void DrawDropDownButton(PaintContexts.PaintContext paintContext, Rectangle bounds, PaletteInterfaces.BaseRenderer renderer, Styling4.RenderContext renderContext, TextDrawing.BarOrientation orientation)
 		{
 			Image image = null;
 			if (paintContext == null)
@@ -20,11 +20,11 @@ namespace Ribbon.Rendering
 			image = renderer.GetDropDownButtonImage(renderContext);
 			if (image != null)
 			{
-				QrvZsovGEs6bvkP12AZ.RendererBase.DrawImageEnable(paintContext, image, Color.Empty, bounds, orientation, oh4CBQ5HZGB1Ju8ZpuC.ImageEffectKind.Even, Color.Empty, Color.Empty);
+				ElementRenderers.RendererBase.DrawImageEnable(paintContext, image, Color.Empty, bounds, orientation, ImageEffects.ImageEffectKind.Even, Color.Empty, Color.Empty);
 			}
 		}
 
-		public override void DrawInputControlNumericUpGlyph(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext)
+		public override void DrawInputControlNumericUpGlyph(PaintContexts.PaintContext paintContext, Rectangle bounds, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{
@@ -61,7 +61,7 @@ namespace Ribbon.Rendering
 			}
 		}
 
-		public override void DrawInputControlNumericDownGlyph(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext)
+		public override void DrawInputControlNumericDownGlyph(PaintContexts.PaintContext paintContext, Rectangle bounds, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{
@@ -91,7 +91,7 @@ namespace Ribbon.Rendering
 			}
 		}
 
-		public override void DrawInputControlDropDownGlyph(doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext)
+		public override void DrawInputControlDropDownGlyph(PaintContexts.PaintContext paintContext, Rectangle bounds, ContentStyles2.ContentHandle content, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{
@@ -121,7 +121,7 @@ namespace Ribbon.Rendering
 			}
 		}
 
-		public override void DrawRibbonDialogBoxLauncher(jwLxBwxhlwIiepfCK3Z.ControlState state, doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, n6OfA86J18KlpdU22bs.RibbonColorTable colorTable, Styling4.RenderContext renderContext)
+		public override void DrawRibbonDialogBoxLauncher(RibbonDrawStates.ControlState state, PaintContexts.PaintContext paintContext, Rectangle bounds, RibbonColorTables.RibbonColorTable colorTable, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{
@@ -134,7 +134,7 @@ namespace Ribbon.Rendering
 			Graphics graphics = paintContext.GetGraphics();
 			// A pushed launcher is drawn with one gradient pen in place of the separate dark and
 			// light pens, and returns early so the normal-state lines are not drawn over it.
-			if (state == jwLxBwxhlwIiepfCK3Z.ControlState.Pushed)
+			if (state == RibbonDrawStates.ControlState.Pushed)
 			{
 				// The gradient rectangle is grown by one pixel on each side so the end colours
 				// fall just outside the drawn lines and every pixel gets a blended shade along the
@@ -180,7 +180,7 @@ namespace Ribbon.Rendering
 			}
 		}
 
-		public override void DrawRibbonDropArrow(jwLxBwxhlwIiepfCK3Z.ControlState state, doDbufffcqQ5ZwcELZ5s.PaintContext paintContext, Rectangle bounds, n6OfA86J18KlpdU22bs.RibbonColorTable colorTable, Styling4.RenderContext renderContext)
+		public override void DrawRibbonDropArrow(RibbonDrawStates.ControlState state, PaintContexts.PaintContext paintContext, Rectangle bounds, RibbonColorTables.RibbonColorTable colorTable, Styling4.RenderContext renderContext)
 		{
 			if (paintContext == null)
 			{
@@ -204,7 +204,7 @@ namespace Ribbon.Rendering
 			}
 			light = ((renderContext == Styling4.RenderContext.Disabled) ? colorTable.GetRibbonDisabledLight(renderContext) : colorTable.GetRibbonDropArrowLight(renderContext));
 			Graphics graphics = paintContext.GetGraphics();
-			if (state == jwLxBwxhlwIiepfCK3Z.ControlState.Pushed)
+			if (state == RibbonDrawStates.ControlState.Pushed)
 			{
 				// As with the launcher, the brush rectangle extends one pixel past bounds so the
 				// 45 degree blend spans the whole arrow.

@@ -6,15 +6,15 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ContentHandle = ContentStyles2.ContentHandle;
 using ContextChecks = Utilities.ContextChecks;
-using ControlState = jwLxBwxhlwIiepfCK3Z.ControlState;
+using ControlState = RibbonDrawStates.ControlState;
 using DockPosition = Drawing2.DockPosition;
-using GridRowGlyphKind = uyjxIWWbyL0NdHqSIth.GridRowGlyphKind;
+using GridRowGlyphKind = RowHeaderGlyphs.GridRowGlyphKind;
 using IDragDropPalette = DragDrop.IDragDropPalette;
-using PaintContext = doDbufffcqQ5ZwcELZ5s.PaintContext;
+using PaintContext = PaintContexts.PaintContext;
 using RegionFlags = Ui.Regions.RegionFlags;
 using RenderContext = Styling4.RenderContext;
-using RendererBase = QrvZsovGEs6bvkP12AZ.RendererBase;
-using RibbonColorTable = n6OfA86J18KlpdU22bs.RibbonColorTable;
+using RendererBase = ElementRenderers.RendererBase;
+using RibbonColorTable = RibbonColorTables.RibbonColorTable;
 
 namespace Ribbon.Rendering
 {

@@ -1,9 +1,9 @@
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using System.Runtime.CompilerServices;
 using BackgroundProperties;
 using Palettes;
-using eMmu93btrrjddVWF9h2;
-using doDbufffcqQ5ZwcELZ5s;
+using SmoothingScopes;
+using PaintContexts;
 using BorderStyles;
 
 namespace Ribbon.Rendering

@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Utilities;
-using w2hk3m5co3gdDvY4c4I;
+using ButtonPanels;
 using BorderStyles;
 namespace Ribbon.Rendering
 {
-public partial class RibbonTabRenderer : QrvZsovGEs6bvkP12AZ.RendererBase
+public partial class RibbonTabRenderer : ElementRenderers.RendererBase
 {
     /// <summary>
     /// Builds three nested outlines for a layered border. Middle is inset by 1 on every side and

@@ -1,8 +1,8 @@
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 using Chrome;
 using BorderStyles;
 using Styling4;

@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using BarOrientation = gQqbOUWhRxOlrU4nNxr.BarOrientation;
+using BarOrientation = TextDrawing.BarOrientation;
 using RenderContext = Styling4.RenderContext;
 
 namespace Ribbon.Rendering
 {
-	public partial class RibbonTabRenderer:QrvZsovGEs6bvkP12AZ.RendererBase
+	public partial class RibbonTabRenderer:ElementRenderers.RendererBase
 	{
 		/// <summary>
 		/// Shrinks every side by 2 pixels except the base side, which stays put so the tab still

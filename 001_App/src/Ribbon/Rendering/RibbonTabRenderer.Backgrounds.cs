@@ -1,16 +1,16 @@
 namespace Ribbon.Rendering
 {
     using Styles3;
-    using gQqbOUWhRxOlrU4nNxr;
-    using cfXpWF6ucnioe6drffP;
-    using jwLxBwxhlwIiepfCK3Z;
-    using VRl2p4ffrhAjLTnvvphO;
-    using doDbufffcqQ5ZwcELZ5s;
-    using aGjc4tjpovoKS0kF8sa;
-    using n6OfA86J18KlpdU22bs;
+    using TextDrawing;
+    using PaletteInterfaces;
+    using RibbonDrawStates;
+    using LayoutContexts;
+    using PaintContexts;
+    using RibbonBackColors;
+    using RibbonColorTables;
     using BorderStyles;
     using System;
-    using QrvZsovGEs6bvkP12AZ;
+    using ElementRenderers;
     using System.Drawing;
     using System.Drawing.Design;
     using System.Drawing.Drawing2D;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 
 namespace Ribbon.Rendering
 {
@@ -14,8 +14,8 @@ namespace Ribbon.Rendering
         // highlight gradients is white; the round button's shapes are ellipses (its border draws them). The
         // ring colour is a static like its siblings (reads Empty).
         private static readonly Color InnerRingColor;
-        private static Color GetRibbonContextColor(aGjc4tjpovoKS0kF8sa.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor5(state); }
-        private static Color GetRibbonBackColor3(aGjc4tjpovoKS0kF8sa.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor3(state); }
+        private static Color GetRibbonContextColor(RibbonBackColors.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor5(state); }
+        private static Color GetRibbonBackColor3(RibbonBackColors.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor3(state); }
         private static Color MergeColors(Color c1, float f1, Color c2, float f2) { return Utilities.ContextChecks.MixColors(c1, f1, c2, f2); }
         private static bool MatchesRectAndFiveColors(RectFiveColorMatching.RectFiveColorMatcher cache, Rectangle bounds, Color c1, Color c2, Color c3, Color c4, Color c5) { return cache.MatchesRectAndFiveColors(bounds, c1, c2, c3, c4, c5); }
         private static Color GetBaseColor() { return Color.White; }

@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using gQqbOUWhRxOlrU4nNxr;
-using VRl2p4ffrhAjLTnvvphO;
+using TextDrawing;
+using LayoutContexts;
 
 namespace Ribbon.Rendering
 {
@@ -21,9 +21,9 @@ namespace Ribbon.Rendering
         private static void DrawLineOn(Graphics graphics, Pen pen, int x1, int y1, int x2, int y2) { graphics.DrawLine(pen, x1, y1, x2, y2); }
         private static void DrawLineOn(Graphics graphics, Pen pen, Point start, Point end) { graphics.DrawLine(pen, start, end); }
         private static void AddLineToPath(GraphicsPath path, int x1, int y1, int x2, int y2) { path.AddLine(x1, y1, x2, y2); }
-        private static Color GetBackColor1(aGjc4tjpovoKS0kF8sa.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor1(state); }
-        private static Color GetBackColor2(aGjc4tjpovoKS0kF8sa.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor2(state); }
-        private static Color GetBackColor3(aGjc4tjpovoKS0kF8sa.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor3(state); }
+        private static Color GetBackColor1(RibbonBackColors.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor1(state); }
+        private static Color GetBackColor2(RibbonBackColors.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor2(state); }
+        private static Color GetBackColor3(RibbonBackColors.RibbonColorScheme scheme, Styling4.RenderContext state) { return scheme.GetRibbonBackColor3(state); }
         private static bool MatchesLayout(RectTwoColorMatching.RectTwoColorMatcher painter, Rectangle bounds, Color c1, Color c2) { return painter.MatchesRectAndTwoColors(bounds, c1, c2); }
         private static Color MixColors(Color c1, float f1, Color c2, float f2) { return Utilities.ContextChecks.MixColors(c1, f1, c2, f2); }
         private static void SetCenterColor(PathGradientBrush brush, Color color) { brush.CenterColor = color; }

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ContentStyles2;
-using gQqbOUWhRxOlrU4nNxr;
-using VRl2p4ffrhAjLTnvvphO;
+using TextDrawing;
+using LayoutContexts;
 
 namespace Ribbon.Rendering
 {
@@ -73,7 +73,7 @@ namespace Ribbon.Rendering
         private static bool MUMQxoIG4P5WUp1JDp3B(object graphics, Brush brush, Rectangle bounds, RightToLeft rightToLeft, BarOrientation orientation,
             bool textOption, Styling4.RenderContext renderContext, DisposableResource text)
         {
-            return canvKWamqnt99JZ5LLD.TextPainter.TryDrawText((Graphics)graphics, brush, bounds, rightToLeft, orientation, textOption, renderContext, text);
+            return CaptionTextPainting.TextPainter.TryDrawText((Graphics)graphics, brush, bounds, rightToLeft, orientation, textOption, renderContext, text);
         }
 
         // RibbonTabRenderer.8 (rounded fill and border paths, tab outlines by padding style). The path calls

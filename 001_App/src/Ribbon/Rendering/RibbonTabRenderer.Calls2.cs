@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using gQqbOUWhRxOlrU4nNxr;
+using TextDrawing;
 
 namespace Ribbon.Rendering
 {
@@ -15,20 +15,20 @@ namespace Ribbon.Rendering
         // the named cases of the same switches show); the colour the other build lightens with
         // ControlPaint.Light; the fill, stroke and cache calls. The blend reads null like its siblings.
         private static readonly Blend lCKrgNFOOOB;
-        private static Color kH7yu0I3AAHAvG54Dlm7(aGjc4tjpovoKS0kF8sa.RibbonColorScheme colors, Styling4.RenderContext state) { return colors.GetRibbonBackColor4(state); }
+        private static Color kH7yu0I3AAHAvG54Dlm7(RibbonBackColors.RibbonColorScheme colors, Styling4.RenderContext state) { return colors.GetRibbonBackColor4(state); }
         private static Color W9ob2pI3Vo7VIchoRQ7A(Color color) { return ControlPaint.Light(color); }
         private static Color iSsF58I3go6NhLaXUtOO() { return Color.Transparent; }
         private static void SSODuEI3RO0vF0PFpKfU(RibbonTabRenderer r, Rectangle bounds, Color start, Color end, global::Rendering.Frames.FrameRenderer frame) { r.DrawTabHeader(bounds, start, end, frame); }
         private static void DOyUANIGqqEn841h2wDL(object graphics, Brush brush, GraphicsPath path) { ((Graphics)graphics).FillPath(brush, path); }
         private static void jNYAdTIGf7aJsfxaigTt(Graphics graphics, Pen pen, GraphicsPath path) { graphics.DrawPath(pen, path); }
         private static void x1uOkbIGrITBqZBl7RRu(Graphics graphics, Brush brush, Rectangle bounds) { graphics.FillRectangle(brush, bounds); }
-        private static bool cdTcINI3OAAlM1RxZamE(mK9McgBR4cLeddXypHa.TabRenderer tab, Rectangle bounds, Color c1, Color c2, Color c3, Color c4, Color c5, BarOrientation orientation) { return tab.HasStateChanged(bounds, c1, c2, c3, c4, c5, orientation); }
+        private static bool cdTcINI3OAAlM1RxZamE(TabDrawing.TabRenderer tab, Rectangle bounds, Color c1, Color c2, Color c3, Color c4, Color c5, BarOrientation orientation) { return tab.HasStateChanged(bounds, c1, c2, c3, c4, c5, orientation); }
         private static void X67hATI34xSFLIQTupB6(IDisposable item) { item.Dispose(); }
-        private static void c71xb3I3jX4GDisgDiTe(RibbonTabRenderer r, Rectangle bounds, Color start, Color end, mK9McgBR4cLeddXypHa.TabRenderer tab) { r.BuildButtonPath(bounds, start, end, tab); }
-        private static void EpQN7WI38QZUSMp6JHky(RibbonTabRenderer r, Rectangle bounds, Color start, Color end, mK9McgBR4cLeddXypHa.TabRenderer tab) { r.BuildBottomGradientPath(bounds, start, end, tab); }
-        private static void wYeNUuI3oo8qKtDU6r7H(RibbonTabRenderer r, Rectangle bounds, Color start, Color end, mK9McgBR4cLeddXypHa.TabRenderer tab) { r.BuildButtonGradientPath(bounds, start, end, tab); }
-        private static void A2mWpNI3Wxm3xUkgg9ZZ(RibbonTabRenderer r, Rectangle bounds, mK9McgBR4cLeddXypHa.TabRenderer tab, object graphics) { r.DrawButtonEdges(bounds, tab, (Graphics)graphics); }
-        private static void smlspBI3SDbPaOmXqEd9(RibbonTabRenderer r, Rectangle bounds, mK9McgBR4cLeddXypHa.TabRenderer tab, Graphics graphics) { r.PaintLeftEdge(bounds, tab, graphics); }
+        private static void c71xb3I3jX4GDisgDiTe(RibbonTabRenderer r, Rectangle bounds, Color start, Color end, TabDrawing.TabRenderer tab) { r.BuildButtonPath(bounds, start, end, tab); }
+        private static void EpQN7WI38QZUSMp6JHky(RibbonTabRenderer r, Rectangle bounds, Color start, Color end, TabDrawing.TabRenderer tab) { r.BuildBottomGradientPath(bounds, start, end, tab); }
+        private static void wYeNUuI3oo8qKtDU6r7H(RibbonTabRenderer r, Rectangle bounds, Color start, Color end, TabDrawing.TabRenderer tab) { r.BuildButtonGradientPath(bounds, start, end, tab); }
+        private static void A2mWpNI3Wxm3xUkgg9ZZ(RibbonTabRenderer r, Rectangle bounds, TabDrawing.TabRenderer tab, object graphics) { r.DrawButtonEdges(bounds, tab, (Graphics)graphics); }
+        private static void smlspBI3SDbPaOmXqEd9(RibbonTabRenderer r, Rectangle bounds, TabDrawing.TabRenderer tab, Graphics graphics) { r.PaintLeftEdge(bounds, tab, graphics); }
 
         // RibbonTabRenderer.20: the checkbox builder and edge painter by the side the outline leaves open.
         private static void TPDZyXIM57FpXoh8vTkp(RibbonTabRenderer r, Rectangle bounds, Color color, global::Rendering.Checkboxes.CheckboxRenderer box) { r.BuildFramePens(bounds, color, box); }

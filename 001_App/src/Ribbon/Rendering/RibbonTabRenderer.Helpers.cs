@@ -3,9 +3,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using BorderStyles;
-using doDbufffcqQ5ZwcELZ5s;
-using gQqbOUWhRxOlrU4nNxr;
-using VRl2p4ffrhAjLTnvvphO;
+using PaintContexts;
+using TextDrawing;
+using LayoutContexts;
 using Utilities;
 
 namespace Ribbon.Rendering
@@ -41,7 +41,7 @@ namespace Ribbon.Rendering
         }
 
         /// <summary>The measured text size, rounded up to whole pixels.</summary>
-        private static Size GetLayoutSize(gQqbOUWhRxOlrU4nNxr.DisposableResource layout) { return Size.Ceiling(layout.Size); }
+        private static Size GetLayoutSize(TextDrawing.DisposableResource layout) { return Size.Ceiling(layout.Size); }
 
         private static Color GetStyleColor() { return SystemColors.Window; }
 

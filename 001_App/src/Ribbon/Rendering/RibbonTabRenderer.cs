@@ -1,16 +1,16 @@
-using QrvZsovGEs6bvkP12AZ;
+using ElementRenderers;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using gQqbOUWhRxOlrU4nNxr;
-using A924Iwbm2qHgghshKBD;
+using TextDrawing;
+using TabRenderingHelpers;
 using ContentStyles2;
 using BorderStyles;
 using ImageProviders;
-using VRl2p4ffrhAjLTnvvphO;
-using doDbufffcqQ5ZwcELZ5s;
+using LayoutContexts;
+using PaintContexts;
 namespace Ribbon.Rendering {
 	public partial class RibbonTabRenderer : RendererBase {
 		/// <summary>

@@ -2,14 +2,14 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using A924Iwbm2qHgghshKBD;
+using TabRenderingHelpers;
 using App.Rendering.PathPens;
 using App.Rendering.PenGradients;
 using App.Rendering.RectanglePens;
-using aGjc4tjpovoKS0kF8sa;
-using doDbufffcqQ5ZwcELZ5s;
-using eMmu93btrrjddVWF9h2;
-using QrvZsovGEs6bvkP12AZ;
+using RibbonBackColors;
+using PaintContexts;
+using SmoothingScopes;
+using ElementRenderers;
 
 namespace Ribbon.Rendering
 {

@@ -4,13 +4,13 @@ using System.Runtime.CompilerServices;
 
 namespace Shell.Framing
 {
-	public partial class StyledBorder : Widgets2.AppearanceBase, FgXe8SpdqkpMHDMEFAm.ComponentBase
+	public partial class StyledBorder : Widgets2.AppearanceBase, StyleParts.ComponentBase
 	{
 	
 		/// <summary>
 		/// Chains to the two-argument constructor with a null style owner, then logs startup.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)] public StyledBorder (FgXe8SpdqkpMHDMEFAm.ComponentBase a):this(a,(CnwVVY4fdLusJ824xm6.StyleOwner)null)
+		[MethodImpl(MethodImplOptions.NoInlining)] public StyledBorder (StyleParts.ComponentBase a):this(a,(HitTestEvents.StyleOwner)null)
 		{
 			Diagnostics2.Startup2.Log();
 		}
@@ -31,7 +31,7 @@ namespace Shell.Framing
 		/// Copies all three layers from another styled component; the argument must be non-null,
 		/// since its layers are read without a check.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]public void UpdateVisual(FgXe8SpdqkpMHDMEFAm.ComponentBase a)
+		[MethodImpl(MethodImplOptions.NoInlining)]public void UpdateVisual(StyleParts.ComponentBase a)
 		{
 			// IsLayoutReady always returns true, so the background is always copied; the branch
 			// only keeps the step order background, border, content.
@@ -57,7 +57,7 @@ namespace Shell.Framing
 		#region Properties
 		[Category("Visuals")]
 		[Description("Overrides for defining background appearance.")]
-		[Fe6hhyFbARpaP4O9EDE.AppearanceAttribute]
+		[TrackParts.AppearanceAttribute]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public sONFk89NmDLYxOF0Ihl.BackgroundStyle Back
 		{[MethodImpl(MethodImplOptions.NoInlining)]get{return back;}}
@@ -78,7 +78,7 @@ namespace Shell.Framing
 		{[MethodImpl(MethodImplOptions.NoInlining)]get{return Back;}}
 		[Category("Visuals")]
 		[Description("Overrides for defining border appearance.")]
-		[Fe6hhyFbARpaP4O9EDE.AppearanceAttribute]
+		[TrackParts.AppearanceAttribute]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public JVAMwMpVXLsMswK9GOT.BorderStyle2 Border
 		{[MethodImpl(MethodImplOptions.NoInlining)]get{return border;}}
@@ -91,7 +91,7 @@ namespace Shell.Framing
 		{[MethodImpl(MethodImplOptions.NoInlining)]get{return Border;}}
 		[Category("Visuals")]
 		[Description("Overrides for defining content appearance.")]
-		[Fe6hhyFbARpaP4O9EDE.AppearanceAttribute]
+		[TrackParts.AppearanceAttribute]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public O19LX1jVrehcKtXgqi6.ContentSpec Content
 		{[MethodImpl(MethodImplOptions.NoInlining)]get{return content;}}
@@ -110,9 +110,9 @@ namespace Shell.Framing
 		#region Helpers
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool IsLayoutReady(){return true;}
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static bool IsOverflowing(){return false;}
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetBackBinding(object a){return ((FgXe8SpdqkpMHDMEFAm.ComponentBase)a).BackLayer();}
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetBorderLayer(object a){return ((FgXe8SpdqkpMHDMEFAm.ComponentBase)a).BorderLayer();}
-		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetContentLayer(object a){return((FgXe8SpdqkpMHDMEFAm.ComponentBase)a).ContentLayer();}
+		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetBackBinding(object a){return ((StyleParts.ComponentBase)a).BackLayer();}
+		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetBorderLayer(object a){return ((StyleParts.ComponentBase)a).BorderLayer();}
+		[MethodImpl(MethodImplOptions.NoInlining)] internal static object GetContentLayer(object a){return((StyleParts.ComponentBase)a).ContentLayer();}
 		/// <summary>
 		/// Throws InvalidCastException if the argument is not an AppearanceBase.
 		/// </summary>

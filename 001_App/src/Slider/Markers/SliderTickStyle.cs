@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using Fe6hhyFbARpaP4O9EDE;
+using TrackParts;
 using Palettes;
 using Slider.Parts;
 using Styling4;

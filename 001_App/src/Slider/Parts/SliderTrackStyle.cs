@@ -1,10 +1,10 @@
 #region Using directives
 
 using System.ComponentModel;
-using CnwVVY4fdLusJ824xm6;
+using HitTestEvents;
 using ElementKinds;
 using Eventing;
-using Fe6hhyFbARpaP4O9EDE;
+using TrackParts;
 using sONFk89NmDLYxOF0Ihl;
 using Styling4;
 using Widgets2;

@@ -1,10 +1,10 @@
 using System.ComponentModel;
-using CnwVVY4fdLusJ824xm6;
+using HitTestEvents;
 using ContentModel2;
 using Diagnostics2;
 using Eventing;
-using Fe6hhyFbARpaP4O9EDE;
-using ONBrEVjNldkN9sDUVLI;
+using TrackParts;
+using ContentSettings;
 using Painting2;
 using Widgets2;
 using ContentStyles2;

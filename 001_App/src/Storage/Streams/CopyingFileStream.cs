@@ -46,7 +46,7 @@ namespace Storage.Streams
                 options = FileOptions.SequentialScan;
             }
 
-            using (FileStream source = new ToVnDEfXOlDCWcdLlP4.SourceFileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read, 409600, options))
+            using (FileStream source = new SegmentJoining.SourceFileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read, 409600, options))
             {
                 // Parts are always appended after the current end, whatever the position was
                 // before the call.
@@ -87,7 +87,7 @@ namespace Storage.Streams
                 downloadItem.fileLockHandle = new FileExtractor(downloadItem);
             }
 
-            using (FileStream source = new ToVnDEfXOlDCWcdLlP4.SourceFileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read, 2048, FileOptions.SequentialScan))
+            using (FileStream source = new SegmentJoining.SourceFileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read, 2048, FileOptions.SequentialScan))
             {
                 // Unlike AppendFile, this overwrites from offset, and end never limits how much is
                 // written.
@@ -111,7 +111,7 @@ namespace Storage.Streams
             // returned.
             try
             {
-                if (!xrY8AJf3uTgHN3Ubyca.LinkFileReader.L6XIShtJof(path) && File.Exists(path))
+                if (!SegmentLinks.LinkFileReader.L6XIShtJof(path) && File.Exists(path))
                 {
                     File.Delete(path);
                 }

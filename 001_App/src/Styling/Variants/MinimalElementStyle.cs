@@ -1,9 +1,9 @@
 namespace Styling.Variants
 {
     using Rendering.Borders;
-    using FgXe8SpdqkpMHDMEFAm;
+    using StyleParts;
     using ContentStyles2;
-    using ONBrEVjNldkN9sDUVLI;
+    using ContentSettings;
     using BorderStyles;
     using System.ComponentModel;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using o4pKAlX9PNWvKAI01Pa;
+using TabNavigationKinds;
 
 namespace Tabs.Navigation
 {

@@ -14,7 +14,7 @@ namespace Widgets.Backdrop
 			return Resources2.ResourceStrings.GetString2(276264) + eBq0y6nH1qM;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void Layout(VRl2p4ffrhAjLTnvvphO.LayoutContext context) {
+        public override void Layout(LayoutContexts.LayoutContext context) {
             // Take the offered rectangle before the base layout runs, then hand the same rectangle
             // back so later siblings see it unchanged.
             this.ClientRectangle = context.YHbqDUvIfyB();
@@ -23,7 +23,7 @@ namespace Widgets.Backdrop
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void RenderBefore(doDbufffcqQ5ZwcELZ5s.PaintContext context) {
+        public override void RenderBefore(PaintContexts.PaintContext context) {
             if (context == null)
             {
                 throw new ArgumentNullException(Resources2.ResourceStrings.GetString2(252886));

@@ -4,7 +4,7 @@ using System.Threading;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CnwVVY4fdLusJ824xm6;
+using HitTestEvents;
 using dRkvfHax6KgRSoA2kLj;
 using g66GgIfg8cnfrdOAq0WM;
 using kpqwAcaOytUmasHZUrb;

@@ -28,7 +28,7 @@ namespace Widgets.StackLayout
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetStretchLast(bool value) { this.stretchLast = value; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override System.Drawing.Size GetPreferredSize(VRl2p4ffrhAjLTnvvphO.LayoutContext context) {
+		public override System.Drawing.Size GetPreferredSize(LayoutContexts.LayoutContext context) {
 			// Stays empty when there are no visible children.
 			System.Drawing.Size total = System.Drawing.Size.Empty;
             
@@ -52,7 +52,7 @@ namespace Widgets.StackLayout
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        public override void Layout(VRl2p4ffrhAjLTnvvphO.LayoutContext context) {
+        public override void Layout(LayoutContexts.LayoutContext context) {
             this.ClientRectangle = context.YHbqDUvIfyB();
             var remaining = this.ClientRectangle;
             // Found by scanning backwards, so only the final visible child can be stretched even

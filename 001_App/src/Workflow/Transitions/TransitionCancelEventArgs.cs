@@ -1,6 +1,6 @@
 using System.ComponentModel;
-using d0DeqWQqiaeRAOq88p2;
-using QrvZsovGEs6bvkP12AZ;
+using ContextMenuModel;
+using ElementRenderers;
 using vtHUGrWpoR4V2O0KKfn;
 
 namespace Workflow.Transitions;

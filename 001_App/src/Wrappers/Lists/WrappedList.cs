@@ -10,7 +10,7 @@ namespace Wrappers.Lists
 	/// </summary>
 	public class WrappedList : IEnumerable<s4ZCOdhAlMh2UMYZb4w.ListItem>, IEnumerable
 	{
-		private SdNsXuRIydWTe928spZ.ItemCollection items;
+		private ComItemCollections.ItemCollection items;
 
 		public virtual int Count
 		{

@@ -8,9 +8,9 @@ namespace Wrappers.Sequences
 	/// Read-only view over the same kind of shared collection, exposing each entry as a menu
 	/// target.
 	/// </summary>
-	public class WrappedSequence : IEnumerable<mXYqyshbxMBaA5HJ697.MenuTarget>, IEnumerable
+	public class WrappedSequence : IEnumerable<BrowserMenuTargets.MenuTarget>, IEnumerable
 	{
-		private SdNsXuRIydWTe928spZ.ItemCollection items;
+		private ComItemCollections.ItemCollection items;
 
 		public virtual int Count
 		{
@@ -24,7 +24,7 @@ namespace Wrappers.Sequences
 			}
 		}
 
-		public virtual mXYqyshbxMBaA5HJ697.MenuTarget this[int index]
+		public virtual BrowserMenuTargets.MenuTarget this[int index]
 		{
 			get
 			{
@@ -34,7 +34,7 @@ namespace Wrappers.Sequences
 				{
 					throw new ArgumentOutOfRangeException(Resources2.ResourceStrings.GetString2(63072));
 				}
-				return mXYqyshbxMBaA5HJ697.MenuTarget.sE6QvVmdNX(items.JquWVH3uv3e(index));
+				return BrowserMenuTargets.MenuTarget.sE6QvVmdNX(items.JquWVH3uv3e(index));
 			}
 		}
 
@@ -42,26 +42,26 @@ namespace Wrappers.Sequences
 		/// Stores the reference, not a copy, so Count tracks later changes to the shared
 		/// collection.
 		/// </summary>
-		internal WrappedSequence(SdNsXuRIydWTe928spZ.ItemCollection collection)
+		internal WrappedSequence(ComItemCollections.ItemCollection collection)
 		{
 			items = collection;
 		}
 
-		public virtual IEnumerator<mXYqyshbxMBaA5HJ697.MenuTarget> GetEnumerator()
+		public virtual IEnumerator<BrowserMenuTargets.MenuTarget> GetEnumerator()
 		{
 			// Count is taken once; if the collection shrinks mid-loop, later indexes are not
 			// rechecked.
 			int count = Count;
 			for (int i = 0; i < count; i++)
 			{
-				mXYqyshbxMBaA5HJ697.MenuTarget item = mXYqyshbxMBaA5HJ697.MenuTarget.sE6QvVmdNX((DomRanges.ConnectionPoint)(object)items.JquWVH3uv3e(i));
+				BrowserMenuTargets.MenuTarget item = BrowserMenuTargets.MenuTarget.sE6QvVmdNX((DomRanges.ConnectionPoint)(object)items.JquWVH3uv3e(i));
 				yield return item;
 			}
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			foreach (mXYqyshbxMBaA5HJ697.MenuTarget item in this)
+			foreach (BrowserMenuTargets.MenuTarget item in this)
 			{
 				yield return item;
 			}

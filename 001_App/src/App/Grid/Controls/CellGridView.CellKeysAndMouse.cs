@@ -59,7 +59,7 @@ namespace App.Grid.Controls {
       // This is the same bounds check as elsewhere: a short row yields a null cell rather than an
       // index error.
       if (address.Column < ((System.Collections.CollectionBase)a0vlcAKHrqJKh2oK6hf(d0hjmIzPiTxfcSuNggI(nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2), address.p09su2yfYAO()))).Count)
-        cell = ((DAb3Dn2hcm5MCTRVQd5.ListItem)d0hjmIzPiTxfcSuNggI(aUWPlNVcVs2.vXvsjxpPZ0y, address.p09su2yfYAO())).kGIsS8lCMoG.SmDsu7QW1rp(address.Column);
+        cell = ((GridListItems.ListItem)d0hjmIzPiTxfcSuNggI(aUWPlNVcVs2.vXvsjxpPZ0y, address.p09su2yfYAO())).kGIsS8lCMoG.SmDsu7QW1rp(address.Column);
       CellKeyEvents.CellKeyEventArgs e = new CellKeyEvents.CellKeyEventArgs(cell, this, address, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column), keyArgs);
       OnCellKeyDown(e);
     }
@@ -119,7 +119,7 @@ namespace App.Grid.Controls {
         return;
       Cells2.GridCell cell = null;
       if (address.Column < ((App.Grid.Rows.IItemCollection)nr5vO9KOQcGxyOG9Bw1(aUWPlNVcVs2)).VwHs8t6C86X(address.p09su2yfYAO()).kGIsS8lCMoG.Count)
-        cell = (Cells2.GridCell)vgZNGEc56lACVBvL6Xue(((DAb3Dn2hcm5MCTRVQd5.ListItem)d0hjmIzPiTxfcSuNggI(aUWPlNVcVs2.vXvsjxpPZ0y, address.p09su2yfYAO())).kGIsS8lCMoG, address.Column);
+        cell = (Cells2.GridCell)vgZNGEc56lACVBvL6Xue(((GridListItems.ListItem)d0hjmIzPiTxfcSuNggI(aUWPlNVcVs2.vXvsjxpPZ0y, address.p09su2yfYAO())).kGIsS8lCMoG, address.Column);
       CellMouseEvents.CellMouseEventArgs e = new CellMouseEvents.CellMouseEventArgs(cell, this, address.p09su2yfYAO(), address.Column, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column));
       JLaQAxc5bV05eGeyOXbD(this, e);
     }

@@ -22,7 +22,7 @@ namespace App.Grid.Controls
 			Cells2.GridCell cell = null;
 			// Rows may hold fewer cells than there are columns; in that case the event carries a
 			// null cell rather than indexing past the row's cell list.
-			if (address.Column < ((DAb3Dn2hcm5MCTRVQd5.ListItem)this.tableModel.Rows[address.GetRow()]).Cells.Count)
+			if (address.Column < ((GridListItems.ListItem)this.tableModel.Rows[address.GetRow()]).Cells.Count)
 			{
 				cell = ((App.Grid.Rows.IItemCollection)this.tableModel.Rows).GetRow(address.GetRow()).Cells.GetCell(address.Column);
 			}
@@ -129,21 +129,21 @@ namespace App.Grid.Controls
 			// right.
 			switch (e.GetState())
 			{
-			case JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.Text:
-			case JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.HeaderAlignment:
-			case JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.Image:
-			case JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.ImageOnRight:
+			case ColumnChanges.ColumnPropertyChange.Text:
+			case ColumnChanges.ColumnPropertyChange.HeaderAlignment:
+			case ColumnChanges.ColumnPropertyChange.Image:
+			case ColumnChanges.ColumnPropertyChange.ImageOnRight:
 				if (rectangle.IntersectsWith(this.VisibleRect))
 				{
 					this.Invalidate(rectangle);
 				}
 				break;
-			case JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.Alignment:
-			case JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.Renderer:
-			case JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.Enabled:
+			case ColumnChanges.ColumnPropertyChange.Alignment:
+			case ColumnChanges.ColumnPropertyChange.Renderer:
+			case ColumnChanges.ColumnPropertyChange.Enabled:
 				// A column that becomes disabled loses focus entirely instead of handing it to a
 				// neighbour.
-				if (e.GetState() == JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.Enabled && e.GetRowIndex() == this.focusedCell.Column)
+				if (e.GetState() == ColumnChanges.ColumnPropertyChange.Enabled && e.GetRowIndex() == this.focusedCell.Column)
 				{
 					this.focusedCell = Styles2.CellAddress.Empty;
 				}
@@ -152,9 +152,9 @@ namespace App.Grid.Controls
 					this.Invalidate(new Rectangle(rectangle.X, this.CellDataRect.Top, rectangle.Width, this.CellDataRect.Height));
 				}
 				break;
-			case JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.Width:
-			case JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.Visible:
-				if (e.GetState() == JNVVbuJONEkMnyDLlBy.ColumnPropertyChange.Visible)
+			case ColumnChanges.ColumnPropertyChange.Width:
+			case ColumnChanges.ColumnPropertyChange.Visible:
+				if (e.GetState() == ColumnChanges.ColumnPropertyChange.Visible)
 				{
 					// Only a column that becomes visible and is not the current sort column has
 					// its sort order reset to none.
@@ -235,7 +235,7 @@ namespace App.Grid.Controls
 			{
 				if (this.headerRenderer != null)
 				{
-					w5Z72bYSSRtOA34HSK8.CollectionItem column = (w5Z72bYSSRtOA34HSK8.CollectionItem)this.columnModel.Columns[index];
+					GridColumns.CollectionItem column = (GridColumns.CollectionItem)this.columnModel.Columns[index];
 					args = new global::Grid.MouseEvents.ColumnMouseEventArgs(column, this, index, this.ToClientRect(this.columnModel.GetHeaderBounds(index)));
 					this.OnHeaderMouseEnter(args);
 				}
@@ -267,7 +267,7 @@ namespace App.Grid.Controls
 			{
 				if (this.headerRenderer != null)
 				{
-					w5Z72bYSSRtOA34HSK8.CollectionItem column = (w5Z72bYSSRtOA34HSK8.CollectionItem)this.columnModel.Columns[index];
+					GridColumns.CollectionItem column = (GridColumns.CollectionItem)this.columnModel.Columns[index];
 					args = new global::Grid.MouseEvents.ColumnMouseEventArgs(column, this, index, this.ToClientRect(this.columnModel.GetHeaderBounds(index)));
 					this.OnHeaderMouseLeave(args);
 				}
@@ -299,7 +299,7 @@ namespace App.Grid.Controls
 			{
 				if (this.headerRenderer != null)
 				{
-					w5Z72bYSSRtOA34HSK8.CollectionItem column = this.columnModel.Columns.GetColumn(index);
+					GridColumns.CollectionItem column = this.columnModel.Columns.GetColumn(index);
 					args = new global::Grid.MouseEvents.ColumnMouseEventArgs(column, this, index, this.ToClientRect(this.columnModel.GetHeaderBounds(index)), e);
 					this.OnHeaderMouseUp(args);
 				}
@@ -332,7 +332,7 @@ namespace App.Grid.Controls
 			{
 				if (this.headerRenderer != null)
 				{
-					w5Z72bYSSRtOA34HSK8.CollectionItem column = this.columnModel.Columns.GetColumn(index);
+					GridColumns.CollectionItem column = this.columnModel.Columns.GetColumn(index);
 					args = new global::Grid.MouseEvents.ColumnMouseEventArgs(column, this, index, this.ToClientRect(this.columnModel.GetHeaderBounds(index)), e);
 					this.OnHeaderMouseDown(args);
 				}

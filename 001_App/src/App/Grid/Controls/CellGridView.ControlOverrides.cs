@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.Grid.Editing;
-using w5Z72bYSSRtOA34HSK8;
-using Hj3TmD2lD861WkLPZvF;
+using GridColumns;
+using TableSelection;
 using App.Grid.Rows;
 namespace App.Grid.Controls
 {

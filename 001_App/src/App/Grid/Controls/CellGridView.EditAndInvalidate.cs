@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using DAb3Dn2hcm5MCTRVQd5;
-using w5Z72bYSSRtOA34HSK8;
+using GridListItems;
+using GridColumns;
 
 
 namespace App.Grid.Controls

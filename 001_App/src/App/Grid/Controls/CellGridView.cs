@@ -561,9 +561,9 @@ namespace App.Grid.Controls
         /// <summary>
         /// The selected rows, in row order.
         /// </summary>
-        public DAb3Dn2hcm5MCTRVQd5.ListItem[] SelectedItems
+        public GridListItems.ListItem[] SelectedItems
         {
-            get { return tableModel == null ? new DAb3Dn2hcm5MCTRVQd5.ListItem[0] : tableModel.Selections.SelectedItems; }
+            get { return tableModel == null ? new GridListItems.ListItem[0] : tableModel.Selections.SelectedItems; }
         }
 
         public bool MultiSelect
@@ -820,7 +820,7 @@ namespace App.Grid.Controls
             return GetColumnHeaderRect(column);
         }
 
-        public Rectangle GetColumnRect(w5Z72bYSSRtOA34HSK8.CollectionItem column)
+        public Rectangle GetColumnRect(GridColumns.CollectionItem column)
         {
             if (columnModel == null)
                 return Rectangle.Empty;
@@ -838,7 +838,7 @@ namespace App.Grid.Controls
             int left = 0;
             for (int i = 0; i < columnModel.Columns.Count; i++)
             {
-                w5Z72bYSSRtOA34HSK8.CollectionItem column = columnModel.Columns.GetColumn(i);
+                GridColumns.CollectionItem column = columnModel.Columns.GetColumn(i);
                 if (!column.Visible)
                     continue;
                 if (modelX >= left && modelX < left + column.Width)
@@ -912,12 +912,12 @@ namespace App.Grid.Controls
             return IsGridCellEnabled(cell);
         }
 
-        private static bool IsColumnActive(w5Z72bYSSRtOA34HSK8.CollectionItem column)
+        private static bool IsColumnActive(GridColumns.CollectionItem column)
         {
             return column.Visible && column.Enabled;
         }
 
-        private static bool IsColumnReadyForEdit(w5Z72bYSSRtOA34HSK8.CollectionItem column)
+        private static bool IsColumnReadyForEdit(GridColumns.CollectionItem column)
         {
             return column.Editable;
         }
@@ -1096,12 +1096,12 @@ namespace App.Grid.Controls
 
         private static void SetSelectedCell(object selections, Styles2.CellAddress address)
         {
-            ((Hj3TmD2lD861WkLPZvF.ColumnCollection.IOverlay)selections).SelectCell(address);
+            ((TableSelection.ColumnCollection.IOverlay)selections).SelectCell(address);
         }
 
         private static void SelectCellRange(object selections, Styles2.CellAddress address)
         {
-            ((Hj3TmD2lD861WkLPZvF.ColumnCollection.IOverlay)selections).ExtendSelection(address);
+            ((TableSelection.ColumnCollection.IOverlay)selections).ExtendSelection(address);
         }
 
         private static object GetRows(TableModel model)
@@ -1111,7 +1111,7 @@ namespace App.Grid.Controls
 
         private static object GetCells(object row)
         {
-            return ((DAb3Dn2hcm5MCTRVQd5.ListItem)row).Cells;
+            return ((GridListItems.ListItem)row).Cells;
         }
 
         private static object GetColumns(TableModel model)
@@ -1121,12 +1121,12 @@ namespace App.Grid.Controls
 
         private static object ColumnAt(object columns, int index)
         {
-            return ((lBB2UqYu7xXgfZbx5GI.ColumnCollection)columns).GetColumn(index);
+            return ((TableColumns.ColumnCollection)columns).GetColumn(index);
         }
 
         private static void ApplyColumnState(object column, XPTable.Models.ColumnState state)
         {
-            ((w5Z72bYSSRtOA34HSK8.CollectionItem)column).SetState(state);
+            ((GridColumns.CollectionItem)column).SetState(state);
         }
 
         private static Styles2.CellAddress GetCellAt(TableModel model, int row, int column)
@@ -1151,7 +1151,7 @@ namespace App.Grid.Controls
 
         private static object a0vlcAKHrqJKh2oK6hf(object row)
         {
-            return ((DAb3Dn2hcm5MCTRVQd5.ListItem)row).Cells;
+            return ((GridListItems.ListItem)row).Cells;
         }
 
         private static object vgZNGEc56lACVBvL6Xue(object cells, int column)
@@ -1243,7 +1243,7 @@ namespace App.Grid.Controls
         {
         }
 
-        private int GetRowIndex(DAb3Dn2hcm5MCTRVQd5.ListItem row)
+        private int GetRowIndex(GridListItems.ListItem row)
         {
             return row == null ? -1 : row.Index;
         }
@@ -1262,10 +1262,10 @@ namespace App.Grid.Controls
                 return;
             SortOrder order = sortIndex == column && sortOrder == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
             SetSortOrder(columnModel.Columns.GetColumn(column), order);
-            System.Collections.Generic.List<DAb3Dn2hcm5MCTRVQd5.ListItem> rows = new System.Collections.Generic.List<DAb3Dn2hcm5MCTRVQd5.ListItem>();
-            foreach (DAb3Dn2hcm5MCTRVQd5.ListItem row in tableModel.Rows)
+            System.Collections.Generic.List<GridListItems.ListItem> rows = new System.Collections.Generic.List<GridListItems.ListItem>();
+            foreach (GridListItems.ListItem row in tableModel.Rows)
                 rows.Add(row);
-            System.Comparison<DAb3Dn2hcm5MCTRVQd5.ListItem> compare = (a, b) =>
+            System.Comparison<GridListItems.ListItem> compare = (a, b) =>
             {
                 Cells2.GridCell x = a.Cells.GetCell(column);
                 Cells2.GridCell y = b.Cells.GetCell(column);
@@ -1275,11 +1275,11 @@ namespace App.Grid.Controls
             if (order == SortOrder.Descending)
                 rows.Reverse();
             tableModel.Rows.Clear();
-            foreach (DAb3Dn2hcm5MCTRVQd5.ListItem row in rows)
+            foreach (GridListItems.ListItem row in rows)
                 tableModel.Rows.Add(row);
         }
 
-        private void SetSortOrder(w5Z72bYSSRtOA34HSK8.CollectionItem column, SortOrder order)
+        private void SetSortOrder(GridColumns.CollectionItem column, SortOrder order)
         {
             sortIndex = order == SortOrder.None ? -1 : columnModel.Columns.IndexOf(column);
             sortOrder = order;
@@ -1387,7 +1387,7 @@ namespace App.Grid.Controls
                 int last = Math.Min(RowCount - 1, TopIndex + VisibleRowCount);
                 for (int r = TopIndex; r <= last; r++)
                 {
-                    DAb3Dn2hcm5MCTRVQd5.ListItem row = tableModel.Rows.GetItem(r);
+                    GridListItems.ListItem row = tableModel.Rows.GetItem(r);
                     Rectangle rowBounds = RowRect(r);
                     bool selected = tableModel.Selections.IsRowSelected(r);
                     if (selected)

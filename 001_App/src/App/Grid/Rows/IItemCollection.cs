@@ -1,6 +1,6 @@
 namespace App.Grid.Rows
 {
-    using DAb3Dn2hcm5MCTRVQd5;
+    using GridListItems;
 
     /// <summary>
     /// The rows of a grid's table model, by index.

@@ -1,7 +1,7 @@
 namespace App.Grid.Rows
 {
     using System.Collections;
-    using DAb3Dn2hcm5MCTRVQd5;
+    using GridListItems;
 
     /// <summary>
     /// The rows of a table model. Adding, inserting or removing a row renumbers the rows after it and

@@ -10,7 +10,7 @@ namespace App.Rendering.StatefulGradients
     /// </summary>
     public class StatefulGradientPanel : RectTwoColorMatching.RectTwoColorMatcher
     {
-        public gQqbOUWhRxOlrU4nNxr.BarOrientation SelectedState;
+        public TextDrawing.BarOrientation SelectedState;
         public Rectangle ClientRect;
         public Rectangle InnerRect;
         public RectangleF TextBounds;
@@ -30,7 +30,7 @@ namespace App.Rendering.StatefulGradients
         public Pen AccentPen;
 
         /// <summary>Made for the rectangle, colours and state it is first drawn with.</summary>
-        public StatefulGradientPanel(Rectangle bounds, Color color1, Color color2, gQqbOUWhRxOlrU4nNxr.BarOrientation state)
+        public StatefulGradientPanel(Rectangle bounds, Color color1, Color color2, TextDrawing.BarOrientation state)
             : base(bounds, color1, color2)
         {
             SelectedState = state;
@@ -43,7 +43,7 @@ namespace App.Rendering.StatefulGradients
             Rectangle rectangle,
             Color firstColor,
             Color secondColor,
-            gQqbOUWhRxOlrU4nNxr.BarOrientation state
+            TextDrawing.BarOrientation state
         )
         {
             // All four must match; for example a change of SelectedState alone with the same

@@ -1,8 +1,8 @@
 using App.Download.Contracts;
 using App.Grid.Controls;
 using Catalog;
-using daGn3UDbSyrG91oKAJ9;
-using DAb3Dn2hcm5MCTRVQd5;
+using WindowModes;
+using GridListItems;
 using NzbPlayerInterfaces;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
@@ -135,7 +135,7 @@ namespace App.Tasks.Views
 			// notice is shown.
 			if (IsPolling())
 			{
-				ShowNotice(m3WLI2DVdb8bRBtVof0.DialogText.WaitMessage, pollIntervalTicks);
+				ShowNotice(SharedUiState.DialogText.WaitMessage, pollIntervalTicks);
 				return;
 			}
 			if (e.Button != global::System.Windows.Forms.MouseButtons.Right)

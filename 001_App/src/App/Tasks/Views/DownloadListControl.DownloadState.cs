@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using App.Download.Contracts;
 using App.Grid.Controls;
 using Catalog;
-using I14YPwfJnx9qUmAIVI2;
-using m3WLI2DVdb8bRBtVof0;
-using DAb3Dn2hcm5MCTRVQd5;
+using JobTracing;
+using SharedUiState;
+using GridListItems;
 using NzbPlayerInterfaces;
 
 namespace App.Tasks.Views

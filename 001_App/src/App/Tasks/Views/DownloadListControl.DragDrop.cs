@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using App.Download.Contracts;
 using App.Grid.Controls;
 using App.Grid.Rows;
-using DAb3Dn2hcm5MCTRVQd5;
+using GridListItems;
 using NzbPlayerInterfaces;
 
 namespace App.Tasks.Views

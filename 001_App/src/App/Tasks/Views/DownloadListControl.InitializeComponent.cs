@@ -4,13 +4,13 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using App.Download.Contracts;
 using App.Grid.Controls;
-using d0DeqWQqiaeRAOq88p2;
-using hYOfp1a0xeJogEx8P5G;
-using lNoiSeajtm5U3RGZNxW;
-using MsYsnmaK9Rxm0mmVLoL;
+using ContextMenuModel;
+using ContextMenuItems;
+using MenuGroups;
+using MenuEntries;
 using Resources;
-using srn090MMrf9NVm5FlLO;
-using w5Z72bYSSRtOA34HSK8;
+using ToolkitCollections;
+using GridColumns;
 using XPTable.Models;
 
 namespace App.Tasks.Views
@@ -285,7 +285,7 @@ namespace App.Tasks.Views
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetOrder(object a, int b)
 		{
-			((Hj3TmD2lD861WkLPZvF.ColumnCollection)a).axlsjhcRgca = b;
+			((TableSelection.ColumnCollection)a).axlsjhcRgca = b;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -321,7 +321,7 @@ namespace App.Tasks.Views
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetCell(object a, int b)
 		{
-			return ((lBB2UqYu7xXgfZbx5GI.ColumnCollection)a).imesYhwv7Ck(b);
+			return ((TableColumns.ColumnCollection)a).imesYhwv7Ck(b);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

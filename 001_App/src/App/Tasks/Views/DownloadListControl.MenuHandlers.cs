@@ -7,8 +7,8 @@ using App.Download.Contracts;
 using App.Grid.Controls;
 using Catalog;
 using App.Grid.Rows;
-using DAb3Dn2hcm5MCTRVQd5;
-using daGn3UDbSyrG91oKAJ9;
+using GridListItems;
+using WindowModes;
 using NzbPlayerInterfaces;
 using Resources;
  

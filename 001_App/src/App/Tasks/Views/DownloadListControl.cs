@@ -6,7 +6,7 @@ using App.Grid.Controls;
 using App.Monitoring;
 using Catalog;
 using Resources;
-using DAb3Dn2hcm5MCTRVQd5;
+using GridListItems;
 using NzbPlayerInterfaces;
 using DownloadItem = Catalog.JobDispatcher;
 using ItemTag = App.Tasks.Views.FileEntry;
@@ -290,9 +290,9 @@ namespace App.Tasks.Views
 namespace App.Tasks.Views
 {
     using System.ComponentModel;
-    using d0DeqWQqiaeRAOq88p2;
-    using hYOfp1a0xeJogEx8P5G;
-    using lNoiSeajtm5U3RGZNxW;
+    using ContextMenuModel;
+    using ContextMenuItems;
+    using MenuGroups;
     using NzbPlayerInterfaces;
     using SizeFormatting;
 
@@ -336,7 +336,7 @@ namespace App.Tasks.Views
             TableModel = new TableModel();
             string[] captions = { "", (string)GetName(), (string)GetSize(), "", "", "", "", "", "", "", "", "" };
             for (int i = 0; i < captions.Length; i++)
-                TableModel.Columns.Add(new w5Z72bYSSRtOA34HSK8.CollectionItem { Text = captions[i] });
+                TableModel.Columns.Add(new GridColumns.CollectionItem { Text = captions[i] });
         }
 
         public DownloadListControl(IContainer container) : this()
@@ -457,7 +457,7 @@ namespace App.Tasks.Views
 
         private static void SetCellValue(Cells2.GridCell cell, int value) { cell.Value = value; cell.Text = value + "%"; }
 
-        private static float GetAverageSpeed(hvMcRINGoafuDvl5wDV.ChunkBuffer counter) { return counter.GetValue(); }
+        private static float GetAverageSpeed(TransferCounters.ChunkBuffer counter) { return counter.GetValue(); }
 
         private static object GetStatusDisplay(DownloadItem job) { return ((StateFlags.DownloadFlags)job.Status).ToString(); }
 
@@ -490,7 +490,7 @@ namespace App.Tasks.Views
 
         private static void SetCommandText(object command, object text) { ((ActionCommand)command).Text = (string)text; }
 
-        private static void SetItemFlag(object item, bool value) { ((MsYsnmaK9Rxm0mmVLoL.ListEntry)item).Visible = value; }
+        private static void SetItemFlag(object item, bool value) { ((MenuEntries.ListEntry)item).Visible = value; }
 
         private static object GetCommandText() { return LocalizedStrings.ResourceText39(); }
 

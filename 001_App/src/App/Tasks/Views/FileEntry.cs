@@ -1,6 +1,6 @@
 using System;
 using Catalog;
-using DAb3Dn2hcm5MCTRVQd5;
+using GridListItems;
 
 namespace App.Tasks.Views
 {

@@ -1,9 +1,0 @@
-namespace IX1a4MSCFNS2BDed99Q
-{
-    /// <summary>
-    /// A COM parameter type of the browser engine; the engine is a stand-in, so no member is called.
-    /// </summary>
-    public interface IFileInfo
-    {
-    }
-}

@@ -1,9 +1,0 @@
-namespace VBf4FLSc0reuKp2srBY
-{
-    /// <summary>
-    /// A COM parameter type of the browser engine; the engine is a stand-in, so no member is called.
-    /// </summary>
-    public interface BindResult
-    {
-    }
-}

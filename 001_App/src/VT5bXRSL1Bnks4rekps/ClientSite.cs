@@ -1,9 +1,0 @@
-namespace VT5bXRSL1Bnks4rekps
-{
-    /// <summary>
-    /// A COM parameter type of the browser engine; the engine is a stand-in, so no member is called.
-    /// </summary>
-    public interface ClientSite
-    {
-    }
-}

@@ -1,9 +1,0 @@
-namespace jui54Q8w2heOQuw3I6o
-{
-    /// <summary>
-    /// A COM parameter type of the browser engine; the engine is a stand-in, so no member is called.
-    /// </summary>
-    public interface DataFormat
-    {
-    }
-}
