@@ -6,7 +6,7 @@ using TextDrawing;
 
 namespace Ribbon.Rendering
 {
-    // The obfuscator's call stubs RibbonTabRenderer.25 (button borders, flat, gradient and split backs) names (see the Calls piece).
+    // The obfuscator's call stubs RibbonTabRenderer.ButtonBacks (button borders, flat, gradient and split backs) names (see the Calls piece).
     public partial class RibbonTabRenderer
     {
         // The scheme's colours by number, path line segments and the two-colour cache test.

@@ -7,7 +7,7 @@ using LayoutContexts;
 
 namespace Ribbon.Rendering
 {
-    // The obfuscator's call stubs RibbonTabRenderer.24 (active tab, border outline and tab colour backs) and the pieces beside it names (see the Calls piece).
+    // The obfuscator's call stubs RibbonTabRenderer.OutlinesAndFrames (active tab, border outline and tab colour backs) and the pieces beside it names (see the Calls piece).
     public partial class RibbonTabRenderer
     {
         // Draw and fill calls on the paint's Graphics, the scheme's colours by number, the two-colour cache

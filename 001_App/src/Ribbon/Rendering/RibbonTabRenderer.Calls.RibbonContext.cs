@@ -6,7 +6,7 @@ using TextDrawing;
 
 namespace Ribbon.Rendering
 {
-    // The obfuscator's call stubs RibbonTabRenderer.23 (contextual tab and round application button) names (see the Calls piece).
+    // The obfuscator's call stubs RibbonTabRenderer.RibbonContext (contextual tab and round application button) names (see the Calls piece).
     public partial class RibbonTabRenderer
     {
         // The context colour is the scheme's fifth back colour (as OfficeRibbonRenderer, which overrides

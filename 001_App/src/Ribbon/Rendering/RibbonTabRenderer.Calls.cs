@@ -13,11 +13,11 @@ namespace Ribbon.Rendering
     // out of the build) show.
     public partial class RibbonTabRenderer
     {
-        // RibbonTabRenderer.2 (content layout and drawing). The margin gap is one of the statics the lost
+        // RibbonTabRenderer.Content (content layout and drawing). The margin gap is one of the statics the lost
         // static constructor set; like the others BinPlayer.UI.RendererOffice2003.cs declares, it reads 0.
         private static readonly int ioarOF0Tkpk;
 
-        // RibbonTabRenderer.3 (tab border paths and paddings): four more of those statics, and the brush
+        // RibbonTabRenderer.TabBorder (tab border paths and paddings): four more of those statics, and the brush
         // and image-test calls under the names .10 gives them.
         private static readonly int OdirOpMKAty;
         private static readonly int VHsrOMEEdha;
@@ -76,7 +76,7 @@ namespace Ribbon.Rendering
             return CaptionTextPainting.TextPainter.TryDrawText((Graphics)graphics, brush, bounds, rightToLeft, orientation, textOption, renderContext, text);
         }
 
-        // RibbonTabRenderer.8 (rounded fill and border paths, tab outlines by padding style). The path calls
+        // RibbonTabRenderer.RoundedPaths (rounded fill and border paths, tab outlines by padding style). The path calls
         // add one segment each. The outline builders it names under other names: the other build's switch
         // draws its inset kind with the plain border lines on inset bounds (Raised), swaps the slanted and
         // bevelled shapes for the unmirrored side (Fill, Clip), and its content inset is the 4-pixel one .9

@@ -10,7 +10,7 @@ namespace Ribbon.Rendering
     // checkbox cache builders of .21.
     public partial class RibbonTabRenderer
     {
-        // RibbonTabRenderer.15/.16/.18/.20 (tab frames, headers, buttons, checkboxes): the builder and edge
+        // RibbonTabRenderer.TabContent/.RibbonElement/.ButtonSurface/.RibbonItem (tab frames, headers, buttons, checkboxes): the builder and edge
         // painter each orientation takes, by the side its outline leaves open (Top open at the bottom, as
         // the named cases of the same switches show); the colour the other build lightens with
         // ControlPaint.Light; the fill, stroke and cache calls. The blend reads null like its siblings.
@@ -30,13 +30,13 @@ namespace Ribbon.Rendering
         private static void A2mWpNI3Wxm3xUkgg9ZZ(RibbonTabRenderer r, Rectangle bounds, TabDrawing.TabRenderer tab, object graphics) { r.DrawButtonEdges(bounds, tab, (Graphics)graphics); }
         private static void smlspBI3SDbPaOmXqEd9(RibbonTabRenderer r, Rectangle bounds, TabDrawing.TabRenderer tab, Graphics graphics) { r.PaintLeftEdge(bounds, tab, graphics); }
 
-        // RibbonTabRenderer.20: the checkbox builder and edge painter by the side the outline leaves open.
+        // RibbonTabRenderer.RibbonItem: the checkbox builder and edge painter by the side the outline leaves open.
         private static void TPDZyXIM57FpXoh8vTkp(RibbonTabRenderer r, Rectangle bounds, Color color, global::Rendering.Checkboxes.CheckboxRenderer box) { r.BuildFramePens(bounds, color, box); }
         private static void QQIDKnIMcSo7a2UoifrN(RibbonTabRenderer r, Rectangle bounds, Color color, global::Rendering.Checkboxes.CheckboxRenderer box) { r.BuildCurvePens(bounds, color, box); }
         private void O6F3ASUssl1(Rectangle bounds, global::Rendering.Checkboxes.CheckboxRenderer box, Graphics graphics) { PaintEdgeLines(bounds, box, graphics); }
         private static void AhFnrgIMnapUiWaEC9Lk(RibbonTabRenderer r, Rectangle bounds, global::Rendering.Checkboxes.CheckboxRenderer box, Graphics graphics) { r.PaintCornerLines(bounds, box, graphics); }
 
-        // RibbonTabRenderer.21 (checkbox frames) and the pieces beside it: line and path segment calls; the
+        // RibbonTabRenderer.CheckboxFrames (checkbox frames) and the pieces beside it: line and path segment calls; the
         // white line pen the other build draws the same lines with; a colour at another alpha.
         private static void DrawPenLine(Graphics graphics, object pen, float x1, float y1, float x2, float y2) { graphics.DrawLine((Pen)pen, x1, y1, x2, y2); }
         private static object GetLinePen() { return Pens.White; }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Ribbon.Rendering
 {
-	// Moved out of RibbonTabRenderer.13.cs (the dock-guide piece, still out of the build) because the content layout of .12 places glyphs with it.
+	// Moved out of RibbonTabRenderer.DockGuides.cs (the dock-guide piece, still out of the build) because the content layout of .TextLayout places glyphs with it.
 	public partial class RibbonTabRenderer
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
