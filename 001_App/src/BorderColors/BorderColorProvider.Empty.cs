@@ -1,6 +1,0 @@
-namespace BorderColors
-{
-    public partial class BorderColorProvider : Rendering4.ColorTableBase
-    {
-    }
-}
