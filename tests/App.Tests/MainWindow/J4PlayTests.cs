@@ -45,7 +45,9 @@ namespace App.Tests.MainWindow
                     Assert.True(host.PumpUntil(() => player.GetCurrentIndex() == 1 && engine.State == MediaChildList.Playing && engine.GetEngineVolume() >= 0), "no advance: " + player.GetCurrentIndex() + " " + engine.State + " " + engine.GetEngineVolume());
 
                     Click(host.Get<Control>("statusIcon"));
-                    Assert.True(host.PumpUntil(() => engine.State == MediaChildList.Paused), "no pause: " + engine.State);
+                    // The player takes the engine's pause late, from the engine's thread: a stop pressed before that would be undone by it.
+                    var playerState = typeof(PlaylistManager).GetField("playerState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    Assert.True(host.PumpUntil(() => engine.State == MediaChildList.Paused && (PlaybackState)playerState.GetValue(player) == PlaybackState.Paused), "no pause: " + engine.State);
 
                     host.Get<SliderControl>("progressSlider").Value = 60;
                     Assert.True(host.PumpUntil(() => engine.GetEngineVolume() == 60), "volume " + engine.GetEngineVolume());
