@@ -10,12 +10,12 @@ namespace SearchBar
     public class SearchTextBox : BaseInputControl
     {
         private readonly TextBox textBox = new TextBox();
-        private readonly ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton> buttons;
+        private readonly ControlAdapterBase<ImageButtons.ActionButton> buttons;
         private readonly InputState stateCommon = new InputState();
 
         public SearchTextBox()
         {
-            buttons = new ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton>(this);
+            buttons = new ControlAdapterBase<ImageButtons.ActionButton>(this);
             textBox.BorderStyle = BorderStyle.None;
             textBox.Dock = DockStyle.Fill;
             textBox.TextChanged += (s, e) => OnTextChanged(e);
@@ -31,7 +31,7 @@ namespace SearchBar
             set { textBox.Text = value; }
         }
 
-        public ControlAdapterBase<kGHnB06snAFZCQJZ5Ov.ActionButton> ButtonSpecs
+        public ControlAdapterBase<ImageButtons.ActionButton> ButtonSpecs
         {
             get { return buttons; }
         }
