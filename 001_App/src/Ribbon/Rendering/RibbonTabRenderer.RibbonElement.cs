@@ -175,9 +175,9 @@ namespace Ribbon.Rendering
 			if (cache is FrameRenderer)
 			{
 				renderer = (FrameRenderer)cache;
-				// MatchesRectColorsAndOrientation compares the size, the four scheme colours and the orientation, so
-				// the paths and brushes are rebuilt only when one of them changes. A freshly
-				// created renderer keeps rebuild true.
+				// MatchesRectColorsAndOrientation compares the size, the four scheme colours and the
+				// orientation, so the paths and brushes are rebuilt only when one of them changes. A
+				// freshly created renderer keeps rebuild true.
 				rebuild = !renderer.MatchesRectColorsAndOrientation(rectangle, borderColor, fillColor, gradientStart, gradientEnd, orientation);
 			}
 			else
