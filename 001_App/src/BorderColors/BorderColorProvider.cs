@@ -131,7 +131,7 @@ namespace BorderColors
         private System.Drawing.Font ButtonFont;
         private System.Drawing.Font TabFont;
         private System.Drawing.Font ToolTipFont;
-        private string ThemeName;
+        private string fontFamilyName;
         // Members the pieces use that no piece declares.
         private System.Drawing.Font abKraHaCumr;
         private System.Drawing.Font v1crJckbseM;
@@ -140,7 +140,7 @@ namespace BorderColors
         private System.Drawing.Color GoErJITUnhi;
         private System.Drawing.Color hEbrJwfSEEE;
         private Padding zcarNpm4ry5;
-        private System.Drawing.Color[] wo8rJQUtGps;
+        private System.Drawing.Color[] elementColors;
 
         static BorderColorProvider()
         {
@@ -159,7 +159,7 @@ namespace BorderColors
         public BorderColorProvider()
         {
             PaletteColors = BuildColors(207);
-            wo8rJQUtGps = BuildColors(9);
+            elementColors = BuildColors(9);
             GoErJITUnhi = System.Drawing.SystemColors.HighlightText;
             hEbrJwfSEEE = System.Drawing.SystemColors.GrayText;
             DefineFonts();

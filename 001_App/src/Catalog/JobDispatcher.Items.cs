@@ -154,7 +154,7 @@ namespace Catalog
             // instead of fetching again.
             if (StopRequested)
             {
-                II8lFABM9P = true;
+                IsVerified = true;
                 Close();
                 return;
             }
@@ -187,7 +187,7 @@ namespace Catalog
             }
 
             AddFlags(StateFlags.DownloadFlags.Verified);
-            II8lFABM9P = true;
+            IsVerified = true;
             // Remaining jobs are counted as pending workers before shutdown restarts the listener
             // and worker threads.
             System.Threading.Interlocked.Add(ref PendingWorkers, Entries2.Count);
@@ -278,13 +278,13 @@ namespace Catalog
             {
                 if (applyEnabled)
                 {
-                    R6mM5D5IC6(isEnabled);
+                    ApplyEnabled(isEnabled);
                 }
                 StartListeners();
                 StartDefaultWorkers();
                 if (!keepActive)
                 {
-                    CYTpZN803v(false);
+                    SetActive(false);
                 }
                 IsShutdown = true;
             }
@@ -379,17 +379,17 @@ namespace Catalog
                 if (!O5a2IkitJx.ContainsKey(key) && item.GetStatus() != Downloads.DownloadItem.DownloadStatus.Completed)
                 {
                     O5a2IkitJx.Add(key, item);
-                    qgbpeLYAAF(item);
+                    QueueItem(item);
                 }
                 else if (isMultipart)
                 {
-                    qgbpeLYAAF(item);
+                    QueueItem(item);
                 }
                 else if (tQd5e4iZrpFOentmpHJ(item) && item.GetStatus() == Downloads.DownloadItem.DownloadStatus.Queued)
                 {
                     if (!j1xq4XiqtYlNFwPB8DX(item) || !O5a2IkitJx.ContainsKey(key))
                     {
-                        qgbpeLYAAF(item);
+                        QueueItem(item);
                     }
                 }
             }
@@ -399,7 +399,7 @@ namespace Catalog
         public void RemoveItem(Downloads.DownloadItem item)
         {
             piCfvAiLFyNCvyL8w4D(scheduler, JobTracing.TraceSink.Info2.Settings, ihqPY1iIWDJ02Z7npqI(item));
-            TP5pYjC2br(item);
+            RemoveFromQueues(item);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace Catalog
                 Spans.Clear();
                 offsetMap.Clear();
                 rangeMap.Clear();
-                aZOlepUqtR = 0L;
+                SegmentBytes = 0L;
             }
             finally
             {
@@ -65,8 +65,8 @@ namespace Catalog
                 segment.SetIndex(Spans.Count);
                 Spans.Add(segment);
                 offsetMap.Add(Spans.Count - 1, Spans.Count - 1);
-                // aZOlepUqtR keeps the running sum of the lengths of all added pieces.
-                aZOlepUqtR += segment.Length;
+                // SegmentBytes keeps the running sum of the lengths of all added pieces.
+                SegmentBytes += segment.Length;
             }
             finally
             {
@@ -86,7 +86,7 @@ namespace Catalog
                 {
                     Spans.Remove(segment);
                     offsetMap.Remove(segment.GetIndex());
-                    aZOlepUqtR -= segment.Length;
+                    SegmentBytes -= segment.Length;
                 }
             }
             finally
@@ -268,7 +268,6 @@ namespace Catalog
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool TryMoveToFront(Dependency segment)
         {
-            int count;
             List<int> ids;
             int start, position, index;
             bool moved;
@@ -279,7 +278,6 @@ namespace Catalog
             {
                 if (offsetMap.ContainsKey(segment.GetIndex()))
                 {
-                    count = offsetMap.Count;
                     ids = new List<int>(offsetMap.Values);
                     ids.AddRange(rangeMap.Values);
                     // Sort by index so the rotation starts from file order, whatever priority

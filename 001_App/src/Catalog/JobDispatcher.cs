@@ -242,7 +242,6 @@ namespace Catalog
 		{
 			SyncLock = new object();
 			lockObject = new object();
-			QueueLock = new object();
 			queueLock = new object();
 			completedLock = new object();
 			fileLock = new object();
@@ -372,7 +371,7 @@ namespace Catalog
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public long GetTotalSize()
 		{
-			return aZOlepUqtR + TotalSize;
+			return SegmentBytes + TotalSize;
 		}
 		/// <summary>
 		/// Starts the download: the folders are made, the segment list is checked with the user
@@ -404,7 +403,7 @@ namespace Catalog
 				AddFlags(StateFlags.DownloadFlags.Downloading);
 				AddFlags(StateFlags.DownloadFlags.SequentialPending);
 				isActive = true;
-				slulr0bRAo = true;
+				autoRepair = true;
 				Shutdown(true, true);
 			}
 			catch (Exception ex)
@@ -627,7 +626,7 @@ namespace Catalog
 		{
 			return Streamable;
 		}
-		internal bool alCl7RuwIr
+		internal bool ExtractWhileDownloading
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
@@ -684,7 +683,7 @@ namespace Catalog
 		private static void piCfvAiLFyNCvyL8w4D(TraceSink sink, JobTracing.TraceSink.Info2 level, object text) { sink.f0iIOToFrB(level, (string)text); }
 		private static object DWpIYeivlvf7E32ha4P() { return LocalizedStrings.FailureText(); }
 		private static string Eio0l2idE8wl9AYlKEo(string path) { return Path.GetFileName(path); }
-		private bool II8lFABM9P
+		private bool IsVerified
 		{
 			get { return isVerified; }
 			set { isVerified = value; }
@@ -693,15 +692,15 @@ namespace Catalog
 		{
 			get { return records; }
 		}
-		private long aZOlepUqtR
+		private long SegmentBytes
 		{
 			get { return totalSize; }
 			set { totalSize = value; }
 		}
-		private void qgbpeLYAAF(DownloadItem item) { Enqueue(item); }
-		private void R6mM5D5IC6(bool enabled) { SetEnabled(enabled); }
-		private void CYTpZN803v(bool active) { isActive = active; }
-		private void TP5pYjC2br(DownloadItem item)
+		private void QueueItem(DownloadItem item) { Enqueue(item); }
+		private void ApplyEnabled(bool enabled) { SetEnabled(enabled); }
+		private void SetActive(bool active) { isActive = active; }
+		private void RemoveFromQueues(DownloadItem item)
 		{
 			lock (SyncLock)
 			{
@@ -751,7 +750,6 @@ namespace Catalog
 		internal Dictionary<string, DownloadRecord> records;
 		internal List<DownloadItem> peers;
 		private bool disposed;
-		private object QueueLock;
 		private Thread mainThread;
 		private Thread[] workerThreads;
 		private Thread[] listenerThreads;
@@ -839,7 +837,7 @@ namespace Catalog
 		private bool extractWhileDownloading = true;
 		private string password;
 		internal Hashtable O5a2IkitJx;
-		internal bool slulr0bRAo;
+		internal bool autoRepair;
 		internal int GCfliDO0U3;
 		internal string BOIlyaUsmh;
 		#endregion

@@ -82,8 +82,8 @@ namespace DownloadEngine
             {
                 job.FolderPath = System.IO.Path.Combine(folder, System.IO.Path.GetFileName(job.FolderPath));
             }
-            job.slulr0bRAo = autoRepair;
-            job.alCl7RuwIr = autoExtract;
+            job.autoRepair = autoRepair;
+            job.ExtractWhileDownloading = autoExtract;
             allowed = true;
         }
 
@@ -126,7 +126,7 @@ namespace DownloadEngine
         {
             if (list != null)
             {
-                list.UpdateDownloadStatus(item.activityLog);
+                list.UpdateDownloadStatus(item.dispatcher);
             }
         }
 

@@ -22,7 +22,7 @@ namespace DownloadEngine
     public partial class DownloadManager2
     {
         /// <summary>Gate around the repair tool: one par2 run at a time.</summary>
-        public static Semaphore vRmFprBfF4 = new Semaphore(1, 1);
+        public static Semaphore Par2Semaphore = new Semaphore(1, 1);
 
         private readonly string startupPath;
         private CultureInfo culture;
@@ -150,12 +150,12 @@ namespace DownloadEngine
                 item.SetStatus(DownloadItem.DownloadStatus.Completed);
                 if (item.HasTargetExtension())
                 {
-                    item.activityLog.Register(item);
+                    item.dispatcher.Register(item);
                     return;
                 }
                 if (item.IsFileReady())
                 {
-                    item.activityLog.AddItem(item);
+                    item.dispatcher.AddItem(item);
                 }
             }
             OnFileReady(done, path, size, item);

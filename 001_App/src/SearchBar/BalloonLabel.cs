@@ -7,7 +7,7 @@ namespace SearchBar
 {
     /// <summary>
     /// A button with a balloon tooltip and an optional drop-down menu, as the search box's text
-    /// boxes carry them; Mhp0Ca5l7M7 is raised when it is clicked.
+    /// boxes carry them; ButtonClick is raised when it is clicked.
     /// </summary>
     public class BalloonLabel : Control
     {
@@ -15,7 +15,7 @@ namespace SearchBar
         private string toolTipBody;
         private Image image;
 
-        public event EventHandler Mhp0Ca5l7M7;
+        public event EventHandler ButtonClick;
 
         public string ToolTipBody
         {
@@ -29,21 +29,19 @@ namespace SearchBar
             set { image = value; Invalidate(); }
         }
 
-        // DropDownMenu
-        public ProviderMenu OkJ0CnrP9uI { get; set; }
+        public ProviderMenu DropDownMenu { get; set; }
 
         public ItemStyle Style { get; set; }
 
-        // UniqueName
-        public string kuw0KfjYLTT { get; set; }
+        public string UniqueName { get; set; }
 
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (OkJ0CnrP9uI != null)
-                OkJ0CnrP9uI.Popup(PointToScreen(new Point(0, Height)));
-            if (Mhp0Ca5l7M7 != null)
-                Mhp0Ca5l7M7(this, e);
+            if (DropDownMenu != null)
+                DropDownMenu.Popup(PointToScreen(new Point(0, Height)));
+            if (ButtonClick != null)
+                ButtonClick(this, e);
         }
     }
 }

@@ -122,9 +122,9 @@ namespace SearchBar
 		{
 			// Goes back only when the navigation flags equal exactly 8, the host item's value is
 			// null and the browser reports it can navigate.
-			if (SearchBox.GetNavigationFlags(e) == 8U && ((ListItem)SearchBox.GetHostObject(e)).KoP52nAibp() == null && SearchBox.GetBrowserCanGoForward(this.browser))
+			if (SearchBox.GetNavigationFlags(e) == 8U && ((ListItem)SearchBox.GetHostObject(e)).KoP52nAibp() == null && SearchBox.GetBrowserCanGoBack(this.browser))
 			{
-				this.browser.N3uL4Pbmmf();
+				this.browser.GoBack();
 			}
 		}
 
@@ -143,7 +143,7 @@ namespace SearchBar
 					// restore the placeholder marker.
 					SearchBox.SetText(this.searchTextBox, this.currentProvider.ShortName);
 					SearchBox.SetToolTipBody(this.providerIconButton, LocalizedStrings.ResourceText332());
-					this.searchTextBox.N1f7QEA4dtD.Content.Color1 = SystemColors.GrayText;
+					this.searchTextBox.StateCommon.Content.Color1 = SystemColors.GrayText;
 				}
 				// The Tag is set even when no provider exists, so an empty box still counts as
 				// placeholder state on the next Enter.
@@ -189,10 +189,10 @@ namespace SearchBar
 					{
 						// Icon data carrying the expected prefix is decoded after the prefix is
 						// stripped. Any other non-empty value gets the default image.
-						if (provider.F6lPjq1a5PP().StartsWith(ResourceStrings.GetString2(350)))
+						if (provider.GetFavIconUrl().StartsWith(ResourceStrings.GetString2(350)))
 						{
-							string iconText = (string)SearchBox.GetSubstring(provider.F6lPjq1a5PP(), SearchBox.GetTextLength(ResourceStrings.GetString2(350)));
-							Icon icon = SearchProvider.MHPPjPADiUI(iconText);
+							string iconText = (string)SearchBox.GetSubstring(provider.GetFavIconUrl(), SearchBox.GetTextLength(ResourceStrings.GetString2(350)));
+							Icon icon = SearchProvider.IconFromBase64(iconText);
 							menuItem.Image = (Image)icon.ToBitmap();
 							SearchBox.SetItemImage(item, icon.ToBitmap());
 						}
@@ -211,7 +211,7 @@ namespace SearchBar
 				ProviderGroup group = new ProviderGroup();
 				// Providers for which this returns true are placed at the top of the menu. All
 				// others are appended in list order.
-				if (provider.Oy6Pj1dTLii())
+				if (provider.IsFavourite())
 				{
 					group.Items.Insert(0, (ListEntry)item);
 					this.providerMenu.Items.Insert(0, (ListEntry)group);
@@ -223,7 +223,7 @@ namespace SearchBar
 				}
 				// The provider whose key matches the saved setting becomes current. If several
 				// match, the last one in the list wins.
-				if (this.settings.main_Search_Provider == provider.qDtPjywgpZY())
+				if (this.settings.main_Search_Provider == provider.GetName())
 				{
 					this.currentProvider = provider;
 					this.providerIconButton.Image = (Image)SearchBox.GetItemImage(item);
@@ -237,7 +237,7 @@ namespace SearchBar
 			{
 				SearchProvider defaultProvider = new SearchProvider();
 				defaultProvider.ShortName = ResourceStrings.GetString2(404);
-				SearchBox.SetProviderShortName(defaultProvider, ResourceStrings.GetString2(422));
+				SearchBox.SetProviderUrl(defaultProvider, ResourceStrings.GetString2(422));
 				SearchBox.SetImage(this.providerIconButton, MPlayer.Properties.Resources.DoIPckh92QK().ToBitmap());
 				SearchBox.SetToolTipBody(this.providerIconButton, string.Format(LocalizedStrings.ResourceText35(), defaultProvider.ShortName));
 				this.currentProvider = defaultProvider;
@@ -251,7 +251,7 @@ namespace SearchBar
 			this.providerMenu.Items.Add((ListEntry)manageGroup);
 			SearchBox.SetMenu(this.providerMenuButton, this.providerMenu);
 			// Both the arrow button and the icon button open the same menu.
-			this.providerIconButton.OkJ0CnrP9uI = this.providerMenu;
+			this.providerIconButton.DropDownMenu = this.providerMenu;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -262,11 +262,11 @@ namespace SearchBar
 			bool isEmpty = providers.Count == 0;
 			string iconData = string.Concat(ResourceStrings.GetString2(350), (string)SearchBox.ToProviderIcon(MPlayer.Properties.Resources.DoIPckh92QK()));
 			SearchProvider defaultProvider = new SearchProvider();
-			SearchBox.SetProviderEnabled(defaultProvider, true);
+			SearchBox.SetProviderFavourite(defaultProvider, true);
 			defaultProvider.ShortName = ResourceStrings.GetString2(404);
-			SearchBox.SetProviderShortName(defaultProvider, ResourceStrings.GetString2(422));
-			SearchBox.SetProviderUrl(defaultProvider, "");
-			defaultProvider.s8wPjFARmlw(iconData);
+			SearchBox.SetProviderUrl(defaultProvider, ResourceStrings.GetString2(422));
+			SearchBox.SetProviderFilePath(defaultProvider, "");
+			defaultProvider.SetFavIconUrl(iconData);
 			providers.Add(defaultProvider);
 			if (SearchBox.IsNullOrEmpty(this.settings.main_Search_Provider))
 			{
@@ -281,31 +281,31 @@ namespace SearchBar
 			}
 			SearchProvider provider = new SearchProvider();
 			provider.ShortName = ResourceStrings.GetString2(536);
-			SearchBox.SetProviderShortName(provider, ResourceStrings.GetString2(566));
-			provider.YGLPjKjlE74((string)SearchBox.CombinePath(providers.YAdPjmGtiln(), ResourceStrings.GetString2(678)));
-			provider.s8wPjFARmlw(SearchForm.DownloadIcon(ResourceStrings.GetString2(704)));
+			SearchBox.SetProviderUrl(provider, ResourceStrings.GetString2(566));
+			provider.SetFilePath((string)SearchBox.CombinePath(providers.GetFolderPath(), ResourceStrings.GetString2(678)));
+			provider.SetFavIconUrl(SearchForm.DownloadIcon(ResourceStrings.GetString2(704)));
 			providers.Add(provider);
 			provider = new SearchProvider();
 			SearchBox.SetProviderName(provider, ResourceStrings.GetString2(750));
-			provider.lfJPjXvI5Xp(ResourceStrings.GetString2(772));
-			provider.YGLPjKjlE74(Path.Combine(providers.YAdPjmGtiln(), ResourceStrings.GetString2(908)));
-			provider.s8wPjFARmlw(ResourceStrings.GetString2(938));
+			provider.SetUrl(ResourceStrings.GetString2(772));
+			provider.SetFilePath(Path.Combine(providers.GetFolderPath(), ResourceStrings.GetString2(908)));
+			provider.SetFavIconUrl(ResourceStrings.GetString2(938));
 			providers.Add(provider);
 			provider = new SearchProvider();
 			provider.ShortName = ResourceStrings.GetString2(4064);
-			SearchBox.SetProviderShortName(provider, ResourceStrings.GetString2(4100));
-			SearchBox.SetProviderUrl(provider, Path.Combine((string)SearchBox.GetSettingsFolder(providers), ResourceStrings.GetString2(4224)));
-			SearchBox.SetProviderPath(provider, ResourceStrings.GetString2(4252));
+			SearchBox.SetProviderUrl(provider, ResourceStrings.GetString2(4100));
+			SearchBox.SetProviderFilePath(provider, Path.Combine((string)SearchBox.GetSettingsFolder(providers), ResourceStrings.GetString2(4224)));
+			SearchBox.SetProviderFavIconUrl(provider, ResourceStrings.GetString2(4252));
 			providers.Add(provider);
 			provider = new SearchProvider();
 			SearchBox.SetProviderName(provider, ResourceStrings.GetString2(36858));
-			provider.lfJPjXvI5Xp(ResourceStrings.GetString2(36878));
-			provider.YGLPjKjlE74(Path.Combine((string)SearchBox.GetSettingsFolder(providers), ResourceStrings.GetString2(36974)));
-			SearchBox.SetProviderPath(provider, ResourceStrings.GetString2(37002));
+			provider.SetUrl(ResourceStrings.GetString2(36878));
+			provider.SetFilePath(Path.Combine((string)SearchBox.GetSettingsFolder(providers), ResourceStrings.GetString2(36974)));
+			SearchBox.SetProviderFavIconUrl(provider, ResourceStrings.GetString2(37002));
 			providers.Add(provider);
-			// The list is loaded only on the path that added the built-in providers. The early
+			// The list is saved only on the path that added the built-in providers. The early
 			// return above skips this call.
-			SearchBox.LoadProviderList(providers);
+			SearchBox.SaveProviderList(providers);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -319,8 +319,8 @@ namespace SearchBar
 			SearchBox.SetToolTipBody(this.providerIconButton, string.Format(LocalizedStrings.ResourceText35(), this.currentProvider.ShortName));
 			// The choice is written to settings, so the next LoadProviders reselects this
 			// provider.
-			this.settings.main_Search_Provider = this.currentProvider.qDtPjywgpZY();
-			SearchBox.IsQueryEmpty(this.searchTextBox);
+			this.settings.main_Search_Provider = this.currentProvider.GetName();
+			SearchBox.FocusTextBox(this.searchTextBox);
 			// Picking a provider runs the search straight away with the current text.
 			this.PerformSearch();
 		}
@@ -346,7 +346,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnSearchBoxEnter(object sender, EventArgs e)
 		{
-			SearchBox.SetTextColor(this.searchTextBox.N1f7QEA4dtD.Content, SearchBox.GetControlTextColor());
+			SearchBox.SetTextColor(this.searchTextBox.StateCommon.Content, SearchBox.GetControlTextColor());
 			// Only placeholder text is cleared on entry. Text the user typed survives leaving and
 			// re-entering the box.
 			if ((string)this.searchTextBox.Tag == ResourceStrings.GetString2(336))
@@ -448,32 +448,32 @@ namespace SearchBar
 		{
 			// The flags are tested in order Verified, then Secure, then Mixed. When several are
 			// set, the first match decides the icon, tooltip and colour.
-			if ((this.browser.eMjgWYTr6R & YfdVCuqgKIhDGDvLaU9.Verified) == YfdVCuqgKIhDGDvLaU9.Verified)
+			if ((this.browser.SecurityState & YfdVCuqgKIhDGDvLaU9.Verified) == YfdVCuqgKIhDGDvLaU9.Verified)
 			{
 				SearchBox.SetImage(this.securityButton, MPlayer.Properties.Resources.NNDPcjSGe8x());
 				this.securityButton.ToolTipBody = ResourceStrings.GetString2(40182);
-				SearchBox.SetBackColor(((Rendering.Borders.BorderStyle2)SearchBox.GetPickerBack(this.addressBox)).Back, Color.PaleGreen);
+				SearchBox.SetBackColor(((Rendering.Borders.BorderStyle2)SearchBox.GetStateCommon(this.addressBox)).Back, Color.PaleGreen);
 				return;
 			}
-			if ((this.browser.eMjgWYTr6R & YfdVCuqgKIhDGDvLaU9.Secure) == YfdVCuqgKIhDGDvLaU9.Secure)
+			if ((this.browser.SecurityState & YfdVCuqgKIhDGDvLaU9.Secure) == YfdVCuqgKIhDGDvLaU9.Secure)
 			{
 				SearchBox.SetImage(this.securityButton, MPlayer.Properties.Resources.NNDPcjSGe8x());
 				this.securityButton.ToolTipBody = ResourceStrings.GetString2(40312);
-				((global::BackgroundStyle)SearchBox.GetItemBack(this.addressBox.N1f7QEA4dtD)).Color1 = SearchBox.GetWhiteColor();
+				((global::BackgroundStyle)SearchBox.GetItemBack(this.addressBox.StateCommon)).Color1 = SearchBox.GetWhiteColor();
 				return;
 			}
-			if ((this.browser.eMjgWYTr6R & YfdVCuqgKIhDGDvLaU9.Mixed) == YfdVCuqgKIhDGDvLaU9.Mixed)
+			if ((this.browser.SecurityState & YfdVCuqgKIhDGDvLaU9.Mixed) == YfdVCuqgKIhDGDvLaU9.Mixed)
 			{
 				this.securityButton.Image = (Image)SearchBox.GetDefaultFavicon();
 				SearchBox.SetToolTipBody(this.securityButton, ResourceStrings.GetString2(40402));
-				this.addressBox.N1f7QEA4dtD.Back.Color1 = Color.White;
+				this.addressBox.StateCommon.Back.Color1 = Color.White;
 				return;
 			}
 			// No security flag is set, so the icon and tooltip are cleared and the address box
 			// background is reset to white.
 			SearchBox.SetToolTipBody(this.securityButton, "");
 			this.securityButton.Image = null;
-			this.addressBox.N1f7QEA4dtD.Back.Color1 = SearchBox.GetWhiteColor();
+			this.addressBox.StateCommon.Back.Color1 = SearchBox.GetWhiteColor();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -481,13 +481,13 @@ namespace SearchBar
 		{
 			// The Enabled states of the back and forward buttons follow browser properties. Both
 			// buttons start disabled in InitializeComponent.
-			this.forwardButton.Enabled = this.browser.v1UOZfDe8W;
+			this.forwardButton.Enabled = this.browser.CanGoForward;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCanGoBackChanged(object sender, EventArgs e)
 		{
-			this.backButton.Enabled = this.browser.mVNOQIRJpM;
+			this.backButton.Enabled = this.browser.CanGoBack;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -500,7 +500,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnForwardClick(object sender, EventArgs e)
 		{
-			this.browser.yVBLzqW37l();
+			this.browser.GoForward();
 			this.browser.Focus();
 		}
 
@@ -542,7 +542,7 @@ namespace SearchBar
 				return;
 			}
 			// Navigation runs before the key is marked handled and focus moves to the browser.
-			this.browser.ShowMessage(this.addressBox.Text);
+			this.browser.LoadUrl(this.addressBox.Text);
 			SearchBox.SetKeyUpHandled(e, true);
 			SearchBox.FocusControl(this.browser);
 		}
@@ -623,9 +623,9 @@ namespace SearchBar
 			this.toolbarPanel.PanelBackStyle = BackStyle.Gainsboro;
 			this.toolbarPanel.Size = new Size(708, 30);
 			SearchBox.SetTabIndex(this.toolbarPanel, 1);
-			SearchBox.SetHasFocus(this.searchTextBox, true);
+			SearchBox.SetAlwaysActive(this.searchTextBox, true);
 			SearchBox.SetAnchor(this.searchTextBox, AnchorStyles.Top | AnchorStyles.Right);
-			((ControlAdapterBase<ImageButtons.ActionButton>)SearchBox.GetPickerItems(this.searchTextBox)).tDJ08hoBGg9(new ImageButtons.ActionButton[]
+			((ControlAdapterBase<ImageButtons.ActionButton>)SearchBox.GetButtonSpecs(this.searchTextBox)).tDJ08hoBGg9(new ImageButtons.ActionButton[]
 			{
 				this.providerMenuButton,
 				this.providerIconButton
@@ -644,12 +644,12 @@ namespace SearchBar
 			this.providerMenuButton.Edge = V0pfhf501uaQmgSsnJn.Off;
 			SearchBox.SetButtonStyle(this.providerMenuButton, ItemStyle.Alone);
 			this.providerMenuButton.Type = ItemKind.WithDropdown;
-			this.providerMenuButton.kuw0KfjYLTT = ResourceStrings.GetString2(40532);
+			this.providerMenuButton.UniqueName = ResourceStrings.GetString2(40532);
 			this.providerIconButton.Edge = V0pfhf501uaQmgSsnJn.Off;
 			SearchBox.SetImage(this.providerIconButton, MPlayer.Properties.Resources.yGwPRQ0oUB4());
 			this.providerIconButton.Style = ItemStyle.Alone;
 			SearchBox.SetIconType(this.providerIconButton, ItemKind.WithDropdown);
-			SearchBox.SetToolTip(this.providerIconButton, ResourceStrings.GetString2(40600));
+			SearchBox.SetUniqueName(this.providerIconButton, ResourceStrings.GetString2(40600));
 			SearchBox.SetPaletteMode(this.palette, MenuPoint.Global);
 			SearchBox.SetDrawStyle(((LayoutMetrics)SearchBox.GetPalettePanel(this.palette)).oyuIa2bqcZA.jiQIJSdsYG4.Back, BackDrawMode.False);
 			((OffsetSpec)SearchBox.GetPanelBack(this.palette.MF6IVHWhOxR)).jiQIJSdsYG4.BorderStyle.Draw = BackDrawMode.False;
@@ -707,18 +707,18 @@ namespace SearchBar
 			SearchBox.SetIconImage(this.homeButton.vOA06z7ANHC, MPlayer.Properties.Resources.jQHPcGdTD93());
 			this.homeButton.vOA06z7ANHC.Text = "";
 			this.homeButton.Click += new EventHandler(this.OnHomeClick);
-			this.addressBox.V0v7Qcc64RF = true;
+			this.addressBox.AlwaysActive = true;
 			SearchBox.SetAnchor(this.addressBox, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.addressBox.eId7QmRvXxf = AutoCompleteMode.SuggestAppend;
-			this.addressBox.WA77QZfkDwY = AutoCompleteSource.AllUrl;
-			this.addressBox.N1Z7QOCnV74.tDJ08hoBGg9(new ImageButtons.ActionButton[]
+			this.addressBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+			this.addressBox.AutoCompleteSource = AutoCompleteSource.AllUrl;
+			this.addressBox.ButtonSpecs.tDJ08hoBGg9(new ImageButtons.ActionButton[]
 			{
 				this.securityButton,
 				this.dividerButton,
 				this.refreshButton,
 				this.stopButton
 			});
-			this.addressBox.YT27Q80ykSR = ImageLayout2.Default;
+			this.addressBox.HintImageLayout = ImageLayout2.Default;
 			SearchBox.SetLocation(this.addressBox, new Point(93, 4));
 			this.addressBox.Name = ResourceStrings.GetString2(40740);
 			SearchBox.SetPalette(this.addressBox, this.palette);
@@ -728,21 +728,21 @@ namespace SearchBar
 			this.addressBox.KeyUp += new KeyEventHandler(this.OnAddressKeyUp);
 			this.securityButton.Image = (Image)SearchBox.GetSearchIcon();
 			this.securityButton.Style = ItemStyle.Alone;
-			SearchBox.SetToolTip(this.securityButton, ResourceStrings.GetString2(40756));
+			SearchBox.SetUniqueName(this.securityButton, ResourceStrings.GetString2(40756));
 			this.dividerButton.Edge = V0pfhf501uaQmgSsnJn.Off;
 			this.dividerButton.Image = (Image)SearchBox.GetDividerIcon();
 			this.dividerButton.Style = ItemStyle.Alone;
-			this.dividerButton.kuw0KfjYLTT = ResourceStrings.GetString2(40824);
+			this.dividerButton.UniqueName = ResourceStrings.GetString2(40824);
 			this.refreshButton.Image = MPlayer.Properties.Resources.VdVPLoP0YiH();
 			this.refreshButton.Style = ItemStyle.Alone;
 			SearchBox.SetToolTipBody(this.refreshButton, ResourceStrings.GetString2(40892));
-			this.refreshButton.kuw0KfjYLTT = ResourceStrings.GetString2(40910);
-			this.refreshButton.Mhp0Ca5l7M7 += new EventHandler(this.OnRefreshClick);
+			this.refreshButton.UniqueName = ResourceStrings.GetString2(40910);
+			this.refreshButton.ButtonClick += new EventHandler(this.OnRefreshClick);
 			SearchBox.SetImage(this.stopButton, MPlayer.Properties.Resources.mmXPOWIn3Hv());
 			SearchBox.SetButtonStyle(this.stopButton, ItemStyle.Alone);
 			SearchBox.SetToolTipBody(this.stopButton, ResourceStrings.GetString2(40978));
-			this.stopButton.kuw0KfjYLTT = ResourceStrings.GetString2(40990);
-			SearchBox.AddCursorHandler(this.stopButton, new EventHandler(this.OnStopClick));
+			this.stopButton.UniqueName = ResourceStrings.GetString2(40990);
+			SearchBox.AddButtonClickHandler(this.stopButton, new EventHandler(this.OnStopClick));
 			SearchBox.SetAutoScaleDimensions(this, new SizeF(96f, 96f));
 			SearchBox.SetAutoScaleMode(this, AutoScaleMode.Dpi);
 			this.BackColor = Color.Transparent;
@@ -774,7 +774,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AddBrowserNavigatedHandler(object target, object handler)
 		{
-			((ImagePreviewBox)target).WMNEJmIenQ += (EventHandler)handler;
+			((ImagePreviewBox)target).DocumentCompleted += (EventHandler)handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -802,9 +802,9 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool GetBrowserCanGoForward(object target)
+		internal static bool GetBrowserCanGoBack(object target)
 		{
-			return ((ImagePreviewBox)target).mVNOQIRJpM;
+			return ((ImagePreviewBox)target).CanGoBack;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -866,7 +866,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetProviderIcon(object provider)
 		{
-			return ((SearchProvider)provider).F6lPjq1a5PP();
+			return ((SearchProvider)provider).GetFavIconUrl();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -929,9 +929,9 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetProviderShortName(object provider, object value)
+		internal static void SetProviderUrl(object provider, object value)
 		{
-			((SearchProvider)provider).lfJPjXvI5Xp((string)value);
+			((SearchProvider)provider).SetUrl((string)value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -955,25 +955,25 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetMenu(object target, object menu)
 		{
-			((BalloonLabel)target).OkJ0CnrP9uI = (ProviderMenu)menu;
+			((BalloonLabel)target).DropDownMenu = (ProviderMenu)menu;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ToProviderIcon(object icon)
 		{
-			return SearchProvider.K7rPjHurZ5L((Icon)icon);
+			return SearchProvider.IconToBase64((Icon)icon);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetProviderEnabled(object provider, bool value)
+		internal static void SetProviderFavourite(object provider, bool value)
 		{
-			((SearchProvider)provider).TmiPjsfCpi2(value);
+			((SearchProvider)provider).SetFavourite(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetProviderUrl(object provider, object value)
+		internal static void SetProviderFilePath(object provider, object value)
 		{
-			((SearchProvider)provider).YGLPjKjlE74((string)value);
+			((SearchProvider)provider).SetFilePath((string)value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -991,25 +991,25 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetSettingsFolder(object providers)
 		{
-			return ((SearchProviderLists.ItemCollection)providers).YAdPjmGtiln();
+			return ((SearchProviderLists.ItemCollection)providers).GetFolderPath();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetProviderPath(object provider, object value)
+		internal static void SetProviderFavIconUrl(object provider, object value)
 		{
-			((SearchProvider)provider).s8wPjFARmlw((string)value);
+			((SearchProvider)provider).SetFavIconUrl((string)value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void LoadProviderList(object providers)
+		internal static void SaveProviderList(object providers)
 		{
-			((SearchProviderLists.ItemCollection)providers).F2GPj6U0ivV();
+			((SearchProviderLists.ItemCollection)providers).Save();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool IsQueryEmpty(object textBox)
+		internal static bool FocusTextBox(object textBox)
 		{
-			return ((SearchTextBox)textBox).yUd7m7Pt0Ri();
+			return ((SearchTextBox)textBox).FocusTextBox();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1040,7 +1040,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetProviderUrl(object provider)
 		{
-			return ((SearchProvider)provider).iLSPjWkntNs();
+			return ((SearchProvider)provider).GetUrl();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1052,7 +1052,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void NavigateBrowser(object target, object url)
 		{
-			((ImagePreviewBox)target).ShowMessage((string)url);
+			((ImagePreviewBox)target).LoadUrl((string)url);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1100,9 +1100,9 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPickerBack(object textBox)
+		internal static object GetStateCommon(object textBox)
 		{
-			return ((SearchTextBox)textBox).N1f7QEA4dtD;
+			return ((SearchTextBox)textBox).StateCommon;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1132,7 +1132,7 @@ namespace SearchBar
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool GoBackBrowser(object target)
 		{
-			return ((ImagePreviewBox)target).N3uL4Pbmmf();
+			return ((ImagePreviewBox)target).GoBack();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1172,9 +1172,9 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetHasFocus(object textBox, bool value)
+		internal static void SetAlwaysActive(object textBox, bool value)
 		{
-			((SearchTextBox)textBox).V0v7Qcc64RF = value;
+			((SearchTextBox)textBox).AlwaysActive = value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1184,9 +1184,9 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetPickerItems(object textBox)
+		internal static object GetButtonSpecs(object textBox)
 		{
-			return ((SearchTextBox)textBox).N1Z7QOCnV74;
+			return ((SearchTextBox)textBox).ButtonSpecs;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1214,9 +1214,9 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void SetToolTip(object target, object value)
+		internal static void SetUniqueName(object target, object value)
 		{
-			((BalloonLabel)target).kuw0KfjYLTT = (string)value;
+			((BalloonLabel)target).UniqueName = (string)value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1382,9 +1382,9 @@ namespace SearchBar
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AddCursorHandler(object target, object handler)
+		internal static void AddButtonClickHandler(object target, object handler)
 		{
-			((BalloonLabel)target).Mhp0Ca5l7M7 += (EventHandler)handler;
+			((BalloonLabel)target).ButtonClick += (EventHandler)handler;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -143,11 +143,11 @@ namespace App.ContentText
         {
             // A null or empty stored name falls back to the resource string, so callers always get
             // a family name.
-            if (string.IsNullOrEmpty(lk3rCLOrOut))
+            if (string.IsNullOrEmpty(fontFamilyName))
             {
                 return Resources2.ResourceStrings.GetString2(92890);
             }
-            return lk3rCLOrOut;
+            return fontFamilyName;
         }
 
         public virtual void SetFontFamilyName(string value)
@@ -157,11 +157,11 @@ namespace App.ContentText
             // already empty name does not rebuild fonts or raise the event.
             if (string.IsNullOrEmpty(value))
             {
-                changed = !string.IsNullOrEmpty(lk3rCLOrOut);
+                changed = !string.IsNullOrEmpty(fontFamilyName);
             }
             else
             {
-                changed = !string.Equals(value, lk3rCLOrOut);
+                changed = !string.Equals(value, fontFamilyName);
             }
 
             if (!changed)
@@ -171,11 +171,11 @@ namespace App.ContentText
 
             // The name is stored before DefineFonts runs because the family used there is read
             // back through this instance.
-            lk3rCLOrOut = value;
+            fontFamilyName = value;
             DefineFonts();
             // Raised only after the fonts are rebuilt, so handlers that measure text see the new
             // family.
-            FnoW53YTmV0(this, new ExtendedBoundsEventArgs(true, false));
+            RaisePaletteChanged(this, new ExtendedBoundsEventArgs(true, false));
         }
 
         /// <summary>
@@ -251,14 +251,14 @@ namespace App.ContentText
 
             // Sizes are offsets from this base size, e.g. a base of 8.25 gives 12.75 for
             // captionBoldFont, 9.75 for primaryFont and 11.25 for codeFont.
-            float size = aGY4goIaKxb5GVas6SSL(this);
-            string family = (string)tSZSyVIazchcP5Lgjnv9(this);
+            float size = GetBaseFontSize(this);
+            string family = (string)FontFamilyOf(this);
 
             captionBoldFont = new Font(family, size + 4.5f, FontStyle.Bold);
             uwarCiQbUbO = new Font(family, size, FontStyle.Regular);
             // This size follows the system caption font rather than the base size, so it changes
             // with display settings and not with the offsets below.
-            headerFont = new Font(family, tmuufLI95IAbdlEFx1FR(SystemFonts.CaptionFont), FontStyle.Regular);
+            headerFont = new Font(family, SizeInPointsOf(SystemFonts.CaptionFont), FontStyle.Regular);
             primaryFont = new Font(family, size + 1.5f, FontStyle.Regular);
             regularFont = new Font(family, size, FontStyle.Regular);
             baseFont = new Font(family, size, FontStyle.Regular);
@@ -295,7 +295,7 @@ namespace App.ContentText
             // The cached table is dropped first so the next ColorTable read rebuilds it from the
             // colours refreshed after a display setting change.
             cachedColorTable = null;
-            h0PxvqIaHFwQLFBP00tt(this);
+            RebuildFonts(this);
             base.OnUserPreferenceChanged(sender, e);
         }
     }

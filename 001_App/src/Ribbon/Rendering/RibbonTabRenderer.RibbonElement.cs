@@ -175,10 +175,10 @@ namespace Ribbon.Rendering
 			if (cache is FrameRenderer)
 			{
 				renderer = (FrameRenderer)cache;
-				// ShouldRedraw compares the size, the four scheme colours and the orientation, so
-				// the paths and brushes are rebuilt only when one of them changes. A freshly
-				// created renderer keeps rebuild true.
-				rebuild = !renderer.ShouldRedraw(rectangle, borderColor, fillColor, gradientStart, gradientEnd, orientation);
+				// MatchesRectColorsAndOrientation compares the size, the four scheme colours and the
+				// orientation, so the paths and brushes are rebuilt only when one of them changes. A
+				// freshly created renderer keeps rebuild true.
+				rebuild = !renderer.MatchesRectColorsAndOrientation(rectangle, borderColor, fillColor, gradientStart, gradientEnd, orientation);
 			}
 			else
 			{
@@ -236,7 +236,7 @@ namespace Ribbon.Rendering
 			{
 				jNYAdTIGf7aJsfxaigTt(paintContext.NJvqDdT5Co7(), renderer.BorderPen, renderer.OuterPath);
 			}
-			DOyUANIGqqEn841h2wDL(XggeXNIGnG3pGsMxnnbA(paintContext), renderer.GradientBrush, renderer.ShadowPath);
+			DOyUANIGqqEn841h2wDL(GraphicsOf(paintContext), renderer.GradientBrush, renderer.ShadowPath);
 			return cache;
 		}
 
