@@ -62,7 +62,7 @@ namespace App.Monitoring
 		}
 
 		// Designer controls that InitializeComponent (MainForm.InitializeComponent.cs) creates and no piece declares.
-		private ToolStripMenuItem aboutMenuItem;
+		private ToolStripMenuItem openNzbMenuItem;
 		private ToolStripMenuItem actionsMenuItem;
 		private ToolStripSeparator actionsSeparator1;
 		private ToolStripSeparator actionsSeparator2;
@@ -74,7 +74,7 @@ namespace App.Monitoring
 		private ToolStripMenuItem displayUnitMenu;
 		private ToolStripMenuItem driveOptionItem;
 		private ToolStripMenuItem editMenuItem;
-		private ToolStripMenuItem exitMenuItem;
+		private ToolStripMenuItem scanFolderMenuItem;
 		private ActionButton extraButton;
 		private ToolStripMenuItem finishMenuItem;
 		private ToolStripMenuItem languageItem;
@@ -122,7 +122,7 @@ namespace App.Monitoring
 		private ToolStripMenuItem unitMenuItem1;
 		private ToolStripMenuItem unitMenuItem2;
 		private ToolStripMenuItem unitMenuItem3;
-		private ToolStripMenuItem versionMenuItem;
+		private ToolStripMenuItem openFileMenuItem;
 		private ToolStripMenuItem viewMenuItem;
 		private ToolStripSeparator viewSeparator1;
 		private ToolStripSeparator viewSeparator2;

@@ -76,9 +76,9 @@ namespace App.Monitoring
             this.mainMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mainSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.versionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openFileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openNzbMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.scanFolderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mainSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.filesMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.filesMenu2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -668,9 +668,9 @@ namespace App.Monitoring
             this.mainMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.refreshMenuItem,
             this.mainSeparator1,
-            this.versionMenuItem,
-            this.aboutMenuItem,
-            this.exitMenuItem,
+            this.openFileMenuItem,
+            this.openNzbMenuItem,
+            this.scanFolderMenuItem,
             this.mainSeparator2,
             this.filesMenu,
             this.filesMenu2,
@@ -695,30 +695,30 @@ namespace App.Monitoring
             this.mainSeparator1.Name = ResourceStrings.GetString2(98024);
             this.mainSeparator1.Size = new System.Drawing.Size(220, 6);
             // 
-            // versionMenuItem
+            // openFileMenuItem
             // 
-            this.versionMenuItem.Image = Images.VersionImage;
-            this.versionMenuItem.Name = ResourceStrings.GetString2(98068);
-            this.versionMenuItem.ShortcutKeyDisplayString = ResourceStrings.GetString2(98086);
-            this.versionMenuItem.Size = new System.Drawing.Size(223, 22);
-            this.versionMenuItem.Text = LocalizedStrings.GetVersionText();
-            this.versionMenuItem.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.versionMenuItem.Click += new System.EventHandler(this.OnOpenFileClicked);
+            this.openFileMenuItem.Image = Images.VersionImage;
+            this.openFileMenuItem.Name = ResourceStrings.GetString2(98068);
+            this.openFileMenuItem.ShortcutKeyDisplayString = ResourceStrings.GetString2(98086);
+            this.openFileMenuItem.Size = new System.Drawing.Size(223, 22);
+            this.openFileMenuItem.Text = LocalizedStrings.GetVersionText();
+            this.openFileMenuItem.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.openFileMenuItem.Click += new System.EventHandler(this.OnOpenFileClicked);
             // 
-            // aboutMenuItem
+            // openNzbMenuItem
             // 
-            this.aboutMenuItem.Name = ResourceStrings.GetString2(98102);
-            this.aboutMenuItem.Size = new System.Drawing.Size(223, 22);
-            this.aboutMenuItem.Text = LocalizedStrings.GetText36();
-            this.aboutMenuItem.Click += new System.EventHandler(this.OnOpenNzbClicked);
+            this.openNzbMenuItem.Name = ResourceStrings.GetString2(98102);
+            this.openNzbMenuItem.Size = new System.Drawing.Size(223, 22);
+            this.openNzbMenuItem.Text = LocalizedStrings.GetText36();
+            this.openNzbMenuItem.Click += new System.EventHandler(this.OnOpenNzbClicked);
             // 
-            // exitMenuItem
+            // scanFolderMenuItem
             // 
-            this.exitMenuItem.Name = ResourceStrings.GetString2(98134);
-            this.exitMenuItem.ShortcutKeyDisplayString = ResourceStrings.GetString2(98164);
-            this.exitMenuItem.Size = new System.Drawing.Size(223, 22);
-            this.exitMenuItem.Text = LocalizedStrings.GetExitText();
-            this.exitMenuItem.Click += new System.EventHandler(this.OnScanFolderClicked);
+            this.scanFolderMenuItem.Name = ResourceStrings.GetString2(98134);
+            this.scanFolderMenuItem.ShortcutKeyDisplayString = ResourceStrings.GetString2(98164);
+            this.scanFolderMenuItem.Size = new System.Drawing.Size(223, 22);
+            this.scanFolderMenuItem.Text = LocalizedStrings.GetExitText();
+            this.scanFolderMenuItem.Click += new System.EventHandler(this.OnScanFolderClicked);
             // 
             // mainSeparator2
             // 
