@@ -36,12 +36,6 @@ namespace BorderPainting
     /// <param name="context">The render context.</param>
     public void PaintBorder(Rectangle bounds, Styling4.RenderContext context)
     {
-      if (TopEdgePath != null) TopEdgePath.Dispose();
-      if (OuterPath != null) OuterPath.Dispose();
-      if (HighlightBrush != null) HighlightBrush.Dispose();
-      if (EllipsePath != null) EllipsePath.Dispose();
-      if (InnerPath != null) InnerPath.Dispose();
-
       // Each path ends two pixels above the bottom, so it stops short of the bottom edge; the
       // corners are cut diagonally, one pixel across and 1.75 pixels down.
       TopEdgePath = new GraphicsPath();
@@ -98,11 +92,11 @@ namespace BorderPainting
 			// every listed field must be non-null, or the calls below throw.
 			if (TopEdgePath != null)
       {
-        // Nothing here touches the ellipse path or the highlight brush; only the fields below are
-        // released.
         TopEdgePath.Dispose();
         OuterPath.Dispose();
         InnerPath.Dispose();
+        EllipsePath.Dispose();
+        HighlightBrush.Dispose();
 
         BorderPen.Dispose();
         FillBrush.Dispose();
@@ -112,6 +106,8 @@ namespace BorderPainting
 
         OuterPath = null;
         InnerPath = null;
+        EllipsePath = null;
+        HighlightBrush = null;
 
         BorderPen = null;
         FillBrush = null;
