@@ -585,6 +585,7 @@ namespace Playlist
 		{
 			// Removing the current item stops it first and steps the index back one, so the
 			// following item moves into the current slot.
+			int index = items.IndexOf(item);
 			if (GetCurrentItem() == item)
 			{
                 if (item.Kind != FileKind.Image)
@@ -603,7 +604,7 @@ namespace Playlist
 				// answers with the first item.
 				currentIndex--;
 			}
-			else if (items.IndexOf(item) >= 0 && items.IndexOf(item) < currentIndex)
+			else if (index >= 0 && index < currentIndex)
 			{
 				currentIndex--;
 			}
