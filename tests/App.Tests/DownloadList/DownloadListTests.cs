@@ -22,11 +22,11 @@ namespace App.Tests.DownloadList
 
         // A one-file NZB of four articles, in the element and attribute names LoadManifest reads
         // (hidden strings, so their placeholders).
-        private string Nzb(string name = "show")
+        private string Nzb(string name = "show", string fileAttributes = "")
         {
             var xml = new StringBuilder();
             xml.Append($"<{R.GetString2(49026)}>");
-            xml.Append($"<{R.GetString2(53222)} {R.GetString2(53234)}=\"&quot;show.bin&quot; yEnc (1/4)\">");
+            xml.Append($"<{R.GetString2(53222)} {R.GetString2(53234)}=\"&quot;show.bin&quot; yEnc (1/4)\"{fileAttributes}>");
             xml.Append($"<{R.GetString2(45030)}>alt.binaries.test</{R.GetString2(45030)}>");
             for (int i = 0; i < 4; i++)
                 xml.Append($"<{R.GetString2(53300)} {R.GetString2(49988)}=\"1000\" {R.GetString2(53318)}=\"{i + 1}\">part{i}@test</{R.GetString2(53300)}>");
@@ -68,6 +68,25 @@ namespace App.Tests.DownloadList
                 Assert.Equal(1000L, job.GetSession().ShownDone);
                 Assert.Contains(StateFlags.DownloadFlags.Downloading.ToString(), row.Cells.GetCell(6).Text);
                 Assert.True(list.HasActiveDownloads());
+            }
+        }
+
+        [Fact]
+        public void NewJobWithAllItsArticlesIsNotShownDamaged()
+        {
+            using (var list = new DownloadListControl())
+            {
+                var manager = new DownloadEngine.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), folder);
+                // a job from the saved queue whose one file is already done, so its byte count starts full
+                string done = Path.Combine(folder, "show.bin");
+                File.WriteAllText(done, "");
+                var job = new Catalog.JobDispatcher(Nzb("show", $" {R.GetString2(45002)}=\"{done}\" {R.GetString2(53280)}=\"true\""), manager, false);
+                Assert.Equal(4000L, job.GetByteCount());
+
+                list.AddNZB(job);
+
+                Assert.Equal(FileEntry.DisplayState.Normal, job.GetSession().ShownState);
+                Assert.Equal(System.Drawing.Color.Empty, list.TableModel.Rows[0].StateColor);
             }
         }
 

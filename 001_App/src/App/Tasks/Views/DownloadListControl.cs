@@ -107,8 +107,9 @@ namespace App.Tasks.Views
                 listItem.Cells.GetCell(10).Text = string.Format(Resources2.ResourceStrings.GetString2(106326), tag.TargetBytes / 1.048576E+06f, sizeUnit);
                 // A row enters the Damaged state only once, so the warning colour, tooltips and
                 // the pause with DownloadNext run a single time per item, even if both the target
-                // and checked counts change.
-                if (tag.CheckedBytes < tag.TargetBytes && tag.ShownState != ItemTag.DisplayState.Damaged)
+                // and checked counts change. The job's own checked count is read, as the tag's is
+                // refreshed only below.
+                if (GetCheckedBytes(a) < tag.TargetBytes && tag.ShownState != ItemTag.DisplayState.Damaged)
                 {
                     tag.ShownState = ItemTag.DisplayState.Damaged;
                     listItem.Cells.GetCell(11).Text = GetHealthText();
