@@ -91,6 +91,35 @@ namespace App.Tests.DownloadList
         }
 
         [Fact]
+        public void JobIgnoringCorruptionIsNotPausedWhenAnArticleGoesMissing()
+        {
+            var settings = Configuration2.AppSettings.Load();
+            bool pauseOnCorruption = settings.DL_PauseOnCorruption;
+            settings.DL_PauseOnCorruption = true;
+            try
+            {
+                using (var list = new DownloadListControl())
+                {
+                    var manager = new DownloadEngine.DownloadManager2(System.Globalization.CultureInfo.InvariantCulture, new App.Tests.Download.TestQueueView(), folder);
+                    var job = new Catalog.JobDispatcher(Nzb(), manager, false);
+                    job.AddFlags(StateFlags.DownloadFlags.IgnoreCorruption);
+                    list.AddNZB(job);
+
+                    // the server lacks one article; the next interval redraws the row
+                    job.Segments[0].State = global::EntryState.Missing;
+                    list.ResumeWorkers();
+
+                    Assert.Equal(FileEntry.DisplayState.Damaged, job.GetSession().ShownState);
+                    Assert.False(job.HasFlag(StateFlags.DownloadFlags.Paused));
+                }
+            }
+            finally
+            {
+                settings.DL_PauseOnCorruption = pauseOnCorruption;
+            }
+        }
+
+        [Fact]
         public void NextJobIsTheFirstQueuedRowNotAlreadyDownloading()
         {
             using (var list = new DownloadListControl())

@@ -126,8 +126,8 @@ namespace App.Tasks.Views
                 }
             }
             // This path handles the same damage check when the checked count changes instead of
-            // the target count. It ignores the IgnoreCorruption flag and reports through
-            // AddFailureMessage.
+            // the target count. It too leaves a job flagged IgnoreCorruption running, and reports
+            // through AddFailureMessage.
             if (tag.CheckedBytes != GetCheckedBytes(a))
             {
                 tag.CheckedBytes = GetCheckedBytes(a);
@@ -139,7 +139,7 @@ namespace App.Tasks.Views
                     listItem.Cells.GetCell(11).ToolTipText = damagedTooltip;
                     listItem.Cells.GetCell(1).ToolTipText = damagedTooltip;
                     listItem.StateColor = Color.IndianRed;
-                    if (downloadSettings.DL_PauseOnCorruption)
+                    if (downloadSettings.DL_PauseOnCorruption && !a.HasFlag(StateFlags.DownloadFlags.IgnoreCorruption))
                     {
                         ReportFailure(tag.Item);
                         AddFailureMessage(a, string.Format(LocalizedStrings.GetPausedOnCorruptionFormat(), GetDisplayName(a)), BalloonIcon.IconKind.Error);
