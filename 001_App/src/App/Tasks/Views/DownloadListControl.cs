@@ -107,8 +107,9 @@ namespace App.Tasks.Views
                 listItem.Cells.GetCell(10).Text = string.Format(Resources2.ResourceStrings.GetString2(106326), tag.TargetBytes / 1.048576E+06f, sizeUnit);
                 // A row enters the Damaged state only once, so the warning colour, tooltips and
                 // the pause with DownloadNext run a single time per item, even if both the target
-                // and checked counts change.
-                if (tag.CheckedBytes < tag.TargetBytes && tag.ShownState != ItemTag.DisplayState.Damaged)
+                // and checked counts change. The job's own checked count is read, as the tag's is
+                // refreshed only below.
+                if (GetCheckedBytes(a) < tag.TargetBytes && tag.ShownState != ItemTag.DisplayState.Damaged)
                 {
                     tag.ShownState = ItemTag.DisplayState.Damaged;
                     listItem.Cells.GetCell(11).Text = GetHealthText();
@@ -125,8 +126,8 @@ namespace App.Tasks.Views
                 }
             }
             // This path handles the same damage check when the checked count changes instead of
-            // the target count. It ignores the IgnoreCorruption flag and reports through
-            // AddFailureMessage.
+            // the target count. It too leaves a job flagged IgnoreCorruption running, and reports
+            // through AddFailureMessage.
             if (tag.CheckedBytes != GetCheckedBytes(a))
             {
                 tag.CheckedBytes = GetCheckedBytes(a);
@@ -138,7 +139,7 @@ namespace App.Tasks.Views
                     listItem.Cells.GetCell(11).ToolTipText = damagedTooltip;
                     listItem.Cells.GetCell(1).ToolTipText = damagedTooltip;
                     listItem.StateColor = Color.IndianRed;
-                    if (downloadSettings.DL_PauseOnCorruption)
+                    if (downloadSettings.DL_PauseOnCorruption && !a.HasFlag(StateFlags.DownloadFlags.IgnoreCorruption))
                     {
                         ReportFailure(tag.Item);
                         AddFailureMessage(a, string.Format(LocalizedStrings.GetPausedOnCorruptionFormat(), GetDisplayName(a)), BalloonIcon.IconKind.Error);
