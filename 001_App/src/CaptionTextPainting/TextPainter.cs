@@ -283,16 +283,19 @@ namespace CaptionTextPainting
 
 		/// <summary>
 		/// Draws glowing themed caption text into a 32-bit memory bitmap and copies it to the
-		/// screen; it swallows every failure and always releases the HDC.
+		/// screen; it swallows every failure and always releases the HDC and its GDI objects.
 		/// </summary>
 		public static void DrawCaptionText(Graphics graphics, string text, Font font, Rectangle rect, Styling4.RenderContext Context, Color Color, bool CopyBackground)
 		{
 			IntPtr hdc = IntPtr.Zero;
+			IntPtr memDC = IntPtr.Zero;
+			IntPtr hBitmap = IntPtr.Zero;
+			IntPtr hFont = IntPtr.Zero;
 			bool themedTextMissing = false;
 			try
 			{
 				hdc = graphics.GetHdc();
-				IntPtr memDC = NativeWindowApi.CreateCompatibleDC(hdc);
+				memDC = NativeWindowApi.CreateCompatibleDC(hdc);
 
 				NativeWindowApi.BufferedPaintParams bmpInfo;
 				bmpInfo = new NativeWindowApi.BufferedPaintParams();
@@ -306,7 +309,7 @@ namespace CaptionTextPainting
 				bmpInfo.biPlanes = 1;
 
 				// setup a DIB for the background color
-				IntPtr hBitmap = NativeWindowApi.CreateDIBSection(hdc, bmpInfo, 0u, 0, IntPtr.Zero, 0u);
+				hBitmap = NativeWindowApi.CreateDIBSection(hdc, bmpInfo, 0u, 0, IntPtr.Zero, 0u);
 				NativeWindowApi.SelectObject(memDC, hBitmap);
 				if (CopyBackground)
 				{
@@ -315,7 +318,7 @@ namespace CaptionTextPainting
 					NativeWindowApi.BitBlt(memDC, 0, 0, rect.Width, rect.Height + mCaptionTextMargin * 2, hdc, rect.X, rect.Y - mCaptionTextMargin, SRCCOPY);
 				}
 
-				IntPtr hFont = font.ToHfont();
+				hFont = font.ToHfont();
 				NativeWindowApi.SelectObject(memDC, hFont);
 
 				VisualStyleElement element;
@@ -351,11 +354,6 @@ namespace CaptionTextPainting
 				// The destination is shifted up by the margin to match the taller bitmap, so the
 				// text stays centred on rect.
 				NativeWindowApi.BitBlt(hdc, rect.Left, rect.Top - mCaptionTextMargin, rect.Width, rect.Height + mCaptionTextMargin * 2, memDC, 0, 0, SRCCOPY);
-				// These GDI objects are released only on the success path; an exception before
-				// this point leaves them allocated.
-				NativeWindowApi.DeleteObject(hFont);
-				NativeWindowApi.DeleteObject(hBitmap);
-				NativeWindowApi.DeleteDC(memDC);
 			}
 			catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
 			{
@@ -366,6 +364,14 @@ namespace CaptionTextPainting
 			}
 			finally
 			{
+				// The memory DC goes first, so the font and bitmap are no longer selected into it and
+				// can be deleted; this runs after a failed draw too.
+				if (memDC != IntPtr.Zero)
+					NativeWindowApi.DeleteDC(memDC);
+				if (hFont != IntPtr.Zero)
+					NativeWindowApi.DeleteObject(hFont);
+				if (hBitmap != IntPtr.Zero)
+					NativeWindowApi.DeleteObject(hBitmap);
 				if (hdc != IntPtr.Zero)
 					graphics.ReleaseHdc(hdc);
 			}
