@@ -26,11 +26,11 @@ RecordStoreInterop {
 		void UpdateRecord(PolicyContext p0, [MarshalAs(UnmanagedType.LPWStr)] string p1, [MarshalAs(UnmanagedType.LPWStr)] string p2, [MarshalAs(UnmanagedType.LPWStr)] string p3, ref bool p4);
 		bool DeleteRecord(PolicyContext p0, [MarshalAs(UnmanagedType.LPWStr)] string p1, [MarshalAs(UnmanagedType.LPWStr)] string p2);
 		/// <summary>
-		/// PreserveSig takes the native return itself as the bool instead of throwing on a failing
+		/// PreserveSig takes the native HRESULT itself as the int instead of throwing on a failing
 		/// HRESULT.
 		/// </summary>
 		[PreserveSig]
-		bool ValidateRecord(PolicyContext p0, [MarshalAs(UnmanagedType.LPWStr)] string p1, [MarshalAs(UnmanagedType.LPWStr)] string p2, [MarshalAs(UnmanagedType.LPWStr)] string p3, ref bool p4);
+		int ValidateRecord(PolicyContext p0, [MarshalAs(UnmanagedType.LPWStr)] string p1, [MarshalAs(UnmanagedType.LPWStr)] string p2, [MarshalAs(UnmanagedType.LPWStr)] string p3, ref bool p4);
 		int QueryRecordCount(PolicyContext p0, [MarshalAs(UnmanagedType.LPWStr)] string p1, [MarshalAs(UnmanagedType.LPWStr)] string p2, uint p3, [MarshalAs(UnmanagedType.LPWStr)] string p4, [MarshalAs(UnmanagedType.LPWStr)] string p5, [MarshalAs(UnmanagedType.LPWStr)] string p6, [MarshalAs(UnmanagedType.LPWStr)] string p7, out bool p8);
 		/// <summary>
 		/// The ref string goes through the named custom marshaler in both directions, so native

@@ -28,11 +28,11 @@ namespace ComRegistryStore
 
 
         /// <summary>
-        /// With PreserveSig the bool is the raw native return rather than a converted out value,
+        /// With PreserveSig the int is the raw native HRESULT rather than a converted out value,
         /// and failure HRESULTs are not thrown.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig)]
-        bool QueryValueExists(PolicyContext p0, [MarshalAs(UnmanagedType.LPWStr)] string p1, [MarshalAs(UnmanagedType.LPWStr)] string p2, [MarshalAs(UnmanagedType.LPWStr)] string p3, ref bool p4);
+        int QueryValueExists(PolicyContext p0, [MarshalAs(UnmanagedType.LPWStr)] string p1, [MarshalAs(UnmanagedType.LPWStr)] string p2, [MarshalAs(UnmanagedType.LPWStr)] string p3, ref bool p4);
 
         int EnumerateValues(PolicyContext p0, [MarshalAs(UnmanagedType.LPWStr)] string p1, [MarshalAs(UnmanagedType.LPWStr)] string p2, uint p3, [MarshalAs(UnmanagedType.LPWStr)] string p4, [MarshalAs(UnmanagedType.LPWStr)] string p5, [MarshalAs(UnmanagedType.LPWStr)] string p6, [MarshalAs(UnmanagedType.LPWStr)] string p7, out bool p8);
 
