@@ -31,7 +31,7 @@ namespace App.Tests.Controls
         // A column's cell behaviour; the grid raises cell events only for columns that have one.
         private class Renderer : global::GridCell
         {
-            public int MouseDowns;
+            public int MouseDowns, MouseUps, DoubleClicks;
             public void Attach(global::Grid.Painting.CellPaintEventArgs p0) { }
             public void OnGotFocus(CellControlEvents.CellControlEventArgs p0) { }
             public void OnLostFocus(CellControlEvents.CellControlEventArgs p0) { }
@@ -39,11 +39,11 @@ namespace App.Tests.Controls
             public void OnKeyUp(CellKeyEvents.CellKeyEventArgs p0) { }
             public void OnMouseEnter(CellMouseEvents.CellMouseEventArgs p0) { }
             public void OnMouseLeave(CellMouseEvents.CellMouseEventArgs p0) { }
-            public void OnMouseUp(CellMouseEvents.CellMouseEventArgs p0) { }
+            public void OnMouseUp(CellMouseEvents.CellMouseEventArgs p0) { MouseUps++; }
             public void OnMouseDown(CellMouseEvents.CellMouseEventArgs p0) { MouseDowns++; }
             public void OnMouseMove(CellMouseEvents.CellMouseEventArgs p0) { }
             public void OnClick(CellMouseEvents.CellMouseEventArgs p0) { }
-            public void OnDoubleClick(CellMouseEvents.CellMouseEventArgs p0) { }
+            public void OnDoubleClick(CellMouseEvents.CellMouseEventArgs p0) { DoubleClicks++; }
         }
 
         private static Grid Fill(Form form, int rows)
@@ -158,6 +158,27 @@ namespace App.Tests.Controls
                 Assert.Equal(1, ((Renderer)grid.ColumnModel.Columns[1].Renderer).MouseDowns);
                 Assert.Equal(new CellAddress(3, 1), grid.FocusedCell);
                 Assert.Equal(new[] { 3 }, grid.TableModel.Selections.SelectedIndices);
+            }
+        }
+
+        // A single click's release over a cell is a cell mouse-up, not a double click.
+        [Fact]
+        public void ReleaseOnCellRaisesMouseUpNotDoubleClick()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 5);
+                Rectangle bounds = grid.GetCellBounds(2, 1);
+                int closing = 0, saving = 0;
+                grid.Closing += (s, e) => closing++;
+                grid.Saving += (s, e) => saving++;
+                grid.Click(new Point(bounds.X + 5, bounds.Y + 5));
+                grid.Release(new Point(bounds.X + 5, bounds.Y + 5));
+                var renderer = (Renderer)grid.ColumnModel.Columns[1].Renderer;
+                Assert.Equal(1, renderer.MouseUps);
+                Assert.Equal(0, renderer.DoubleClicks);
+                Assert.Equal(1, closing);
+                Assert.Equal(0, saving);
             }
         }
 

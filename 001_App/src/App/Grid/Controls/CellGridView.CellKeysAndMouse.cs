@@ -161,10 +161,10 @@ namespace App.Grid.Controls {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    protected void ProcessCellDoubleClick(Styles2.CellAddress address, System.Windows.Forms.MouseEventArgs mouseArgs) {
+    protected void ProcessCellMouseUp(Styles2.CellAddress address, System.Windows.Forms.MouseEventArgs mouseArgs) {
       if (!pGAPG9tRNeF(address))
         return;
-      // Double-clicks on disabled cells are ignored before the column lookup.
+      // Releases over disabled cells are ignored before the column lookup.
       if (!aUWPlNVcVs2.CrxsjNpjKUP(address).Enabled)
         return;
       if (O0kPpvCHba0.In7sYUVq3Pm(address.Column) == null)

@@ -247,7 +247,7 @@ namespace App.Grid.Controls
 			{
 				if (IsValidCell(LastMouseCell))
 				{
-					ProcessCellDoubleClick(LastMouseCell, e);
+					ProcessCellMouseUp(LastMouseCell, e);
 				}
 				JGUPepF30i3 = Styles2.CellAddress.Empty;
 			}

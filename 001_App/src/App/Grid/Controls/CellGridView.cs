@@ -1216,7 +1216,7 @@ namespace App.Grid.Controls
 
         private static void QWXksJc5m6hO3KEOKylr(CellGridView grid, CellMouseEvents.CellMouseEventArgs e)
         {
-            grid.OnCellDoubleClick(e);
+            grid.OnCellMouseUp(e);
         }
 
         private static void S5QMDQc5aGmI2iq8I0f7(CellGridView grid, CellMouseEvents.CellMouseEventArgs e)
