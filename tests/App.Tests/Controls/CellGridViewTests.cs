@@ -26,15 +26,20 @@ namespace App.Tests.Controls
             {
                 OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
             }
+
+            public void Activate(CellAddress address)
+            {
+                ActivateCell(address);
+            }
         }
 
         // A column's cell behaviour; the grid raises cell events only for columns that have one.
         private class Renderer : global::GridCell
         {
-            public int MouseDowns, MouseUps, DoubleClicks;
+            public int MouseDowns, MouseUps, DoubleClicks, GotFocus, LostFocus;
             public void Attach(global::Grid.Painting.CellPaintEventArgs p0) { }
-            public void OnGotFocus(CellControlEvents.CellControlEventArgs p0) { }
-            public void OnLostFocus(CellControlEvents.CellControlEventArgs p0) { }
+            public void OnGotFocus(CellControlEvents.CellControlEventArgs p0) { GotFocus++; }
+            public void OnLostFocus(CellControlEvents.CellControlEventArgs p0) { LostFocus++; }
             public void OnKeyDown(CellKeyEvents.CellKeyEventArgs p0) { }
             public void OnKeyUp(CellKeyEvents.CellKeyEventArgs p0) { }
             public void OnMouseEnter(CellMouseEvents.CellMouseEventArgs p0) { }
@@ -179,6 +184,20 @@ namespace App.Tests.Controls
                 Assert.Equal(0, renderer.DoubleClicks);
                 Assert.Equal(1, closing);
                 Assert.Equal(0, saving);
+            }
+        }
+
+        // Activating a cell tells its column's template that the cell got focus.
+        [Fact]
+        public void ActivatingCellReportsGotFocus()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 3);
+                grid.Activate(new CellAddress(1, 2));
+                var renderer = (Renderer)grid.ColumnModel.Columns[2].Renderer;
+                Assert.Equal(1, renderer.GotFocus);
+                Assert.Equal(0, renderer.LostFocus);
             }
         }
 

@@ -24,8 +24,8 @@ namespace App.Grid.Controls {
       // Row and column are passed separately here, not as the address. The last argument is
       // computed from the same row and column.
       CellControlEvents.CellControlEventArgs e = new CellControlEvents.CellControlEventArgs(cell, this, address.p09su2yfYAO(), address.Column, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column));
-      // This path never checks Enabled, so focus loss is reported for disabled cells too.
-      OnCellLostFocus(e);
+      // This path never checks Enabled, so focus gain is reported for disabled cells too.
+      OnCellGotFocus(e);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

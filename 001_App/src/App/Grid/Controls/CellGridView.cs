@@ -1224,13 +1224,13 @@ namespace App.Grid.Controls
             grid.OnCellClick(e);
         }
 
-        protected virtual void OnCellLostFocus(CellControlEvents.CellControlEventArgs e)
+        protected virtual void OnCellGotFocus(CellControlEvents.CellControlEventArgs e)
         {
             if (!EventsEnabled())
                 return;
             global::GridCell renderer = columnModel.GetColumnCell(e.Column);
             if (renderer != null)
-                renderer.OnLostFocus(e);
+                renderer.OnGotFocus(e);
         }
 
         protected virtual void OnBeginEditing(CellEditEvents.CellEditingEventArgs e)
