@@ -151,6 +151,12 @@ namespace PageNavigation
 			bool passedDragged = false;
 			foreach (DockingPages.Page2 page in (ToolkitCollections.ItemCollection<DockingPages.Page2>)GetPages(GetOwner()))
 			{
+				// A page without buttons has no view: it is neither a target nor a view between
+				// the dragged one and the target.
+				if (!ButtonsByPage.ContainsKey(page))
+				{
+					continue;
+				}
 				OutlookPageViews.FullPageView targetView = (OutlookPageViews.FullPageView)(object)ButtonsByPage[page];
 				if (!targetView.Visible || !targetView.ClientRectangle.Contains(GetDragLocation(e)) || (object)targetView == (object)draggedView)
 				{
@@ -260,6 +266,11 @@ namespace PageNavigation
 			AddToPanel(PageButtons, contentPanel, mode);
 			foreach (DockingPages.Page2 page in (ToolkitCollections.ItemCollection<DockingPages.Page2>)GetPages(GetOwner()))
 			{
+				// Pages added while autoSizeHooked was not set have no buttons to dock.
+				if (!ButtonsByPage.ContainsKey(page))
+				{
+					continue;
+				}
 				OutlookPageViews.FullPageView view = (OutlookPageViews.FullPageView)(object)ButtonsByPage[page];
 				U58s3OfgGE53I9EqQPW1.PageEntry entry = buttonMap[page];
 				AddToPanel(PageButtons, entry, mode);
