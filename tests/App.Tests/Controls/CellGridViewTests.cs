@@ -26,24 +26,29 @@ namespace App.Tests.Controls
             {
                 OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
             }
+
+            public void Activate(CellAddress address)
+            {
+                ActivateCell(address);
+            }
         }
 
         // A column's cell behaviour; the grid raises cell events only for columns that have one.
         private class Renderer : global::GridCell
         {
-            public int MouseDowns;
+            public int MouseDowns, MouseUps, DoubleClicks, GotFocus, LostFocus;
             public void Attach(global::Grid.Painting.CellPaintEventArgs p0) { }
-            public void OnGotFocus(CellControlEvents.CellControlEventArgs p0) { }
-            public void OnLostFocus(CellControlEvents.CellControlEventArgs p0) { }
+            public void OnGotFocus(CellControlEvents.CellControlEventArgs p0) { GotFocus++; }
+            public void OnLostFocus(CellControlEvents.CellControlEventArgs p0) { LostFocus++; }
             public void OnKeyDown(CellKeyEvents.CellKeyEventArgs p0) { }
             public void OnKeyUp(CellKeyEvents.CellKeyEventArgs p0) { }
             public void OnMouseEnter(CellMouseEvents.CellMouseEventArgs p0) { }
             public void OnMouseLeave(CellMouseEvents.CellMouseEventArgs p0) { }
-            public void OnMouseUp(CellMouseEvents.CellMouseEventArgs p0) { }
+            public void OnMouseUp(CellMouseEvents.CellMouseEventArgs p0) { MouseUps++; }
             public void OnMouseDown(CellMouseEvents.CellMouseEventArgs p0) { MouseDowns++; }
             public void OnMouseMove(CellMouseEvents.CellMouseEventArgs p0) { }
             public void OnClick(CellMouseEvents.CellMouseEventArgs p0) { }
-            public void OnDoubleClick(CellMouseEvents.CellMouseEventArgs p0) { }
+            public void OnDoubleClick(CellMouseEvents.CellMouseEventArgs p0) { DoubleClicks++; }
         }
 
         private static Grid Fill(Form form, int rows)
@@ -158,6 +163,41 @@ namespace App.Tests.Controls
                 Assert.Equal(1, ((Renderer)grid.ColumnModel.Columns[1].Renderer).MouseDowns);
                 Assert.Equal(new CellAddress(3, 1), grid.FocusedCell);
                 Assert.Equal(new[] { 3 }, grid.TableModel.Selections.SelectedIndices);
+            }
+        }
+
+        // A single click's release over a cell is a cell mouse-up, not a double click.
+        [Fact]
+        public void ReleaseOnCellRaisesMouseUpNotDoubleClick()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 5);
+                Rectangle bounds = grid.GetCellBounds(2, 1);
+                int closing = 0, saving = 0;
+                grid.Closing += (s, e) => closing++;
+                grid.Saving += (s, e) => saving++;
+                grid.Click(new Point(bounds.X + 5, bounds.Y + 5));
+                grid.Release(new Point(bounds.X + 5, bounds.Y + 5));
+                var renderer = (Renderer)grid.ColumnModel.Columns[1].Renderer;
+                Assert.Equal(1, renderer.MouseUps);
+                Assert.Equal(0, renderer.DoubleClicks);
+                Assert.Equal(1, closing);
+                Assert.Equal(0, saving);
+            }
+        }
+
+        // Activating a cell tells its column's template that the cell got focus.
+        [Fact]
+        public void ActivatingCellReportsGotFocus()
+        {
+            using (var form = new Form { ShowInTaskbar = false, ClientSize = new Size(320, 220) })
+            {
+                Grid grid = Fill(form, 3);
+                grid.Activate(new CellAddress(1, 2));
+                var renderer = (Renderer)grid.ColumnModel.Columns[2].Renderer;
+                Assert.Equal(1, renderer.GotFocus);
+                Assert.Equal(0, renderer.LostFocus);
             }
         }
 

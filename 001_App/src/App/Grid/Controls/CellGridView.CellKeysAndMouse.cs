@@ -24,8 +24,8 @@ namespace App.Grid.Controls {
       // Row and column are passed separately here, not as the address. The last argument is
       // computed from the same row and column.
       CellControlEvents.CellControlEventArgs e = new CellControlEvents.CellControlEventArgs(cell, this, address.p09su2yfYAO(), address.Column, Y4jPGS6fXDH(address.p09su2yfYAO(), address.Column));
-      // This path never checks Enabled, so focus loss is reported for disabled cells too.
-      OnCellLostFocus(e);
+      // This path never checks Enabled, so focus gain is reported for disabled cells too.
+      OnCellGotFocus(e);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -161,10 +161,10 @@ namespace App.Grid.Controls {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    protected void ProcessCellDoubleClick(Styles2.CellAddress address, System.Windows.Forms.MouseEventArgs mouseArgs) {
+    protected void ProcessCellMouseUp(Styles2.CellAddress address, System.Windows.Forms.MouseEventArgs mouseArgs) {
       if (!pGAPG9tRNeF(address))
         return;
-      // Double-clicks on disabled cells are ignored before the column lookup.
+      // Releases over disabled cells are ignored before the column lookup.
       if (!aUWPlNVcVs2.CrxsjNpjKUP(address).Enabled)
         return;
       if (O0kPpvCHba0.In7sYUVq3Pm(address.Column) == null)

@@ -1216,7 +1216,7 @@ namespace App.Grid.Controls
 
         private static void QWXksJc5m6hO3KEOKylr(CellGridView grid, CellMouseEvents.CellMouseEventArgs e)
         {
-            grid.OnCellDoubleClick(e);
+            grid.OnCellMouseUp(e);
         }
 
         private static void S5QMDQc5aGmI2iq8I0f7(CellGridView grid, CellMouseEvents.CellMouseEventArgs e)
@@ -1224,13 +1224,13 @@ namespace App.Grid.Controls
             grid.OnCellClick(e);
         }
 
-        protected virtual void OnCellLostFocus(CellControlEvents.CellControlEventArgs e)
+        protected virtual void OnCellGotFocus(CellControlEvents.CellControlEventArgs e)
         {
             if (!EventsEnabled())
                 return;
             global::GridCell renderer = columnModel.GetColumnCell(e.Column);
             if (renderer != null)
-                renderer.OnLostFocus(e);
+                renderer.OnGotFocus(e);
         }
 
         protected virtual void OnBeginEditing(CellEditEvents.CellEditingEventArgs e)
