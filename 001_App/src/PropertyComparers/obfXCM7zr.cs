@@ -183,6 +183,11 @@ namespace PropertyComparers
                 // jumping straight to the return.
                 iLGenerator.Emit(System.Reflection.Emit.OpCodes.Ldloc_0);
                 iLGenerator.Emit(System.Reflection.Emit.OpCodes.Brtrue_S, label);
+                // A reference-type value may be null, so it is compared by Comparer<T>.Default,
+                // which orders null first, instead of by CompareTo on the first value.
+                Type comparerType = typeof(System.Collections.Generic.Comparer<>).MakeGenericType(propertyInfo.PropertyType);
+                if (!propertyInfo.PropertyType.IsValueType)
+                    iLGenerator.EmitCall(System.Reflection.Emit.OpCodes.Call, comparerType.GetProperty("Default").GetGetMethod(), null);
                 iLGenerator.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
                 iLGenerator.EmitCall(System.Reflection.Emit.OpCodes.Callvirt, propertyInfo.GetGetMethod(), null);
 
@@ -203,9 +208,9 @@ namespace PropertyComparers
 
                 iLGenerator.Emit(System.Reflection.Emit.OpCodes.Ldarg_1);
                 iLGenerator.EmitCall(System.Reflection.Emit.OpCodes.Callvirt, propertyInfo.GetGetMethod(), null);
-                // This resolves CompareTo with the property's own type as the parameter, so both
-                // operands must be of that exact type.
-                iLGenerator.EmitCall(System.Reflection.Emit.OpCodes.Callvirt, propertyInfo.PropertyType.GetMethod("CompareTo", new Type[] { propertyInfo.PropertyType }), null);
+                // This resolves CompareTo (or the comparer's Compare) with the property's own type
+                // as the parameter, so both operands must be of that exact type.
+                iLGenerator.EmitCall(System.Reflection.Emit.OpCodes.Callvirt, propertyInfo.PropertyType.IsValueType ? propertyInfo.PropertyType.GetMethod("CompareTo", new Type[] { propertyInfo.PropertyType }) : comparerType.GetMethod("Compare", new Type[] { propertyInfo.PropertyType, propertyInfo.PropertyType }), null);
 
                 if (sortKey.GetDescending())
                     iLGenerator.Emit(System.Reflection.Emit.OpCodes.Neg);
@@ -254,8 +259,8 @@ namespace PropertyComparers
                 if (!propertyInfo.CanRead)
                     throw new ArgumentException(string.Format("Specified property '{0}' does not have a get method.", sortProperty.Name));
 
-                // Only the non-generic IComparable is checked here, but the emitted code calls the
-                // typed CompareTo overload.
+                // Only the non-generic IComparable is checked here, but for a value type the emitted
+                // code calls the typed CompareTo overload.
                 if (!typeof(IComparable).IsAssignableFrom(propertyInfo.PropertyType))
                     throw new ArgumentException(string.Format("Specified property '{0}' with type '{1}' does not inherit from or implement IComparable.", sortProperty.Name, propertyInfo.PropertyType.FullName));
             }

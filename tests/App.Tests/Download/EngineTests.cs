@@ -258,5 +258,13 @@ namespace App.Tests.Download
             while ((next = job.TakeNext(mode)) != null) order.Add(next.GetIndex());
             Assert.Equal(new[] { 3, 4, 0, 1, 2 }, order);
         }
+
+        [Fact]
+        public void SortingByAStringPropertyPutsANullValueFirst()
+        {
+            var comparer = new PropertyComparers.PropertyComparer<Tuple<string>>("Item1");
+            Assert.True(comparer.Compare(Tuple.Create((string)null), Tuple.Create("a")) < 0);
+            Assert.True(comparer.Compare(Tuple.Create("a"), Tuple.Create((string)null)) > 0);
+        }
     }
 }
