@@ -117,9 +117,14 @@ namespace PropertyComparison
                 // later key, so keys act as tie-breakers in the order given.
                 iLGenerator.Emit(OpCodes.Ldloc_0);
                 iLGenerator.Emit(OpCodes.Brtrue_S, label);
+                // A reference-type value may be null, so it is compared by Comparer<T>.Default,
+                // which orders null first, instead of by CompareTo on the first record's value.
+                Type comparerType = typeof(Comparer<>).MakeGenericType(pt.PropertyType);
+                if (!pt.PropertyType.IsValueType)
+                {
+                    iLGenerator.EmitCall(OpCodes.Call, comparerType.GetProperty("Default").GetGetMethod(), null);
+                }
                 iLGenerator.Emit(OpCodes.Ldarg_0);
-                // Callvirt on a getter of a null reference-type value would throw, so a null
-                // property value on the first record is not handled here.
                 iLGenerator.EmitCall(OpCodes.Callvirt, pt.GetGetMethod(), null);
                 // CompareTo on a value type needs an address rather than a value, so the first
                 // getter result is stored in a local and its address loaded.
@@ -136,10 +141,15 @@ namespace PropertyComparison
                 }
                 iLGenerator.Emit(OpCodes.Ldarg_1);
                 iLGenerator.EmitCall(OpCodes.Callvirt, pt.GetGetMethod(), null);
-                // The CompareTo overload taking the property's own type is looked up; a type that
-                // only implements the object overload would get no match here.
-                iLGenerator.EmitCall(OpCodes.Callvirt, pt.PropertyType.GetMethod(StringTable.CFrA7zMD9sS(16634), new Type[]
+                // For a value type the CompareTo overload taking the property's own type is looked
+                // up; a type that only implements the object overload would get no match here. A
+                // reference type takes the comparer's Compare for two values of its type.
+                iLGenerator.EmitCall(OpCodes.Callvirt, pt.PropertyType.IsValueType ? pt.PropertyType.GetMethod(StringTable.CFrA7zMD9sS(16634), new Type[]
                 {
+                    pt.PropertyType
+                }) : comparerType.GetMethod("Compare", new Type[]
+                {
+                    pt.PropertyType,
                     pt.PropertyType
                 }), null);
                 // Negating reverses the order for descending keys; a CompareTo that returns
