@@ -54,6 +54,27 @@ public class HotkeyManager : ListView
         Items.Add(row);
     }
 
+    /// <summary>Drops the item's row; the rows after it are renumbered, as the playlist's items are.</summary>
+    public void RemoveItem(PlaylistItem item)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new Action<PlaylistItem>(RemoveItem), item);
+            return;
+        }
+        for (int i = Items.Count - 1; i >= 0; i--)
+        {
+            if (Items[i].Tag == item)
+            {
+                Items.RemoveAt(i);
+                for (int j = i; j < Items.Count; j++)
+                {
+                    ((PlaylistItem)Items[j].Tag).index = j;
+                }
+            }
+        }
+    }
+
     public void SelectIndex(int index)
     {
         if (InvokeRequired)

@@ -622,6 +622,7 @@ namespace Playlist
 			}
 
 			items.Remove(item);
+			hotkeys.RemoveItem(item);
 			RaiseStopped();
 		}
 

@@ -211,6 +211,31 @@ namespace App.Tests.MainWindow
         }
     
         [Fact]
+        public void RemovingAnItemDropsItsRowFromThePlaylistList()
+        {
+            string folder = TestMedia.NewFolder();
+            try
+            {
+                WindowSession.Run(host =>
+                {
+                    host.Get<Configuration2.AppSettings>("settings").PL_Auto_Play_Downloads = false;
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "one.wav", 1000));
+                    host.Form.PlayFile(TestMedia.WriteWav(folder, "two.wav", 1000));
+                    var player = host.Get<PlaylistManager>("player");
+                    HotkeyManager list = host.Get<HotkeyManager>("nzbPlayer");
+
+                    player.RemoveItem(player.GetItem(0));
+                    Assert.Same(player.GetItem(0), ((ListViewItem)Assert.Single(list.Items)).Tag);
+                    Assert.Equal(0, player.GetItem(0).index);
+                });
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    
+        [Fact]
         public void NextAndPreviousMoveOneItemAndTheEndOfTheLastStopsThePlaylist()
         {
             string folder = TestMedia.NewFolder();
