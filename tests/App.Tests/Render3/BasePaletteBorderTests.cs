@@ -33,5 +33,13 @@ namespace App.Tests.Render3
                 Assert.NotEqual(Color.Red.ToArgb(), target.GetPixel(0, 15).ToArgb());
             }
         }
+
+        // SelectedFocused is no override state: a part that lists it gets its own border colour.
+        [Fact]
+        public void SelectedFocusedBorderTakesThePartsColour()
+        {
+            var palette = new App.ContentText.ShortTextProvider();
+            Assert.NotEqual(Color.Empty, palette.GetBorderColor1(BorderPart.Part28, RenderContext.SelectedFocused));
+        }
     }
 }

@@ -18,12 +18,12 @@ namespace App.ContentText
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]
 		public override Color GetBorderColor1(BorderPart part, RenderContext state)
 		{
-			// HasFlag is true for any state that has every bit of SelectedFocused set, so such
-			// states return here for every part, before the per-part switch is reached.
-			if (state.HasFlag(RenderContext.SelectedFocused))
+			// Override states are settled here for every part, before the per-part switch, so
+			// SelectedFocused reaches the switch like any other state.
+			if (Utilities.ContextChecks.IsOverrideState(state))
 			{
-				// Only this one state and part pair can return a border colour from the flagged
-				// branch. Every other flagged combination gets Color.Empty.
+				// Only this one state and part pair can return a border colour from the override
+				// branch. Every other override combination gets Color.Empty.
 				if (state == RenderContext.SelectedActive && part == (ControlModel.BorderPart)28)
 				{
 					return state == RenderContext.Normal ? FocusedBorder : DisabledBorder;
