@@ -245,7 +245,7 @@ new System.Drawing.PointF(rect.Right-1,rect.Y+0.75f),new System.Drawing.PointF(r
 new System.Drawing.PointF(rect.X,rect.Bottom-2),new System.Drawing.PointF(rect.X,rect.Y+0.75f),new System.Drawing.PointF(rect.X+0.75f,rect.Y)});
 return path;}
 
-[MethodImpl(MethodImplOptions.NoInlining)]private void BuildBottomRightPaths(System.Drawing.Rectangle rect, ref System.Drawing.Drawing2D.GraphicsPath outer, ref System.Drawing.Drawing2D.GraphicsPath middle, ref System.Drawing.Drawing2D.GraphicsPath inner)
+[MethodImpl(MethodImplOptions.NoInlining)]private void BuildTopLeftPaths(System.Drawing.Rectangle rect, ref System.Drawing.Drawing2D.GraphicsPath outer, ref System.Drawing.Drawing2D.GraphicsPath middle, ref System.Drawing.Drawing2D.GraphicsPath inner)
 {
 outer=CreateRoundedThumbPath(rect);
 rect.Inflate(-1,-1);
@@ -268,7 +268,7 @@ new System.Drawing.PointF(rect.X+1,rect.Bottom-1),new System.Drawing.PointF(rect
 return path;
 }
 
-[MethodImpl(MethodImplOptions.NoInlining)]private void BuildTopLeftPaths(System.Drawing.Rectangle rect, ref System.Drawing.Drawing2D.GraphicsPath outer, ref System.Drawing.Drawing2D.GraphicsPath middle, ref System.Drawing.Drawing2D.GraphicsPath inner)
+[MethodImpl(MethodImplOptions.NoInlining)]private void BuildBottomRightPaths(System.Drawing.Rectangle rect, ref System.Drawing.Drawing2D.GraphicsPath outer, ref System.Drawing.Drawing2D.GraphicsPath middle, ref System.Drawing.Drawing2D.GraphicsPath inner)
 {
 outer=CreateBottomLeftRoundedPath(rect);
 rect.Inflate(-1,-1);

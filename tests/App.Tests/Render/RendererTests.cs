@@ -62,6 +62,23 @@ namespace App.Tests.Render
             }
         }
 
+        // A horizontal slider thumb with ticks on top points up at them: its top corners stay clear.
+        [Fact]
+        public void SliderThumbPointsAtTopTicks()
+        {
+            var renderer = (RendererBase)Factories2.RendererFactory.CreateRenderer();
+            var colours = new TrackParts.TrackPart { Color1 = Color.Black, Color2 = Color.Black, Color3 = Color.Black };
+            using (var target = new Bitmap(11, 21))
+            using (var g = Graphics.FromImage(target))
+            {
+                g.Clear(Color.White);
+                using (var context = new PaintContext(null, g, new Rectangle(0, 0, 11, 21), renderer))
+                    renderer.DrawTrackPositionGlyph(context, RenderContext.Normal, colours, new Rectangle(0, 0, 11, 21), System.Windows.Forms.Orientation.Horizontal, System.Windows.Forms.TickStyle.TopLeft);
+                Assert.Equal(Color.White.ToArgb(), target.GetPixel(1, 1).ToArgb());
+                Assert.NotEqual(Color.White.ToArgb(), target.GetPixel(1, 19).ToArgb());
+            }
+        }
+
         // The palettes' guards: an override state gives the inherit value, flag tests need every flag, and
         // borders follow the bar's orientation.
         [Fact]

@@ -340,7 +340,7 @@ namespace Ribbon.Rendering
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void BuildBottomRightPaths(System.Drawing.Rectangle rectangle, ref System.Drawing.Drawing2D.GraphicsPath path1, ref System.Drawing.Drawing2D.GraphicsPath path2, ref System.Drawing.Drawing2D.GraphicsPath path3)
+		private void BuildTopLeftPaths(System.Drawing.Rectangle rectangle, ref System.Drawing.Drawing2D.GraphicsPath path1, ref System.Drawing.Drawing2D.GraphicsPath path2, ref System.Drawing.Drawing2D.GraphicsPath path3)
 		{
 			path1 = CreateHalfWidthThumbPath(rectangle);
 			rectangle.Inflate(-1, -1);
@@ -373,7 +373,7 @@ namespace Ribbon.Rendering
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void BuildTopLeftPaths(System.Drawing.Rectangle rectangle, ref System.Drawing.Drawing2D.GraphicsPath path1, ref System.Drawing.Drawing2D.GraphicsPath path2, ref System.Drawing.Drawing2D.GraphicsPath path3)
+		private void BuildBottomRightPaths(System.Drawing.Rectangle rectangle, ref System.Drawing.Drawing2D.GraphicsPath path1, ref System.Drawing.Drawing2D.GraphicsPath path2, ref System.Drawing.Drawing2D.GraphicsPath path3)
 		{
 			path1 = CreateDownArrowPath(rectangle);
 			rectangle.Inflate(-1, -1);
