@@ -123,10 +123,10 @@ namespace RibbonRendering
                         PaintTabOutline(bounds, ribbonBackColor1, ribbonBackColor2, ribbonBackColor4, cache);
                         break;
                     case BorderSide.Left:
-                        BuildPressedOutline(bounds, ribbonBackColor1, ribbonBackColor2, ribbonBackColor4, cache);
+                        BuildBorderOutline(bounds, ribbonBackColor1, ribbonBackColor2, ribbonBackColor4, cache);
                         break;
                     case BorderSide.Right:
-                        BuildBorderOutline(bounds, ribbonBackColor1, ribbonBackColor2, ribbonBackColor4, cache);
+                        BuildPressedOutline(bounds, ribbonBackColor1, ribbonBackColor2, ribbonBackColor4, cache);
                         break;
                 }
 
