@@ -19,9 +19,9 @@ PaintInactiveParts(context,surface,dragInfo);
 
 [MethodImpl(MethodImplOptions.NoInlining)]public override bool EvalTransparentPaint(BackStyleProvider back, RibbonElementState state)
 {
-// Background is see-through, so the parent must paint behind it, when it is drawn in this mode or
-// any colour it uses is not fully opaque.
-if(back.GetBackDraw(state)==DrawMode.Draw)return true;
+// Background is see-through, so the parent must paint behind it, when it is not drawn or any colour
+// it uses is not fully opaque.
+if(back.GetBackDraw(state)==DrawMode.None)return true;
 Color color1=back.GetBackColor1(state);
 if(color1.A<255)return true;
 // With this gradient style only the first colour is checked, so the second colour's alpha is
@@ -41,7 +41,7 @@ border.GetBorderRounding(state);
 // A zero-width border adds nothing, so only the background decides the result then.
 if(border.GetBorderWidth(state)>0)
 {
-if(border.GetBorderDraw(state)==DrawMode.Draw)return true;
+if(border.GetBorderDraw(state)==DrawMode.None)return true;
 // Rounded corners leave the corners unpainted, so the parent must show through them.
 if(border.GetBorderRounding(state)>0)return true;
 Color color1=border.GetBorderColor1(state);
